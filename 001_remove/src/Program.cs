@@ -9,7 +9,7 @@ namespace remove
             try
             {
                 bool v = true;
-                System.IO.Directory.Delete(programData + @"\Treineinsite", v);
+                System.IO.Directory.Delete(System.IO.Path.Combine(programData, "Treineinsite"), v);
                 Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(keyPath);
                 registryKey.SetValue("Ativacao", "");
             }
