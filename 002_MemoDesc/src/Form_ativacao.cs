@@ -18,8 +18,8 @@ namespace MemoDesc
         #region Neokey
 
         string neokey_resposta_verifica;
-        const string neokey_desafio = "54-72-65-69-6E-65-49-6E-53-69-74-65-2D-55-53-42";
-        const string neokey_resposta = "5449532D486172646B65792D6279475A";
+        internal const string neokey_desafio = "54-72-65-69-6E-65-49-6E-53-69-74-65-2D-55-53-42";
+        internal const string neokey_resposta = "5449532D486172646B65792D6279475A";
 
         [DllImport("ClientAPI32.dll", EntryPoint = "NeoKeyCall", ExactSpelling = true, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
         public static extern short NeoKeyCall(
@@ -35,7 +35,7 @@ namespace MemoDesc
 
         #endregion
 
-        string PATH = @"SOFTWARE\" + @"Evreren" + @"\" + @"Treine Tools" + @"\" + @"MemoDesc";
+        internal const string PATH = @"SOFTWARE\" + @"Evreren" + @"\" + @"Treine Tools" + @"\" + @"MemoDesc";
 
         #region Variaveis Globais
 
@@ -58,7 +58,7 @@ namespace MemoDesc
         long ativacao;
 
         string program_files_folder = Environment.GetEnvironmentVariable("ProgramData"); //Pegar o Caminho do ProgramData
-        string path_serial = @"\" + @"Evreren" + @"\" + @"Treine Tools" + @"\" + @"MemoDesc" + @"\" + @"MemoDesc"; //Caminho do arquivo dentro do ProgramData
+        string path_serial = @"/" + @"Evreren" + @"/" + @"Treine Tools" + @"/" + @"MemoDesc" + @"/" + @"MemoDesc"; //Caminho do arquivo dentro do ProgramData
         #endregion
 
         public Form_ativacao(string enter)
@@ -816,7 +816,7 @@ namespace MemoDesc
             try
             {
                 WebClient client = new WebClient();
-                string url = "https://ipinfo.io/";
+                string url = Properties.Settings.Default.url_localizacao;
 
                 ip_online = client.DownloadString(url + "ip");
                 cidade = client.DownloadString(url + "city");
@@ -874,8 +874,8 @@ namespace MemoDesc
 
                 user = para;
                 senha_remetente = "SENHA_SMTP_SOLICITACAO";
-                host = "smtp.hostinger.com.br";
-                port = 587;
+                host = Properties.Settings.Default.smtp_host_solicitacao;
+                port = Properties.Settings.Default.smtp_porta_solicitacao;
 
                 para_copia = "desenvolvimento@exemplo.example";
                 if (Properties.Resources.compilacao == "final")
@@ -1102,8 +1102,8 @@ namespace MemoDesc
 
             user = para;
             senha_remetente = "SENHA_SMTP_DEMONSTRACAO";
-            host = "mx1.hostinger.com.br";
-            port = 587;
+            host = Properties.Settings.Default.smtp_host_demonstracao;
+            port = Properties.Settings.Default.smtp_porta_demonstracao;
 
             para_copia = "desenvolvimento@exemplo.example";
             para_copia_2 = "suporte@exemplo.example";

@@ -13,10 +13,10 @@ namespace MemoDesc
     {
         string program_files_folder = Environment.GetEnvironmentVariable("ProgramData");
 
-        string path_folder = "\\Evreren\\Treine Tools\\";
-        string path = "\\Evreren\\Treine Tools\\";
-        string pasta_memodesc_temp = "C:\\EvreRen\\Temp\\";
-        string path_cabecalho = "C:\\EvreRen\\Temp\\header\\";
+        string path_folder = "/Evreren/Treine Tools/";
+        string path = "/Evreren/Treine Tools/";
+        string pasta_memodesc_temp = "C:/EvreRen/Temp/";
+        string path_cabecalho = "C:/EvreRen/Temp/header/";
         string nome_projeto_tmdx;
         string box_selecionado = "esquerdo";
 
@@ -43,7 +43,7 @@ namespace MemoDesc
                 // Each line of this file is read in the order button1_Click and the load fallback
                 // write it, so adding, removing or moving a field must change all three places the
                 // same way.
-                using (StreamReader StrRd = File.OpenText(pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\header.dll"))
+                using (StreamReader StrRd = File.OpenText(pasta_memodesc_temp + nome_projeto_tmdx + "/header/header.dll"))
                 {
                     tam_esquerdo = StrRd.ReadLine();
                     tam_centro = StrRd.ReadLine();
@@ -134,7 +134,7 @@ namespace MemoDesc
                 // Any failure while reading, such as a missing file, a short file or a bad
                 // boolean, ends up here. The file is then recreated with the defaults, and the
                 // recreation overwrites whatever was there.
-                using (StreamWriter swArq = File.CreateText(pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\header.dll"))
+                using (StreamWriter swArq = File.CreateText(pasta_memodesc_temp + nome_projeto_tmdx + "/header/header.dll"))
                 {
                     tam_esquerdo = "5,4";
                     // The default widths are put into the width boxes, which fires the width
@@ -200,7 +200,7 @@ namespace MemoDesc
         {
             // Saving overwrites the whole file. The widths come from the tam_ fields rather than
             // the text boxes, so merged areas keep the widths they had before they were merged.
-            using (StreamWriter swArq = File.CreateText(pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\header.dll"))
+            using (StreamWriter swArq = File.CreateText(pasta_memodesc_temp + nome_projeto_tmdx + "/header/header.dll"))
             {
                 swArq.WriteLine(tam_esquerdo);
                 swArq.WriteLine(tam_centro);
@@ -771,7 +771,7 @@ namespace MemoDesc
                 // file name. For example, C:\img\logo.png becomes logo.png.
                 for (int loop = 0; loop < 99; loop++)
                 {
-                    b = a.IndexOf("\\");
+                    b = a.IndexOfAny(new char[] { '\\', '/' });
                     if (b == -1) break;
                     a = a.Remove(0, b + 1);
                 }
@@ -783,16 +783,16 @@ namespace MemoDesc
                 {
                     // Removes this area's previous image. An empty name or a failed delete is
                     // ignored.
-                    try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + textBox_esquerdo_imagem_nome.Text); }
+                    try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_esquerdo_imagem_nome.Text); }
                     catch { }
 
                     // File.Copy does not overwrite, so any existing file with the target name is
                     // removed first.
-                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + a))
+                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a))
                     {
-                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + a);
+                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a);
                     }
-                    File.Copy(fd.FileName, pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + a);
+                    File.Copy(fd.FileName, pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a);
                 }
                 textBox_esquerdo_imagem_nome.Text = a;
             }
@@ -823,7 +823,7 @@ namespace MemoDesc
         private void textBox_esquerdo_imagem_nome_TextChanged(object sender, EventArgs e)
         {
             if (textBox_esquerdo_imagem_nome.Text != "")
-                pictureBox_esquerdo.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + textBox_esquerdo_imagem_nome.Text;
+                pictureBox_esquerdo.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_esquerdo_imagem_nome.Text;
             else
                 pictureBox_esquerdo.Image = null;
         }
@@ -864,7 +864,7 @@ namespace MemoDesc
                 a = fd.FileName;
                 for (int loop = 0; loop < 99; loop++)
                 {
-                    b = a.IndexOf("\\");
+                    b = a.IndexOfAny(new char[] { '\\', '/' });
                     if (b == -1) break;
                     a = a.Remove(0, b + 1);
                 }
@@ -873,14 +873,14 @@ namespace MemoDesc
                 // name.
                 if (textBox_esquerdo_imagem_nome.Text != a && textBox_direito_imagem_nome.Text != a)
                 {
-                    try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + textBox_centro_imagem_nome.Text); }
+                    try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_centro_imagem_nome.Text); }
                     catch { }
 
-                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + a))
+                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a))
                     {
-                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + a);
+                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a);
                     }
-                    File.Copy(fd.FileName, pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + a);
+                    File.Copy(fd.FileName, pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a);
                 }
                 textBox_centro_imagem_nome.Text = a;
             }
@@ -903,7 +903,7 @@ namespace MemoDesc
         private void textBox_centro_imagem_nome_TextChanged(object sender, EventArgs e)
         {
             if (textBox_centro_imagem_nome.Text != "")
-                pictureBox_centro.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + textBox_centro_imagem_nome.Text;
+                pictureBox_centro.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_centro_imagem_nome.Text;
             else
                 pictureBox_centro.Image = null;
         }
@@ -944,7 +944,7 @@ namespace MemoDesc
                 a = fd.FileName;
                 for (int loop = 0; loop < 99; loop++)
                 {
-                    b = a.IndexOf("\\");
+                    b = a.IndexOfAny(new char[] { '\\', '/' });
                     if (b == -1) break;
                     a = a.Remove(0, b + 1);
                 }
@@ -953,14 +953,14 @@ namespace MemoDesc
                 // name.
                 if (textBox_esquerdo_imagem_nome.Text != a && textBox_centro_imagem_nome.Text != a)
                 {
-                    try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + textBox_direito_imagem_nome.Text); }
+                    try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_direito_imagem_nome.Text); }
                     catch { }
 
-                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + a))
+                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a))
                     {
-                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + a);
+                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a);
                     }
-                    File.Copy(fd.FileName, pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + a);
+                    File.Copy(fd.FileName, pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a);
                 }
                 textBox_direito_imagem_nome.Text = a;
             }
@@ -983,7 +983,7 @@ namespace MemoDesc
         private void textBox_direito_imagem_nome_TextChanged(object sender, EventArgs e)
         {
             if (textBox_direito_imagem_nome.Text != "")
-                pictureBox_direito.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + textBox_direito_imagem_nome.Text;
+                pictureBox_direito.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_direito_imagem_nome.Text;
             else
                 pictureBox_direito.Image = null;
         }

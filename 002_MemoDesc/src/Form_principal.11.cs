@@ -10,7 +10,6 @@ using MigraDoc.DocumentObjectModel.Tables;
 using MigraDoc.DocumentObjectModel.Shapes;
 using MigraDoc.Rendering;
 
-using Tools;
 
 namespace MemoDesc
 {

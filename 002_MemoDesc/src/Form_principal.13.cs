@@ -11,6 +11,7 @@ using System.Security.Principal;
 using PdfSharp;
 using MigraDoc;
 using MigraDoc.DocumentObjectModel;
+using TextFormat = MigraDoc.DocumentObjectModel.TextFormat;
 using MigraDoc.Rendering;
 using MigraDoc.DocumentObjectModel.Tables;
 using MigraDoc.DocumentObjectModel.Shapes;

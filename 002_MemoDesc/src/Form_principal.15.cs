@@ -252,7 +252,7 @@ namespace MemoDesc
                     {
                         // User-chosen files are read from the project's folder inside
                         // pasta_memodesc_temp, not from pasta_memodesc_temp_rel.
-                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "\\" + this.textBox_diagrama_imagem_outra.Text, pasta_memodesc_temp_rel + @"diagrama_funcional.pdf");
+                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "/" + this.textBox_diagrama_imagem_outra.Text, pasta_memodesc_temp_rel + @"diagrama_funcional.pdf");
                     }
                 }
             }
@@ -287,7 +287,7 @@ namespace MemoDesc
                     {
                         // This uses imagesToPdf rather than UnifilarToPdf, so its sizing follows
                         // the rules for user images.
-                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "\\" + this.textBox_diagrama_unifilar_imagem_outra.Text, pasta_memodesc_temp_rel + @"diagrama_unifilar.pdf");
+                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "/" + this.textBox_diagrama_unifilar_imagem_outra.Text, pasta_memodesc_temp_rel + @"diagrama_unifilar.pdf");
                     }
                 }
             }
@@ -319,7 +319,7 @@ namespace MemoDesc
                     // so a non-image extension reaches Image.FromFile.
                     if (sTextoExibir1 != "pdf")
                     {
-                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "\\" + this.textBox_anexos_caminho_01.Text, pasta_memodesc_temp_rel + @"anexo01.pdf");
+                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "/" + this.textBox_anexos_caminho_01.Text, pasta_memodesc_temp_rel + @"anexo01.pdf");
                     }
                 }
             }
@@ -346,7 +346,7 @@ namespace MemoDesc
 
                     if (sTextoExibir1 != "pdf")
                     {
-                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "\\" + this.textBox_anexos_caminho_02.Text, pasta_memodesc_temp_rel + @"anexo02.pdf");
+                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "/" + this.textBox_anexos_caminho_02.Text, pasta_memodesc_temp_rel + @"anexo02.pdf");
                     }
                 }
             }
@@ -372,7 +372,7 @@ namespace MemoDesc
 
                     if (sTextoExibir1 != "pdf")
                     {
-                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "\\" + this.textBox_anexos_caminho_03.Text, pasta_memodesc_temp_rel + @"anexo03.pdf");
+                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "/" + this.textBox_anexos_caminho_03.Text, pasta_memodesc_temp_rel + @"anexo03.pdf");
                     }
                 }
             }
@@ -398,7 +398,7 @@ namespace MemoDesc
 
                     if (sTextoExibir1 != "pdf")
                     {
-                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "\\" + this.textBox_anexos_caminho_04.Text, pasta_memodesc_temp_rel + @"anexo04.pdf");
+                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "/" + this.textBox_anexos_caminho_04.Text, pasta_memodesc_temp_rel + @"anexo04.pdf");
                     }
                 }
             }
@@ -424,7 +424,7 @@ namespace MemoDesc
 
                     if (sTextoExibir1 != "pdf")
                     {
-                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "\\" + this.textBox_anexos_caminho_05.Text, pasta_memodesc_temp_rel + @"anexo05.pdf");
+                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "/" + this.textBox_anexos_caminho_05.Text, pasta_memodesc_temp_rel + @"anexo05.pdf");
                     }
                 }
             }
@@ -450,7 +450,7 @@ namespace MemoDesc
 
                     if (sTextoExibir1 != "pdf")
                     {
-                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "\\" + this.textBox_anexos_caminho_06.Text, pasta_memodesc_temp_rel + @"anexo06.pdf");
+                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "/" + this.textBox_anexos_caminho_06.Text, pasta_memodesc_temp_rel + @"anexo06.pdf");
                     }
                 }
             }
@@ -476,7 +476,7 @@ namespace MemoDesc
 
                     if (sTextoExibir1 != "pdf")
                     {
-                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "\\" + this.textBox_anexos_caminho_07.Text, pasta_memodesc_temp_rel + @"anexo07.pdf");
+                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + "/" + this.textBox_anexos_caminho_07.Text, pasta_memodesc_temp_rel + @"anexo07.pdf");
                     }
                 }
             }
@@ -503,7 +503,7 @@ namespace MemoDesc
                     {
                         // Builds the same path as the other attachments; @"\" and "\\" are the
                         // same single backslash.
-                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + @"\" + this.textBox_anexos_caminho_08.Text, pasta_memodesc_temp_rel + @"anexo08.pdf");
+                        imagesToPdf(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + this.textBox_anexos_caminho_08.Text, pasta_memodesc_temp_rel + @"anexo08.pdf");
                     }
                 }
             }
@@ -595,7 +595,7 @@ namespace MemoDesc
 
             // The true argument makes the renderer treat text as Unicode, and all fonts are
             // embedded.
-            pdfRenderer = new PdfDocumentRenderer(true, PdfFontEmbedding.Always);
+            pdfRenderer = new PdfDocumentRenderer();
             pdfRenderer.Document = document;
 
             pdfRenderer.RenderDocument();
@@ -662,7 +662,7 @@ namespace MemoDesc
                 }
             }
 
-            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer(true, PdfFontEmbedding.Always);
+            PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer();
             pdfRenderer.Document = document;
 
             pdfRenderer.RenderDocument();

@@ -105,7 +105,7 @@ namespace MemoDesc
                 paragraph = document.LastSection.AddParagraph("11 = Nobreak");
             }
             //// Create a renderer and prepare (=layout) the document
-            MigraDoc.Rendering.PdfDocumentRenderer renderer = new MigraDoc.Rendering.PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.Always);
+            MigraDoc.Rendering.PdfDocumentRenderer renderer = new MigraDoc.Rendering.PdfDocumentRenderer();
             renderer.Document = document;
             // RenderDocument must run before PdfDocument is used. Until it does, the PDF has no
             // pages from the MigraDoc document.
@@ -149,7 +149,7 @@ namespace MemoDesc
             paragraph.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
             paragraph.Format.Font.Color = MigraDoc.DocumentObjectModel.Colors.Green;
             //// Create a renderer and prepare (=layout) the document
-            MigraDoc.Rendering.PdfDocumentRenderer renderer = new MigraDoc.Rendering.PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.Always);
+            MigraDoc.Rendering.PdfDocumentRenderer renderer = new MigraDoc.Rendering.PdfDocumentRenderer();
             renderer.Document = document;
             renderer.RenderDocument();
             // Save the document...

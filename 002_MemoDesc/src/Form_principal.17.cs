@@ -44,7 +44,7 @@ namespace MemoDesc
                 // path with more than 99 backslashes would keep a leading part.
                 for (int i = 0; i < 99; i++)
                 {
-                    int contador = nome_arquivo.IndexOf("\\");
+                    int contador = nome_arquivo.IndexOfAny(new char[] { '\\', '/' });
 
                     if ( contador == -1)
                     {
@@ -59,7 +59,7 @@ namespace MemoDesc
                     // Deletes the previously attached logo from the project's temp folder before
                     // the new one is copied in. Errors are swallowed because the old file may
                     // already be gone or the text box may be empty.
-                    File.Delete(this.pasta_memodesc_temp + this.nome_projeto_tmdx + "\\" + this.textBox_logo.Text);
+                    File.Delete(this.pasta_memodesc_temp + this.nome_projeto_tmdx + "/" + this.textBox_logo.Text);
                 }
                 catch
                 {
@@ -67,12 +67,12 @@ namespace MemoDesc
                 
                 // File.Copy without overwrite throws if the target exists, so an existing file of
                 // the same name is removed first.
-                if (File.Exists(this.pasta_memodesc_temp + this.nome_projeto_tmdx + "\\" + nome_arquivo))
+                if (File.Exists(this.pasta_memodesc_temp + this.nome_projeto_tmdx + "/" + nome_arquivo))
                 {
-                    File.Delete(this.pasta_memodesc_temp + this.nome_projeto_tmdx + "\\" + nome_arquivo);
+                    File.Delete(this.pasta_memodesc_temp + this.nome_projeto_tmdx + "/" + nome_arquivo);
                 }
 
-                File.Copy(fileDialog.FileName, this.pasta_memodesc_temp + this.nome_projeto_tmdx + "\\" + nome_arquivo);
+                File.Copy(fileDialog.FileName, this.pasta_memodesc_temp + this.nome_projeto_tmdx + "/" + nome_arquivo);
 
                 // Setting the text fires textBox_logo_TextChanged, which points the picture box at
                 // the copied file and enables the delete button.
@@ -115,7 +115,7 @@ namespace MemoDesc
             // these three must stay consistent with where button_logo_Click copied the file.
             if (this.textBox_logo.Text != string.Empty)
             {
-                Logo.ImageLocation = this.pasta_memodesc_temp + this.nome_projeto_tmdx + "\\" + textBox_logo.Text;
+                Logo.ImageLocation = this.pasta_memodesc_temp + this.nome_projeto_tmdx + "/" + textBox_logo.Text;
                 
                 this.button_logo_apagar.Enabled = true;
             }
@@ -163,7 +163,7 @@ namespace MemoDesc
                 Criar_pasta.Attributes = FileAttributes.Hidden;
 
                 DirectoryInfo Criar_pasta_header = Directory.CreateDirectory(
-                    this.pasta_memodesc_temp + this.nome_projeto_tmdx + "\\header");
+                    this.pasta_memodesc_temp + this.nome_projeto_tmdx + "/header");
                 Criar_pasta_header.Attributes = FileAttributes.Hidden;
             }
             catch
@@ -310,7 +310,7 @@ namespace MemoDesc
             this.checkBox_trafo_impedancia_ajustar_16.Checked = true;
             this.checkBox_trafo_impedancia_ajustar_17.Checked = true;
             this.checkBox_trafo_impedancia_ajustar_18.Checked = true;
-            this.checkBox_trafo_impedancia_ajustar_18.Checked = true;
+            this.checkBox_trafo_impedancia_ajustar_19.Checked = true;
             this.checkBox_trafo_impedancia_ajustar_20.Checked = true;
             this.checkBox_trafo_impedancia_ajustar_21.Checked = true;
             this.checkBox_trafo_impedancia_ajustar_22.Checked = true;

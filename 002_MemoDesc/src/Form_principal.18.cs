@@ -57,7 +57,7 @@ namespace MemoDesc
 						// separators than that would keep a leading part.
 						for (int i = 0; i < 99; i++)
 						{
-							num = this.file_name.IndexOf("\\");
+							num = this.file_name.IndexOfAny(new char[] { '\\', '/' });
 							if (num == -1)
 							{
 								break;
@@ -86,7 +86,7 @@ namespace MemoDesc
 
 						// The config file lives inside the folder that is zipped later, so it
 						// becomes an entry of the .tmdx archive.
-						string configFile = this.pasta_memodesc_temp + this.nome_projeto_tmdx + "\\projeto_memodesc.tmd";
+						string configFile = this.pasta_memodesc_temp + this.nome_projeto_tmdx + "/projeto_memodesc.tmd";
 						// StreamWriter creates or overwrites the file. The using block must close
 						// before the zip is made, or buffered lines could be missing from the
 						// archive.
@@ -1143,7 +1143,7 @@ namespace MemoDesc
 							// This file is written while the config writer is still open. It is a
 							// different file, so the two do not conflict. It must also be closed
 							// before the zip is created.
-							using (TextWriter writer2 = new StreamWriter(this.pasta_memodesc_temp + this.nome_projeto_tmdx + "\\observacoes.txt"))
+							using (TextWriter writer2 = new StreamWriter(this.pasta_memodesc_temp + this.nome_projeto_tmdx + "/observacoes.txt"))
 							{
 								// Write, not WriteLine, so the file holds the text exactly as
 								// typed, with no trailing newline.

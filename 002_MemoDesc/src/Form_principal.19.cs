@@ -14,14 +14,24 @@ namespace MemoDesc {
 
 
 		private void StripButton_abrir_Click(object sender, EventArgs e) {
-			int posicao;
-			string projeto_anterior = "", extensao = "";
 			OpenFileDialog procurar = new System.Windows.Forms.OpenFileDialog();
 			procurar.Filter = "Orbisoft MemoDesc files (*.tmd;*.tmdx)|*.tmd;*.tmdx";
 			procurar.Title = "Abrir Documento";
 
 			toolStripProgressBar1.Increment(1);
 			if (procurar.ShowDialog() == DialogResult.OK) {
+				abrir_projeto(procurar.FileName);
+			}
+		}
+
+		/// <summary>
+		/// Opens a project file: a .tmdx is copied and extracted into its temp folder, a .tmd is
+		/// copied there; then abrir_arquivo loads it. The Open button and the command line
+		/// (Form_principal(string)) both come here.
+		/// </summary>
+		private void abrir_projeto(string arquivo) {
+			int posicao;
+			string projeto_anterior = "", extensao = "";
 				#region // guardar projeto aberto // 
 				// The previous name is saved before nome_projeto_tmdx is replaced by the new
 				// project's name.
@@ -31,10 +41,10 @@ namespace MemoDesc {
 				#endregion
 
 
-				file_name = procurar.FileName;
+				file_name = arquivo;
 				//Remover o caminho do arquivo
 				for (int i = 0; i < 99; i++) {
-					posicao = file_name.IndexOf("\\");
+					posicao = file_name.IndexOfAny(new char[] { '\\', '/' });
 					if (posicao == -1) {
 						break;
 					} else {
@@ -84,11 +94,11 @@ namespace MemoDesc {
 							File.Delete(pasta_memodesc_temp + file_name);
 
 							//cria pasta nova
-							File.Copy(procurar.FileName, pasta_memodesc_temp + file_name);
+							File.Copy(arquivo, pasta_memodesc_temp + file_name);
 							DirectoryInfo pasta = Directory.CreateDirectory(pasta_memodesc_temp + nome_projeto_tmdx);
 							pasta.Attributes = FileAttributes.Hidden;
 
-							DirectoryInfo pasta_header = Directory.CreateDirectory(pasta_memodesc_temp + nome_projeto_tmdx + "\\header");
+							DirectoryInfo pasta_header = Directory.CreateDirectory(pasta_memodesc_temp + nome_projeto_tmdx + "/header");
 							pasta_header.Attributes = FileAttributes.Hidden;
 
 							extrair_zip(pasta_memodesc_temp + file_name, pasta_memodesc_temp + nome_projeto_tmdx);
@@ -104,11 +114,11 @@ namespace MemoDesc {
 							File.Delete(pasta_memodesc_temp + file_name);
 						}
 						//cria pasta nova
-						File.Copy(procurar.FileName, pasta_memodesc_temp + file_name);
+						File.Copy(arquivo, pasta_memodesc_temp + file_name);
 						DirectoryInfo pasta = Directory.CreateDirectory(pasta_memodesc_temp + nome_projeto_tmdx);
 						pasta.Attributes = FileAttributes.Hidden;
 
-						DirectoryInfo pasta_header = Directory.CreateDirectory(pasta_memodesc_temp + nome_projeto_tmdx + "\\header");
+						DirectoryInfo pasta_header = Directory.CreateDirectory(pasta_memodesc_temp + nome_projeto_tmdx + "/header");
 						pasta_header.Attributes = FileAttributes.Hidden;
 						extrair_zip(pasta_memodesc_temp + file_name, pasta_memodesc_temp + nome_projeto_tmdx);
 					}
@@ -134,30 +144,33 @@ namespace MemoDesc {
 								DirectoryInfo pasta = Directory.CreateDirectory(pasta_memodesc_temp + nome_projeto_tmdx);
 								pasta.Attributes = FileAttributes.Hidden;
 
-								DirectoryInfo pasta_header = Directory.CreateDirectory(pasta_memodesc_temp + nome_projeto_tmdx + "\\header");
+								DirectoryInfo pasta_header = Directory.CreateDirectory(pasta_memodesc_temp + nome_projeto_tmdx + "/header");
 								pasta_header.Attributes = FileAttributes.Hidden;
 							}
 						} else {
 							DirectoryInfo pasta = Directory.CreateDirectory(pasta_memodesc_temp + nome_projeto_tmdx);
 							pasta.Attributes = FileAttributes.Hidden;
+
+							DirectoryInfo pasta_header = Directory.CreateDirectory(pasta_memodesc_temp + nome_projeto_tmdx + "/header");
+							pasta_header.Attributes = FileAttributes.Hidden;
 						}
 					} catch { }
 
-					FileInfo fileinfo_fileopen = new FileInfo(procurar.FileName);
+					FileInfo fileinfo_fileopen = new FileInfo(arquivo);
 
 					bool readonly_fileopen = fileinfo_fileopen.IsReadOnly;
 					if (readonly_fileopen) {  //somente leitura
 
 						// A copy made from a read-only source keeps that flag, so a leftover copy
 						// is unlocked and removed before File.Copy, which does not overwrite.
-						if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "\\projeto_memodesc.tmd")) {
-							fileinfo_fileopen = new FileInfo(pasta_memodesc_temp + nome_projeto_tmdx + "\\projeto_memodesc.tmd");
+						if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/projeto_memodesc.tmd")) {
+							fileinfo_fileopen = new FileInfo(pasta_memodesc_temp + nome_projeto_tmdx + "/projeto_memodesc.tmd");
 							fileinfo_fileopen.IsReadOnly = false;
 
-							File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "\\projeto_memodesc.tmd");
+							File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/projeto_memodesc.tmd");
 						}
 					}
-					File.Copy(procurar.FileName, pasta_memodesc_temp + nome_projeto_tmdx + "\\projeto_memodesc.tmd");
+					File.Copy(arquivo, pasta_memodesc_temp + nome_projeto_tmdx + "/projeto_memodesc.tmd");
 
 
 				}
@@ -165,7 +178,7 @@ namespace MemoDesc {
 				tabControl.Visible = false;
 				// Both branches leave the working file at the same path, which is what gets loaded
 				// here.
-				abrir_arquivo(pasta_memodesc_temp + nome_projeto_tmdx + "\\projeto_memodesc.tmd");
+				abrir_arquivo(pasta_memodesc_temp + nome_projeto_tmdx + "/projeto_memodesc.tmd");
 				tabControl.SelectedIndex = 0;
 				textBox_titulo.Select();
 				arquivo_aberto = true;
@@ -174,15 +187,14 @@ namespace MemoDesc {
 				#region // excluir projeto aberto // 
 				try {
 					// Runs only after the new project loaded, so a cancelled dialog or a refusal
-					// above keeps the previous working copy; errors are ignored.
-					if (projeto_anterior != "") {
+					// above keeps the previous working copy; a project reopened under the same name
+					// keeps the folder just extracted; errors are ignored.
+					if (projeto_anterior != "" && projeto_anterior != nome_projeto_tmdx) {
 						Directory.Delete(pasta_memodesc_temp + projeto_anterior, true);
 						File.Delete(pasta_memodesc_temp + projeto_anterior + ".tmdx");
 					}
 				} catch { }
 				#endregion
-
-			}
 		}
 
 		/// <summary>

@@ -1,4 +1,5 @@
 using MigraDoc.DocumentObjectModel;
+using BorderStyle = MigraDoc.DocumentObjectModel.BorderStyle;
 using MigraDoc.DocumentObjectModel.Tables;
 using System;
 using System.Drawing;

@@ -12,8 +12,6 @@ using MigraDoc.DocumentObjectModel.Tables;
 using MigraDoc.Rendering;
 using Microsoft.Win32;
 using System.Windows.Forms.DataVisualization.Charting;
-using Contar_Palavras_propriedades;
-using Contar_Palavras_seletor_tamanho_anexo;
 using PdfSharp.Pdf;
 using MigraDoc.RtfRendering;
 
@@ -34,15 +32,15 @@ namespace MemoDesc
         public static extern short NeoKeyCall(int cmd, byte[] param1, int size1, byte[] param2, int size2,
             byte[] param3, int size3, ref LicenseParameters param);
 
-        string neokey_desafio;
-        string neokey_resposta;
+        string neokey_desafio = Form_ativacao.neokey_desafio;
+        string neokey_resposta = Form_ativacao.neokey_resposta;
         bool neokey_inserido;
         bool demo_mode = false;
         string versao_software_principal;
         string versao_software_revisao;
         string versao_software_build;
-        string versao_app;
-        string path_ativacao;
+        string versao_app = Properties.Resources.versao;
+        string path_ativacao = Form_ativacao.PATH;
 
         void login_neokey(string desafio = null)
         {

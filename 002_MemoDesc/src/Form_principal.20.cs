@@ -1410,7 +1410,7 @@ namespace MemoDesc
                         comboBox_trafo_ponto_ansi.SelectedIndex = Convert.ToInt16(file.ReadLine());
                         checkBox_Observacoes_acrescentar.Checked = Convert.ToBoolean(file.ReadLine());
 
-                        using (System.IO.StreamReader obs = System.IO.File.OpenText(pasta_memodesc_temp + nome_projeto_tmdx + "\\observacoes.txt"))
+                        using (System.IO.StreamReader obs = System.IO.File.OpenText(pasta_memodesc_temp + nome_projeto_tmdx + "/observacoes.txt"))
                         {
                             // A read error on the notes file is swallowed. The notes box simply
                             // keeps its previous text.
@@ -1617,7 +1617,7 @@ namespace MemoDesc
                         toolStripProgressBar1.Increment(1);
                         comboBox_Paralelismo_ANSI_59N.SelectedIndex = Convert.ToInt16(file.ReadLine());
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_59N.SelectedIndex == 11) textBox_Paralelismo_ANSI_59N_tensao.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_59N.SelectedIndex == 0) textBox_Paralelismo_ANSI_59N_tensao.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
                         textBox_Paralelismo_ANSI_59N_retardo.Text = file.ReadLine();
 
@@ -1665,13 +1665,13 @@ namespace MemoDesc
                         // The alpha, beta, delta and k lines are always stored. They reach the
                         // text boxes only when curve index 6 is selected; otherwise they are read
                         // and discarded.
-                        if (comboBox_Paralelismo_ANSI_67_2_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67_2_curva_alfa.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67_2_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67_2_curva_alfa.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67_2_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67_2_curva_beta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67_2_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67_2_curva_beta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67_2_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67_2_curva_delta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67_2_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67_2_curva_delta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67_2_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67_2_curva_k.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67_2_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67_2_curva_k.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
                         textBox_Paralelismo_ANSI_67_2_amt.Text = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
@@ -1705,13 +1705,13 @@ namespace MemoDesc
                         toolStripProgressBar1.Increment(1);
                         comboBox_Paralelismo_ANSI_67N_2_curva.SelectedIndex = Convert.ToInt16(file.ReadLine());
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67N_2_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67N_2_curva_alfa.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67N_2_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67N_2_curva_alfa.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67N_2_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67N_2_curva_beta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67N_2_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67N_2_curva_beta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67N_2_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67N_2_curva_delta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67N_2_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67N_2_curva_delta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67N_2_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67N_2_curva_k.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67N_2_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67N_2_curva_k.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
                         textBox_Paralelismo_ANSI_67N_2_amt.Text = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
@@ -1745,13 +1745,13 @@ namespace MemoDesc
                         toolStripProgressBar1.Increment(1);
                         comboBox_Paralelismo_ANSI_67_1_curva.SelectedIndex = Convert.ToInt16(file.ReadLine());
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67_1_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67_1_curva_alfa.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67_1_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67_1_curva_alfa.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67_1_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67_1_curva_beta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67_1_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67_1_curva_beta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67_1_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67_1_curva_delta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67_1_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67_1_curva_delta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67_1_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67_1_curva_k.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67_1_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67_1_curva_k.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
                         textBox_Paralelismo_ANSI_67_1_amt.Text = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
@@ -1785,13 +1785,13 @@ namespace MemoDesc
                         toolStripProgressBar1.Increment(1);
                         comboBox_Paralelismo_ANSI_67N_1_curva.SelectedIndex = Convert.ToInt16(file.ReadLine());
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67N_1_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67N_1_curva_alfa.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67N_1_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67N_1_curva_alfa.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67N_1_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67N_1_curva_beta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67N_1_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67N_1_curva_beta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67N_1_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67N_1_curva_delta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67N_1_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67N_1_curva_delta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_67N_1_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_67N_1_curva_k.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_67N_1_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_67N_1_curva_k.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
                         textBox_Paralelismo_ANSI_67N_1_amt.Text = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
@@ -1895,13 +1895,13 @@ namespace MemoDesc
                         toolStripProgressBar1.Increment(1);
                         comboBox_Paralelismo_ANSI_51Q_curva.SelectedIndex = Convert.ToInt16(file.ReadLine());
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_51Q_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_51Q_curva_alfa.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_51Q_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_51Q_curva_alfa.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_51Q_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_51Q_curva_beta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_51Q_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_51Q_curva_beta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_51Q_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_51Q_curva_delta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_51Q_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_51Q_curva_delta.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
-                        if (comboBox_Paralelismo_ANSI_51Q_curva.SelectedIndex == 6) textBox_Paralelismo_ANSI_51Q_curva_k.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
+                        if (comboBox_Paralelismo_ANSI_51Q_curva.SelectedIndex == curva_personalizada) textBox_Paralelismo_ANSI_51Q_curva_k.Text = file.ReadLine(); else temp_coordenograma_GS_minimo = file.ReadLine();
                         toolStripProgressBar1.Increment(1);
                         textBox_Paralelismo_ANSI_51Q_dt.Text = file.ReadLine();
 
@@ -3003,7 +3003,7 @@ namespace MemoDesc
                 }
                 else
                 {
-                    if (textBox_logo.Text != "") { Logo.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "\\" + textBox_logo.Text; }
+                    if (textBox_logo.Text != "") { Logo.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_logo.Text; }
                     else
                     {
                         Logo.ImageLocation = null;

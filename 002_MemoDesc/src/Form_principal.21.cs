@@ -16,8 +16,9 @@ namespace MemoDesc
     using MigraDoc.DocumentObjectModel.Shapes.Charts;
     using MigraDoc.DocumentObjectModel.Tables;
     using MigraDoc.DocumentObjectModel.Fields;
-    using MigraDoc.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
     using IO = System.IO;
+    using Color = System.Drawing.Color;
+    using Point = System.Drawing.Point;
 
     public partial class Form_principal : Form
     {
@@ -426,8 +427,7 @@ namespace MemoDesc
                 // The replacement current box is placed on top of the combo box, at the same spot,
                 // and the two are swapped by visibility.
                 textBox_coord_50_ip.Location = new Point(34, 99);
-                // The 51N curve index is copied from the 51 curve type.
-                comboBox_coord_51N_curva.SelectedIndex = comboBox_rele_51_curva_tipo.SelectedIndex;
+                comboBox_coord_51N_curva.SelectedIndex = comboBox_rele_51N_curva_tipo.SelectedIndex;
                 comboBox_coord_51N_ip.SelectedIndex = comboBox_rele_51N_curva_ajuste.SelectedIndex;
                 comboBox_coord_51N_ip.Text = comboBox_rele_51N_curva_ajuste.Text;
                 textBox_coord_51N_dt.Text = textBox_rele_51N_curva_dt.Text;

@@ -9,6 +9,7 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Data.SQLite;
 using System.Drawing;
+using Color = System.Drawing.Color;
 using System.Drawing.Drawing2D;
 using System.IO.Compression;
 using System.Management;
@@ -16,9 +17,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using static MemoDesc.Program;
-using AnalisesCurtoCircuito;
-using Chksum;
-using Encriptacao;
 using Image = System.Drawing.Image;
 using Document = MigraDoc.DocumentObjectModel.Document;
 

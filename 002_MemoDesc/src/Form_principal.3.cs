@@ -21,6 +21,15 @@ namespace MemoDesc
     public partial class Form_principal : Form
     {
         #region Gerais
+        /// <summary>
+        /// Opens the project file given on the command line once the usual start (Form_principal_Load)
+        /// has run.
+        /// </summary>
+        public Form_principal(string arquivo) : this()
+        {
+            this.Load += (sender, e) => abrir_projeto(arquivo);
+        }
+
         public Form_principal()
         {
             this.InitializeComponent();
@@ -37,7 +46,7 @@ namespace MemoDesc
             di1.Attributes = System.IO.FileAttributes.Hidden;
             System.IO.DirectoryInfo di2 = System.IO.Directory.CreateDirectory(program_files_folder);
             di2.Attributes = System.IO.FileAttributes.Hidden;
-            DirectoryInfo di3 = Directory.CreateDirectory(program_files_folder + "\\Gartevan Tools\\");
+            DirectoryInfo di3 = Directory.CreateDirectory(program_files_folder + "/Gartevan Tools/");
             di3.Attributes = FileAttributes.Hidden;
         }
         private void InicializaComboBox_Curvas()
@@ -198,16 +207,16 @@ namespace MemoDesc
                 #endregion
                 try
                 {
-                    // On first run the bundled reles.db is copied from the working directory into
-                    // the program folder, and later runs load that copy. If the copy or the load
-                    // throws, atualiza_bd_rele is called instead and its return value is not used.
+                    // On first run the bundled reles.db is copied from the program's own folder into
+                    // the data folder, and later runs load that copy. If the copy or the load
+                    // throws, atualiza_bd_rele is called instead.
                     if (System.IO.File.Exists(program_files_folder + path_db))
                     {
                         carrega_bd_reles();
                     }
                     else
                     {
-                        System.IO.File.Copy("reles.db", program_files_folder + path_db);
+                        System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "reles.db"), program_files_folder + path_db);
                         carrega_bd_reles();
                     }
                 }
@@ -215,7 +224,7 @@ namespace MemoDesc
                 {
                     int aviso;
 
-                    aviso = atualiza_bd_rele();
+                    atualiza_bd_rele();
                 }
                 try
                 {
@@ -227,7 +236,7 @@ namespace MemoDesc
                     }
                     else
                     {
-                        System.IO.File.Copy("elos.db", program_files_folder + path_elos);
+                        System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "elos.db"), program_files_folder + path_elos);
                         carrega_bd_elos();
                     }
                 }
@@ -235,7 +244,7 @@ namespace MemoDesc
                 {
                     int aviso;
 
-                    aviso = atualiza_bd_elos();
+                    atualiza_bd_elos();
                 }
 
                 // In demo mode the logo is set as the chart background so every coordination chart

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
+using Color = System.Drawing.Color;
 using System.Media;
 using System.Windows.Forms;
 using MigraDoc.DocumentObjectModel;

@@ -12,6 +12,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.Data.SqlClient;
 using System.Drawing;
+using Color = System.Drawing.Color;
 using System.IO.Compression;
 using System.Drawing.Imaging;
 using System.Management;
@@ -35,9 +36,9 @@ namespace MemoDesc
             {
                 // verifica se deixou em branco
 
-                if (comboBox_ANSI_32_1_calculo_origem.Text == "")
+                if (textBox_ANSI_32_1_wp.Text == "")
                 {
-                    comboBox_ANSI_32_1_calculo_origem.Text = "0";
+                    textBox_ANSI_32_1_wp.Text = "0";
                 }
 
                 // formata o valor
@@ -150,9 +151,9 @@ namespace MemoDesc
             {
                 // verifica se deixou em branco
 
-                if (comboBox_ANSI_32_2_calculo_origem.Text == "")
+                if (textBox_ANSI_32_2_wp.Text == "")
                 {
-                    comboBox_ANSI_32_2_calculo_origem.Text = "0";
+                    textBox_ANSI_32_2_wp.Text = "0";
                 }
 
                 // formata o valor
@@ -339,12 +340,12 @@ namespace MemoDesc
 
             // This parse runs on the text just formatted. A valid entry such as "1,234.50" still
             // parses under the default number styles, since they allow group separators. After a
-            // failed entry the text is "somente números", the parse fails, and dt_67N_2 keeps its
+            // failed entry the text is "somente números", the parse fails, and dt_67_2 keeps its
             // previous value.
             double valor_dt;
             if (double.TryParse(textBox_Paralelismo_ANSI_67_2_dt.Text, out valor_dt))
             {
-                dt_67N_2 = valor_dt;
+                dt_67_2 = valor_dt;
             }
         }
 

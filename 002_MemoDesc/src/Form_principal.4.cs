@@ -1,25 +1,12 @@
 using System.Management;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using static MemoDesc.Funcoes;
-using static MemoDesc.GerarPDF;
-using static MemoDesc.Msg;
-using static MemoDesc.Calculo1;
-using static MemoDesc.ALTA_medidor;
-using static MemoDesc.SobreOperacionalidade;
-using static MemoDesc.Severino;
 using MigraDoc.DocumentObjectModel.Tables;
 using MigraDoc.DocumentObjectModel;
 using MigraDoc.DocumentObjectModel.Shapes.Charts;
 using MigraDoc.Rendering;
 using PdfSharp.Pdf;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms.DataVisualization.Charting;
-using static MemoDesc.loss_of_life;
-using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Wordprocessing;
-using DocumentFormat.OpenXml.Spreadsheet;
-using DocumentFormat.OpenXml.Packaging;
 
 namespace MemoDesc
 {

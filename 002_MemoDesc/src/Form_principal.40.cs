@@ -7,7 +7,6 @@ using System.Data.SQLite;
 using MigraDoc.DocumentObjectModel;
 using MigraDoc.DocumentObjectModel.Tables;
 using MigraDoc.DocumentObjectModel.Shapes;
-using MemoDesc.cAux;
 
 namespace MemoDesc
 {

@@ -3,6 +3,7 @@ namespace MemoDesc
     using System;
     using System.ComponentModel;
     using System.Drawing;
+    using Color = System.Drawing.Color;
     using System.Management;
     using System.Windows.Forms;
     using System.Data.SQLite;
@@ -12,7 +13,6 @@ namespace MemoDesc
     using MigraDoc.DocumentObjectModel.Tables;
     using MigraDoc.Rendering;
     using PdfSharp.Drawing.BarCodes;
-    using MigraDoc.Rendering.Printing;
     using MigraDoc.RtfRendering;
     using System.IO.Compression;
     using System.Data.OleDb;

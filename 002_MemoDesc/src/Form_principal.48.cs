@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using System.Management;
-using ClassesGerais;
 using System.IO.Compression;
 using System.Data.OleDb;
 

@@ -5,8 +5,6 @@ using System.Management;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using MemoDesc.calcula_parametros;
-using MemoDesc.cria_documentos;
 
 using MigraDoc.DocumentObjectModel;
 using MigraDoc.DocumentObjectModel.Tables;

@@ -265,7 +265,7 @@ namespace MemoDesc
             rel.UseCmykColor = true;
 
             // Create a renderer and prepare (=layout) the document
-            PdfDocumentRenderer docRenderer = new PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.Always);
+            PdfDocumentRenderer docRenderer = new PdfDocumentRenderer();
             // The document must be attached before RenderDocument. The renderer was created with
             // Unicode output enabled and every font embedded, so accented Portuguese text prints
             // on machines without Times New Roman.
@@ -563,7 +563,7 @@ namespace MemoDesc
                 MigraDoc.DocumentObjectModel.Shapes.Image imgLogo = section.AddImage(Logo.ImageLocation);
                 imgLogo.Left = ShapePosition.Center;
 
-                System.Drawing.Image x = System.Drawing.Image.FromFile(pasta_memodesc_temp + nome_projeto_tmdx + @"\" + textBox_logo.Text);
+                System.Drawing.Image x = System.Drawing.Image.FromFile(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_logo.Text);
                 // Only one dimension of imgLogo is ever set, so the other scales with it and the
                 // logo keeps its aspect ratio. When both dimensions exceed the limit, the larger
                 // one is clamped. When only the width exceeds it, the width is clamped.

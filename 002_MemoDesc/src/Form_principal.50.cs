@@ -864,7 +864,7 @@ namespace MemoDesc
                 // *********************************************************
 
                 if (radioButton_Paralelismo_Geral_SemParalelismo.Checked == false &&
-                    checkBox_Paralelismo_ANSI_67_1_tdef.Checked == true)
+                    checkBox_Paralelismo_ANSI_67N_1_tdef.Checked == true)
                 {
 
                 }

@@ -556,7 +556,7 @@ namespace MemoDesc
                 // The check also runs from the parallelism ANSI tab (main tab 7, sub-tab 2, ANSI
                 // tab 1) when 27-1 is enabled. There it validates the same pickup_27 against the
                 // primary relay limits.
-                if ((checkBox_rele_protecoes_27_TempoDefinido.Checked && tabControl.SelectedIndex == 2) || (checkBox_Paralelismo_ANSI_27_1.Checked && tabControl.SelectedIndex == 7 && tabControl_Paralelismo.SelectedIndex == 2 && tabControl_Paralelismo_Protecoes_ANSI.SelectedIndex == 1))
+                if ((checkBox_rele_protecoes_27_TempoDefinido.Checked && tabControl.SelectedIndex == 2) || (checkBox_Paralelismo_ANSI_27_1.Checked && tabControl.SelectedIndex == 3 && tabControl_Paralelismo.SelectedIndex == 2 && tabControl_Paralelismo_Protecoes_ANSI.SelectedIndex == 1))
                 {
                     if (pickup_27 != 0)
                     {
@@ -774,7 +774,7 @@ namespace MemoDesc
             try
             {
                 // As with 27, this also runs from the parallelism ANSI tab when 59-1 is enabled.
-                if (((checkBox_rele_protecoes_59_TempoDefinido.Checked && tabControl.SelectedIndex == 2) || (checkBox_Paralelismo_ANSI_59_1.Checked && tabControl.SelectedIndex == 7 && tabControl_Paralelismo.SelectedIndex == 2 && tabControl_Paralelismo_Protecoes_ANSI.SelectedIndex == 1)))
+                if (((checkBox_rele_protecoes_59_TempoDefinido.Checked && tabControl.SelectedIndex == 2) || (checkBox_Paralelismo_ANSI_59_1.Checked && tabControl.SelectedIndex == 3 && tabControl_Paralelismo.SelectedIndex == 2 && tabControl_Paralelismo_Protecoes_ANSI.SelectedIndex == 1)))
                 {
                     if (pickup_59 != 0)
                     {

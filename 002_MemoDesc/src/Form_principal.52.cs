@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using Color = System.Drawing.Color;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using System.Windows.Forms.DataVisualization.Charting;

@@ -730,7 +730,7 @@ namespace MemoDesc
                 // dialogs.
                 if (
                     (checkBox_Paralelismo_ANSI_27_2.Checked == true) &&
-                    (tabControl.SelectedIndex == 7) &&
+                    (tabControl.SelectedIndex == 3) &&
                     (tabControl_Paralelismo.SelectedIndex == 2) &&
                     (tabControl_Paralelismo_Protecoes_ANSI.SelectedIndex == 1)
                     )
@@ -879,7 +879,7 @@ namespace MemoDesc
                 // warning in one pass.
                 if (
                     (checkBox_Paralelismo_ANSI_27_3.Checked == true) &&
-                    (tabControl.SelectedIndex == 7) &&
+                    (tabControl.SelectedIndex == 3) &&
                     (tabControl_Paralelismo.SelectedIndex == 2) &&
                     (tabControl_Paralelismo_Protecoes_ANSI.SelectedIndex == 1)
                     )
@@ -1042,7 +1042,7 @@ namespace MemoDesc
                 // active view.
                 if (
                     (checkBox_Paralelismo_ANSI_59_2.Checked == true) &&
-                    (tabControl.SelectedIndex == 7) &&
+                    (tabControl.SelectedIndex == 3) &&
                     (tabControl_Paralelismo.SelectedIndex == 2) &&
                     (tabControl_Paralelismo_Protecoes_ANSI.SelectedIndex == 1)
                     )

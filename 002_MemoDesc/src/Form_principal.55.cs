@@ -631,11 +631,11 @@ namespace MemoDesc
                 }
                 else if (comboBox_Paralelismo_ANSI_67N_2_tdef_calculo_origem.SelectedIndex == 6)
                 {
-                    // The curve setting takes precedence when both 51 checkboxes are on. With
+                    // The curve setting takes precedence when both 51N checkboxes are on. With
                     // neither on, the base is 0.
-                    if (checkBox_rele_protecoes_51_curva.Checked)
+                    if (checkBox_rele_protecoes_51N_curva.Checked)
                         corrente_base_67N_2_tdef = pickup_51N;
-                    else if (checkBox_rele_protecoes_51_TempoDefinido.Checked)
+                    else if (checkBox_rele_protecoes_51N_TempoDefinido.Checked)
                         corrente_base_67N_2_tdef = tdef_51N;
                     else
                         corrente_base_67N_2_tdef = 0;

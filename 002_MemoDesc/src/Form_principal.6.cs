@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using MigraDoc.DocumentObjectModel;
-using MemoDesc.Classes_auxiliares;
 
 namespace MemoDesc
 {

@@ -10,8 +10,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using MigraDoc.DocumentObjectModel;
 using MigraDoc.DocumentObjectModel.Shapes.Charts;
 using MigraDoc.Rendering;
-using MemoDesc.My;
-using MemoDesc.My.Resources;
 
 namespace MemoDesc
 {
@@ -461,7 +459,7 @@ namespace MemoDesc
 					x = 0;
 					
 					this.tab_concessionaria_primaria_ansi_fase_12[0,0] = x;
-					this.tab_concessionaria_primaria_ansi_fase_10[0,1] = y;
+					this.tab_concessionaria_primaria_ansi_fase_12[0,1] = y;
          
 					this.tab_concessionaria_primaria_ansi_fase_12[1,0] = x;
 					this.tab_concessionaria_primaria_ansi_fase_12[1,1] = y;

@@ -347,7 +347,7 @@ namespace MemoDesc
         }
         /// <summary>
         /// Hides the chart while it is cleared, resets both axes to the full unzoomed view and
-        /// empties every series from index 0 up to coord_sobretensao. This assumes the series
+        /// empties every series from index 0 up to coord_sobrefrequencia. This assumes the series
         /// indices are contiguous from 0.
         /// </summary>
         private void limpa_coordenograma_frequencia()
@@ -359,7 +359,7 @@ namespace MemoDesc
                 // the next drawing start from the full axis range.
                 chart_coordenograma_frequencia.ChartAreas[0].AxisX.ScaleView.ZoomReset(0);
                 chart_coordenograma_frequencia.ChartAreas[0].AxisY.ScaleView.ZoomReset(0);
-                for (int i = 0; i <= coord_sobretensao; i++)
+                for (int i = 0; i <= coord_sobrefrequencia; i++)
                 {
                     chart_coordenograma_frequencia.Series[i].Points.Clear();
                 }

@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Data.SQLite;
 using System.Drawing;
+using Image = System.Drawing.Image;
 using System.Management;
 using System.Security.Cryptography;
 using System.Windows.Forms;
@@ -604,7 +605,7 @@ namespace MemoDesc
         {
             // The stored name is relative to the project folder under pasta_memodesc_temp. The
             // file is deleted only if it exists there, and the text is cleared either way.
-            FileInfo arquivo_imagem_nova = new FileInfo(pasta_memodesc_temp + nome_projeto_tmdx + "\\" + textBox_diagrama_imagem_outra.Text);
+            FileInfo arquivo_imagem_nova = new FileInfo(pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_diagrama_imagem_outra.Text);
             if (arquivo_imagem_nova.Exists)
                 arquivo_imagem_nova.Delete();
             textBox_diagrama_imagem_outra.Text = null;
@@ -613,7 +614,7 @@ namespace MemoDesc
         private void button_diagrama_unifilar_imagem_outra_apagar_Click(object sender, EventArgs e)
         {
             // Same deletion rule as the block-diagram image, using the single-line text box.
-            FileInfo arquivo_imagem_nova = new FileInfo(pasta_memodesc_temp + nome_projeto_tmdx + "\\" + textBox_diagrama_unifilar_imagem_outra.Text);
+            FileInfo arquivo_imagem_nova = new FileInfo(pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_diagrama_unifilar_imagem_outra.Text);
             if (arquivo_imagem_nova.Exists)
                 arquivo_imagem_nova.Delete();
             textBox_diagrama_unifilar_imagem_outra.Text = null;
@@ -678,13 +679,13 @@ namespace MemoDesc
         {
             // ImageLocation makes the box load the file from the project temp folder, built from
             // the same path rule as deletion.
-            pictureBox_diagrama_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "\\" + textBox_diagrama_imagem_outra.Text;
+            pictureBox_diagrama_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_diagrama_imagem_outra.Text;
             pictureBox_diagrama_preview.BringToFront();
             pictureBox_diagrama_preview.Visible = true;
         }
         private void button_diagrama_unifilar_imagem_outra_preview_Click(object sender, EventArgs e)
         {
-            pictureBox_diagrama_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "\\" + textBox_diagrama_unifilar_imagem_outra.Text;
+            pictureBox_diagrama_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_diagrama_unifilar_imagem_outra.Text;
             pictureBox_diagrama_preview.BringToFront();
             pictureBox_diagrama_preview.Visible = true;
         }
@@ -743,7 +744,7 @@ namespace MemoDesc
         private void button_anexos_preview_01_Click(object sender, EventArgs e)
         {
             // The attachment preview uses its own box, with the same project-folder path rule.
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "\\" + textBox_anexos_caminho_01.Text;
+            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_anexos_caminho_01.Text;
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }

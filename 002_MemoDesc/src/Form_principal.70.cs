@@ -27,7 +27,7 @@ namespace MemoDesc
         {
             // The text box holds only the bare file name, so the preview is read from the copy in
             // the project temp folder, not from the original location.
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"\" + textBox_anexos_caminho_02.Text;
+            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_02.Text;
             // The single preview box is shared by all slots. It must be brought to the front or it
             // can open behind the slot controls. Clicking it hides it again.
             pictureBox_anexos_preview.BringToFront();
@@ -95,7 +95,7 @@ namespace MemoDesc
 
         private void button_anexos_preview_03_Click(object sender, EventArgs e)
         {
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"\" + textBox_anexos_caminho_03.Text;
+            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_03.Text;
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }
@@ -153,7 +153,7 @@ namespace MemoDesc
 
         private void button_anexos_preview_04_Click(object sender, EventArgs e)
         {
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"\" + textBox_anexos_caminho_04.Text;
+            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_04.Text;
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }
@@ -211,7 +211,7 @@ namespace MemoDesc
 
         private void button_anexos_preview_05_Click(object sender, EventArgs e)
         {
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"\" + textBox_anexos_caminho_05.Text;
+            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_05.Text;
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }
@@ -270,7 +270,7 @@ namespace MemoDesc
 
         private void button_anexos_preview_06_Click(object sender, EventArgs e)
         {
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"\" + textBox_anexos_caminho_06.Text;
+            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_06.Text;
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }
@@ -329,7 +329,7 @@ namespace MemoDesc
 
         private void button_anexos_preview_07_Click(object sender, EventArgs e)
         {
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"\" + textBox_anexos_caminho_07.Text;
+            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_07.Text;
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }
@@ -387,7 +387,7 @@ namespace MemoDesc
 
         private void button_anexos_preview_08_Click(object sender, EventArgs e)
         {
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"\" + textBox_anexos_caminho_08.Text;
+            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_08.Text;
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }
@@ -431,7 +431,7 @@ namespace MemoDesc
                 // box and used inside the project's temp folder.
                 for (int i = 0; i < 9999; i++)
                 {
-                    encontrou = nome_tmp.IndexOf(@"\");
+                    encontrou = nome_tmp.IndexOfAny(new char[] { '\\', '/' });
                     if (encontrou == -1)
                     {
                         break;
@@ -466,7 +466,7 @@ namespace MemoDesc
                     // the failure is ignored on purpose.
                     try
                     {
-                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + @"\" + textbox_caminho.Text);
+                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textbox_caminho.Text);
                     }
                     catch
                     {
@@ -475,14 +475,14 @@ namespace MemoDesc
 
                     // A leftover file with the same name would make File.Copy throw, because it
                     // does not overwrite by default.
-                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + @"\" + nome_tmp))
+                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + nome_tmp))
                     {
-                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + @"\" + nome_tmp);
+                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + nome_tmp);
                     }
 
                     // Copies the file into the project temp folder. Preview and delete work only
                     // on this copy, never on the user's original.
-                    File.Copy(buscar_imagem_anexos.FileName, pasta_memodesc_temp + nome_projeto_tmdx + @"\" + nome_tmp);
+                    File.Copy(buscar_imagem_anexos.FileName, pasta_memodesc_temp + nome_projeto_tmdx + @"/" + nome_tmp);
                     textbox_caminho.Text = nome_tmp;
 
                     string tipo_tmp = nome_tmp;
@@ -528,7 +528,7 @@ namespace MemoDesc
         /// </summary>
         private string apagar_imagens_anexos(TextBox textbox_caminho)
         {
-            FileInfo arquivo = new FileInfo(pasta_memodesc_temp + nome_projeto_tmdx + @"\" + textbox_caminho.Text);
+            FileInfo arquivo = new FileInfo(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textbox_caminho.Text);
             if (arquivo.Exists)
             {
                 arquivo.Delete();
@@ -756,7 +756,7 @@ namespace MemoDesc
                 // and HTTPS requests fail without it.
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
-                WebRequest request_versoes = System.Net.WebRequest.Create("https://updates.example/tools/versoes_busca.php");
+                WebRequest request_versoes = System.Net.WebRequest.Create(Properties.Settings.Default.url_versoes);
                 request_versoes.Method = "POST";
                 request_versoes.ContentType = "application/x-www-form-urlencoded";
                 request_versoes.ContentLength = data.Length;
@@ -912,7 +912,7 @@ namespace MemoDesc
             {
                 WebClient client = new WebClient();
                 client.DownloadFileCompleted += new AsyncCompletedEventHandler(FileDownloadComplete_MD);
-                Uri uri = new Uri("https://downloads.example/md-2/");
+                Uri uri = new Uri(Properties.Settings.Default.url_download_memodesc);
 
                 try
                 {
@@ -1009,7 +1009,7 @@ namespace MemoDesc
             {
                 WebClient client = new WebClient();
                 client.DownloadFileCompleted += new AsyncCompletedEventHandler(FileDownloadComplete_rele);
-                Uri uri = new Uri("https://updates.example/tools/reles.db");
+                Uri uri = new Uri(Properties.Settings.Default.url_bd_reles);
                 // Writes straight to the database path in the program folder. That needs write
                 // access there, and the old file is replaced while the download runs.
                 client.DownloadFileAsync(uri, (program_files_folder + path_db));
@@ -1047,7 +1047,7 @@ namespace MemoDesc
             {
                 WebClient client = new WebClient();
                 client.DownloadFileCompleted += new AsyncCompletedEventHandler(FileDownloadComplete_elos);
-                Uri uri = new Uri("https://updates.example/tools/elos.db");
+                Uri uri = new Uri(Properties.Settings.Default.url_bd_elos);
                 client.DownloadFileAsync(uri, (program_files_folder + path_elos));
             }
             catch

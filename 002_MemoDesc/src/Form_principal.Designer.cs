@@ -53,7 +53,7 @@ namespace MemoDesc
             {
                 try
                 {
-                    using (System.IO.StreamReader sr = System.IO.File.OpenText(pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\header.dll"))
+                    using (System.IO.StreamReader sr = System.IO.File.OpenText(pasta_memodesc_temp + nome_projeto_tmdx + "/header/header.dll"))
                     { 
                         ln1 = sr.ReadLine();
                         ln1 = sr.ReadLine();
@@ -68,7 +68,7 @@ namespace MemoDesc
                         esquerda_fonte_italico = System.Convert.ToBoolean(sr.ReadLine());
                         esquerda_fonte_sublinhado = System.Convert.ToBoolean(sr.ReadLine());
                         esquerda_em_imagem = System.Convert.ToBoolean(sr.ReadLine());
-                        file_name_imagem_esquerda = pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + sr.ReadLine();
+                        file_name_imagem_esquerda = pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + sr.ReadLine();
                         larg_meio = System.Convert.ToDouble(sr.ReadLine());
                         meio_alinhamento_esquerda = System.Convert.ToBoolean(sr.ReadLine());
                         meio_alinhamento_centro = System.Convert.ToBoolean(sr.ReadLine());
@@ -77,7 +77,7 @@ namespace MemoDesc
                         meio_fonte_italico = System.Convert.ToBoolean(sr.ReadLine());
                         meio_fonte_sublinhado = System.Convert.ToBoolean(sr.ReadLine());
                         meio_em_imagem = System.Convert.ToBoolean(sr.ReadLine());
-                        file_name_imagem_meio = pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + sr.ReadLine();
+                        file_name_imagem_meio = pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + sr.ReadLine();
                         larg_direita = System.Convert.ToDouble(sr.ReadLine());
                         direita_alinhamento_esquerda = System.Convert.ToBoolean(sr.ReadLine());
                         direita_alinhamento_centro = System.Convert.ToBoolean(sr.ReadLine());
@@ -86,7 +86,7 @@ namespace MemoDesc
                         direita_fonte_italico = System.Convert.ToBoolean(sr.ReadLine());
                         direita_fonte_sublinhado = System.Convert.ToBoolean(sr.ReadLine());
                         direita_em_imagem = System.Convert.ToBoolean(sr.ReadLine());
-                        file_name_imagem_direita = pasta_memodesc_temp + nome_projeto_tmdx + "\\header\\" + sr.ReadLine();
+                        file_name_imagem_direita = pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + sr.ReadLine();
                         ln1 = sr.ReadLine();
                         for (int x = 0; x < 99; x++)
                         {

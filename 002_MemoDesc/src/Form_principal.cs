@@ -6,15 +6,6 @@ namespace MemoDesc
     public partial class Form_principal : Form
     {
         #region Variaveis
-        #region Verifica Erros
-        /// <summary>
-        /// License-check state is kept as strings. These fields stay null until something assigns
-        /// them, so compare with care.
-        /// </summary>
-        private string neokey_resposta_verifica;
-        private string neokey_serial_memodesc;
-        private string neokey_id;
-        #endregion
         /// <summary>
         /// String field. It stays null until set, so a version comparison against it must handle
         /// null.
@@ -495,7 +486,6 @@ namespace MemoDesc
         private double ajuste_50_ip;
         private double pickup_50;
 
-        private double ajuste_51N_ip;
         private double pickup_51N;
         private double dt_51N;
         private double tdef_51N;
@@ -639,7 +629,6 @@ namespace MemoDesc
         private double corrente_base_67_1_tdef; //Unico a ser usado na tela, os demais são auxiliares de cálculo
 
         //paralelismo: ANSI 67N
-        private double ajuste_67_1_tdef;
         private double corrente_base_67N_1;
         private double corrente_base_67N_1_tdef;
         private double ajuste_67N_1_tdef; //Unico a ser usado na tela, os demais são auxiliares de cálculo
@@ -946,7 +935,6 @@ namespace MemoDesc
         private CheckBox checkBox_rele_protecoes_47_TempoDefinido;
         private CheckBox checkBox_rele_protecoes_51_curva;
         private Label label_rele_protecoes_51;
-        private CheckBox checkBox_rele_protecoes_51N_curva;
         private CheckBox checkBox_rele_protecoes_51_TempoDefinido;
         private Label label_rele_protecoes_51N;
         private Label label_rele_protecoes_47;
@@ -1092,10 +1080,8 @@ namespace MemoDesc
         private TextBox textBox_rele_51N_curva_beta;
         private Label label_rele_51N_curva_alfa;
         private TextBox textBox_rele_51N_curva_alfa;
-        private ComboBox comboBox_rele_51N_curva_tipo;
         private Label label_rele_51N_curva_tipo;
         private Label label_rele_51N_curva_dt_unidade;
-        private TextBox textBox_rele_51N_curva_dt;
         private Label label_rele_51N_curva_dt;
         private Label label_rele_51N_curva_corrente_unidade;
         private TextBox textBox_rele_51N_curva_corrente;
@@ -1211,7 +1197,6 @@ namespace MemoDesc
         private Label label_resultados_protecoes_51_ip;
         private Button button_coordenograma_exibir_ajustes;
         private ComboBox comboBox_rele_51_curva_ajuste;
-        private ComboBox comboBox_rele_51N_curva_ajuste;
         private Panel panel_ajustes_coordenograma;
         private GroupBox groupBox_coordenograma_ansi51;
         private TextBox textBox_coord_51_tdef_ret;
@@ -2131,13 +2116,10 @@ namespace MemoDesc
         private CheckBox checkBox_Paralelismo_ANSI_67_1_tdef;
         private GroupBox groupBox_Paralelismo_ANSI_67_1_tdef;
         private Label label385;
-        private ComboBox comboBox_Paralelismo_ANSI_67_1_direcao_tdef;
         private Label label380;
         private Label label381;
-        private ComboBox comboBox_Paralelismo_ANSI_67_1_tdef;
         private TextBox textBox_Paralelismo_ANSI_67_1_tdef_retardo;
         private Label label382;
-        private TextBox textBox_Paralelismo_ANSI_67_1_tdef;
         private Label label383;
         private CheckBox checkBox_Paralelismo_ANSI_32_2;
         private GroupBox groupBox_Paralelismo_ANSI_32_2;
@@ -2254,9 +2236,7 @@ namespace MemoDesc
         /// </summary>
         private System.Windows.Forms.Timer timer_verifica_erros;
         private Label label423;
-        private TextBox textBox_Paralelismo_ANSI_67_1_amt;
         private Label label434;
-        private ComboBox comboBox_Paralelismo_ANSI_67_1_direcao;
         private Label label435;
         private Label label432;
         private TextBox textBox_Paralelismo_ANSI_67_2_amt;
@@ -2277,11 +2257,6 @@ namespace MemoDesc
         private Button button_diagrama_unifilar_imagem_outra_apagar;
         private Button button_diagrama_imagem_outra_apagar;
         private RadioButton radioButton_diagrama_imagem_outra;
-        /// <summary>
-        /// The timer tied to the license check runs on the UI thread like the other WinForms
-        /// timers. Anything slow it does blocks the form.
-        /// </summary>
-        private System.Windows.Forms.Timer timer_neokey;
         private Label label437;
         private Label label436;
         private TabControl tabControl_Paralelismo;
@@ -2341,13 +2316,9 @@ namespace MemoDesc
         private Label label471;
         private ComboBox comboBox_Paralelismo_ANSI_67_2_tdef_calculo_origem;
         private Label label469;
-        private GroupBox groupBox_Paralelismo_ANSI_67N_1_curva;
-        private ComboBox comboBox_Paralelismo_ANSI_67N_1_curva_calculo_origem;
         private Label label495;
         private Label label496;
-        private TextBox textBox_Paralelismo_ANSI_67N_1_amt;
         private Label label497;
-        private ComboBox comboBox_Paralelismo_ANSI_67N_1_direcao;
         private Label label498;
         private Panel panel43;
         private Label label499;
@@ -2358,21 +2329,16 @@ namespace MemoDesc
         private TextBox textBox_Paralelismo_ANSI_67N_1_curva_beta;
         private Label label502;
         private TextBox textBox_Paralelismo_ANSI_67N_1_curva_alfa;
-        private ComboBox comboBox_Paralelismo_ANSI_67N_1_curva;
         private Label label503;
         private Label label504;
         private Label label505;
-        private ComboBox comboBox_Paralelismo_ANSI_67N_1_ip;
-        private TextBox textBox_Paralelismo_ANSI_67N_1_dt;
         private Label label506;
         private TextBox textBox_Paralelismo_ANSI_67N_1_ip;
         private Label label507;
-        private CheckBox checkBox_Paralelismo_ANSI_67N_1_curva;
         private GroupBox groupBox_Paralelismo_ANSI_67N_1_tdef;
         private ComboBox comboBox_Paralelismo_ANSI_67N_1_tdef_calculo_origem;
         private Label label508;
         private Label label509;
-        private ComboBox comboBox_Paralelismo_ANSI_67N_1_direcao_tdef;
         private Label label510;
         private Label label511;
         private ComboBox comboBox_Paralelismo_ANSI_67N_1_tdef;
@@ -2380,7 +2346,6 @@ namespace MemoDesc
         private Label label512;
         private TextBox textBox_Paralelismo_ANSI_67N_1_tdef;
         private Label label513;
-        private CheckBox checkBox_Paralelismo_ANSI_67N_1_tdef;
         private CheckBox checkBox_Paralelismo_ANSI_67N_2_curva;
         private GroupBox groupBox_Paralelismo_ANSI_67N_2_curva;
         private ComboBox comboBox_ANSI_67N_2_curva_calculo_origem;
@@ -2779,13 +2744,11 @@ namespace MemoDesc
         private TextBox textBox_paralelismo_demanda_contratada;
         private ComboBox comboBox_rele_51_curva_origem;
         private Label label701;
-        private TextBox textBox_Paralelismo_ANSI_67N_1_amt_tdef;
         private Label label702;
         private Label label697;
         private TextBox textBox_Paralelismo_ANSI_67N_2_amt_tdef;
         private Label label698;
         private Label label699;
-        private TextBox textBox_Paralelismo_ANSI_67_1_amt_tdef;
         private Label label700;
         private Label label695;
         private TextBox textBox_Paralelismo_ANSI_67_2_amt_tdef;
@@ -3425,15 +3388,221 @@ namespace MemoDesc
         private ComboBox comboBox_Paralelismo_ANSI_50Q_origem;
         #endregion
 
-        #region Chave de licença
-        /// <summary>
-        /// Entry point into the native license library. ExactSpelling stops the runtime from also
-        /// trying "NeoKeyCallA" or "NeoKeyCallW", so the exported name must match exactly. The
-        /// calling convention must be StdCall, matching how the library exports the function. A
-        /// mismatch corrupts the stack rather than failing cleanly.
-        /// </summary>
-        [DllImport("ClientAPI32.dll", EntryPoint = "NeoKeyCall", ExactSpelling = true, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-        public static extern short NeoKeyCall(int cmd, byte[] param1, int size1, byte[] param2, int size2, byte[] param3, int size3, ref LicenseParameters param);
+        #region Campos do formulário principal
+        // Series indexes of chart_coordenograma_correntes, in the order the designer adds them.
+        private const int coord_rele_fase = 0;
+        private const int coord_rele_neutro = 1;
+        private const int coord_rele_gs = 2;
+        private const int coord_fase = 3;
+        private const int coord_neutro = 4;
+        private const int coord_gs = 5;
+        private const int coord_inominal = 6;
+        private const int coord_inrush = 7;
+        private const int coord_icc_maximo = 8;
+        private const int coord_dir_fase = 9;
+        private const int coord_dir_neutro = 10;
+        private const int coord_dir_in = 11;
+        private const int coord_motor = 12;
+        private const int coord_icc_minimo = 13;
+        private const int coord_ansi_elo_fusivel_min = 14;
+        private const int coord_ansi_elo_fusivel_max = 15;
+        private const int coord_ansi_fase_01 = 16;
+        private const int coord_ansi_fase_02 = 17;
+        private const int coord_ansi_fase_03 = 18;
+        private const int coord_ansi_fase_04 = 19;
+        private const int coord_ansi_fase_05 = 20;
+        private const int coord_ansi_fase_06 = 21;
+        private const int coord_ansi_fase_07 = 22;
+        private const int coord_ansi_fase_08 = 23;
+        private const int coord_ansi_fase_09 = 24;
+        private const int coord_ansi_fase_10 = 25;
+        private const int coord_ansi_fase_11 = 26;
+        private const int coord_ansi_fase_12 = 27;
+        private const int coord_ansi_fase_13 = 28;
+        private const int coord_ansi_fase_14 = 29;
+        private const int coord_ansi_fase_15 = 30;
+        private const int coord_ansi_fase_16 = 31;
+        private const int coord_ansi_fase_17 = 32;
+        private const int coord_ansi_fase_18 = 33;
+        private const int coord_ansi_fase_19 = 34;
+        private const int coord_ansi_fase_20 = 35;
+        private const int coord_ansi_fase_21 = 36;
+        private const int coord_ansi_fase_22 = 37;
+        private const int coord_ansi_fase_23 = 38;
+        private const int coord_ansi_fase_24 = 39;
+        private const int coord_ansi_fase_25 = 40;
+        private const int coord_ansi_fase_26 = 41;
+        private const int coord_ansi_fase_27 = 42;
+        private const int coord_ansi_fase_28 = 43;
+        private const int coord_ansi_fase_29 = 44;
+        private const int coord_ansi_fase_30 = 45;
+        private const int coord_ansi_neutro_01 = 46;
+        private const int coord_ansi_neutro_02 = 47;
+        private const int coord_ansi_neutro_03 = 48;
+        private const int coord_ansi_neutro_04 = 49;
+        private const int coord_ansi_neutro_05 = 50;
+        private const int coord_ansi_neutro_06 = 51;
+        private const int coord_ansi_neutro_07 = 52;
+        private const int coord_ansi_neutro_08 = 53;
+        private const int coord_ansi_neutro_09 = 54;
+        private const int coord_ansi_neutro_10 = 55;
+        private const int coord_ansi_neutro_11 = 56;
+        private const int coord_ansi_neutro_12 = 57;
+        private const int coord_ansi_neutro_13 = 58;
+        private const int coord_ansi_neutro_14 = 59;
+        private const int coord_ansi_neutro_15 = 60;
+        private const int coord_ansi_neutro_16 = 61;
+        private const int coord_ansi_neutro_17 = 62;
+        private const int coord_ansi_neutro_18 = 63;
+        private const int coord_ansi_neutro_19 = 64;
+        private const int coord_ansi_neutro_20 = 65;
+        private const int coord_ansi_neutro_21 = 66;
+        private const int coord_ansi_neutro_22 = 67;
+        private const int coord_ansi_neutro_23 = 68;
+        private const int coord_ansi_neutro_24 = 69;
+        private const int coord_ansi_neutro_25 = 70;
+        private const int coord_ansi_neutro_26 = 71;
+        private const int coord_ansi_neutro_27 = 72;
+        private const int coord_ansi_neutro_28 = 73;
+        private const int coord_ansi_neutro_29 = 74;
+        private const int coord_ansi_neutro_30 = 75;
+        private const int coord_fim = 76;
+        // Series indexes of the voltage, frequency and power charts.
+        private const int coord_vn = 0;
+        private const int coord_subtensao = 1;
+        private const int coord_sobretensao = 2;
+        private const int coord_fn = 0;
+        private const int coord_subfrequencia = 1;
+        private const int coord_sobrefrequencia = 2;
+        private const int coord_demanda_contratada = 0;
+        private const int coord_potencia_geradores = 1;
+        private const int coord_ansi32_1 = 2;
+        private const int coord_ansi32_2 = 3;
+
+        // Point tables: [row, 0] current (or voltage, frequency, power), [row, 1] time.
+        private double[,] tab_primaria_fase = new double[qtd_pontos_coordenograma, 2];
+        private double[,] tab_primaria_neutro = new double[qtd_pontos_coordenograma, 2];
+        private double[,] tab_primaria_gs = new double[qtd_pontos_coordenograma, 2];
+        private double[,] tab_concessionaria_rele_fase = new double[qtd_pontos_coordenograma, 2];
+        private double[,] tab_concessionaria_rele_neutro = new double[qtd_pontos_coordenograma, 2];
+        private double[,] tab_concessionaria_rele_gs = new double[qtd_pontos_coordenograma, 2];
+        private double[,] tab_paralelismo_dir_fase = new double[qtd_pontos_coordenograma, 2];
+        private double[,] tab_paralelismo_dir_neutro = new double[qtd_pontos_coordenograma, 2];
+        private double[,] tab_concessionaria_primaria_inrush = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_01 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_02 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_03 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_04 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_05 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_06 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_07 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_08 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_09 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_10 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_11 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_12 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_13 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_14 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_15 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_16 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_17 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_18 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_19 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_20 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_21 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_22 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_23 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_24 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_25 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_26 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_27 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_28 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_29 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_fase_30 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_01 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_02 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_03 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_04 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_05 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_06 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_07 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_08 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_09 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_10 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_11 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_12 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_13 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_14 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_15 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_16 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_17 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_18 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_19 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_20 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_21 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_22 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_23 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_24 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_25 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_26 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_27 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_28 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_29 = new double[2, 2];
+        private double[,] tab_concessionaria_primaria_ansi_neutro_30 = new double[2, 2];
+        private double[,] tab_concessionaria_in = new double[3, 2];
+        private double[,] tab_concessionaria_icc_maximo = new double[3, 2];
+        private double[,] tab_concessionaria_icc_minimo = new double[3, 2];
+        private double[,] tab_concessionaria_vn = new double[3, 2];
+        private double[,] tab_concessionaria_fn = new double[3, 2];
+        private double[,] tab_concessionaria_demanda_contratada = new double[3, 2];
+        private double[,] tab_geradores_potencia_total = new double[3, 2];
+        private double[,] tab_paralelismo_in_geracao = new double[3, 2];
+        private double[,] tab_primaria_ansi_32_1 = new double[3, 2];
+        private double[,] tab_primaria_ansi_32_2 = new double[3, 2];
+        private double[,] tab_primaria_subtensao = new double[qtd_pontos_coordenograma_tensoes, 2];
+        private double[,] tab_primaria_sobretensao = new double[qtd_pontos_coordenograma_tensoes, 2];
+        private double[,] tab_primaria_subfrequencia = new double[qtd_pontos_coordenograma_frequencia, 2];
+        private double[,] tab_primaria_sobrefrequencia = new double[qtd_pontos_coordenograma_frequencia, 2];
+        private double[,] tab_motor = new double[qtd_pontos_coordenograma_motor, 2];
+        private double[,] tab_concessionaria_elo_fusivel_min = new double[48, 2];
+        private double[,] tab_concessionaria_elo_fusivel_max = new double[48, 2];
+        private double[,] tab_50v = new double[3, 12];
+        private double[,] tab_constant_kyle_temp = new double[40, 2];
+
+        // Folders: the temporary work folders are the ones Form_cabecalho and Form_relatorio use.
+        private string pasta_memodesc_temp = "C:/EvreRen/Temp/";
+        private string pasta_memodesc_temp_rel = "C:/EvreRen/Temp/rel/";
+        private string program_files_folder = System.IO.Path.Combine(System.Environment.GetEnvironmentVariable("ProgramData") ?? "", "Treineinsite");
+        private string path_db = "/Gartevan Tools/reles.db";
+        private string path_elos = "/Gartevan Tools/elos.db";
+        private string user_data = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
+        private string nome_software = "MemoDesc";
+
+        private bool arquivo_aberto = false;
+        private bool criar_novo_projeto = false;
+        private bool erro_relatorio = false;
+        private bool verifica_erro_relatorio = false;
+        private bool erro_relacao_tc = false;
+        private bool erro_saturacao_tc = false;
+        private bool gerar_graficos_separados = false;
+        private bool gerar_graficos_separados_geracao = false;
+        private bool mensagem_tp_exibida = false;
+        private bool mover_ajustes = false;
+        private bool rtc_alterar_check = false;
+        private bool tc_exatidao_check = false;
+        private bool tc_exatidao_repeticao = false;
+        private string log_relatorio = "";
+        private string libera_ajustes_coordenograma = "não";
+        private int contador_treeview = 0;
+        private int tc_exatidao_posicao = 0;
+        // CT burden factor (the report prints it as 0,200) and the rated-burden resistance.
+        private double carga_tc = 0.2;
+        private double res_carga_nominal_tc = 0;
+        // Time of the instantaneous (50) stage, also the lowest time of any curve point.
+        private double tempo_atuacao_50 = 0.05;
+        // The time at the top of the current chart; ajusta_limites_coordenogramas sets it from the Y maximum.
+        private double tempo_maximo_coordenograma = 1000;
+        private System.ComponentModel.IContainer components = null;
         #endregion
     }    
 }

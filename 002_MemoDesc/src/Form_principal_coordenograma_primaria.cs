@@ -679,7 +679,7 @@ namespace MemoDesc
                     Dt_GS_TEMPO_DEFINIDO = Convert.ToDouble(textBox_rele_51gs_TempoDefinido_dt.Text);
                 }
 
-                for (int i = 0; i < this.qtd_pontos_coordenograma; i++)
+                for (int i = 0; i < qtd_pontos_coordenograma; i++)
                 {
                     if (i == 0)
                     {

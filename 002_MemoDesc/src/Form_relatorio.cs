@@ -12,10 +12,10 @@ namespace MemoDesc
         string program_files_folder = Environment.GetEnvironmentVariable("ProgramData");
 
         //Caminhos do sistema.
-        private string path_url = "\\Evreren\\Treine Tools\\report.html";
-        private string pasta_memodesc_temp = @"C:\EvreRen\Temp\rel\";
-        private string path_cabecalho = @"C:\EvreRen\Temp\header\";
-        private string path_rodape = "\\Evreren\\Treine Tools\\footer.dll";
+        private string path_url = "/Evreren/Treine Tools/report.html";
+        private string pasta_memodesc_temp = @"C:/EvreRen/Temp/rel/";
+        private string path_cabecalho = @"C:/EvreRen/Temp/header/";
+        private string path_rodape = "/Evreren/Treine Tools/footer.dll";
 
         //Config padrão.
         private string cabecalho;
@@ -295,7 +295,7 @@ namespace MemoDesc
                     // in the folder. When the user confirms, all known chart names are deleted
                     // too, each in its own try, so a missing or locked file does not stop the
                     // rest.
-                    if(File.Exists(dialog.SelectedPath + @"\Memorial Descritivo.rtf"))
+                    if(File.Exists(dialog.SelectedPath + @"/Memorial Descritivo.rtf"))
                     {
                         DialogResult result = MessageBox.Show("Já existe um projeto nessa pasta, deseja sobrescrever?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                         if (result == DialogResult.Yes)
@@ -303,52 +303,52 @@ namespace MemoDesc
                             opcao = true;
                             try
                             {
-                                File.Delete(dialog.SelectedPath + @"\Memorial Descritivo.rtf");
+                                File.Delete(dialog.SelectedPath + @"/Memorial Descritivo.rtf");
                             }
                             catch { }
                             try
                             {
-                                File.Delete(dialog.SelectedPath + @"\Coordenograma.rtf");
+                                File.Delete(dialog.SelectedPath + @"/Coordenograma.rtf");
                             }
                             catch { }
                             try
                             {
-                                File.Delete(dialog.SelectedPath + @"\Coordenograma de Fase.rtf");
+                                File.Delete(dialog.SelectedPath + @"/Coordenograma de Fase.rtf");
                             }
                             catch { }
                             try
                             {
-                                File.Delete(dialog.SelectedPath + @"\Coordenograma de Neutro.rtf");
+                                File.Delete(dialog.SelectedPath + @"/Coordenograma de Neutro.rtf");
                             }
                             catch { }
                             try
                             {
-                                File.Delete(dialog.SelectedPath + @"\Coordenograma de Consumo.rtf");
+                                File.Delete(dialog.SelectedPath + @"/Coordenograma de Consumo.rtf");
                             }
                             catch { }
                             try
                             {
-                                File.Delete(dialog.SelectedPath + @"\Coordenograma de Geracao.rtf");
+                                File.Delete(dialog.SelectedPath + @"/Coordenograma de Geracao.rtf");
                             }
                             catch { }
                             try
                             {
-                                File.Delete(dialog.SelectedPath + @"\Coordenograma de Consumo de fase.rtf");
+                                File.Delete(dialog.SelectedPath + @"/Coordenograma de Consumo de fase.rtf");
                             }
                             catch { }
                             try
                             {
-                                File.Delete(dialog.SelectedPath + @"\Coordenograma de Consumo de Neutro.rtf");
+                                File.Delete(dialog.SelectedPath + @"/Coordenograma de Consumo de Neutro.rtf");
                             }
                             catch { }
                             try
                             {
-                                File.Delete(dialog.SelectedPath + @"\Coordenograma de Geracao de Fase.rtf");
+                                File.Delete(dialog.SelectedPath + @"/Coordenograma de Geracao de Fase.rtf");
                             }
                             catch { }
                             try
                             {
-                                File.Delete(dialog.SelectedPath + @"\Coordenograma de Geracao de Neutro.rtf");
+                                File.Delete(dialog.SelectedPath + @"/Coordenograma de Geracao de Neutro.rtf");
                             }
                             catch { }
                         }
@@ -368,7 +368,7 @@ namespace MemoDesc
                     {
                         // This branch has no try/catch, so a failed copy raises out of the click
                         // handler.
-                        File.Copy(pasta_memodesc_temp + "MemoDesc.rtf", dialog.SelectedPath + @"\Memorial Descritivo.rtf");
+                        File.Copy(pasta_memodesc_temp + "MemoDesc.rtf", dialog.SelectedPath + @"/Memorial Descritivo.rtf");
                         // The chart sets are treated as mutually exclusive. Only the first family
                         // found is copied: single, then phase/neutral, then
                         // consumption/generation, then the four-way split. The partner files of a
@@ -376,24 +376,24 @@ namespace MemoDesc
                         // missing.
                         if (File.Exists(pasta_memodesc_temp + "coordenograma.rtf"))
                         {
-                            File.Copy(pasta_memodesc_temp + "coordenograma.rtf", dialog.SelectedPath + @"\Coordenograma.rtf");
+                            File.Copy(pasta_memodesc_temp + "coordenograma.rtf", dialog.SelectedPath + @"/Coordenograma.rtf");
                         }
                         else if (File.Exists(pasta_memodesc_temp + "coordenograma_fase.rtf"))
                         {
-                            File.Copy(pasta_memodesc_temp + "coordenograma_fase.rtf", dialog.SelectedPath + @"\Coordenograma de Fase.rtf");
-                            File.Copy(pasta_memodesc_temp + "coordenograma_neutro.rtf", dialog.SelectedPath + @"\Coordenograma de Neutro.rtf");
+                            File.Copy(pasta_memodesc_temp + "coordenograma_fase.rtf", dialog.SelectedPath + @"/Coordenograma de Fase.rtf");
+                            File.Copy(pasta_memodesc_temp + "coordenograma_neutro.rtf", dialog.SelectedPath + @"/Coordenograma de Neutro.rtf");
                         }
                         else if (File.Exists(pasta_memodesc_temp + "coordenograma_consumo.rtf"))
                         {
-                            File.Copy(pasta_memodesc_temp + "coordenograma_consumo.rtf", dialog.SelectedPath + @"\Coordenograma de Consumo.rtf");
-                            File.Copy(pasta_memodesc_temp + "coordenograma_geracao.rtf", dialog.SelectedPath + @"\Coordenograma de Geracao.rtf");
+                            File.Copy(pasta_memodesc_temp + "coordenograma_consumo.rtf", dialog.SelectedPath + @"/Coordenograma de Consumo.rtf");
+                            File.Copy(pasta_memodesc_temp + "coordenograma_geracao.rtf", dialog.SelectedPath + @"/Coordenograma de Geracao.rtf");
                         }
                         else if (File.Exists(pasta_memodesc_temp + "coordenograma_consumo_fase.rtf"))
                         {
-                            File.Copy(pasta_memodesc_temp + "coordenograma_consumo_fase.rtf", dialog.SelectedPath + @"\Coordenograma de Consumo de fase.rtf");
-                            File.Copy(pasta_memodesc_temp + "coordenograma_consumo_neutro.rtf", dialog.SelectedPath + @"\Coordenograma de Consumo de Neutro.rtf");
-                            File.Copy(pasta_memodesc_temp + "coordenograma_geracao_fase.rtf", dialog.SelectedPath + @"\Coordenograma de Geracao de Fase.rtf");
-                            File.Copy(pasta_memodesc_temp + "coordenograma_geracao_neutro.rtf", dialog.SelectedPath + @"\Coordenograma de Geracao de Neutro.rtf");
+                            File.Copy(pasta_memodesc_temp + "coordenograma_consumo_fase.rtf", dialog.SelectedPath + @"/Coordenograma de Consumo de fase.rtf");
+                            File.Copy(pasta_memodesc_temp + "coordenograma_consumo_neutro.rtf", dialog.SelectedPath + @"/Coordenograma de Consumo de Neutro.rtf");
+                            File.Copy(pasta_memodesc_temp + "coordenograma_geracao_fase.rtf", dialog.SelectedPath + @"/Coordenograma de Geracao de Fase.rtf");
+                            File.Copy(pasta_memodesc_temp + "coordenograma_geracao_neutro.rtf", dialog.SelectedPath + @"/Coordenograma de Geracao de Neutro.rtf");
                         }
                     }
                 }

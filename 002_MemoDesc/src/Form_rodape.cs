@@ -13,7 +13,7 @@ namespace MemoDesc
         /// <summary>
         /// Begins with a backslash because it is appended directly to the ProgramData folder path.
         /// </summary>
-        private string path = @"\Treineinsite\Treine Tools\footer.dll"; //ficheiro de configurações do rodapé
+        private string path = @"/Treineinsite/Treine Tools/footer.dll"; //ficheiro de configurações do rodapé
         /// <summary>
         /// Records which box the placeholder buttons write into. It starts as "esquerdo" so a
         /// button pressed before any box is clicked still goes to the left box. The Click, Enter

@@ -14,6 +14,8 @@ namespace MemoDesc
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // PDFsharp finds no system fonts by itself on every platform: fall back to its own resolver.
+            PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
 
             // The splash form runs modally, so the main window is only built after the splash
             // closes.

@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+
+namespace MemoDesc
+{
+    /// <summary>
+    /// Mostra a equação da curva de tempo inverso usada nos cálculos e nos coordenogramas
+    /// (por exemplo Form_principal_coordenograma_primaria.cs e Form_principal.64.cs/66.cs):
+    /// t = k·DT / (M^alfa − beta) + delta·DT, com M = I / Ip.
+    /// </summary>
+    public partial class Form_equacao_curva : Form
+    {
+        public Form_equacao_curva()
+        {
+            InitializeComponent();
+        }
+
+        private void button_fechar_Click(object sender, EventArgs e)
+        {
+            // A janela é aberta com Show (não modal), então o botão fecha explicitamente.
+            Close();
+        }
+    }
+}
