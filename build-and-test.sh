@@ -5,6 +5,7 @@
 set -eu
 top=$(cd "$(dirname "$0")" && pwd)
 dotnet build "$top/tests/MemoDesc.Tests/MemoDesc.Tests.csproj" -c Release -nologo -v q
+dotnet build "$top/stubs/Servidores/Servidores.csproj" -c Release -nologo -v q
 work=$(mktemp -d)
 mkdir -p "$work/programdata"
 cd "$work"

@@ -157,15 +157,12 @@ namespace MemoDesc
                         capa_anexo(pasta_memodesc_temp_rel + @"capa_anexo_representacao_ansi67N_2.pdf", "Representação da Região de Atuação de Sobrecorrente Direcional de Neutro Sentido Consumidor (consumo)");
                     }
                     CoordenogramaToPdf(pasta_memodesc_temp_rel + @"dir_67N_2.png", "", pasta_memodesc_temp_rel + @"representacao_ansi67N_2");
-                    // This block chooses the cover title of the second 67N region from
-                    // comboBox_Paralelismo_ANSI_67N_2_direcao. If that index is neither 0 nor 1,
-                    // no cover is written before dir_67N_1.png.
-                    if (this.comboBox_Paralelismo_ANSI_67N_2_direcao.SelectedIndex == 0)
+                    if (this.comboBox_Paralelismo_ANSI_67N_1_direcao.SelectedIndex == 0)
                     {
                         capa_anexo(pasta_memodesc_temp_rel + @"capa_anexo_representacao_ansi67N_1.pdf", "Representação da Região de Atuação de Sobrecorrente Direcional de Neutro Sentido Concessionária (exportação)");
                     }
                     else
-                        if (this.comboBox_Paralelismo_ANSI_67N_2_direcao.SelectedIndex == 1)
+                        if (this.comboBox_Paralelismo_ANSI_67N_1_direcao.SelectedIndex == 1)
                     {
                         capa_anexo(pasta_memodesc_temp_rel + @"capa_anexo_representacao_ansi67N_1.pdf", "Representação da Região de Atuação de Sobrecorrente Direcional de Neutro Sentido Consumidor (consumo)");
                     }
@@ -178,7 +175,7 @@ namespace MemoDesc
                 {
                     // Representação ANSI32
                     capa_anexo(pasta_memodesc_temp_rel + @"capa_anexo_representacao_ansi32.pdf", "Representação da Região de Atuação de Direcional de Potência");
-                    CoordenogramaToPdf(pasta_memodesc_temp_rel + @"dir_32_1.png", "", pasta_memodesc_temp_rel + @"representacao_ansi32");
+                    CoordenogramaToPdf(pasta_memodesc_temp_rel + (this.checkBox_Paralelismo_ANSI_32_1.Checked ? @"dir_32_1.png" : @"dir_32_2.png"), "", pasta_memodesc_temp_rel + @"representacao_ansi32");
                 }
                 else
                     if ((this.checkBox_Paralelismo_ANSI_32_1.Checked == true) && (this.checkBox_Paralelismo_ANSI_32_2.Checked == true))
@@ -523,18 +520,18 @@ namespace MemoDesc
             document.Info.Title = pdfName;
             document.Info.Author = "MemoDesc - EvreRen";
 
-            // The orientation is set on the document defaults before the section is added, so the
-            // section inherits it.
+            // The orientation is set on the section's page setup; MigraDoc 6 refuses changes to
+            // the document's DefaultPageSetup.
+            Section section = document.AddSection();
             if (this.radioButton_relatorio_orientacao_coordenogramas_horizontal.Checked == true)
             {
-                document.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Landscape;
+                section.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Landscape;
             }
             else
             {
-                document.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+                section.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
             }
 
-            Section section = document.AddSection();
             // Landscape uses 1 cm side and bottom margins so the 27 cm image can fit. Portrait
             // keeps the 3/3/2/2 cm report margins used elsewhere.
             if (this.radioButton_relatorio_orientacao_coordenogramas_horizontal.Checked == true)

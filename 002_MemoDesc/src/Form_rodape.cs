@@ -54,6 +54,7 @@ namespace MemoDesc
         {
             // CreateText truncates an existing file, so all three lines are rewritten on every
             // apply. The write order must match the read order in Form_rodape_Load.
+            Directory.CreateDirectory(Path.GetDirectoryName(program_files_folder + path));
             using (StreamWriter file_writer = File.CreateText(program_files_folder + path))
             {
                 file_writer.WriteLine(monta_rodape(textBox_esquerdo.Text));
