@@ -122,8 +122,8 @@ namespace MemoDesc
             // Add a section to the document
             document.Info.Title = title;
             document.Info.Author = "MemoDesc - Norvale Projetos";
-            document.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
             MigraDoc.DocumentObjectModel.Section section = document.AddSection();
+            section.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
             section.PageSetup.TopMargin = "3cm";
             section.PageSetup.LeftMargin = "3cm";
             section.PageSetup.BottomMargin = "2cm";

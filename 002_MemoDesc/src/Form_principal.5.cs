@@ -252,9 +252,6 @@ namespace MemoDesc
 
             // cria o relatório 
             MigraDoc.DocumentObjectModel.Document rel = CreateDocument();
-            // Portrait is set on the document defaults after CreateDocument has already built all
-            // sections, so it only affects sections that do not set their own orientation.
-            rel.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
             // Each log entry is built from separate Day, Month, Year, Hour, Minute and Second
             // values with no zero padding, so 09:07:04 is written as 9:7:4. Entries are appended
             // to log_relatorio, one per line.

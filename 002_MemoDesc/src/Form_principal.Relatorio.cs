@@ -130,13 +130,15 @@ namespace MemoDesc
         }
 
         /// <summary>
-        /// The chart has one Legend and the stand-in chart cannot hide its ChartArea, so the legend
-        /// image is the chart saved again, legend included.
+        /// Saves the current chart as nome.png and, with its chart area hidden, its legend as
+        /// nome_legenda.png.
         /// </summary>
         private void salva_correntes(string nome)
         {
             chart_coordenograma_correntes.SaveImage(pasta_memodesc_temp_rel + nome + ".png", ChartImageFormat.Png);
+            chart_coordenograma_correntes.ChartAreas[0].Visible = false;
             chart_coordenograma_correntes.SaveImage(pasta_memodesc_temp_rel + nome + "_legenda.png", ChartImageFormat.Png);
+            chart_coordenograma_correntes.ChartAreas[0].Visible = true;
         }
 
         /// <summary>

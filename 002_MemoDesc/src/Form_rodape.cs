@@ -39,7 +39,8 @@ namespace MemoDesc
             // The file must hold at least three lines, in the order left, centre, right, matching
             // the order button1_Click writes them. ReadLine returns null when a line is missing,
             // and desmonta_rodape calls Replace on its argument, so a short file stops the load
-            // with an exception.
+            // with an exception. Before the first apply there is no file and the boxes stay empty.
+            if (File.Exists(program_files_folder + path))
             using (StreamReader file_reader = File.OpenText(program_files_folder + path))
             {
                 textBox_esquerdo.Text = desmonta_rodape(file_reader.ReadLine());

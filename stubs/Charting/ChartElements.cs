@@ -341,6 +341,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Cursor CursorX { get; }
         public Cursor CursorY { get; }
 
+        private bool visible = true;
+
+        /// <summary>When false the area is not drawn (the legend still is).</summary>
+        public bool Visible
+        {
+            get { return visible; }
+            set { visible = value; Changed(); }
+        }
+
         /// <summary>Name of an image in the chart's Images, or a file path; drawn tiled behind the plot.</summary>
         public string BackImage
         {

@@ -428,7 +428,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
             List<LegendBox> boxes = Layout(chart, g, bounds);
             foreach (ChartArea area in chart.ChartAreas)
             {
-                DrawArea(chart, g, area);
+                if (area.Visible)
+                {
+                    DrawArea(chart, g, area);
+                }
             }
             foreach (LegendBox box in boxes)
             {
