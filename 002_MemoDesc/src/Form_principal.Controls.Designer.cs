@@ -168,6 +168,7 @@ namespace MemoDesc
             this.groupBox_fornecimento = new System.Windows.Forms.GroupBox();
             this.textBox_fornecimento_demanda_contratada = new System.Windows.Forms.TextBox();
             this.comboBox_fornecimento_demanda_contratada_unidade = new System.Windows.Forms.ComboBox();
+            this.label_fornecimento_demanda_contratada = new System.Windows.Forms.Label();
             this.label_fornecimento_demanda_contratada_unidade = new System.Windows.Forms.Label();
             this.textBox_fornecimento_tensao_nominal = new System.Windows.Forms.TextBox();
             this.label_fornecimento_tensao_nominal = new System.Windows.Forms.Label();
@@ -177,7 +178,6 @@ namespace MemoDesc
             this.label_fornecimento_taxa_variacao_unidade = new System.Windows.Forms.Label();
             this.textBox_fornecimento_fator_potencia = new System.Windows.Forms.TextBox();
             this.label_fornecimento_fator_potencia = new System.Windows.Forms.Label();
-            this.label_fornecimento_demanda_contratada = new System.Windows.Forms.Label();
             this.groupBox_dados_Icc = new System.Windows.Forms.GroupBox();
             this.radioButton_icc_corrente = new System.Windows.Forms.RadioButton();
             this.radioButton_icc_impedancia = new System.Windows.Forms.RadioButton();
@@ -240,6 +240,8 @@ namespace MemoDesc
             this.label726 = new System.Windows.Forms.Label();
             this.textBox_icc_x0 = new System.Windows.Forms.TextBox();
             this.label725 = new System.Windows.Forms.Label();
+            this.textBox_icc_ib = new System.Windows.Forms.TextBox();
+            this.label548 = new System.Windows.Forms.Label();
             this.textBox_icc_z0_ang = new System.Windows.Forms.TextBox();
             this.label727 = new System.Windows.Forms.Label();
             this.textBox_icc_z0_mod = new System.Windows.Forms.TextBox();
@@ -250,8 +252,6 @@ namespace MemoDesc
             this.label730 = new System.Windows.Forms.Label();
             this.textBox_icc_zb = new System.Windows.Forms.TextBox();
             this.label547 = new System.Windows.Forms.Label();
-            this.textBox_icc_ib = new System.Windows.Forms.TextBox();
-            this.label548 = new System.Windows.Forms.Label();
             this.groupBox_trafo = new System.Windows.Forms.GroupBox();
             this.textBox_trafo_ansi_fase_multiplo = new System.Windows.Forms.TextBox();
             this.label_trafo_ansi_fase_multiplo = new System.Windows.Forms.Label();
@@ -724,6 +724,9 @@ namespace MemoDesc
             this.radioButton_tc_10b100 = new System.Windows.Forms.RadioButton();
             this.radioButton_tc_automatico = new System.Windows.Forms.RadioButton();
             this.radioButton_tc_outro = new System.Windows.Forms.RadioButton();
+            this.radioButton_tc_10b200 = new System.Windows.Forms.RadioButton();
+            this.radioButton_tc_10b400 = new System.Windows.Forms.RadioButton();
+            this.radioButton_tc_10b800 = new System.Windows.Forms.RadioButton();
             this.textBox_tc_exatidao = new System.Windows.Forms.TextBox();
             this.label71 = new System.Windows.Forms.Label();
             this.textBox_rele_rtc = new System.Windows.Forms.TextBox();
@@ -741,9 +744,6 @@ namespace MemoDesc
             this.textBox_Instalacao_TC_impedancia = new System.Windows.Forms.TextBox();
             this.checkBox_Instalacao_TC_impedancia = new System.Windows.Forms.CheckBox();
             this.label767 = new System.Windows.Forms.Label();
-            this.radioButton_tc_10b200 = new System.Windows.Forms.RadioButton();
-            this.radioButton_tc_10b400 = new System.Windows.Forms.RadioButton();
-            this.radioButton_tc_10b800 = new System.Windows.Forms.RadioButton();
             this.button_rele_rtc_atencao = new System.Windows.Forms.Button();
             this.panel30 = new System.Windows.Forms.Panel();
             this.panel53 = new System.Windows.Forms.Panel();
@@ -798,9 +798,9 @@ namespace MemoDesc
             this.radioButton_TP_ligacao_estrela = new System.Windows.Forms.RadioButton();
             this.radioButton_TP_ligacao_delta = new System.Windows.Forms.RadioButton();
             this.radioButton_TP_ligacao_delta_aberto = new System.Windows.Forms.RadioButton();
+            this.label_geral_TP_aviso = new System.Windows.Forms.Label();
             this.textBox_tp = new System.Windows.Forms.TextBox();
             this.label52 = new System.Windows.Forms.Label();
-            this.label_geral_TP_aviso = new System.Windows.Forms.Label();
             this.panel33 = new System.Windows.Forms.Panel();
             this.groupBox_fornecimento_rai = new System.Windows.Forms.GroupBox();
             this.groupBox_fornecimento_51 = new System.Windows.Forms.GroupBox();
@@ -837,6 +837,41 @@ namespace MemoDesc
             this.textBox_fornecimento_51_TempoDefinido_dt = new System.Windows.Forms.TextBox();
             this.label_fornecimento_51_TempoDefinido_dt = new System.Windows.Forms.Label();
             this.label_fornecimento_51_TempoDefinido_dt_unidade = new System.Windows.Forms.Label();
+            this.groupBox_fornecimento_51gs = new System.Windows.Forms.GroupBox();
+            this.label_fornecimento_51gs_curva = new System.Windows.Forms.Label();
+            this.panel_fornecimento_51gs_param_curva = new System.Windows.Forms.Panel();
+            this.textBox_fornecimento_51gs_curva_alfa = new System.Windows.Forms.TextBox();
+            this.label_fornecimento_51gs_curva_alfa = new System.Windows.Forms.Label();
+            this.textBox_fornecimento_51gs_curva_beta = new System.Windows.Forms.TextBox();
+            this.label_fornecimento_51gs_curva_beta = new System.Windows.Forms.Label();
+            this.textBox_fornecimento_51gs_curva_delta = new System.Windows.Forms.TextBox();
+            this.label_fornecimento_51gs_curva_delta = new System.Windows.Forms.Label();
+            this.textBox_fornecimento_51gs_curva_k = new System.Windows.Forms.TextBox();
+            this.label_fornecimento_51gs_curva_k = new System.Windows.Forms.Label();
+            this.textBox_fornecimento_51gs_curva_tap = new System.Windows.Forms.TextBox();
+            this.label_fornecimento_51gs_curva_tap = new System.Windows.Forms.Label();
+            this.label_fornecimento_51gs_curva_tap_unidade = new System.Windows.Forms.Label();
+            this.textBox_fornecimento_51gs_curva_corrente = new System.Windows.Forms.TextBox();
+            this.label_fornecimento_51gs_curva_corrente = new System.Windows.Forms.Label();
+            this.label_fornecimento_51gs_curva_corrente_unidade = new System.Windows.Forms.Label();
+            this.textBox_fornecimento_51gs_curva_dt = new System.Windows.Forms.TextBox();
+            this.label_fornecimento_51gs_curva_dt = new System.Windows.Forms.Label();
+            this.label_fornecimento_51gs_curva_dt_unidade = new System.Windows.Forms.Label();
+            this.comboBox_fornecimento_51gs_curva_tipo = new System.Windows.Forms.ComboBox();
+            this.label_fornecimento_51gs_curva_tipo = new System.Windows.Forms.Label();
+            this.panel_fornecimento_51gs_curva_TempoDefinido = new System.Windows.Forms.Panel();
+            this.label_fornecimento_51gs_TempoDefinido = new System.Windows.Forms.Label();
+            this.dataGridView_entrada_tabela_curvas_terra = new System.Windows.Forms.DataGridView();
+            this.textBox_fornecimento_51gs_TempoDefinido_tap = new System.Windows.Forms.TextBox();
+            this.label_fornecimento_51gs_TempoDefinido_tap = new System.Windows.Forms.Label();
+            this.label_fornecimento_51gs_TempoDefinido_tap_unidade = new System.Windows.Forms.Label();
+            this.textBox_fornecimento_51gs_TempoDefinido_corrente = new System.Windows.Forms.TextBox();
+            this.label_fornecimento_51gs_TempoDefinido_corrente = new System.Windows.Forms.Label();
+            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade = new System.Windows.Forms.Label();
+            this.textBox_fornecimento_51gs_TempoDefinido_dt = new System.Windows.Forms.TextBox();
+            this.label_fornecimento_51gs_TempoDefinido_dt = new System.Windows.Forms.Label();
+            this.label_fornecimento_51gs_TempoDefinido_dt_unidade = new System.Windows.Forms.Label();
+            this.label_fornecimento_rai = new System.Windows.Forms.Label();
             this.groupBox_fornecimento_50 = new System.Windows.Forms.GroupBox();
             this.textBox_fornecimento_50_tap = new System.Windows.Forms.TextBox();
             this.label_fornecimento_50_tap = new System.Windows.Forms.Label();
@@ -885,41 +920,6 @@ namespace MemoDesc
             this.textBox_fornecimento_50N_corrente = new System.Windows.Forms.TextBox();
             this.label_fornecimento_50N_corrente = new System.Windows.Forms.Label();
             this.label_fornecimento_50N_corrente_unidade = new System.Windows.Forms.Label();
-            this.groupBox_fornecimento_51gs = new System.Windows.Forms.GroupBox();
-            this.label_fornecimento_51gs_curva = new System.Windows.Forms.Label();
-            this.panel_fornecimento_51gs_param_curva = new System.Windows.Forms.Panel();
-            this.textBox_fornecimento_51gs_curva_alfa = new System.Windows.Forms.TextBox();
-            this.label_fornecimento_51gs_curva_alfa = new System.Windows.Forms.Label();
-            this.textBox_fornecimento_51gs_curva_beta = new System.Windows.Forms.TextBox();
-            this.label_fornecimento_51gs_curva_beta = new System.Windows.Forms.Label();
-            this.textBox_fornecimento_51gs_curva_delta = new System.Windows.Forms.TextBox();
-            this.label_fornecimento_51gs_curva_delta = new System.Windows.Forms.Label();
-            this.textBox_fornecimento_51gs_curva_k = new System.Windows.Forms.TextBox();
-            this.label_fornecimento_51gs_curva_k = new System.Windows.Forms.Label();
-            this.textBox_fornecimento_51gs_curva_tap = new System.Windows.Forms.TextBox();
-            this.label_fornecimento_51gs_curva_tap = new System.Windows.Forms.Label();
-            this.label_fornecimento_51gs_curva_tap_unidade = new System.Windows.Forms.Label();
-            this.textBox_fornecimento_51gs_curva_corrente = new System.Windows.Forms.TextBox();
-            this.label_fornecimento_51gs_curva_corrente = new System.Windows.Forms.Label();
-            this.label_fornecimento_51gs_curva_corrente_unidade = new System.Windows.Forms.Label();
-            this.textBox_fornecimento_51gs_curva_dt = new System.Windows.Forms.TextBox();
-            this.label_fornecimento_51gs_curva_dt = new System.Windows.Forms.Label();
-            this.label_fornecimento_51gs_curva_dt_unidade = new System.Windows.Forms.Label();
-            this.comboBox_fornecimento_51gs_curva_tipo = new System.Windows.Forms.ComboBox();
-            this.label_fornecimento_51gs_curva_tipo = new System.Windows.Forms.Label();
-            this.panel_fornecimento_51gs_curva_TempoDefinido = new System.Windows.Forms.Panel();
-            this.label_fornecimento_51gs_TempoDefinido = new System.Windows.Forms.Label();
-            this.dataGridView_entrada_tabela_curvas_terra = new System.Windows.Forms.DataGridView();
-            this.textBox_fornecimento_51gs_TempoDefinido_tap = new System.Windows.Forms.TextBox();
-            this.label_fornecimento_51gs_TempoDefinido_tap = new System.Windows.Forms.Label();
-            this.label_fornecimento_51gs_TempoDefinido_tap_unidade = new System.Windows.Forms.Label();
-            this.textBox_fornecimento_51gs_TempoDefinido_corrente = new System.Windows.Forms.TextBox();
-            this.label_fornecimento_51gs_TempoDefinido_corrente = new System.Windows.Forms.Label();
-            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade = new System.Windows.Forms.Label();
-            this.textBox_fornecimento_51gs_TempoDefinido_dt = new System.Windows.Forms.TextBox();
-            this.label_fornecimento_51gs_TempoDefinido_dt = new System.Windows.Forms.Label();
-            this.label_fornecimento_51gs_TempoDefinido_dt_unidade = new System.Windows.Forms.Label();
-            this.label_fornecimento_rai = new System.Windows.Forms.Label();
             this.tabPage_rele = new System.Windows.Forms.TabPage();
             this.groupBox_dados_rele = new System.Windows.Forms.GroupBox();
             this.comboBox_rele_fabricante = new System.Windows.Forms.ComboBox();
@@ -948,15 +948,15 @@ namespace MemoDesc
             this.textBox_rele_secundario_gs_inicio = new System.Windows.Forms.TextBox();
             this.textBox_rele_secundario_gs_final = new System.Windows.Forms.TextBox();
             this.label32 = new System.Windows.Forms.Label();
+            this.textBox_rele_primario_fase_inicio = new System.Windows.Forms.TextBox();
+            this.textBox_rele_primario_fase_final = new System.Windows.Forms.TextBox();
+            this.label38 = new System.Windows.Forms.Label();
             this.textBox_rele_primario_gs_inicio = new System.Windows.Forms.TextBox();
             this.textBox_rele_primario_gs_final = new System.Windows.Forms.TextBox();
             this.label34 = new System.Windows.Forms.Label();
             this.textBox_rele_primario_neutro_inicio = new System.Windows.Forms.TextBox();
             this.textBox_rele_primario_neutro_final = new System.Windows.Forms.TextBox();
             this.label36 = new System.Windows.Forms.Label();
-            this.textBox_rele_primario_fase_inicio = new System.Windows.Forms.TextBox();
-            this.textBox_rele_primario_fase_final = new System.Windows.Forms.TextBox();
-            this.label38 = new System.Windows.Forms.Label();
             this.groupBox_rele_entrada_tensao = new System.Windows.Forms.GroupBox();
             this.textBox_rele_tensao_nominal = new System.Windows.Forms.TextBox();
             this.label92 = new System.Windows.Forms.Label();
@@ -1027,27 +1027,8 @@ namespace MemoDesc
             this.panel34 = new System.Windows.Forms.Panel();
             this.groupBox_rele_Cabine_Primaria = new System.Windows.Forms.GroupBox();
             this.groupBox_rele_51 = new System.Windows.Forms.GroupBox();
-            this.comboBox_rele_51_curva_ajuste = new System.Windows.Forms.ComboBox();
-            this.textBox_rele_51_curva_corrente = new System.Windows.Forms.TextBox();
-            this.label_rele_51_curva_ajuste = new System.Windows.Forms.Label();
-            this.label_rele_51_curva_corrente = new System.Windows.Forms.Label();
-            this.label_rele_51_curva_corrente_unidade = new System.Windows.Forms.Label();
-            this.textBox_rele_51_curva_dt = new System.Windows.Forms.TextBox();
-            this.dataGridView_rele_51_tabela_curvas = new System.Windows.Forms.DataGridView();
-            this.label_rele_51_curva_dt = new System.Windows.Forms.Label();
-            this.label_rele_51_curva_dt_unidade = new System.Windows.Forms.Label();
-            this.comboBox_rele_51_curva_tipo = new System.Windows.Forms.ComboBox();
-            this.label_rele_51_curva_tipo = new System.Windows.Forms.Label();
-            this.textBox_rele_51_TempoDefinido_corrente = new System.Windows.Forms.TextBox();
-            this.label_rele_51_TempoDefinido_corrente = new System.Windows.Forms.Label();
-            this.label_rele_51_TempoDefinido_corrente_unidade = new System.Windows.Forms.Label();
-            this.textBox_rele_51_TempoDefinido_dt = new System.Windows.Forms.TextBox();
-            this.label_rele_51_TempoDefinido_dt = new System.Windows.Forms.Label();
-            this.label_rele_51_TempoDefinido_dt_unidade = new System.Windows.Forms.Label();
-            this.comboBox_rele_51_curva_origem = new System.Windows.Forms.ComboBox();
-            this.label701 = new System.Windows.Forms.Label();
             this.label_rele_51_curva = new System.Windows.Forms.Label();
-            this.label_rele_51_TempoDefinido = new System.Windows.Forms.Label();
+            this.label_rele_51_curva_ajuste = new System.Windows.Forms.Label();
             this.panel_rele_51_param_curva = new System.Windows.Forms.Panel();
             this.textBox_rele_51_curva_alfa = new System.Windows.Forms.TextBox();
             this.label_rele_51_curva_alfa = new System.Windows.Forms.Label();
@@ -1057,36 +1038,29 @@ namespace MemoDesc
             this.label_rele_51_curva_delta = new System.Windows.Forms.Label();
             this.textBox_rele_51_curva_k = new System.Windows.Forms.TextBox();
             this.label_rele_51_curva_k = new System.Windows.Forms.Label();
+            this.comboBox_rele_51_curva_ajuste = new System.Windows.Forms.ComboBox();
+            this.textBox_rele_51_curva_corrente = new System.Windows.Forms.TextBox();
+            this.label_rele_51_curva_corrente = new System.Windows.Forms.Label();
+            this.label_rele_51_curva_corrente_unidade = new System.Windows.Forms.Label();
+            this.textBox_rele_51_curva_dt = new System.Windows.Forms.TextBox();
+            this.label_rele_51_curva_dt = new System.Windows.Forms.Label();
+            this.label_rele_51_curva_dt_unidade = new System.Windows.Forms.Label();
+            this.comboBox_rele_51_curva_tipo = new System.Windows.Forms.ComboBox();
+            this.label_rele_51_curva_tipo = new System.Windows.Forms.Label();
+            this.comboBox_rele_51_curva_origem = new System.Windows.Forms.ComboBox();
+            this.label701 = new System.Windows.Forms.Label();
             this.panel_rele_51_curva_TempoDefinido = new System.Windows.Forms.Panel();
-            this.groupBox_rele_50 = new System.Windows.Forms.GroupBox();
-            this.comboBox_rele_50_ajuste = new System.Windows.Forms.ComboBox();
-            this.label_rele_50_ajuste = new System.Windows.Forms.Label();
-            this.textBox_rele_50_corrente = new System.Windows.Forms.TextBox();
-            this.checkBox_rele_50_corrente_alterar = new System.Windows.Forms.CheckBox();
-            this.label_rele_50_corrente = new System.Windows.Forms.Label();
-            this.label_rele_50_corrente_unidade = new System.Windows.Forms.Label();
+            this.label_rele_51_TempoDefinido = new System.Windows.Forms.Label();
+            this.dataGridView_rele_51_tabela_curvas = new System.Windows.Forms.DataGridView();
+            this.textBox_rele_51_TempoDefinido_corrente = new System.Windows.Forms.TextBox();
+            this.label_rele_51_TempoDefinido_corrente = new System.Windows.Forms.Label();
+            this.label_rele_51_TempoDefinido_corrente_unidade = new System.Windows.Forms.Label();
+            this.textBox_rele_51_TempoDefinido_dt = new System.Windows.Forms.TextBox();
+            this.label_rele_51_TempoDefinido_dt = new System.Windows.Forms.Label();
+            this.label_rele_51_TempoDefinido_dt_unidade = new System.Windows.Forms.Label();
             this.groupBox_rele_51N = new System.Windows.Forms.GroupBox();
-            this.comboBox_rele_51N_curva_ajuste = new System.Windows.Forms.ComboBox();
-            this.textBox_rele_51N_curva_corrente = new System.Windows.Forms.TextBox();
-            this.label_rele_51N_curva_ajuste = new System.Windows.Forms.Label();
-            this.label_rele_51N_curva_corrente = new System.Windows.Forms.Label();
-            this.label_rele_51N_curva_corrente_unidade = new System.Windows.Forms.Label();
-            this.textBox_rele_51N_curva_dt = new System.Windows.Forms.TextBox();
-            this.dataGridView_rele_51N_tabela_curvas = new System.Windows.Forms.DataGridView();
-            this.label_rele_51N_curva_dt = new System.Windows.Forms.Label();
-            this.label_rele_51N_curva_dt_unidade = new System.Windows.Forms.Label();
-            this.comboBox_rele_51N_curva_tipo = new System.Windows.Forms.ComboBox();
-            this.label_rele_51N_curva_tipo = new System.Windows.Forms.Label();
-            this.textBox_rele_51N_TempoDefinido_corrente = new System.Windows.Forms.TextBox();
-            this.label_rele_51N_TempoDefinido_corrente = new System.Windows.Forms.Label();
-            this.label_rele_51N_TempoDefinido_corrente_unidade = new System.Windows.Forms.Label();
-            this.textBox_rele_51N_TempoDefinido_dt = new System.Windows.Forms.TextBox();
-            this.label_rele_51N_TempoDefinido_dt = new System.Windows.Forms.Label();
-            this.label_rele_51N_TempoDefinido_dt_unidade = new System.Windows.Forms.Label();
-            this.comboBox_rele_51N_curva_origem = new System.Windows.Forms.ComboBox();
-            this.label772 = new System.Windows.Forms.Label();
             this.label_rele_51N_curva = new System.Windows.Forms.Label();
-            this.label_rele_51N_TempoDefinido = new System.Windows.Forms.Label();
+            this.label_rele_51N_curva_ajuste = new System.Windows.Forms.Label();
             this.panel_rele_51N_param_curva = new System.Windows.Forms.Panel();
             this.textBox_rele_51N_curva_alfa = new System.Windows.Forms.TextBox();
             this.label_rele_51N_curva_alfa = new System.Windows.Forms.Label();
@@ -1096,14 +1070,26 @@ namespace MemoDesc
             this.label_rele_51N_curva_delta = new System.Windows.Forms.Label();
             this.textBox_rele_51N_curva_k = new System.Windows.Forms.TextBox();
             this.label_rele_51N_curva_k = new System.Windows.Forms.Label();
+            this.comboBox_rele_51N_curva_ajuste = new System.Windows.Forms.ComboBox();
+            this.textBox_rele_51N_curva_corrente = new System.Windows.Forms.TextBox();
+            this.label_rele_51N_curva_corrente = new System.Windows.Forms.Label();
+            this.label_rele_51N_curva_corrente_unidade = new System.Windows.Forms.Label();
+            this.textBox_rele_51N_curva_dt = new System.Windows.Forms.TextBox();
+            this.label_rele_51N_curva_dt = new System.Windows.Forms.Label();
+            this.label_rele_51N_curva_dt_unidade = new System.Windows.Forms.Label();
+            this.comboBox_rele_51N_curva_tipo = new System.Windows.Forms.ComboBox();
+            this.label_rele_51N_curva_tipo = new System.Windows.Forms.Label();
+            this.comboBox_rele_51N_curva_origem = new System.Windows.Forms.ComboBox();
+            this.label772 = new System.Windows.Forms.Label();
             this.panel_rele_51N_curva_TempoDefinido = new System.Windows.Forms.Panel();
-            this.groupBox_rele_50N = new System.Windows.Forms.GroupBox();
-            this.comboBox_rele_50N_ajuste = new System.Windows.Forms.ComboBox();
-            this.label_rele_50N_ajuste = new System.Windows.Forms.Label();
-            this.textBox_rele_50N_corrente = new System.Windows.Forms.TextBox();
-            this.checkBox_rele_50N_corrente_alterar = new System.Windows.Forms.CheckBox();
-            this.label_rele_50N_corrente = new System.Windows.Forms.Label();
-            this.label_rele_50N_corrente_unidade = new System.Windows.Forms.Label();
+            this.label_rele_51N_TempoDefinido = new System.Windows.Forms.Label();
+            this.dataGridView_rele_51N_tabela_curvas = new System.Windows.Forms.DataGridView();
+            this.textBox_rele_51N_TempoDefinido_corrente = new System.Windows.Forms.TextBox();
+            this.label_rele_51N_TempoDefinido_corrente = new System.Windows.Forms.Label();
+            this.label_rele_51N_TempoDefinido_corrente_unidade = new System.Windows.Forms.Label();
+            this.textBox_rele_51N_TempoDefinido_dt = new System.Windows.Forms.TextBox();
+            this.label_rele_51N_TempoDefinido_dt = new System.Windows.Forms.Label();
+            this.label_rele_51N_TempoDefinido_dt_unidade = new System.Windows.Forms.Label();
             this.groupBox_rele_51gs = new System.Windows.Forms.GroupBox();
             this.label_rele_51gs_curva = new System.Windows.Forms.Label();
             this.label_rele_51GS_curva_ajuste = new System.Windows.Forms.Label();
@@ -1144,6 +1130,18 @@ namespace MemoDesc
             this.textBox_rele_27_dt = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.panel41 = new System.Windows.Forms.Panel();
+            this.groupBox_rele_81 = new System.Windows.Forms.GroupBox();
+            this.checkBox_rele_81U_habilita = new System.Windows.Forms.CheckBox();
+            this.checkBox_rele_81O_habilita = new System.Windows.Forms.CheckBox();
+            this.textBox_rele_81U_frequencia = new System.Windows.Forms.TextBox();
+            this.label354 = new System.Windows.Forms.Label();
+            this.textBox_rele_81U_retardo = new System.Windows.Forms.TextBox();
+            this.label352 = new System.Windows.Forms.Label();
+            this.textBox_rele_81O_frequencia = new System.Windows.Forms.TextBox();
+            this.label356 = new System.Windows.Forms.Label();
+            this.textBox_rele_81O_retardo = new System.Windows.Forms.TextBox();
+            this.label357 = new System.Windows.Forms.Label();
+            this.panel35 = new System.Windows.Forms.Panel();
             this.groupBox_rele_59 = new System.Windows.Forms.GroupBox();
             this.comboBox_rele_59_tensao = new System.Windows.Forms.ComboBox();
             this.textBox_rele_59_tensao = new System.Windows.Forms.TextBox();
@@ -1158,18 +1156,20 @@ namespace MemoDesc
             this.groupBox_rele_79 = new System.Windows.Forms.GroupBox();
             this.textBox_rele_79_dt = new System.Windows.Forms.TextBox();
             this.label_rele_79_dt = new System.Windows.Forms.Label();
-            this.groupBox_rele_81 = new System.Windows.Forms.GroupBox();
-            this.checkBox_rele_81U_habilita = new System.Windows.Forms.CheckBox();
-            this.checkBox_rele_81O_habilita = new System.Windows.Forms.CheckBox();
-            this.textBox_rele_81U_frequencia = new System.Windows.Forms.TextBox();
-            this.label354 = new System.Windows.Forms.Label();
-            this.textBox_rele_81U_retardo = new System.Windows.Forms.TextBox();
-            this.label352 = new System.Windows.Forms.Label();
-            this.textBox_rele_81O_frequencia = new System.Windows.Forms.TextBox();
-            this.label356 = new System.Windows.Forms.Label();
-            this.textBox_rele_81O_retardo = new System.Windows.Forms.TextBox();
-            this.label357 = new System.Windows.Forms.Label();
-            this.panel35 = new System.Windows.Forms.Panel();
+            this.groupBox_rele_50 = new System.Windows.Forms.GroupBox();
+            this.comboBox_rele_50_ajuste = new System.Windows.Forms.ComboBox();
+            this.label_rele_50_ajuste = new System.Windows.Forms.Label();
+            this.textBox_rele_50_corrente = new System.Windows.Forms.TextBox();
+            this.checkBox_rele_50_corrente_alterar = new System.Windows.Forms.CheckBox();
+            this.label_rele_50_corrente = new System.Windows.Forms.Label();
+            this.label_rele_50_corrente_unidade = new System.Windows.Forms.Label();
+            this.groupBox_rele_50N = new System.Windows.Forms.GroupBox();
+            this.comboBox_rele_50N_ajuste = new System.Windows.Forms.ComboBox();
+            this.label_rele_50N_ajuste = new System.Windows.Forms.Label();
+            this.textBox_rele_50N_corrente = new System.Windows.Forms.TextBox();
+            this.checkBox_rele_50N_corrente_alterar = new System.Windows.Forms.CheckBox();
+            this.label_rele_50N_corrente = new System.Windows.Forms.Label();
+            this.label_rele_50N_corrente_unidade = new System.Windows.Forms.Label();
             this.label_rele_Cabine_Primaria = new System.Windows.Forms.Label();
             this.tabPage_paralelismo = new System.Windows.Forms.TabPage();
             this.panel_tabpage_paralelismo = new System.Windows.Forms.Panel();
@@ -1671,11 +1671,11 @@ namespace MemoDesc
             this.label530 = new System.Windows.Forms.Label();
             this.textBox_Paralelismo_ANSI_51Q_dt = new System.Windows.Forms.TextBox();
             this.label535 = new System.Windows.Forms.Label();
+            this.comboBox_Paralelismo_ANSI_51Q_curva_origem = new System.Windows.Forms.ComboBox();
+            this.label799 = new System.Windows.Forms.Label();
             this.textBox_Paralelismo_ANSI_51Q_dt_referencia = new System.Windows.Forms.TextBox();
             this.label_Paralelismo_ANSI_51Q_dt_referencia = new System.Windows.Forms.Label();
             this.dataGridView_Paralelismo_ANSI_51Q_tabela_curva = new System.Windows.Forms.DataGridView();
-            this.comboBox_Paralelismo_ANSI_51Q_curva_origem = new System.Windows.Forms.ComboBox();
-            this.label799 = new System.Windows.Forms.Label();
             this.panel44 = new System.Windows.Forms.Panel();
             this.textBox_Paralelismo_ANSI_51Q_curva_alfa = new System.Windows.Forms.TextBox();
             this.label529 = new System.Windows.Forms.Label();
@@ -1796,76 +1796,76 @@ namespace MemoDesc
             this.panel_ajustes_coordenograma = new System.Windows.Forms.Panel();
             this.button_coordenograma_ajustes_mover = new System.Windows.Forms.Button();
             this.groupBox_coordenograma_ansi51 = new System.Windows.Forms.GroupBox();
-            this.textBox_coord_51_tdef_ret = new System.Windows.Forms.TextBox();
-            this.label_coord_51_tdef_ret = new System.Windows.Forms.Label();
-            this.label_coord_51_tdef_ret_unidade = new System.Windows.Forms.Label();
-            this.label_coord_51_tdef_ip = new System.Windows.Forms.Label();
-            this.textBox_coord_51_tdef = new System.Windows.Forms.TextBox();
-            this.label_coord_51_tdef = new System.Windows.Forms.Label();
-            this.textBox_coord_51_dt = new System.Windows.Forms.TextBox();
-            this.label_coord_51_dt = new System.Windows.Forms.Label();
-            this.label_coord_51_dt_unidade = new System.Windows.Forms.Label();
-            this.label_coord_51_tempo_definido = new System.Windows.Forms.Label();
+            this.label_coord_51 = new System.Windows.Forms.Label();
+            this.comboBox_coord_51_curva = new System.Windows.Forms.ComboBox();
+            this.label_coord_51_curva = new System.Windows.Forms.Label();
             this.comboBox_coord_51_ip = new System.Windows.Forms.ComboBox();
             this.label95 = new System.Windows.Forms.Label();
             this.label_coord_50 = new System.Windows.Forms.Label();
+            this.textBox_coord_51_dt = new System.Windows.Forms.TextBox();
+            this.label_coord_51_dt = new System.Windows.Forms.Label();
+            this.label_coord_51_dt_unidade = new System.Windows.Forms.Label();
             this.comboBox_coord_50_ip = new System.Windows.Forms.ComboBox();
             this.textBox_coord_50_ip = new System.Windows.Forms.TextBox();
             this.label_coord_50_ip = new System.Windows.Forms.Label();
             this.label_coord_50_inst = new System.Windows.Forms.Label();
-            this.label_coord_51 = new System.Windows.Forms.Label();
-            this.comboBox_coord_51_curva = new System.Windows.Forms.ComboBox();
-            this.label_coord_51_curva = new System.Windows.Forms.Label();
+            this.label_coord_51_tempo_definido = new System.Windows.Forms.Label();
+            this.textBox_coord_51_tdef = new System.Windows.Forms.TextBox();
+            this.label_coord_51_tdef_ip = new System.Windows.Forms.Label();
+            this.label_coord_51_tdef = new System.Windows.Forms.Label();
+            this.textBox_coord_51_tdef_ret = new System.Windows.Forms.TextBox();
+            this.label_coord_51_tdef_ret = new System.Windows.Forms.Label();
+            this.label_coord_51_tdef_ret_unidade = new System.Windows.Forms.Label();
             this.groupBox_coordenograma_ansi51n = new System.Windows.Forms.GroupBox();
+            this.label_coord_51N = new System.Windows.Forms.Label();
+            this.comboBox_coord_51N_curva = new System.Windows.Forms.ComboBox();
+            this.label_coord_51N_curva = new System.Windows.Forms.Label();
+            this.comboBox_coord_51N_ip = new System.Windows.Forms.ComboBox();
+            this.label144 = new System.Windows.Forms.Label();
+            this.label_coord_50N = new System.Windows.Forms.Label();
             this.textBox_coord_51N_dt = new System.Windows.Forms.TextBox();
             this.label_coord_51N_dt = new System.Windows.Forms.Label();
             this.label_coord_51N_dt_unidade = new System.Windows.Forms.Label();
+            this.textBox_coord_50N_ip = new System.Windows.Forms.TextBox();
+            this.comboBox_coord_50N_ip = new System.Windows.Forms.ComboBox();
+            this.label_coord_50N_ip = new System.Windows.Forms.Label();
+            this.label_coord_50N_inst = new System.Windows.Forms.Label();
             this.label_coord_51N_tempo_definido = new System.Windows.Forms.Label();
-            this.label_coord_51N = new System.Windows.Forms.Label();
-            this.comboBox_coord_51N_ip = new System.Windows.Forms.ComboBox();
-            this.label144 = new System.Windows.Forms.Label();
+            this.textBox_coord_51N_tdef = new System.Windows.Forms.TextBox();
+            this.label_coord_51N_tdef_ip = new System.Windows.Forms.Label();
+            this.label_coord_51N_tdef = new System.Windows.Forms.Label();
             this.textBox_coord_51N_tdef_ret = new System.Windows.Forms.TextBox();
             this.label_coord_51N_tdef_ret = new System.Windows.Forms.Label();
             this.label_coord_51N_tdef_ret_unidade = new System.Windows.Forms.Label();
-            this.label_coord_51N_tdef_ip = new System.Windows.Forms.Label();
-            this.textBox_coord_51N_tdef = new System.Windows.Forms.TextBox();
-            this.label_coord_51N_tdef = new System.Windows.Forms.Label();
-            this.comboBox_coord_50N_ip = new System.Windows.Forms.ComboBox();
-            this.textBox_coord_50N_ip = new System.Windows.Forms.TextBox();
-            this.label_coord_50N_ip = new System.Windows.Forms.Label();
-            this.label_coord_50N = new System.Windows.Forms.Label();
-            this.label_coord_50N_inst = new System.Windows.Forms.Label();
-            this.comboBox_coord_51N_curva = new System.Windows.Forms.ComboBox();
-            this.label_coord_51N_curva = new System.Windows.Forms.Label();
             this.groupBox_coordenograma_ansi51gs = new System.Windows.Forms.GroupBox();
+            this.label_coord_51GS = new System.Windows.Forms.Label();
+            this.label_coord_51GS_curva = new System.Windows.Forms.Label();
             this.textBox_coord_51GS_ip = new System.Windows.Forms.TextBox();
             this.label_coord_51GS_ip = new System.Windows.Forms.Label();
             this.textBox_coord_51GS_dt = new System.Windows.Forms.TextBox();
             this.label_coord_51GS_dt = new System.Windows.Forms.Label();
             this.label_coord_51GS_dt_unidade = new System.Windows.Forms.Label();
             this.label_coord_51GS_tempo_definido = new System.Windows.Forms.Label();
-            this.label_coord_51GS = new System.Windows.Forms.Label();
-            this.label_coord_51GS_curva = new System.Windows.Forms.Label();
+            this.textBox_coord_51GS_tdef = new System.Windows.Forms.TextBox();
+            this.label_coord_51GS_tdef_ip = new System.Windows.Forms.Label();
+            this.label_coord_51GS_tdef = new System.Windows.Forms.Label();
             this.textBox_coord_51GS_tdef_ret = new System.Windows.Forms.TextBox();
             this.label_coord_51GS_tdef_ret = new System.Windows.Forms.Label();
             this.label_coord_51GS_tdef_ret_unidade = new System.Windows.Forms.Label();
-            this.label_coord_51GS_tdef_ip = new System.Windows.Forms.Label();
-            this.textBox_coord_51GS_tdef = new System.Windows.Forms.TextBox();
-            this.label_coord_51GS_tdef = new System.Windows.Forms.Label();
             this.groupBox_coordenograma_elo_fusivel = new System.Windows.Forms.GroupBox();
             this.comboBox_coordenograma_elo_fusivel = new System.Windows.Forms.ComboBox();
             this.label81 = new System.Windows.Forms.Label();
             this.groupBox_coordenograma_pontos_gráfico = new System.Windows.Forms.GroupBox();
+            this.radioButton_coord_ponto_1 = new System.Windows.Forms.RadioButton();
             this.textBox_coord_ponto_1_A = new System.Windows.Forms.TextBox();
             this.textBox_coord_ponto_1_s = new System.Windows.Forms.TextBox();
             this.label350 = new System.Windows.Forms.Label();
-            this.textBox_coord_pontos_calc = new System.Windows.Forms.TextBox();
-            this.label349 = new System.Windows.Forms.Label();
+            this.radioButton_coord_ponto_2 = new System.Windows.Forms.RadioButton();
             this.textBox_coord_ponto_2_A = new System.Windows.Forms.TextBox();
             this.textBox_coord_ponto_2_s = new System.Windows.Forms.TextBox();
+            this.label349 = new System.Windows.Forms.Label();
+            this.textBox_coord_pontos_calc = new System.Windows.Forms.TextBox();
             this.label348 = new System.Windows.Forms.Label();
-            this.radioButton_coord_ponto_2 = new System.Windows.Forms.RadioButton();
-            this.radioButton_coord_ponto_1 = new System.Windows.Forms.RadioButton();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
             this.panel5 = new System.Windows.Forms.Panel();
             this.button_reset_zoom = new System.Windows.Forms.Button();
@@ -2028,122 +2028,122 @@ namespace MemoDesc
             this.tabPage_resultados = new System.Windows.Forms.TabPage();
             this.tabControl_Resultados = new System.Windows.Forms.TabControl();
             this.tabPage_Resultados_básico = new System.Windows.Forms.TabPage();
-            this.label_resultados_revisar = new System.Windows.Forms.Label();
             this.label_resultados_demo = new System.Windows.Forms.Label();
+            this.label_resultados_revisar = new System.Windows.Forms.Label();
             this.groupBox_resultados_tc = new System.Windows.Forms.GroupBox();
             this.textBox_resultado_exatidao_tc = new System.Windows.Forms.TextBox();
             this.label7 = new System.Windows.Forms.Label();
             this.textBox_resultados_rtc = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
-            this.textBox_resultados_rtc_GS_exatidao = new System.Windows.Forms.TextBox();
-            this.label_resultados_rtc_GS_exatidao = new System.Windows.Forms.Label();
             this.textBox_resultados_rtc_GS = new System.Windows.Forms.TextBox();
             this.label_resultados_rtc_GS = new System.Windows.Forms.Label();
+            this.textBox_resultados_rtc_GS_exatidao = new System.Windows.Forms.TextBox();
+            this.label_resultados_rtc_GS_exatidao = new System.Windows.Forms.Label();
             this.panel56 = new System.Windows.Forms.Panel();
             this.groupBox_resultados_nominais = new System.Windows.Forms.GroupBox();
-            this.textBox_resultados_tempo_inrush = new System.Windows.Forms.TextBox();
-            this.label63 = new System.Windows.Forms.Label();
-            this.textBox_resultados_inrush = new System.Windows.Forms.TextBox();
-            this.label57 = new System.Windows.Forms.Label();
-            this.textBox_resultados_in_trafo = new System.Windows.Forms.TextBox();
-            this.label56 = new System.Windows.Forms.Label();
             this.textBox_resultados_in_demanda = new System.Windows.Forms.TextBox();
             this.label55 = new System.Windows.Forms.Label();
+            this.textBox_resultados_in_trafo = new System.Windows.Forms.TextBox();
+            this.label56 = new System.Windows.Forms.Label();
+            this.textBox_resultados_inrush = new System.Windows.Forms.TextBox();
+            this.label57 = new System.Windows.Forms.Label();
+            this.textBox_resultados_tempo_inrush = new System.Windows.Forms.TextBox();
+            this.label63 = new System.Windows.Forms.Label();
             this.groupBox_resultados_p_ansi = new System.Windows.Forms.GroupBox();
-            this.textBox_resultados_ansi_fase_tempo = new System.Windows.Forms.TextBox();
-            this.label65 = new System.Windows.Forms.Label();
             this.textBox_resultados_ansi_fase = new System.Windows.Forms.TextBox();
             this.label58 = new System.Windows.Forms.Label();
-            this.textBox_resultados_ansi_neutro_tempo = new System.Windows.Forms.TextBox();
-            this.label139 = new System.Windows.Forms.Label();
+            this.textBox_resultados_ansi_fase_tempo = new System.Windows.Forms.TextBox();
+            this.label65 = new System.Windows.Forms.Label();
             this.textBox_resultados_ansi_neutro = new System.Windows.Forms.TextBox();
             this.label141 = new System.Windows.Forms.Label();
+            this.textBox_resultados_ansi_neutro_tempo = new System.Windows.Forms.TextBox();
+            this.label139 = new System.Windows.Forms.Label();
             this.groupBox_resultados_protecoes = new System.Windows.Forms.GroupBox();
-            this.textBox_resultados_protecoes_51N_dt = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_27 = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_51_tdef = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_51GS_curva = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_51N_dt = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_51N_dt_unidade = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_59 = new System.Windows.Forms.Label();
             this.label_resultados_protecoes_51_tdef = new System.Windows.Forms.Label();
             this.label_resultados_protecoes_51_tdef_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_27_retardo = new System.Windows.Forms.TextBox();
+            this.textBox_resultados_protecoes_59_retardo = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_27_retardo = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_27_retardo_unidade = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_59_retardo = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_59_retardo_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_51_tdef_tempo = new System.Windows.Forms.TextBox();
+            this.label91 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_51_tdef_retardo_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_27_vp = new System.Windows.Forms.TextBox();
+            this.textBox_resultados_protecoes_59_vp = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_27_vp = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_27_vp_unidade = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_59_vp = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_59_vp_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_51GS_curva = new System.Windows.Forms.TextBox();
             this.label123 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_51N_curva = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_79_retardo = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_51GS_ip = new System.Windows.Forms.TextBox();
-            this.label54 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_79_retardo = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_79_retardo_unidade = new System.Windows.Forms.Label();
-            this.label125 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_51_dt = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_47 = new System.Windows.Forms.Label();
             this.label_resultados_protecoes_79 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_51N_tdef_retardo_unidade = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_51_dt = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_51_dt_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_51GS_dt = new System.Windows.Forms.TextBox();
+            this.label122 = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_47_retardo = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_51N_tdef_tempo = new System.Windows.Forms.TextBox();
+            this.textBox_resultados_protecoes_79_retardo = new System.Windows.Forms.TextBox();
             this.label_resultados_protecoes_47_retardo = new System.Windows.Forms.Label();
             this.label_resultados_protecoes_47_retardo_unidade = new System.Windows.Forms.Label();
-            this.label12 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_51_curva = new System.Windows.Forms.TextBox();
-            this.label64 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_47 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_51N_tdef = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_51N_tdef = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_51N_tdef_unidade = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_79_retardo = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_79_retardo_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_51GS_ip = new System.Windows.Forms.TextBox();
+            this.label125 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_50 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_81 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_51GS_tdef = new System.Windows.Forms.TextBox();
+            this.label118 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_50_ip = new System.Windows.Forms.TextBox();
+            this.textBox_resultados_protecoes_81O_frequencia = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_50_ip = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_50_ip_unidade = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_81O_frequencia = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_81O_frequencia_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_51GS_tdef_tempo = new System.Windows.Forms.TextBox();
+            this.label108 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_50N = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_81O_retardo = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_81O_retardo = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_81O_retardo_unidade = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_51N = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_50N_ip = new System.Windows.Forms.TextBox();
             this.label_resultados_protecoes_50N_ip = new System.Windows.Forms.Label();
             this.label_resultados_protecoes_50N_ip_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_59_retardo = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_59_retardo = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_59_retardo_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_81U_frequencia = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_81U_frequencia = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_81U_frequencia_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_51N_curva = new System.Windows.Forms.TextBox();
+            this.label54 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_51 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_81U_retardo = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_81U_retardo = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_81U_retardo_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_51N_dt = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_51N_dt = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_51N_dt_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_51_curva = new System.Windows.Forms.TextBox();
+            this.label64 = new System.Windows.Forms.Label();
             this.label_resultados_protecoes_86 = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_51N_ip = new System.Windows.Forms.TextBox();
             this.label_resultados_protecoes_51N_ip = new System.Windows.Forms.Label();
             this.label_resultados_protecoes_51N_ip_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_59_vp = new System.Windows.Forms.TextBox();
+            this.textBox_resultados_protecoes_51_dt = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_51_dt = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_51_dt_unidade = new System.Windows.Forms.Label();
             this.label_resultados_protecoes_86_habilita = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_59_vp = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_59_vp_unidade = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_50N = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_81O_frequencia = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_81O_frequencia = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_81O_frequencia_unidade = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_59 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_51N = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_27_retardo = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_81O_retardo = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_27_retardo = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_27_retardo_unidade = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_81O_retardo = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_81O_retardo_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_50_ip = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_50_ip = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_50_ip_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_27_vp = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_81U_frequencia = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_27_vp = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_27_vp_unidade = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_81U_frequencia = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_81U_frequencia_unidade = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_50 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_51N_tdef = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_51N_tdef = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_51N_tdef_unidade = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_51_ip = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_27 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_81U_retardo = new System.Windows.Forms.TextBox();
             this.label_resultados_protecoes_51_ip = new System.Windows.Forms.Label();
             this.label_resultados_protecoes_51_ip_unidade = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_81U_retardo = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_81U_retardo_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_51GS_tdef_tempo = new System.Windows.Forms.TextBox();
-            this.label108 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_51 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_81 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_51_tdef_retardo_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_51GS_tdef = new System.Windows.Forms.TextBox();
-            this.label118 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_51_tdef_tempo = new System.Windows.Forms.TextBox();
-            this.label91 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_51GS_dt = new System.Windows.Forms.TextBox();
-            this.label122 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_51N_tdef_tempo = new System.Windows.Forms.TextBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_51N_tdef_retardo_unidade = new System.Windows.Forms.Label();
             this.panel21 = new System.Windows.Forms.Panel();
             this.panel31 = new System.Windows.Forms.Panel();
             this.panel37 = new System.Windows.Forms.Panel();
@@ -2161,178 +2161,178 @@ namespace MemoDesc
             this.label694 = new System.Windows.Forms.Label();
             this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade = new System.Windows.Forms.Label();
             this.groupBox_Resultados_Paralelismo_Protecoes = new System.Windows.Forms.GroupBox();
-            this.textBox_resultados_protecoes_paralelismo_81O_2_frequencia = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_32_2_retardo = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_27_1_vp = new System.Windows.Forms.TextBox();
-            this.label632 = new System.Windows.Forms.Label();
-            this.label613 = new System.Windows.Forms.Label();
-            this.label645 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_81O_2_retardo = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_32_2_wp = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_27_2_retardo = new System.Windows.Forms.TextBox();
-            this.label633 = new System.Windows.Forms.Label();
-            this.label614 = new System.Windows.Forms.Label();
-            this.label648 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_81U_2_frequencia = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_81O_1_frequencia = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_27_2_vp = new System.Windows.Forms.TextBox();
-            this.label636 = new System.Windows.Forms.Label();
-            this.label554 = new System.Windows.Forms.Label();
-            this.label650 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_81U_2_retardo = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_81O_1_retardo = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_32_2_direcao = new System.Windows.Forms.TextBox();
-            this.label637 = new System.Windows.Forms.Label();
-            this.label555 = new System.Windows.Forms.Label();
-            this.label641 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_59N_retardo = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_81U_1_frequencia = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_32_1_direcao = new System.Windows.Forms.TextBox();
-            this.label627 = new System.Windows.Forms.Label();
-            this.label558 = new System.Windows.Forms.Label();
-            this.label640 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_59N_vp = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_81U_1_retardo = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_25_frequencia = new System.Windows.Forms.TextBox();
-            this.label629 = new System.Windows.Forms.Label();
-            this.label560 = new System.Windows.Forms.Label();
-            this.label684 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67N_2_direcao = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_78_BLV = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_25_tensao = new System.Windows.Forms.TextBox();
-            this.label564 = new System.Windows.Forms.Label();
-            this.label687 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67N_1_dir = new System.Windows.Forms.TextBox();
-            this.label630 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_50V = new System.Windows.Forms.TextBox();
             this.textBox_resultados_protecoes_paralelismo_25_angulo = new System.Windows.Forms.TextBox();
-            this.label567 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_59N_retardo = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_paralelismo_67N_2_direcao = new System.Windows.Forms.Label();
             this.label690 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67_1_direcao = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_59_2_retardo = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo = new System.Windows.Forms.TextBox();
-            this.label571 = new System.Windows.Forms.Label();
-            this.label675 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67_1_dir = new System.Windows.Forms.TextBox();
-            this.label617 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_59_2_vp = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_51Q_tdef = new System.Windows.Forms.TextBox();
-            this.label573 = new System.Windows.Forms.Label();
-            this.label676 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67N_1_direcao = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_32_1_retardo = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_51Q_dt = new System.Windows.Forms.TextBox();
-            this.label575 = new System.Windows.Forms.Label();
-            this.label680 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67N_2_dir = new System.Windows.Forms.TextBox();
-            this.label618 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_32_1_wp = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_51Q_curva = new System.Windows.Forms.TextBox();
-            this.label578 = new System.Windows.Forms.Label();
-            this.label681 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67_2_direcao = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_51Q_ip = new System.Windows.Forms.TextBox();
-            this.label682 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67_2_dir = new System.Windows.Forms.TextBox();
-            this.label619 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo = new System.Windows.Forms.TextBox();
-            this.label579 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao = new System.Windows.Forms.TextBox();
-            this.label658 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_59_1_retardo = new System.Windows.Forms.TextBox();
-            this.label620 = new System.Windows.Forms.Label();
+            this.label627 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67N_2_dt = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_paralelismo_67N_2_dt = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67N_2_dt_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_25_frequencia = new System.Windows.Forms.TextBox();
+            this.textBox_resultados_protecoes_paralelismo_59N_vp = new System.Windows.Forms.TextBox();
+            this.label684 = new System.Windows.Forms.Label();
+            this.label629 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67N_2_ip = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_paralelismo_67N_2_ip = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67N_2_ip_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_25_tensao = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_paralelismo_67_1 = new System.Windows.Forms.Label();
+            this.label687 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67_1_curva = new System.Windows.Forms.TextBox();
             this.textBox_resultados_protecoes_paralelismo_67N_2_tdef = new System.Windows.Forms.TextBox();
+            this.label612 = new System.Windows.Forms.Label();
             this.label_resultados_protecoes_paralelismo_67N_2_tdef = new System.Windows.Forms.Label();
             this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_27_1_retardo = new System.Windows.Forms.TextBox();
+            this.label643 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67_1_dir = new System.Windows.Forms.TextBox();
+            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo = new System.Windows.Forms.TextBox();
+            this.label617 = new System.Windows.Forms.Label();
+            this.label579 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_27_1_vp = new System.Windows.Forms.TextBox();
+            this.label645 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67_1_direcao = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67V = new System.Windows.Forms.TextBox();
+            this.label652 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_27_2_retardo = new System.Windows.Forms.TextBox();
+            this.label648 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67_1_dt = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_paralelismo_67_1_dt = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67_1_dt_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_78_angulo = new System.Windows.Forms.TextBox();
+            this.label568 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_27_2_vp = new System.Windows.Forms.TextBox();
+            this.label650 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67_1_ip = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_paralelismo_67_1_ip = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67_1_ip_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_78_BLV = new System.Windows.Forms.TextBox();
+            this.label564 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_27_3_retardo = new System.Windows.Forms.TextBox();
+            this.label785 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67_1_tdef = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_paralelismo_67_1_tdef = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81O_1_frequencia = new System.Windows.Forms.TextBox();
+            this.label554 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_27_3_vp = new System.Windows.Forms.TextBox();
+            this.label522 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo = new System.Windows.Forms.TextBox();
+            this.label610 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81O_1_retardo = new System.Windows.Forms.TextBox();
+            this.label555 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_32_1_direcao = new System.Windows.Forms.TextBox();
+            this.label640 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67_2 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81O_2_frequencia = new System.Windows.Forms.TextBox();
+            this.label632 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_32_1_retardo = new System.Windows.Forms.TextBox();
+            this.label575 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67_2_curva = new System.Windows.Forms.TextBox();
+            this.label655 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81O_2_retardo = new System.Windows.Forms.TextBox();
+            this.label633 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_32_1_wp = new System.Windows.Forms.TextBox();
+            this.label578 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67_2_dir = new System.Windows.Forms.TextBox();
+            this.label619 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo = new System.Windows.Forms.TextBox();
+            this.label668 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_32_2_direcao = new System.Windows.Forms.TextBox();
+            this.label641 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67_2_direcao = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao = new System.Windows.Forms.TextBox();
+            this.label667 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_32_2_retardo = new System.Windows.Forms.TextBox();
+            this.label613 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67_2_dt = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_paralelismo_67_2_dt = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo = new System.Windows.Forms.TextBox();
             this.label659 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_59_1_vp = new System.Windows.Forms.TextBox();
-            this.label621 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao = new System.Windows.Forms.TextBox();
-            this.label662 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_32_2_wp = new System.Windows.Forms.TextBox();
+            this.label614 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67_2_ip = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_paralelismo_67_2_ip = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao = new System.Windows.Forms.TextBox();
+            this.label658 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_50Q_ip = new System.Windows.Forms.TextBox();
+            this.label49 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67_2_tdef = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_paralelismo_67_2_tdef = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81U_1_frequencia = new System.Windows.Forms.TextBox();
+            this.label558 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_50V = new System.Windows.Forms.TextBox();
+            this.label567 = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo = new System.Windows.Forms.TextBox();
             this.label577 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81U_1_retardo = new System.Windows.Forms.TextBox();
+            this.label560 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_51Q_curva = new System.Windows.Forms.TextBox();
+            this.label681 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67N_1 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81U_2_frequencia = new System.Windows.Forms.TextBox();
+            this.label636 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_51Q_dt = new System.Windows.Forms.TextBox();
+            this.textBox_resultados_protecoes_paralelismo_67N_1_curva = new System.Windows.Forms.TextBox();
+            this.label680 = new System.Windows.Forms.Label();
+            this.label611 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81U_2_retardo = new System.Windows.Forms.TextBox();
+            this.label637 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_51Q_ip = new System.Windows.Forms.TextBox();
+            this.textBox_resultados_protecoes_paralelismo_67N_1_dir = new System.Windows.Forms.TextBox();
+            this.label682 = new System.Windows.Forms.Label();
+            this.label630 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia = new System.Windows.Forms.TextBox();
+            this.label783 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_51Q_tdef = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_paralelismo_67N_1_direcao = new System.Windows.Forms.Label();
+            this.label676 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81U_3_retardo = new System.Windows.Forms.TextBox();
+            this.textBox_resultados_protecoes_paralelismo_67N_1_dt = new System.Windows.Forms.TextBox();
+            this.label784 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67N_1_dt = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo = new System.Windows.Forms.TextBox();
+            this.label675 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo = new System.Windows.Forms.TextBox();
+            this.textBox_resultados_protecoes_paralelismo_67N_1_ip = new System.Windows.Forms.TextBox();
+            this.label672 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67N_1_ip = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_51V = new System.Windows.Forms.TextBox();
+            this.label653 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao = new System.Windows.Forms.TextBox();
+            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef = new System.Windows.Forms.TextBox();
+            this.label671 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_59_1_retardo = new System.Windows.Forms.TextBox();
+            this.label620 = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo = new System.Windows.Forms.TextBox();
             this.textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo = new System.Windows.Forms.TextBox();
             this.label663 = new System.Windows.Forms.Label();
             this.label628 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67_2_tdef = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_paralelismo_67_2_tdef = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao = new System.Windows.Forms.TextBox();
-            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef = new System.Windows.Forms.TextBox();
-            this.label667 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67N_2_dt = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_paralelismo_67N_2_dt = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67N_2_dt_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade = new System.Windows.Forms.Label();
-            this.label668 = new System.Windows.Forms.Label();
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_59_1_vp = new System.Windows.Forms.TextBox();
+            this.label621 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao = new System.Windows.Forms.TextBox();
+            this.label_resultados_protecoes_paralelismo_67N_2 = new System.Windows.Forms.Label();
+            this.label662 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_59_2_retardo = new System.Windows.Forms.TextBox();
+            this.label571 = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_paralelismo_67N_2_curva = new System.Windows.Forms.TextBox();
             this.label654 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo = new System.Windows.Forms.TextBox();
-            this.label610 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao = new System.Windows.Forms.TextBox();
-            this.label671 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67_2_dt = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_paralelismo_67_2_dt = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67_1_tdef = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_paralelismo_67_1_tdef = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo = new System.Windows.Forms.TextBox();
-            this.label672 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67_2_curva = new System.Windows.Forms.TextBox();
-            this.label655 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67N_1_dt = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_paralelismo_67N_1_dt = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_78_angulo = new System.Windows.Forms.TextBox();
-            this.label568 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67N_2_ip = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_paralelismo_67N_2_ip = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67N_2_ip_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67N_1_curva = new System.Windows.Forms.TextBox();
-            this.label611 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_50Q_ip = new System.Windows.Forms.TextBox();
-            this.label49 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67N_1 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67_1_dt = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_paralelismo_67_1_dt = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67_1_dt_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia = new System.Windows.Forms.TextBox();
-            this.label783 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67_2_ip = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_paralelismo_67_2_ip = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67_1_curva = new System.Windows.Forms.TextBox();
-            this.label612 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_81U_3_retardo = new System.Windows.Forms.TextBox();
-            this.label784 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67_1 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67N_1_ip = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_paralelismo_67N_1_ip = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_27_3_retardo = new System.Windows.Forms.TextBox();
-            this.label785 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67V = new System.Windows.Forms.TextBox();
-            this.label652 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67N_2 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_27_3_vp = new System.Windows.Forms.TextBox();
-            this.label522 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_51V = new System.Windows.Forms.TextBox();
-            this.label653 = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_67_1_ip = new System.Windows.Forms.TextBox();
-            this.label_resultados_protecoes_paralelismo_67_1_ip = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67_1_ip_unidade = new System.Windows.Forms.Label();
-            this.textBox_resultados_protecoes_paralelismo_27_1_retardo = new System.Windows.Forms.TextBox();
-            this.label643 = new System.Windows.Forms.Label();
-            this.label_resultados_protecoes_paralelismo_67_2 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_59_2_vp = new System.Windows.Forms.TextBox();
+            this.label573 = new System.Windows.Forms.Label();
+            this.textBox_resultados_protecoes_paralelismo_67N_2_dir = new System.Windows.Forms.TextBox();
+            this.label618 = new System.Windows.Forms.Label();
             this.panel45 = new System.Windows.Forms.Panel();
             this.panel46 = new System.Windows.Forms.Panel();
             this.panel47 = new System.Windows.Forms.Panel();
@@ -2351,8 +2351,8 @@ namespace MemoDesc
             this.radioButton_diagrama_imagem_outra = new System.Windows.Forms.RadioButton();
             this.textBox_diagrama_imagem_outra = new System.Windows.Forms.TextBox();
             this.label76 = new System.Windows.Forms.Label();
-            this.pictureBox_diagrama_02 = new System.Windows.Forms.PictureBox();
             this.pictureBox_diagrama_01 = new System.Windows.Forms.PictureBox();
+            this.pictureBox_diagrama_02 = new System.Windows.Forms.PictureBox();
             this.button_diagrama_imagem_outra = new System.Windows.Forms.Button();
             this.button_diagrama_imagem_outra_preview = new System.Windows.Forms.Button();
             this.button_diagrama_imagem_outra_apagar = new System.Windows.Forms.Button();
@@ -2362,10 +2362,10 @@ namespace MemoDesc
             this.radioButton_diagrama_unifilar_imagem_outra = new System.Windows.Forms.RadioButton();
             this.textBox_diagrama_unifilar_imagem_outra = new System.Windows.Forms.TextBox();
             this.label344 = new System.Windows.Forms.Label();
+            this.pictureBox_diagrama_unifilar_01 = new System.Windows.Forms.PictureBox();
+            this.pictureBox_diagrama_unifilar_02 = new System.Windows.Forms.PictureBox();
             this.button_diagrama_unifilar_imagem_outra_preview = new System.Windows.Forms.Button();
             this.button_diagrama_unifilar_imagem_outra = new System.Windows.Forms.Button();
-            this.pictureBox_diagrama_unifilar_02 = new System.Windows.Forms.PictureBox();
-            this.pictureBox_diagrama_unifilar_01 = new System.Windows.Forms.PictureBox();
             this.button_diagrama_unifilar_imagem_outra_apagar = new System.Windows.Forms.Button();
             this.tabPage_anexos = new System.Windows.Forms.TabPage();
             this.pictureBox_anexos_preview = new System.Windows.Forms.PictureBox();
@@ -2509,8 +2509,8 @@ namespace MemoDesc
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
             this.StatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.Atualizacao_Label = new System.Windows.Forms.ToolStripStatusLabel();
-            this.Tempo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Corrente = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Tempo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -2538,8 +2538,8 @@ namespace MemoDesc
             this.timer_neokey = new System.Windows.Forms.Timer(this.components);
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_entrada_tabela_curvas_fase)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_entrada_tabela_curvas_neutro)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_entrada_tabela_curvas_terra)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_entrada_tabela_curvas_neutro)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_rele_51_tabela_curvas)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_rele_51N_tabela_curvas)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_rele_51gs_tabela_curvas)).BeginInit();
@@ -2609,12 +2609,12 @@ namespace MemoDesc
             this.groupBox_fornecimento_rai.SuspendLayout();
             this.groupBox_fornecimento_51.SuspendLayout();
             this.panel_fornecimento_51_param_curva.SuspendLayout();
+            this.groupBox_fornecimento_51gs.SuspendLayout();
+            this.panel_fornecimento_51gs_param_curva.SuspendLayout();
             this.groupBox_fornecimento_50.SuspendLayout();
             this.groupBox_fornecimento_51N.SuspendLayout();
             this.panel_fornecimento_51N_param_curva.SuspendLayout();
             this.groupBox_fornecimento_50N.SuspendLayout();
-            this.groupBox_fornecimento_51gs.SuspendLayout();
-            this.panel_fornecimento_51gs_param_curva.SuspendLayout();
             this.tabPage_rele.SuspendLayout();
             this.groupBox_dados_rele.SuspendLayout();
             this.groupBox_rele_entrada_corrente.SuspendLayout();
@@ -2623,17 +2623,17 @@ namespace MemoDesc
             this.groupBox_rele_Cabine_Primaria.SuspendLayout();
             this.groupBox_rele_51.SuspendLayout();
             this.panel_rele_51_param_curva.SuspendLayout();
-            this.groupBox_rele_50.SuspendLayout();
             this.groupBox_rele_51N.SuspendLayout();
             this.panel_rele_51N_param_curva.SuspendLayout();
-            this.groupBox_rele_50N.SuspendLayout();
             this.groupBox_rele_51gs.SuspendLayout();
             this.panel_rele_51gs_param_curva.SuspendLayout();
             this.groupBox_rele_27.SuspendLayout();
+            this.groupBox_rele_81.SuspendLayout();
             this.groupBox_rele_59.SuspendLayout();
             this.groupBox_rele_47.SuspendLayout();
             this.groupBox_rele_79.SuspendLayout();
-            this.groupBox_rele_81.SuspendLayout();
+            this.groupBox_rele_50.SuspendLayout();
+            this.groupBox_rele_50N.SuspendLayout();
             this.tabPage_paralelismo.SuspendLayout();
             this.panel_tabpage_paralelismo.SuspendLayout();
             this.tabControl_Paralelismo.SuspendLayout();
@@ -3068,6 +3068,7 @@ namespace MemoDesc
             this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl.Name = "tabControl";
             this.tabControl.SelectedIndex = 0;
+            this.tabControl.Visible = false;
             this.tabControl.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.tabControl_DrawItem);
             this.tabControl.SelectedIndexChanged += new System.EventHandler(this.tabControl_SelectedIndexChanged);
             this.tabControl.VisibleChanged += new System.EventHandler(this.tabControl_VisibleChanged);
@@ -3110,7 +3111,7 @@ namespace MemoDesc
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(47, 15);
             this.label1.TabIndex = 1;
-            this.label1.Text = "Ajuste";
+            this.label1.Text = "Título";
             // 
             // groupBox_Logo
             // 
@@ -3121,13 +3122,13 @@ namespace MemoDesc
             this.groupBox_Logo.Controls.Add(this.button_logo_apagar);
             this.groupBox_Logo.Location = new System.Drawing.Point(607, 8);
             this.groupBox_Logo.Name = "groupBox_Logo";
-            this.groupBox_Logo.Size = new System.Drawing.Size(331, 220);
+            this.groupBox_Logo.Size = new System.Drawing.Size(337, 220);
             this.groupBox_Logo.TabIndex = 1;
             this.groupBox_Logo.Text = "Logotipo";
             // 
             // textBox_logo
             // 
-            this.textBox_logo.Location = new System.Drawing.Point(61, 20);
+            this.textBox_logo.Location = new System.Drawing.Point(67, 20);
             this.textBox_logo.Name = "textBox_logo";
             this.textBox_logo.Size = new System.Drawing.Size(260, 20);
             this.textBox_logo.TabIndex = 0;
@@ -3140,9 +3141,9 @@ namespace MemoDesc
             this.label14.AutoSize = true;
             this.label14.Location = new System.Drawing.Point(8, 23);
             this.label14.Name = "label14";
-            this.label14.Size = new System.Drawing.Size(47, 15);
+            this.label14.Size = new System.Drawing.Size(53, 15);
             this.label14.TabIndex = 1;
-            this.label14.Text = "Ajuste";
+            this.label14.Text = "Arquivo";
             // 
             // button_logo
             // 
@@ -3530,7 +3531,7 @@ namespace MemoDesc
             // checkBox_geral_forca_RTP
             // 
             this.checkBox_geral_forca_RTP.AutoSize = true;
-            this.checkBox_geral_forca_RTP.Location = new System.Drawing.Point(18, 1360);
+            this.checkBox_geral_forca_RTP.Location = new System.Drawing.Point(18, 1339);
             this.checkBox_geral_forca_RTP.Name = "checkBox_geral_forca_RTP";
             this.checkBox_geral_forca_RTP.Size = new System.Drawing.Size(208, 20);
             this.checkBox_geral_forca_RTP.TabIndex = 0;
@@ -3541,7 +3542,7 @@ namespace MemoDesc
             // checkBox_motor
             // 
             this.checkBox_motor.AutoSize = true;
-            this.checkBox_motor.Location = new System.Drawing.Point(604, 563);
+            this.checkBox_motor.Location = new System.Drawing.Point(604, 542);
             this.checkBox_motor.Name = "checkBox_motor";
             this.checkBox_motor.Size = new System.Drawing.Size(97, 20);
             this.checkBox_motor.TabIndex = 1;
@@ -3555,13 +3556,13 @@ namespace MemoDesc
             this.groupBox_concessionaria.Controls.Add(this.label33);
             this.groupBox_concessionaria.Location = new System.Drawing.Point(8, 8);
             this.groupBox_concessionaria.Name = "groupBox_concessionaria";
-            this.groupBox_concessionaria.Size = new System.Drawing.Size(331, 54);
+            this.groupBox_concessionaria.Size = new System.Drawing.Size(318, 54);
             this.groupBox_concessionaria.TabIndex = 2;
             this.groupBox_concessionaria.Text = "Concessionária";
             // 
             // textBox_concessionaria
             // 
-            this.textBox_concessionaria.Location = new System.Drawing.Point(61, 20);
+            this.textBox_concessionaria.Location = new System.Drawing.Point(48, 20);
             this.textBox_concessionaria.Name = "textBox_concessionaria";
             this.textBox_concessionaria.Size = new System.Drawing.Size(260, 20);
             this.textBox_concessionaria.TabIndex = 0;
@@ -3571,14 +3572,15 @@ namespace MemoDesc
             this.label33.AutoSize = true;
             this.label33.Location = new System.Drawing.Point(8, 23);
             this.label33.Name = "label33";
-            this.label33.Size = new System.Drawing.Size(47, 15);
+            this.label33.Size = new System.Drawing.Size(34, 15);
             this.label33.TabIndex = 1;
-            this.label33.Text = "Ajuste";
+            this.label33.Text = "Nome";
             // 
             // groupBox_fornecimento
             // 
             this.groupBox_fornecimento.Controls.Add(this.textBox_fornecimento_demanda_contratada);
             this.groupBox_fornecimento.Controls.Add(this.comboBox_fornecimento_demanda_contratada_unidade);
+            this.groupBox_fornecimento.Controls.Add(this.label_fornecimento_demanda_contratada);
             this.groupBox_fornecimento.Controls.Add(this.label_fornecimento_demanda_contratada_unidade);
             this.groupBox_fornecimento.Controls.Add(this.textBox_fornecimento_tensao_nominal);
             this.groupBox_fornecimento.Controls.Add(this.label_fornecimento_tensao_nominal);
@@ -3588,16 +3590,15 @@ namespace MemoDesc
             this.groupBox_fornecimento.Controls.Add(this.label_fornecimento_taxa_variacao_unidade);
             this.groupBox_fornecimento.Controls.Add(this.textBox_fornecimento_fator_potencia);
             this.groupBox_fornecimento.Controls.Add(this.label_fornecimento_fator_potencia);
-            this.groupBox_fornecimento.Controls.Add(this.label_fornecimento_demanda_contratada);
-            this.groupBox_fornecimento.Location = new System.Drawing.Point(347, 8);
+            this.groupBox_fornecimento.Location = new System.Drawing.Point(334, 8);
             this.groupBox_fornecimento.Name = "groupBox_fornecimento";
-            this.groupBox_fornecimento.Size = new System.Drawing.Size(289, 153);
+            this.groupBox_fornecimento.Size = new System.Drawing.Size(381, 132);
             this.groupBox_fornecimento.TabIndex = 3;
             this.groupBox_fornecimento.Text = "Fornecimento";
             // 
             // textBox_fornecimento_demanda_contratada
             // 
-            this.textBox_fornecimento_demanda_contratada.Location = new System.Drawing.Point(113, 20);
+            this.textBox_fornecimento_demanda_contratada.Location = new System.Drawing.Point(139, 20);
             this.textBox_fornecimento_demanda_contratada.Name = "textBox_fornecimento_demanda_contratada";
             this.textBox_fornecimento_demanda_contratada.Size = new System.Drawing.Size(90, 20);
             this.textBox_fornecimento_demanda_contratada.TabIndex = 0;
@@ -3611,26 +3612,35 @@ namespace MemoDesc
             this.comboBox_fornecimento_demanda_contratada_unidade.Items.AddRange(new object[] {
                         "kW",
                         "kVA"});
-            this.comboBox_fornecimento_demanda_contratada_unidade.Location = new System.Drawing.Point(209, 20);
+            this.comboBox_fornecimento_demanda_contratada_unidade.Location = new System.Drawing.Point(301, 20);
             this.comboBox_fornecimento_demanda_contratada_unidade.Name = "comboBox_fornecimento_demanda_contratada_unidade";
             this.comboBox_fornecimento_demanda_contratada_unidade.Size = new System.Drawing.Size(70, 21);
             this.comboBox_fornecimento_demanda_contratada_unidade.TabIndex = 1;
             // 
+            // label_fornecimento_demanda_contratada
+            // 
+            this.label_fornecimento_demanda_contratada.AutoSize = true;
+            this.label_fornecimento_demanda_contratada.Location = new System.Drawing.Point(8, 23);
+            this.label_fornecimento_demanda_contratada.Name = "label_fornecimento_demanda_contratada";
+            this.label_fornecimento_demanda_contratada.Size = new System.Drawing.Size(125, 15);
+            this.label_fornecimento_demanda_contratada.TabIndex = 2;
+            this.label_fornecimento_demanda_contratada.Text = "Demanda Contratada";
+            // 
             // label_fornecimento_demanda_contratada_unidade
             // 
             this.label_fornecimento_demanda_contratada_unidade.AutoSize = true;
-            this.label_fornecimento_demanda_contratada_unidade.Location = new System.Drawing.Point(8, 23);
+            this.label_fornecimento_demanda_contratada_unidade.Location = new System.Drawing.Point(235, 23);
             this.label_fornecimento_demanda_contratada_unidade.Name = "label_fornecimento_demanda_contratada_unidade";
-            this.label_fornecimento_demanda_contratada_unidade.Size = new System.Drawing.Size(99, 15);
-            this.label_fornecimento_demanda_contratada_unidade.TabIndex = 2;
-            this.label_fornecimento_demanda_contratada_unidade.Text = "kW";
+            this.label_fornecimento_demanda_contratada_unidade.Size = new System.Drawing.Size(60, 15);
+            this.label_fornecimento_demanda_contratada_unidade.TabIndex = 3;
+            this.label_fornecimento_demanda_contratada_unidade.Text = "Unidade:";
             // 
             // textBox_fornecimento_tensao_nominal
             // 
-            this.textBox_fornecimento_tensao_nominal.Location = new System.Drawing.Point(113, 46);
+            this.textBox_fornecimento_tensao_nominal.Location = new System.Drawing.Point(139, 46);
             this.textBox_fornecimento_tensao_nominal.Name = "textBox_fornecimento_tensao_nominal";
             this.textBox_fornecimento_tensao_nominal.Size = new System.Drawing.Size(90, 20);
-            this.textBox_fornecimento_tensao_nominal.TabIndex = 3;
+            this.textBox_fornecimento_tensao_nominal.TabIndex = 4;
             this.textBox_fornecimento_tensao_nominal.Click += new System.EventHandler(this.textBox_fornecimento_tensao_nominal_Click);
             this.textBox_fornecimento_tensao_nominal.Leave += new System.EventHandler(this.textBox_fornecimento_tensao_nominal_Leave);
             // 
@@ -3639,25 +3649,25 @@ namespace MemoDesc
             this.label_fornecimento_tensao_nominal.AutoSize = true;
             this.label_fornecimento_tensao_nominal.Location = new System.Drawing.Point(8, 49);
             this.label_fornecimento_tensao_nominal.Name = "label_fornecimento_tensao_nominal";
-            this.label_fornecimento_tensao_nominal.Size = new System.Drawing.Size(99, 15);
-            this.label_fornecimento_tensao_nominal.TabIndex = 4;
+            this.label_fornecimento_tensao_nominal.Size = new System.Drawing.Size(125, 15);
+            this.label_fornecimento_tensao_nominal.TabIndex = 5;
             this.label_fornecimento_tensao_nominal.Text = "Tensão Nominal";
             // 
             // label_fornecimento_tensao_nominal_unidade
             // 
             this.label_fornecimento_tensao_nominal_unidade.AutoSize = true;
-            this.label_fornecimento_tensao_nominal_unidade.Location = new System.Drawing.Point(209, 49);
+            this.label_fornecimento_tensao_nominal_unidade.Location = new System.Drawing.Point(235, 49);
             this.label_fornecimento_tensao_nominal_unidade.Name = "label_fornecimento_tensao_nominal_unidade";
             this.label_fornecimento_tensao_nominal_unidade.Size = new System.Drawing.Size(21, 15);
-            this.label_fornecimento_tensao_nominal_unidade.TabIndex = 5;
+            this.label_fornecimento_tensao_nominal_unidade.TabIndex = 6;
             this.label_fornecimento_tensao_nominal_unidade.Text = "kV";
             // 
             // textBox_fornecimento_taxa_variacao
             // 
-            this.textBox_fornecimento_taxa_variacao.Location = new System.Drawing.Point(113, 72);
+            this.textBox_fornecimento_taxa_variacao.Location = new System.Drawing.Point(139, 72);
             this.textBox_fornecimento_taxa_variacao.Name = "textBox_fornecimento_taxa_variacao";
             this.textBox_fornecimento_taxa_variacao.Size = new System.Drawing.Size(90, 20);
-            this.textBox_fornecimento_taxa_variacao.TabIndex = 6;
+            this.textBox_fornecimento_taxa_variacao.TabIndex = 7;
             this.textBox_fornecimento_taxa_variacao.Click += new System.EventHandler(this.textBox_fornecimento_taxa_variacao_Click);
             this.textBox_fornecimento_taxa_variacao.Leave += new System.EventHandler(this.textBox_fornecimento_taxa_variacao_Leave);
             // 
@@ -3666,25 +3676,25 @@ namespace MemoDesc
             this.label_fornecimento_taxa_variacao.AutoSize = true;
             this.label_fornecimento_taxa_variacao.Location = new System.Drawing.Point(8, 75);
             this.label_fornecimento_taxa_variacao.Name = "label_fornecimento_taxa_variacao";
-            this.label_fornecimento_taxa_variacao.Size = new System.Drawing.Size(99, 15);
-            this.label_fornecimento_taxa_variacao.TabIndex = 7;
+            this.label_fornecimento_taxa_variacao.Size = new System.Drawing.Size(125, 15);
+            this.label_fornecimento_taxa_variacao.TabIndex = 8;
             this.label_fornecimento_taxa_variacao.Text = "Taxa Variação";
             // 
             // label_fornecimento_taxa_variacao_unidade
             // 
             this.label_fornecimento_taxa_variacao_unidade.AutoSize = true;
-            this.label_fornecimento_taxa_variacao_unidade.Location = new System.Drawing.Point(209, 75);
+            this.label_fornecimento_taxa_variacao_unidade.Location = new System.Drawing.Point(235, 75);
             this.label_fornecimento_taxa_variacao_unidade.Name = "label_fornecimento_taxa_variacao_unidade";
             this.label_fornecimento_taxa_variacao_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_fornecimento_taxa_variacao_unidade.TabIndex = 8;
+            this.label_fornecimento_taxa_variacao_unidade.TabIndex = 9;
             this.label_fornecimento_taxa_variacao_unidade.Text = "%";
             // 
             // textBox_fornecimento_fator_potencia
             // 
-            this.textBox_fornecimento_fator_potencia.Location = new System.Drawing.Point(113, 98);
+            this.textBox_fornecimento_fator_potencia.Location = new System.Drawing.Point(139, 98);
             this.textBox_fornecimento_fator_potencia.Name = "textBox_fornecimento_fator_potencia";
             this.textBox_fornecimento_fator_potencia.Size = new System.Drawing.Size(90, 20);
-            this.textBox_fornecimento_fator_potencia.TabIndex = 9;
+            this.textBox_fornecimento_fator_potencia.TabIndex = 10;
             this.textBox_fornecimento_fator_potencia.Click += new System.EventHandler(this.textBox_fornecimento_fator_potencia_Click);
             this.textBox_fornecimento_fator_potencia.Leave += new System.EventHandler(this.textBox_fornecimento_fator_potencia_Leave);
             // 
@@ -3693,18 +3703,9 @@ namespace MemoDesc
             this.label_fornecimento_fator_potencia.AutoSize = true;
             this.label_fornecimento_fator_potencia.Location = new System.Drawing.Point(8, 101);
             this.label_fornecimento_fator_potencia.Name = "label_fornecimento_fator_potencia";
-            this.label_fornecimento_fator_potencia.Size = new System.Drawing.Size(99, 15);
-            this.label_fornecimento_fator_potencia.TabIndex = 10;
+            this.label_fornecimento_fator_potencia.Size = new System.Drawing.Size(125, 15);
+            this.label_fornecimento_fator_potencia.TabIndex = 11;
             this.label_fornecimento_fator_potencia.Text = "Fator Potência";
-            // 
-            // label_fornecimento_demanda_contratada
-            // 
-            this.label_fornecimento_demanda_contratada.AutoSize = true;
-            this.label_fornecimento_demanda_contratada.Location = new System.Drawing.Point(8, 124);
-            this.label_fornecimento_demanda_contratada.Name = "label_fornecimento_demanda_contratada";
-            this.label_fornecimento_demanda_contratada.Size = new System.Drawing.Size(125, 15);
-            this.label_fornecimento_demanda_contratada.TabIndex = 11;
-            this.label_fornecimento_demanda_contratada.Text = "Demanda Contratada";
             // 
             // groupBox_dados_Icc
             // 
@@ -3712,9 +3713,9 @@ namespace MemoDesc
             this.groupBox_dados_Icc.Controls.Add(this.radioButton_icc_impedancia);
             this.groupBox_dados_Icc.Controls.Add(this.groupBox_icc_corrente);
             this.groupBox_dados_Icc.Controls.Add(this.groupBox_icc_impedancia);
-            this.groupBox_dados_Icc.Location = new System.Drawing.Point(8, 169);
+            this.groupBox_dados_Icc.Location = new System.Drawing.Point(8, 148);
             this.groupBox_dados_Icc.Name = "groupBox_dados_Icc";
-            this.groupBox_dados_Icc.Size = new System.Drawing.Size(652, 378);
+            this.groupBox_dados_Icc.Size = new System.Drawing.Size(665, 378);
             this.groupBox_dados_Icc.TabIndex = 4;
             this.groupBox_dados_Icc.Text = "Correntes de curto-circuito (Icc)";
             // 
@@ -4234,6 +4235,8 @@ namespace MemoDesc
             this.groupBox_icc_impedancia.Controls.Add(this.label726);
             this.groupBox_icc_impedancia.Controls.Add(this.textBox_icc_x0);
             this.groupBox_icc_impedancia.Controls.Add(this.label725);
+            this.groupBox_icc_impedancia.Controls.Add(this.textBox_icc_ib);
+            this.groupBox_icc_impedancia.Controls.Add(this.label548);
             this.groupBox_icc_impedancia.Controls.Add(this.textBox_icc_z0_ang);
             this.groupBox_icc_impedancia.Controls.Add(this.label727);
             this.groupBox_icc_impedancia.Controls.Add(this.textBox_icc_z0_mod);
@@ -4244,11 +4247,9 @@ namespace MemoDesc
             this.groupBox_icc_impedancia.Controls.Add(this.label730);
             this.groupBox_icc_impedancia.Controls.Add(this.textBox_icc_zb);
             this.groupBox_icc_impedancia.Controls.Add(this.label547);
-            this.groupBox_icc_impedancia.Controls.Add(this.textBox_icc_ib);
-            this.groupBox_icc_impedancia.Controls.Add(this.label548);
             this.groupBox_icc_impedancia.Location = new System.Drawing.Point(436, 30);
             this.groupBox_icc_impedancia.Name = "groupBox_icc_impedancia";
-            this.groupBox_icc_impedancia.Size = new System.Drawing.Size(206, 340);
+            this.groupBox_icc_impedancia.Size = new System.Drawing.Size(219, 340);
             this.groupBox_icc_impedancia.TabIndex = 3;
             this.groupBox_icc_impedancia.Text = "";
             this.groupBox_icc_impedancia.Enabled = false;
@@ -4355,101 +4356,101 @@ namespace MemoDesc
             this.label725.TabIndex = 11;
             this.label725.Text = "X0";
             // 
-            // textBox_icc_z0_ang
-            // 
-            this.textBox_icc_z0_ang.Location = new System.Drawing.Point(106, 176);
-            this.textBox_icc_z0_ang.Name = "textBox_icc_z0_ang";
-            this.textBox_icc_z0_ang.Size = new System.Drawing.Size(90, 20);
-            this.textBox_icc_z0_ang.TabIndex = 12;
-            // 
-            // label727
-            // 
-            this.label727.AutoSize = true;
-            this.label727.Location = new System.Drawing.Point(8, 179);
-            this.label727.Name = "label727";
-            this.label727.Size = new System.Drawing.Size(92, 15);
-            this.label727.TabIndex = 13;
-            this.label727.Text = "Z0 ângulo (°)";
-            // 
-            // textBox_icc_z0_mod
-            // 
-            this.textBox_icc_z0_mod.Location = new System.Drawing.Point(106, 202);
-            this.textBox_icc_z0_mod.Name = "textBox_icc_z0_mod";
-            this.textBox_icc_z0_mod.Size = new System.Drawing.Size(90, 20);
-            this.textBox_icc_z0_mod.TabIndex = 14;
-            // 
-            // label728
-            // 
-            this.label728.AutoSize = true;
-            this.label728.Location = new System.Drawing.Point(8, 205);
-            this.label728.Name = "label728";
-            this.label728.Size = new System.Drawing.Size(92, 15);
-            this.label728.TabIndex = 15;
-            this.label728.Text = "Z0 módulo";
-            // 
-            // textBox_icc_z1_ang
-            // 
-            this.textBox_icc_z1_ang.Location = new System.Drawing.Point(106, 228);
-            this.textBox_icc_z1_ang.Name = "textBox_icc_z1_ang";
-            this.textBox_icc_z1_ang.Size = new System.Drawing.Size(90, 20);
-            this.textBox_icc_z1_ang.TabIndex = 16;
-            // 
-            // label729
-            // 
-            this.label729.AutoSize = true;
-            this.label729.Location = new System.Drawing.Point(8, 231);
-            this.label729.Name = "label729";
-            this.label729.Size = new System.Drawing.Size(92, 15);
-            this.label729.TabIndex = 17;
-            this.label729.Text = "Z1 ângulo (°)";
-            // 
-            // textBox_icc_z1_mod
-            // 
-            this.textBox_icc_z1_mod.Location = new System.Drawing.Point(106, 254);
-            this.textBox_icc_z1_mod.Name = "textBox_icc_z1_mod";
-            this.textBox_icc_z1_mod.Size = new System.Drawing.Size(90, 20);
-            this.textBox_icc_z1_mod.TabIndex = 18;
-            // 
-            // label730
-            // 
-            this.label730.AutoSize = true;
-            this.label730.Location = new System.Drawing.Point(8, 257);
-            this.label730.Name = "label730";
-            this.label730.Size = new System.Drawing.Size(92, 15);
-            this.label730.TabIndex = 19;
-            this.label730.Text = "Z1 módulo";
-            // 
-            // textBox_icc_zb
-            // 
-            this.textBox_icc_zb.Location = new System.Drawing.Point(106, 280);
-            this.textBox_icc_zb.Name = "textBox_icc_zb";
-            this.textBox_icc_zb.Size = new System.Drawing.Size(90, 20);
-            this.textBox_icc_zb.TabIndex = 20;
-            // 
-            // label547
-            // 
-            this.label547.AutoSize = true;
-            this.label547.Location = new System.Drawing.Point(8, 283);
-            this.label547.Name = "label547";
-            this.label547.Size = new System.Drawing.Size(92, 15);
-            this.label547.TabIndex = 21;
-            this.label547.Text = "Zb (Ω)";
-            // 
             // textBox_icc_ib
             // 
-            this.textBox_icc_ib.Location = new System.Drawing.Point(106, 306);
+            this.textBox_icc_ib.Location = new System.Drawing.Point(106, 176);
             this.textBox_icc_ib.Name = "textBox_icc_ib";
             this.textBox_icc_ib.Size = new System.Drawing.Size(90, 20);
-            this.textBox_icc_ib.TabIndex = 22;
+            this.textBox_icc_ib.TabIndex = 12;
             // 
             // label548
             // 
             this.label548.AutoSize = true;
-            this.label548.Location = new System.Drawing.Point(8, 309);
+            this.label548.Location = new System.Drawing.Point(8, 179);
             this.label548.Name = "label548";
             this.label548.Size = new System.Drawing.Size(92, 15);
-            this.label548.TabIndex = 23;
+            this.label548.TabIndex = 13;
             this.label548.Text = "Ib (A)";
+            // 
+            // textBox_icc_z0_ang
+            // 
+            this.textBox_icc_z0_ang.Location = new System.Drawing.Point(106, 202);
+            this.textBox_icc_z0_ang.Name = "textBox_icc_z0_ang";
+            this.textBox_icc_z0_ang.Size = new System.Drawing.Size(90, 20);
+            this.textBox_icc_z0_ang.TabIndex = 14;
+            // 
+            // label727
+            // 
+            this.label727.AutoSize = true;
+            this.label727.Location = new System.Drawing.Point(8, 205);
+            this.label727.Name = "label727";
+            this.label727.Size = new System.Drawing.Size(92, 15);
+            this.label727.TabIndex = 15;
+            this.label727.Text = "Z0 ângulo (°)";
+            // 
+            // textBox_icc_z0_mod
+            // 
+            this.textBox_icc_z0_mod.Location = new System.Drawing.Point(106, 228);
+            this.textBox_icc_z0_mod.Name = "textBox_icc_z0_mod";
+            this.textBox_icc_z0_mod.Size = new System.Drawing.Size(90, 20);
+            this.textBox_icc_z0_mod.TabIndex = 16;
+            // 
+            // label728
+            // 
+            this.label728.AutoSize = true;
+            this.label728.Location = new System.Drawing.Point(8, 231);
+            this.label728.Name = "label728";
+            this.label728.Size = new System.Drawing.Size(92, 15);
+            this.label728.TabIndex = 17;
+            this.label728.Text = "Z0 módulo";
+            // 
+            // textBox_icc_z1_ang
+            // 
+            this.textBox_icc_z1_ang.Location = new System.Drawing.Point(106, 254);
+            this.textBox_icc_z1_ang.Name = "textBox_icc_z1_ang";
+            this.textBox_icc_z1_ang.Size = new System.Drawing.Size(90, 20);
+            this.textBox_icc_z1_ang.TabIndex = 18;
+            // 
+            // label729
+            // 
+            this.label729.AutoSize = true;
+            this.label729.Location = new System.Drawing.Point(8, 257);
+            this.label729.Name = "label729";
+            this.label729.Size = new System.Drawing.Size(92, 15);
+            this.label729.TabIndex = 19;
+            this.label729.Text = "Z1 ângulo (°)";
+            // 
+            // textBox_icc_z1_mod
+            // 
+            this.textBox_icc_z1_mod.Location = new System.Drawing.Point(106, 280);
+            this.textBox_icc_z1_mod.Name = "textBox_icc_z1_mod";
+            this.textBox_icc_z1_mod.Size = new System.Drawing.Size(90, 20);
+            this.textBox_icc_z1_mod.TabIndex = 20;
+            // 
+            // label730
+            // 
+            this.label730.AutoSize = true;
+            this.label730.Location = new System.Drawing.Point(8, 283);
+            this.label730.Name = "label730";
+            this.label730.Size = new System.Drawing.Size(92, 15);
+            this.label730.TabIndex = 21;
+            this.label730.Text = "Z1 módulo";
+            // 
+            // textBox_icc_zb
+            // 
+            this.textBox_icc_zb.Location = new System.Drawing.Point(106, 306);
+            this.textBox_icc_zb.Name = "textBox_icc_zb";
+            this.textBox_icc_zb.Size = new System.Drawing.Size(90, 20);
+            this.textBox_icc_zb.TabIndex = 22;
+            // 
+            // label547
+            // 
+            this.label547.AutoSize = true;
+            this.label547.Location = new System.Drawing.Point(8, 309);
+            this.label547.Name = "label547";
+            this.label547.Size = new System.Drawing.Size(92, 15);
+            this.label547.TabIndex = 23;
+            this.label547.Text = "Zb (Ω)";
             // 
             // groupBox_trafo
             // 
@@ -4471,7 +4472,7 @@ namespace MemoDesc
             this.groupBox_trafo.Controls.Add(this.label_trafo_ponto_ansi);
             this.groupBox_trafo.Controls.Add(this.label_transformadores_maior_potencia);
             this.groupBox_trafo.Controls.Add(this.tabControl_transformadores);
-            this.groupBox_trafo.Location = new System.Drawing.Point(8, 555);
+            this.groupBox_trafo.Location = new System.Drawing.Point(8, 534);
             this.groupBox_trafo.Name = "groupBox_trafo";
             this.groupBox_trafo.Size = new System.Drawing.Size(578, 437);
             this.groupBox_trafo.TabIndex = 5;
@@ -9289,7 +9290,7 @@ namespace MemoDesc
             this.groupBox_motor.Controls.Add(this.textBox_motor_ip_duracao);
             this.groupBox_motor.Controls.Add(this.label_motor_ip_duracao);
             this.groupBox_motor.Controls.Add(this.label_motor_ip_duracao_unidade);
-            this.groupBox_motor.Location = new System.Drawing.Point(594, 565);
+            this.groupBox_motor.Location = new System.Drawing.Point(594, 544);
             this.groupBox_motor.Name = "groupBox_motor";
             this.groupBox_motor.Size = new System.Drawing.Size(213, 132);
             this.groupBox_motor.TabIndex = 6;
@@ -9407,7 +9408,7 @@ namespace MemoDesc
             this.groupBox_elo_fusisel.Controls.Add(this.checkBox_elo_fusivel_religador);
             this.groupBox_elo_fusisel.Controls.Add(this.comboBox_elo_fusivel_tipo);
             this.groupBox_elo_fusisel.Controls.Add(this.label78);
-            this.groupBox_elo_fusisel.Location = new System.Drawing.Point(8, 1000);
+            this.groupBox_elo_fusisel.Location = new System.Drawing.Point(8, 979);
             this.groupBox_elo_fusisel.Name = "groupBox_elo_fusisel";
             this.groupBox_elo_fusisel.Size = new System.Drawing.Size(450, 80);
             this.groupBox_elo_fusisel.TabIndex = 7;
@@ -9474,6 +9475,9 @@ namespace MemoDesc
             this.groupBox_geral_TC.Controls.Add(this.radioButton_tc_10b100);
             this.groupBox_geral_TC.Controls.Add(this.radioButton_tc_automatico);
             this.groupBox_geral_TC.Controls.Add(this.radioButton_tc_outro);
+            this.groupBox_geral_TC.Controls.Add(this.radioButton_tc_10b200);
+            this.groupBox_geral_TC.Controls.Add(this.radioButton_tc_10b400);
+            this.groupBox_geral_TC.Controls.Add(this.radioButton_tc_10b800);
             this.groupBox_geral_TC.Controls.Add(this.textBox_tc_exatidao);
             this.groupBox_geral_TC.Controls.Add(this.label71);
             this.groupBox_geral_TC.Controls.Add(this.textBox_rele_rtc);
@@ -9491,17 +9495,14 @@ namespace MemoDesc
             this.groupBox_geral_TC.Controls.Add(this.textBox_Instalacao_TC_impedancia);
             this.groupBox_geral_TC.Controls.Add(this.checkBox_Instalacao_TC_impedancia);
             this.groupBox_geral_TC.Controls.Add(this.label767);
-            this.groupBox_geral_TC.Controls.Add(this.radioButton_tc_10b200);
-            this.groupBox_geral_TC.Controls.Add(this.radioButton_tc_10b400);
-            this.groupBox_geral_TC.Controls.Add(this.radioButton_tc_10b800);
             this.groupBox_geral_TC.Controls.Add(this.button_rele_rtc_atencao);
             this.groupBox_geral_TC.Controls.Add(this.panel30);
             this.groupBox_geral_TC.Controls.Add(this.panel53);
             this.groupBox_geral_TC.Controls.Add(this.panel54);
             this.groupBox_geral_TC.Controls.Add(this.panel55);
-            this.groupBox_geral_TC.Location = new System.Drawing.Point(466, 1000);
+            this.groupBox_geral_TC.Location = new System.Drawing.Point(466, 979);
             this.groupBox_geral_TC.Name = "groupBox_geral_TC";
-            this.groupBox_geral_TC.Size = new System.Drawing.Size(420, 344);
+            this.groupBox_geral_TC.Size = new System.Drawing.Size(460, 344);
             this.groupBox_geral_TC.TabIndex = 8;
             this.groupBox_geral_TC.Text = "TC de proteção";
             // 
@@ -9605,169 +9606,13 @@ namespace MemoDesc
             this.radioButton_tc_outro.UseVisualStyleBackColor = true;
             this.radioButton_tc_outro.CheckedChanged += new System.EventHandler(this.radioButton_tc_exatidao_CheckedChanged);
             // 
-            // textBox_tc_exatidao
-            // 
-            this.textBox_tc_exatidao.Location = new System.Drawing.Point(184, 98);
-            this.textBox_tc_exatidao.Name = "textBox_tc_exatidao";
-            this.textBox_tc_exatidao.Size = new System.Drawing.Size(90, 20);
-            this.textBox_tc_exatidao.TabIndex = 10;
-            // 
-            // label71
-            // 
-            this.label71.AutoSize = true;
-            this.label71.Location = new System.Drawing.Point(8, 101);
-            this.label71.Name = "label71";
-            this.label71.Size = new System.Drawing.Size(170, 15);
-            this.label71.TabIndex = 11;
-            this.label71.Text = "Exatidão";
-            // 
-            // textBox_rele_rtc
-            // 
-            this.textBox_rele_rtc.Location = new System.Drawing.Point(184, 124);
-            this.textBox_rele_rtc.Name = "textBox_rele_rtc";
-            this.textBox_rele_rtc.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_rtc.TabIndex = 12;
-            this.textBox_rele_rtc.Click += new System.EventHandler(this.textBox_rele_rtc_Click);
-            this.textBox_rele_rtc.Leave += new System.EventHandler(this.textBox_rele_rtc_Leave);
-            // 
-            // checkBox_rele_rtc_alterar
-            // 
-            this.checkBox_rele_rtc_alterar.AutoSize = true;
-            this.checkBox_rele_rtc_alterar.Location = new System.Drawing.Point(280, 124);
-            this.checkBox_rele_rtc_alterar.Name = "checkBox_rele_rtc_alterar";
-            this.checkBox_rele_rtc_alterar.Size = new System.Drawing.Size(71, 20);
-            this.checkBox_rele_rtc_alterar.TabIndex = 13;
-            this.checkBox_rele_rtc_alterar.Text = "Alterar";
-            this.checkBox_rele_rtc_alterar.UseVisualStyleBackColor = true;
-            this.checkBox_rele_rtc_alterar.CheckedChanged += new System.EventHandler(this.checkBox_rele_rtc_alterar_CheckedChanged);
-            // 
-            // label42
-            // 
-            this.label42.AutoSize = true;
-            this.label42.Location = new System.Drawing.Point(8, 127);
-            this.label42.Name = "label42";
-            this.label42.Size = new System.Drawing.Size(170, 15);
-            this.label42.TabIndex = 14;
-            this.label42.Text = "RTC";
-            // 
-            // textBox_rele_rtc_divisao
-            // 
-            this.textBox_rele_rtc_divisao.Location = new System.Drawing.Point(184, 150);
-            this.textBox_rele_rtc_divisao.Name = "textBox_rele_rtc_divisao";
-            this.textBox_rele_rtc_divisao.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_rtc_divisao.TabIndex = 15;
-            this.textBox_rele_rtc_divisao.Leave += new System.EventHandler(this.textBox_rele_rtc_divisao_Leave);
-            // 
-            // check_rele_rtc_divisao_alterar
-            // 
-            this.check_rele_rtc_divisao_alterar.AutoSize = true;
-            this.check_rele_rtc_divisao_alterar.Location = new System.Drawing.Point(280, 150);
-            this.check_rele_rtc_divisao_alterar.Name = "check_rele_rtc_divisao_alterar";
-            this.check_rele_rtc_divisao_alterar.Size = new System.Drawing.Size(71, 20);
-            this.check_rele_rtc_divisao_alterar.TabIndex = 16;
-            this.check_rele_rtc_divisao_alterar.Text = "Alterar";
-            this.check_rele_rtc_divisao_alterar.UseVisualStyleBackColor = true;
-            this.check_rele_rtc_divisao_alterar.CheckedChanged += new System.EventHandler(this.check_rele_rtc_divisao_alterar_CheckedChanged);
-            // 
-            // label53
-            // 
-            this.label53.AutoSize = true;
-            this.label53.Location = new System.Drawing.Point(8, 153);
-            this.label53.Name = "label53";
-            this.label53.Size = new System.Drawing.Size(170, 15);
-            this.label53.TabIndex = 17;
-            this.label53.Text = "RTC Divisão";
-            // 
-            // checkBox_rele_rtc_ocultar_calculos
-            // 
-            this.checkBox_rele_rtc_ocultar_calculos.AutoSize = true;
-            this.checkBox_rele_rtc_ocultar_calculos.Location = new System.Drawing.Point(8, 176);
-            this.checkBox_rele_rtc_ocultar_calculos.Name = "checkBox_rele_rtc_ocultar_calculos";
-            this.checkBox_rele_rtc_ocultar_calculos.Size = new System.Drawing.Size(253, 20);
-            this.checkBox_rele_rtc_ocultar_calculos.TabIndex = 18;
-            this.checkBox_rele_rtc_ocultar_calculos.Text = "Ocultar cálculos do TC no relatório";
-            this.checkBox_rele_rtc_ocultar_calculos.UseVisualStyleBackColor = true;
-            // 
-            // textBox_rele_rtc_GS
-            // 
-            this.textBox_rele_rtc_GS.Location = new System.Drawing.Point(184, 202);
-            this.textBox_rele_rtc_GS.Name = "textBox_rele_rtc_GS";
-            this.textBox_rele_rtc_GS.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_rtc_GS.TabIndex = 19;
-            this.textBox_rele_rtc_GS.Enabled = false;
-            // 
-            // checkBox_rele_rtc_GS
-            // 
-            this.checkBox_rele_rtc_GS.AutoSize = true;
-            this.checkBox_rele_rtc_GS.Location = new System.Drawing.Point(280, 202);
-            this.checkBox_rele_rtc_GS.Name = "checkBox_rele_rtc_GS";
-            this.checkBox_rele_rtc_GS.Size = new System.Drawing.Size(130, 20);
-            this.checkBox_rele_rtc_GS.TabIndex = 20;
-            this.checkBox_rele_rtc_GS.Text = "TC de terra (GS)";
-            this.checkBox_rele_rtc_GS.UseVisualStyleBackColor = true;
-            this.checkBox_rele_rtc_GS.CheckedChanged += new System.EventHandler(this.checkBox_rele_rtc_GS_CheckedChanged);
-            // 
-            // label132
-            // 
-            this.label132.AutoSize = true;
-            this.label132.Location = new System.Drawing.Point(8, 205);
-            this.label132.Name = "label132";
-            this.label132.Size = new System.Drawing.Size(170, 15);
-            this.label132.TabIndex = 21;
-            this.label132.Text = "RTC GS";
-            // 
-            // textBox_rele_rtc_GS_exatidao
-            // 
-            this.textBox_rele_rtc_GS_exatidao.Location = new System.Drawing.Point(184, 228);
-            this.textBox_rele_rtc_GS_exatidao.Name = "textBox_rele_rtc_GS_exatidao";
-            this.textBox_rele_rtc_GS_exatidao.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_rtc_GS_exatidao.TabIndex = 22;
-            this.textBox_rele_rtc_GS_exatidao.Enabled = false;
-            // 
-            // label_rele_rtc_GS_exatidao
-            // 
-            this.label_rele_rtc_GS_exatidao.AutoSize = true;
-            this.label_rele_rtc_GS_exatidao.Location = new System.Drawing.Point(8, 231);
-            this.label_rele_rtc_GS_exatidao.Name = "label_rele_rtc_GS_exatidao";
-            this.label_rele_rtc_GS_exatidao.Size = new System.Drawing.Size(170, 15);
-            this.label_rele_rtc_GS_exatidao.TabIndex = 23;
-            this.label_rele_rtc_GS_exatidao.Text = "RTC GS Exatidão";
-            // 
-            // textBox_Instalacao_TC_impedancia
-            // 
-            this.textBox_Instalacao_TC_impedancia.Location = new System.Drawing.Point(184, 254);
-            this.textBox_Instalacao_TC_impedancia.Name = "textBox_Instalacao_TC_impedancia";
-            this.textBox_Instalacao_TC_impedancia.Size = new System.Drawing.Size(90, 20);
-            this.textBox_Instalacao_TC_impedancia.TabIndex = 24;
-            this.textBox_Instalacao_TC_impedancia.Enabled = false;
-            // 
-            // checkBox_Instalacao_TC_impedancia
-            // 
-            this.checkBox_Instalacao_TC_impedancia.AutoSize = true;
-            this.checkBox_Instalacao_TC_impedancia.Location = new System.Drawing.Point(280, 254);
-            this.checkBox_Instalacao_TC_impedancia.Name = "checkBox_Instalacao_TC_impedancia";
-            this.checkBox_Instalacao_TC_impedancia.Size = new System.Drawing.Size(78, 20);
-            this.checkBox_Instalacao_TC_impedancia.TabIndex = 25;
-            this.checkBox_Instalacao_TC_impedancia.Text = "Informar";
-            this.checkBox_Instalacao_TC_impedancia.UseVisualStyleBackColor = true;
-            this.checkBox_Instalacao_TC_impedancia.CheckedChanged += new System.EventHandler(this.checkBox_Instalacao_TC_impedancia_CheckedChanged);
-            // 
-            // label767
-            // 
-            this.label767.AutoSize = true;
-            this.label767.Location = new System.Drawing.Point(8, 257);
-            this.label767.Name = "label767";
-            this.label767.Size = new System.Drawing.Size(170, 15);
-            this.label767.TabIndex = 26;
-            this.label767.Text = "Instalação Impedância (%)";
-            // 
             // radioButton_tc_10b200
             // 
             this.radioButton_tc_10b200.AutoSize = true;
-            this.radioButton_tc_10b200.Location = new System.Drawing.Point(8, 280);
+            this.radioButton_tc_10b200.Location = new System.Drawing.Point(312, 72);
             this.radioButton_tc_10b200.Name = "radioButton_tc_10b200";
             this.radioButton_tc_10b200.Size = new System.Drawing.Size(65, 20);
-            this.radioButton_tc_10b200.TabIndex = 27;
+            this.radioButton_tc_10b200.TabIndex = 10;
             this.radioButton_tc_10b200.Text = "10B200";
             this.radioButton_tc_10b200.UseVisualStyleBackColor = true;
             this.radioButton_tc_10b200.CheckedChanged += new System.EventHandler(this.radioButton_tc_exatidao_CheckedChanged);
@@ -9775,10 +9620,10 @@ namespace MemoDesc
             // radioButton_tc_10b400
             // 
             this.radioButton_tc_10b400.AutoSize = true;
-            this.radioButton_tc_10b400.Location = new System.Drawing.Point(81, 280);
+            this.radioButton_tc_10b400.Location = new System.Drawing.Point(385, 72);
             this.radioButton_tc_10b400.Name = "radioButton_tc_10b400";
             this.radioButton_tc_10b400.Size = new System.Drawing.Size(65, 20);
-            this.radioButton_tc_10b400.TabIndex = 28;
+            this.radioButton_tc_10b400.TabIndex = 11;
             this.radioButton_tc_10b400.Text = "10B400";
             this.radioButton_tc_10b400.UseVisualStyleBackColor = true;
             this.radioButton_tc_10b400.CheckedChanged += new System.EventHandler(this.radioButton_tc_exatidao_CheckedChanged);
@@ -9786,13 +9631,169 @@ namespace MemoDesc
             // radioButton_tc_10b800
             // 
             this.radioButton_tc_10b800.AutoSize = true;
-            this.radioButton_tc_10b800.Location = new System.Drawing.Point(154, 280);
+            this.radioButton_tc_10b800.Location = new System.Drawing.Point(8, 98);
             this.radioButton_tc_10b800.Name = "radioButton_tc_10b800";
             this.radioButton_tc_10b800.Size = new System.Drawing.Size(65, 20);
-            this.radioButton_tc_10b800.TabIndex = 29;
+            this.radioButton_tc_10b800.TabIndex = 12;
             this.radioButton_tc_10b800.Text = "10B800";
             this.radioButton_tc_10b800.UseVisualStyleBackColor = true;
             this.radioButton_tc_10b800.CheckedChanged += new System.EventHandler(this.radioButton_tc_exatidao_CheckedChanged);
+            // 
+            // textBox_tc_exatidao
+            // 
+            this.textBox_tc_exatidao.Location = new System.Drawing.Point(184, 124);
+            this.textBox_tc_exatidao.Name = "textBox_tc_exatidao";
+            this.textBox_tc_exatidao.Size = new System.Drawing.Size(90, 20);
+            this.textBox_tc_exatidao.TabIndex = 13;
+            // 
+            // label71
+            // 
+            this.label71.AutoSize = true;
+            this.label71.Location = new System.Drawing.Point(8, 127);
+            this.label71.Name = "label71";
+            this.label71.Size = new System.Drawing.Size(170, 15);
+            this.label71.TabIndex = 14;
+            this.label71.Text = "Exatidão";
+            // 
+            // textBox_rele_rtc
+            // 
+            this.textBox_rele_rtc.Location = new System.Drawing.Point(184, 150);
+            this.textBox_rele_rtc.Name = "textBox_rele_rtc";
+            this.textBox_rele_rtc.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_rtc.TabIndex = 15;
+            this.textBox_rele_rtc.Click += new System.EventHandler(this.textBox_rele_rtc_Click);
+            this.textBox_rele_rtc.Leave += new System.EventHandler(this.textBox_rele_rtc_Leave);
+            // 
+            // checkBox_rele_rtc_alterar
+            // 
+            this.checkBox_rele_rtc_alterar.AutoSize = true;
+            this.checkBox_rele_rtc_alterar.Location = new System.Drawing.Point(280, 150);
+            this.checkBox_rele_rtc_alterar.Name = "checkBox_rele_rtc_alterar";
+            this.checkBox_rele_rtc_alterar.Size = new System.Drawing.Size(71, 20);
+            this.checkBox_rele_rtc_alterar.TabIndex = 16;
+            this.checkBox_rele_rtc_alterar.Text = "Alterar";
+            this.checkBox_rele_rtc_alterar.UseVisualStyleBackColor = true;
+            this.checkBox_rele_rtc_alterar.CheckedChanged += new System.EventHandler(this.checkBox_rele_rtc_alterar_CheckedChanged);
+            // 
+            // label42
+            // 
+            this.label42.AutoSize = true;
+            this.label42.Location = new System.Drawing.Point(8, 153);
+            this.label42.Name = "label42";
+            this.label42.Size = new System.Drawing.Size(170, 15);
+            this.label42.TabIndex = 17;
+            this.label42.Text = "RTC";
+            // 
+            // textBox_rele_rtc_divisao
+            // 
+            this.textBox_rele_rtc_divisao.Location = new System.Drawing.Point(184, 176);
+            this.textBox_rele_rtc_divisao.Name = "textBox_rele_rtc_divisao";
+            this.textBox_rele_rtc_divisao.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_rtc_divisao.TabIndex = 18;
+            this.textBox_rele_rtc_divisao.Leave += new System.EventHandler(this.textBox_rele_rtc_divisao_Leave);
+            // 
+            // check_rele_rtc_divisao_alterar
+            // 
+            this.check_rele_rtc_divisao_alterar.AutoSize = true;
+            this.check_rele_rtc_divisao_alterar.Location = new System.Drawing.Point(280, 176);
+            this.check_rele_rtc_divisao_alterar.Name = "check_rele_rtc_divisao_alterar";
+            this.check_rele_rtc_divisao_alterar.Size = new System.Drawing.Size(71, 20);
+            this.check_rele_rtc_divisao_alterar.TabIndex = 19;
+            this.check_rele_rtc_divisao_alterar.Text = "Alterar";
+            this.check_rele_rtc_divisao_alterar.UseVisualStyleBackColor = true;
+            this.check_rele_rtc_divisao_alterar.CheckedChanged += new System.EventHandler(this.check_rele_rtc_divisao_alterar_CheckedChanged);
+            // 
+            // label53
+            // 
+            this.label53.AutoSize = true;
+            this.label53.Location = new System.Drawing.Point(8, 179);
+            this.label53.Name = "label53";
+            this.label53.Size = new System.Drawing.Size(170, 15);
+            this.label53.TabIndex = 20;
+            this.label53.Text = "RTC Divisão";
+            // 
+            // checkBox_rele_rtc_ocultar_calculos
+            // 
+            this.checkBox_rele_rtc_ocultar_calculos.AutoSize = true;
+            this.checkBox_rele_rtc_ocultar_calculos.Location = new System.Drawing.Point(8, 202);
+            this.checkBox_rele_rtc_ocultar_calculos.Name = "checkBox_rele_rtc_ocultar_calculos";
+            this.checkBox_rele_rtc_ocultar_calculos.Size = new System.Drawing.Size(253, 20);
+            this.checkBox_rele_rtc_ocultar_calculos.TabIndex = 21;
+            this.checkBox_rele_rtc_ocultar_calculos.Text = "Ocultar cálculos do TC no relatório";
+            this.checkBox_rele_rtc_ocultar_calculos.UseVisualStyleBackColor = true;
+            // 
+            // textBox_rele_rtc_GS
+            // 
+            this.textBox_rele_rtc_GS.Location = new System.Drawing.Point(184, 228);
+            this.textBox_rele_rtc_GS.Name = "textBox_rele_rtc_GS";
+            this.textBox_rele_rtc_GS.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_rtc_GS.TabIndex = 22;
+            this.textBox_rele_rtc_GS.Enabled = false;
+            // 
+            // checkBox_rele_rtc_GS
+            // 
+            this.checkBox_rele_rtc_GS.AutoSize = true;
+            this.checkBox_rele_rtc_GS.Location = new System.Drawing.Point(280, 228);
+            this.checkBox_rele_rtc_GS.Name = "checkBox_rele_rtc_GS";
+            this.checkBox_rele_rtc_GS.Size = new System.Drawing.Size(130, 20);
+            this.checkBox_rele_rtc_GS.TabIndex = 23;
+            this.checkBox_rele_rtc_GS.Text = "TC de terra (GS)";
+            this.checkBox_rele_rtc_GS.UseVisualStyleBackColor = true;
+            this.checkBox_rele_rtc_GS.CheckedChanged += new System.EventHandler(this.checkBox_rele_rtc_GS_CheckedChanged);
+            // 
+            // label132
+            // 
+            this.label132.AutoSize = true;
+            this.label132.Location = new System.Drawing.Point(8, 231);
+            this.label132.Name = "label132";
+            this.label132.Size = new System.Drawing.Size(170, 15);
+            this.label132.TabIndex = 24;
+            this.label132.Text = "RTC GS";
+            // 
+            // textBox_rele_rtc_GS_exatidao
+            // 
+            this.textBox_rele_rtc_GS_exatidao.Location = new System.Drawing.Point(184, 254);
+            this.textBox_rele_rtc_GS_exatidao.Name = "textBox_rele_rtc_GS_exatidao";
+            this.textBox_rele_rtc_GS_exatidao.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_rtc_GS_exatidao.TabIndex = 25;
+            this.textBox_rele_rtc_GS_exatidao.Enabled = false;
+            // 
+            // label_rele_rtc_GS_exatidao
+            // 
+            this.label_rele_rtc_GS_exatidao.AutoSize = true;
+            this.label_rele_rtc_GS_exatidao.Location = new System.Drawing.Point(8, 257);
+            this.label_rele_rtc_GS_exatidao.Name = "label_rele_rtc_GS_exatidao";
+            this.label_rele_rtc_GS_exatidao.Size = new System.Drawing.Size(170, 15);
+            this.label_rele_rtc_GS_exatidao.TabIndex = 26;
+            this.label_rele_rtc_GS_exatidao.Text = "RTC GS Exatidão";
+            // 
+            // textBox_Instalacao_TC_impedancia
+            // 
+            this.textBox_Instalacao_TC_impedancia.Location = new System.Drawing.Point(184, 280);
+            this.textBox_Instalacao_TC_impedancia.Name = "textBox_Instalacao_TC_impedancia";
+            this.textBox_Instalacao_TC_impedancia.Size = new System.Drawing.Size(90, 20);
+            this.textBox_Instalacao_TC_impedancia.TabIndex = 27;
+            this.textBox_Instalacao_TC_impedancia.Enabled = false;
+            // 
+            // checkBox_Instalacao_TC_impedancia
+            // 
+            this.checkBox_Instalacao_TC_impedancia.AutoSize = true;
+            this.checkBox_Instalacao_TC_impedancia.Location = new System.Drawing.Point(280, 280);
+            this.checkBox_Instalacao_TC_impedancia.Name = "checkBox_Instalacao_TC_impedancia";
+            this.checkBox_Instalacao_TC_impedancia.Size = new System.Drawing.Size(78, 20);
+            this.checkBox_Instalacao_TC_impedancia.TabIndex = 28;
+            this.checkBox_Instalacao_TC_impedancia.Text = "Informar";
+            this.checkBox_Instalacao_TC_impedancia.UseVisualStyleBackColor = true;
+            this.checkBox_Instalacao_TC_impedancia.CheckedChanged += new System.EventHandler(this.checkBox_Instalacao_TC_impedancia_CheckedChanged);
+            // 
+            // label767
+            // 
+            this.label767.AutoSize = true;
+            this.label767.Location = new System.Drawing.Point(8, 283);
+            this.label767.Name = "label767";
+            this.label767.Size = new System.Drawing.Size(170, 15);
+            this.label767.TabIndex = 29;
+            this.label767.Text = "Instalação Impedância (%)";
             // 
             // button_rele_rtc_atencao
             // 
@@ -9809,7 +9810,7 @@ namespace MemoDesc
             this.panel30.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.panel30.Location = new System.Drawing.Point(6, 338);
             this.panel30.Name = "panel30";
-            this.panel30.Size = new System.Drawing.Size(408, 1);
+            this.panel30.Size = new System.Drawing.Size(448, 1);
             this.panel30.TabIndex = 31;
             // 
             // panel53
@@ -9817,7 +9818,7 @@ namespace MemoDesc
             this.panel53.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.panel53.Location = new System.Drawing.Point(6, 338);
             this.panel53.Name = "panel53";
-            this.panel53.Size = new System.Drawing.Size(408, 1);
+            this.panel53.Size = new System.Drawing.Size(448, 1);
             this.panel53.TabIndex = 32;
             // 
             // panel54
@@ -9825,7 +9826,7 @@ namespace MemoDesc
             this.panel54.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.panel54.Location = new System.Drawing.Point(6, 338);
             this.panel54.Name = "panel54";
-            this.panel54.Size = new System.Drawing.Size(408, 1);
+            this.panel54.Size = new System.Drawing.Size(448, 1);
             this.panel54.TabIndex = 33;
             // 
             // panel55
@@ -9833,7 +9834,7 @@ namespace MemoDesc
             this.panel55.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.panel55.Location = new System.Drawing.Point(6, 338);
             this.panel55.Name = "panel55";
-            this.panel55.Size = new System.Drawing.Size(408, 1);
+            this.panel55.Size = new System.Drawing.Size(448, 1);
             this.panel55.TabIndex = 34;
             // 
             // groupBox_fornecimento_protecoes
@@ -9861,7 +9862,7 @@ namespace MemoDesc
             this.groupBox_fornecimento_protecoes.Controls.Add(this.panel16);
             this.groupBox_fornecimento_protecoes.Controls.Add(this.panel15);
             this.groupBox_fornecimento_protecoes.Controls.Add(this.panel14);
-            this.groupBox_fornecimento_protecoes.Location = new System.Drawing.Point(523, 1352);
+            this.groupBox_fornecimento_protecoes.Location = new System.Drawing.Point(523, 1331);
             this.groupBox_fornecimento_protecoes.Name = "groupBox_fornecimento_protecoes";
             this.groupBox_fornecimento_protecoes.Size = new System.Drawing.Size(245, 162);
             this.groupBox_fornecimento_protecoes.TabIndex = 9;
@@ -10095,7 +10096,7 @@ namespace MemoDesc
             this.groupBox_fornecimento_TC.Controls.Add(this.textBox_fornecimento_TC_relacao);
             this.groupBox_fornecimento_TC.Controls.Add(this.label_fornecimento_TC_relacao);
             this.groupBox_fornecimento_TC.Controls.Add(this.panel38);
-            this.groupBox_fornecimento_TC.Location = new System.Drawing.Point(776, 1352);
+            this.groupBox_fornecimento_TC.Location = new System.Drawing.Point(776, 1331);
             this.groupBox_fornecimento_TC.Name = "groupBox_fornecimento_TC";
             this.groupBox_fornecimento_TC.Size = new System.Drawing.Size(232, 132);
             this.groupBox_fornecimento_TC.TabIndex = 10;
@@ -10206,11 +10207,11 @@ namespace MemoDesc
             this.groupBox_geral_TP.Controls.Add(this.radioButton_TP_ligacao_estrela);
             this.groupBox_geral_TP.Controls.Add(this.radioButton_TP_ligacao_delta);
             this.groupBox_geral_TP.Controls.Add(this.radioButton_TP_ligacao_delta_aberto);
+            this.groupBox_geral_TP.Controls.Add(this.label_geral_TP_aviso);
             this.groupBox_geral_TP.Controls.Add(this.textBox_tp);
             this.groupBox_geral_TP.Controls.Add(this.label52);
-            this.groupBox_geral_TP.Controls.Add(this.label_geral_TP_aviso);
             this.groupBox_geral_TP.Controls.Add(this.panel33);
-            this.groupBox_geral_TP.Location = new System.Drawing.Point(8, 1362);
+            this.groupBox_geral_TP.Location = new System.Drawing.Point(8, 1341);
             this.groupBox_geral_TP.Name = "groupBox_geral_TP";
             this.groupBox_geral_TP.Size = new System.Drawing.Size(507, 205);
             this.groupBox_geral_TP.TabIndex = 11;
@@ -10340,30 +10341,30 @@ namespace MemoDesc
             this.radioButton_TP_ligacao_delta_aberto.UseVisualStyleBackColor = true;
             this.radioButton_TP_ligacao_delta_aberto.Visible = false;
             // 
+            // label_geral_TP_aviso
+            // 
+            this.label_geral_TP_aviso.AutoSize = true;
+            this.label_geral_TP_aviso.Location = new System.Drawing.Point(8, 150);
+            this.label_geral_TP_aviso.Name = "label_geral_TP_aviso";
+            this.label_geral_TP_aviso.Size = new System.Drawing.Size(489, 15);
+            this.label_geral_TP_aviso.TabIndex = 13;
+            this.label_geral_TP_aviso.Text = "O TP é necessário apenas para as proteções de tensão (27, 59, 47, 79, 81).";
+            // 
             // textBox_tp
             // 
-            this.textBox_tp.Location = new System.Drawing.Point(165, 150);
+            this.textBox_tp.Location = new System.Drawing.Point(165, 171);
             this.textBox_tp.Name = "textBox_tp";
             this.textBox_tp.Size = new System.Drawing.Size(90, 20);
-            this.textBox_tp.TabIndex = 13;
+            this.textBox_tp.TabIndex = 14;
             // 
             // label52
             // 
             this.label52.AutoSize = true;
-            this.label52.Location = new System.Drawing.Point(8, 153);
+            this.label52.Location = new System.Drawing.Point(8, 174);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(151, 15);
-            this.label52.TabIndex = 14;
+            this.label52.TabIndex = 15;
             this.label52.Text = "Ajuste";
-            // 
-            // label_geral_TP_aviso
-            // 
-            this.label_geral_TP_aviso.AutoSize = true;
-            this.label_geral_TP_aviso.Location = new System.Drawing.Point(8, 176);
-            this.label_geral_TP_aviso.Name = "label_geral_TP_aviso";
-            this.label_geral_TP_aviso.Size = new System.Drawing.Size(489, 15);
-            this.label_geral_TP_aviso.TabIndex = 15;
-            this.label_geral_TP_aviso.Text = "O TP é necessário apenas para as proteções de tensão (27, 59, 47, 79, 81).";
             // 
             // panel33
             // 
@@ -10376,14 +10377,14 @@ namespace MemoDesc
             // groupBox_fornecimento_rai
             // 
             this.groupBox_fornecimento_rai.Controls.Add(this.groupBox_fornecimento_51);
+            this.groupBox_fornecimento_rai.Controls.Add(this.groupBox_fornecimento_51gs);
+            this.groupBox_fornecimento_rai.Controls.Add(this.label_fornecimento_rai);
             this.groupBox_fornecimento_rai.Controls.Add(this.groupBox_fornecimento_50);
             this.groupBox_fornecimento_rai.Controls.Add(this.groupBox_fornecimento_51N);
             this.groupBox_fornecimento_rai.Controls.Add(this.groupBox_fornecimento_50N);
-            this.groupBox_fornecimento_rai.Controls.Add(this.groupBox_fornecimento_51gs);
-            this.groupBox_fornecimento_rai.Controls.Add(this.label_fornecimento_rai);
             this.groupBox_fornecimento_rai.AutoSize = true;
             this.groupBox_fornecimento_rai.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.groupBox_fornecimento_rai.Location = new System.Drawing.Point(8, 1575);
+            this.groupBox_fornecimento_rai.Location = new System.Drawing.Point(8, 1554);
             this.groupBox_fornecimento_rai.Name = "groupBox_fornecimento_rai";
             this.groupBox_fornecimento_rai.Size = new System.Drawing.Size(530, 51);
             this.groupBox_fornecimento_rai.TabIndex = 12;
@@ -10445,7 +10446,7 @@ namespace MemoDesc
             this.panel_fornecimento_51_param_curva.Controls.Add(this.label_fornecimento_51_curva_k);
             this.panel_fornecimento_51_param_curva.Location = new System.Drawing.Point(300, 40);
             this.panel_fornecimento_51_param_curva.Name = "panel_fornecimento_51_param_curva";
-            this.panel_fornecimento_51_param_curva.Size = new System.Drawing.Size(200, 106);
+            this.panel_fornecimento_51_param_curva.Size = new System.Drawing.Size(200, 100);
             this.panel_fornecimento_51_param_curva.TabIndex = 1;
             this.panel_fornecimento_51_param_curva.Visible = false;
             // 
@@ -10471,7 +10472,7 @@ namespace MemoDesc
             // 
             // textBox_fornecimento_51_curva_beta
             // 
-            this.textBox_fornecimento_51_curva_beta.Location = new System.Drawing.Point(55, 29);
+            this.textBox_fornecimento_51_curva_beta.Location = new System.Drawing.Point(55, 27);
             this.textBox_fornecimento_51_curva_beta.Name = "textBox_fornecimento_51_curva_beta";
             this.textBox_fornecimento_51_curva_beta.Size = new System.Drawing.Size(90, 20);
             this.textBox_fornecimento_51_curva_beta.TabIndex = 2;
@@ -10482,7 +10483,7 @@ namespace MemoDesc
             // label_fornecimento_51_curva_beta
             // 
             this.label_fornecimento_51_curva_beta.AutoSize = true;
-            this.label_fornecimento_51_curva_beta.Location = new System.Drawing.Point(3, 32);
+            this.label_fornecimento_51_curva_beta.Location = new System.Drawing.Point(3, 30);
             this.label_fornecimento_51_curva_beta.Name = "label_fornecimento_51_curva_beta";
             this.label_fornecimento_51_curva_beta.Size = new System.Drawing.Size(45, 15);
             this.label_fornecimento_51_curva_beta.TabIndex = 3;
@@ -10491,7 +10492,7 @@ namespace MemoDesc
             // 
             // textBox_fornecimento_51_curva_delta
             // 
-            this.textBox_fornecimento_51_curva_delta.Location = new System.Drawing.Point(55, 55);
+            this.textBox_fornecimento_51_curva_delta.Location = new System.Drawing.Point(55, 51);
             this.textBox_fornecimento_51_curva_delta.Name = "textBox_fornecimento_51_curva_delta";
             this.textBox_fornecimento_51_curva_delta.Size = new System.Drawing.Size(90, 20);
             this.textBox_fornecimento_51_curva_delta.TabIndex = 4;
@@ -10502,7 +10503,7 @@ namespace MemoDesc
             // label_fornecimento_51_curva_delta
             // 
             this.label_fornecimento_51_curva_delta.AutoSize = true;
-            this.label_fornecimento_51_curva_delta.Location = new System.Drawing.Point(3, 58);
+            this.label_fornecimento_51_curva_delta.Location = new System.Drawing.Point(3, 54);
             this.label_fornecimento_51_curva_delta.Name = "label_fornecimento_51_curva_delta";
             this.label_fornecimento_51_curva_delta.Size = new System.Drawing.Size(45, 15);
             this.label_fornecimento_51_curva_delta.TabIndex = 5;
@@ -10511,7 +10512,7 @@ namespace MemoDesc
             // 
             // textBox_fornecimento_51_curva_k
             // 
-            this.textBox_fornecimento_51_curva_k.Location = new System.Drawing.Point(55, 81);
+            this.textBox_fornecimento_51_curva_k.Location = new System.Drawing.Point(55, 75);
             this.textBox_fornecimento_51_curva_k.Name = "textBox_fornecimento_51_curva_k";
             this.textBox_fornecimento_51_curva_k.Size = new System.Drawing.Size(90, 20);
             this.textBox_fornecimento_51_curva_k.TabIndex = 6;
@@ -10522,7 +10523,7 @@ namespace MemoDesc
             // label_fornecimento_51_curva_k
             // 
             this.label_fornecimento_51_curva_k.AutoSize = true;
-            this.label_fornecimento_51_curva_k.Location = new System.Drawing.Point(3, 84);
+            this.label_fornecimento_51_curva_k.Location = new System.Drawing.Point(3, 78);
             this.label_fornecimento_51_curva_k.Name = "label_fornecimento_51_curva_k";
             this.label_fornecimento_51_curva_k.Size = new System.Drawing.Size(45, 15);
             this.label_fornecimento_51_curva_k.TabIndex = 7;
@@ -10531,9 +10532,9 @@ namespace MemoDesc
             // 
             // textBox_fornecimento_51_curva_tap
             // 
-            this.textBox_fornecimento_51_curva_tap.Location = new System.Drawing.Point(131, 48);
+            this.textBox_fornecimento_51_curva_tap.Location = new System.Drawing.Point(131, 46);
             this.textBox_fornecimento_51_curva_tap.Name = "textBox_fornecimento_51_curva_tap";
-            this.textBox_fornecimento_51_curva_tap.Size = new System.Drawing.Size(100, 20);
+            this.textBox_fornecimento_51_curva_tap.Size = new System.Drawing.Size(86, 20);
             this.textBox_fornecimento_51_curva_tap.TabIndex = 2;
             this.textBox_fornecimento_51_curva_tap.Visible = false;
             this.textBox_fornecimento_51_curva_tap.Enabled = false;
@@ -10543,7 +10544,7 @@ namespace MemoDesc
             // label_fornecimento_51_curva_tap
             // 
             this.label_fornecimento_51_curva_tap.AutoSize = true;
-            this.label_fornecimento_51_curva_tap.Location = new System.Drawing.Point(8, 51);
+            this.label_fornecimento_51_curva_tap.Location = new System.Drawing.Point(8, 49);
             this.label_fornecimento_51_curva_tap.Name = "label_fornecimento_51_curva_tap";
             this.label_fornecimento_51_curva_tap.Size = new System.Drawing.Size(118, 15);
             this.label_fornecimento_51_curva_tap.TabIndex = 3;
@@ -10553,7 +10554,7 @@ namespace MemoDesc
             // label_fornecimento_51_curva_tap_unidade
             // 
             this.label_fornecimento_51_curva_tap_unidade.AutoSize = true;
-            this.label_fornecimento_51_curva_tap_unidade.Location = new System.Drawing.Point(237, 51);
+            this.label_fornecimento_51_curva_tap_unidade.Location = new System.Drawing.Point(237, 49);
             this.label_fornecimento_51_curva_tap_unidade.Name = "label_fornecimento_51_curva_tap_unidade";
             this.label_fornecimento_51_curva_tap_unidade.Size = new System.Drawing.Size(30, 15);
             this.label_fornecimento_51_curva_tap_unidade.TabIndex = 4;
@@ -10562,9 +10563,9 @@ namespace MemoDesc
             // 
             // textBox_fornecimento_51_curva_corrente
             // 
-            this.textBox_fornecimento_51_curva_corrente.Location = new System.Drawing.Point(131, 74);
+            this.textBox_fornecimento_51_curva_corrente.Location = new System.Drawing.Point(131, 70);
             this.textBox_fornecimento_51_curva_corrente.Name = "textBox_fornecimento_51_curva_corrente";
-            this.textBox_fornecimento_51_curva_corrente.Size = new System.Drawing.Size(100, 20);
+            this.textBox_fornecimento_51_curva_corrente.Size = new System.Drawing.Size(86, 20);
             this.textBox_fornecimento_51_curva_corrente.TabIndex = 5;
             this.textBox_fornecimento_51_curva_corrente.Visible = false;
             this.textBox_fornecimento_51_curva_corrente.Click += new System.EventHandler(this.textBox_fornecimento_51_curva_corrente_Click);
@@ -10573,7 +10574,7 @@ namespace MemoDesc
             // label_fornecimento_51_curva_corrente
             // 
             this.label_fornecimento_51_curva_corrente.AutoSize = true;
-            this.label_fornecimento_51_curva_corrente.Location = new System.Drawing.Point(8, 77);
+            this.label_fornecimento_51_curva_corrente.Location = new System.Drawing.Point(8, 73);
             this.label_fornecimento_51_curva_corrente.Name = "label_fornecimento_51_curva_corrente";
             this.label_fornecimento_51_curva_corrente.Size = new System.Drawing.Size(118, 15);
             this.label_fornecimento_51_curva_corrente.TabIndex = 6;
@@ -10583,7 +10584,7 @@ namespace MemoDesc
             // label_fornecimento_51_curva_corrente_unidade
             // 
             this.label_fornecimento_51_curva_corrente_unidade.AutoSize = true;
-            this.label_fornecimento_51_curva_corrente_unidade.Location = new System.Drawing.Point(237, 77);
+            this.label_fornecimento_51_curva_corrente_unidade.Location = new System.Drawing.Point(237, 73);
             this.label_fornecimento_51_curva_corrente_unidade.Name = "label_fornecimento_51_curva_corrente_unidade";
             this.label_fornecimento_51_curva_corrente_unidade.Size = new System.Drawing.Size(30, 15);
             this.label_fornecimento_51_curva_corrente_unidade.TabIndex = 7;
@@ -10592,9 +10593,9 @@ namespace MemoDesc
             // 
             // textBox_fornecimento_51_curva_dt
             // 
-            this.textBox_fornecimento_51_curva_dt.Location = new System.Drawing.Point(131, 100);
+            this.textBox_fornecimento_51_curva_dt.Location = new System.Drawing.Point(131, 94);
             this.textBox_fornecimento_51_curva_dt.Name = "textBox_fornecimento_51_curva_dt";
-            this.textBox_fornecimento_51_curva_dt.Size = new System.Drawing.Size(100, 20);
+            this.textBox_fornecimento_51_curva_dt.Size = new System.Drawing.Size(86, 20);
             this.textBox_fornecimento_51_curva_dt.TabIndex = 8;
             this.textBox_fornecimento_51_curva_dt.Visible = false;
             this.textBox_fornecimento_51_curva_dt.Click += new System.EventHandler(this.textBox_fornecimento_51_curva_dt_Click);
@@ -10603,7 +10604,7 @@ namespace MemoDesc
             // label_fornecimento_51_curva_dt
             // 
             this.label_fornecimento_51_curva_dt.AutoSize = true;
-            this.label_fornecimento_51_curva_dt.Location = new System.Drawing.Point(8, 103);
+            this.label_fornecimento_51_curva_dt.Location = new System.Drawing.Point(8, 97);
             this.label_fornecimento_51_curva_dt.Name = "label_fornecimento_51_curva_dt";
             this.label_fornecimento_51_curva_dt.Size = new System.Drawing.Size(118, 15);
             this.label_fornecimento_51_curva_dt.TabIndex = 9;
@@ -10613,7 +10614,7 @@ namespace MemoDesc
             // label_fornecimento_51_curva_dt_unidade
             // 
             this.label_fornecimento_51_curva_dt_unidade.AutoSize = true;
-            this.label_fornecimento_51_curva_dt_unidade.Location = new System.Drawing.Point(237, 103);
+            this.label_fornecimento_51_curva_dt_unidade.Location = new System.Drawing.Point(237, 97);
             this.label_fornecimento_51_curva_dt_unidade.Name = "label_fornecimento_51_curva_dt_unidade";
             this.label_fornecimento_51_curva_dt_unidade.Size = new System.Drawing.Size(30, 15);
             this.label_fornecimento_51_curva_dt_unidade.TabIndex = 10;
@@ -10624,7 +10625,7 @@ namespace MemoDesc
             // 
             this.comboBox_fornecimento_51_curva_tipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_fornecimento_51_curva_tipo.FormattingEnabled = true;
-            this.comboBox_fornecimento_51_curva_tipo.Location = new System.Drawing.Point(131, 126);
+            this.comboBox_fornecimento_51_curva_tipo.Location = new System.Drawing.Point(131, 118);
             this.comboBox_fornecimento_51_curva_tipo.Name = "comboBox_fornecimento_51_curva_tipo";
             this.comboBox_fornecimento_51_curva_tipo.Size = new System.Drawing.Size(150, 21);
             this.comboBox_fornecimento_51_curva_tipo.TabIndex = 11;
@@ -10634,7 +10635,7 @@ namespace MemoDesc
             // label_fornecimento_51_curva_tipo
             // 
             this.label_fornecimento_51_curva_tipo.AutoSize = true;
-            this.label_fornecimento_51_curva_tipo.Location = new System.Drawing.Point(8, 129);
+            this.label_fornecimento_51_curva_tipo.Location = new System.Drawing.Point(8, 121);
             this.label_fornecimento_51_curva_tipo.Name = "label_fornecimento_51_curva_tipo";
             this.label_fornecimento_51_curva_tipo.Size = new System.Drawing.Size(118, 15);
             this.label_fornecimento_51_curva_tipo.TabIndex = 12;
@@ -10644,7 +10645,7 @@ namespace MemoDesc
             // panel_fornecimento_51_curva_TempoDefinido
             // 
             this.panel_fornecimento_51_curva_TempoDefinido.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel_fornecimento_51_curva_TempoDefinido.Location = new System.Drawing.Point(6, 147);
+            this.panel_fornecimento_51_curva_TempoDefinido.Location = new System.Drawing.Point(6, 141);
             this.panel_fornecimento_51_curva_TempoDefinido.Name = "panel_fornecimento_51_curva_TempoDefinido";
             this.panel_fornecimento_51_curva_TempoDefinido.Size = new System.Drawing.Size(500, 2);
             this.panel_fornecimento_51_curva_TempoDefinido.TabIndex = 13;
@@ -10665,8 +10666,8 @@ namespace MemoDesc
             this.dataGridView_entrada_tabela_curvas_fase.AllowUserToAddRows = false;
             this.dataGridView_entrada_tabela_curvas_fase.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_entrada_tabela_curvas_fase.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-                        this.Tempo,
-                        this.Corrente});
+                        this.Corrente,
+                        this.Tempo});
             this.dataGridView_entrada_tabela_curvas_fase.Location = new System.Drawing.Point(300, 156);
             this.dataGridView_entrada_tabela_curvas_fase.Name = "dataGridView_entrada_tabela_curvas_fase";
             this.dataGridView_entrada_tabela_curvas_fase.Size = new System.Drawing.Size(215, 96);
@@ -10677,7 +10678,7 @@ namespace MemoDesc
             // 
             this.textBox_fornecimento_51_TempoDefinido_tap.Location = new System.Drawing.Point(131, 172);
             this.textBox_fornecimento_51_TempoDefinido_tap.Name = "textBox_fornecimento_51_TempoDefinido_tap";
-            this.textBox_fornecimento_51_TempoDefinido_tap.Size = new System.Drawing.Size(100, 20);
+            this.textBox_fornecimento_51_TempoDefinido_tap.Size = new System.Drawing.Size(86, 20);
             this.textBox_fornecimento_51_TempoDefinido_tap.TabIndex = 16;
             this.textBox_fornecimento_51_TempoDefinido_tap.Visible = false;
             this.textBox_fornecimento_51_TempoDefinido_tap.Enabled = false;
@@ -10708,7 +10709,7 @@ namespace MemoDesc
             // 
             this.textBox_fornecimento_51_TempoDefinido_corrente.Location = new System.Drawing.Point(131, 198);
             this.textBox_fornecimento_51_TempoDefinido_corrente.Name = "textBox_fornecimento_51_TempoDefinido_corrente";
-            this.textBox_fornecimento_51_TempoDefinido_corrente.Size = new System.Drawing.Size(100, 20);
+            this.textBox_fornecimento_51_TempoDefinido_corrente.Size = new System.Drawing.Size(86, 20);
             this.textBox_fornecimento_51_TempoDefinido_corrente.TabIndex = 19;
             this.textBox_fornecimento_51_TempoDefinido_corrente.Visible = false;
             this.textBox_fornecimento_51_TempoDefinido_corrente.Click += new System.EventHandler(this.textBox_fornecimento_51_TempoDefinido_corrente_Click);
@@ -10738,7 +10739,7 @@ namespace MemoDesc
             // 
             this.textBox_fornecimento_51_TempoDefinido_dt.Location = new System.Drawing.Point(131, 224);
             this.textBox_fornecimento_51_TempoDefinido_dt.Name = "textBox_fornecimento_51_TempoDefinido_dt";
-            this.textBox_fornecimento_51_TempoDefinido_dt.Size = new System.Drawing.Size(100, 20);
+            this.textBox_fornecimento_51_TempoDefinido_dt.Size = new System.Drawing.Size(86, 20);
             this.textBox_fornecimento_51_TempoDefinido_dt.TabIndex = 22;
             this.textBox_fornecimento_51_TempoDefinido_dt.Visible = false;
             this.textBox_fornecimento_51_TempoDefinido_dt.Click += new System.EventHandler(this.textBox_fornecimento_51_TempoDefinido_dt_Click);
@@ -10764,6 +10765,390 @@ namespace MemoDesc
             this.label_fornecimento_51_TempoDefinido_dt_unidade.Text = "s";
             this.label_fornecimento_51_TempoDefinido_dt_unidade.Visible = false;
             // 
+            // groupBox_fornecimento_51gs
+            // 
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.panel_fornecimento_51gs_param_curva);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.textBox_fornecimento_51gs_curva_tap);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_tap);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_tap_unidade);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.textBox_fornecimento_51gs_curva_corrente);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_corrente);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_corrente_unidade);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.textBox_fornecimento_51gs_curva_dt);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_dt);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_dt_unidade);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.comboBox_fornecimento_51gs_curva_tipo);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_tipo);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.panel_fornecimento_51gs_curva_TempoDefinido);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.dataGridView_entrada_tabela_curvas_terra);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.textBox_fornecimento_51gs_TempoDefinido_tap);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido_tap);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido_tap_unidade);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.textBox_fornecimento_51gs_TempoDefinido_corrente);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido_corrente);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido_corrente_unidade);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.textBox_fornecimento_51gs_TempoDefinido_dt);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido_dt);
+            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido_dt_unidade);
+            this.groupBox_fornecimento_51gs.Location = new System.Drawing.Point(539, 18);
+            this.groupBox_fornecimento_51gs.Name = "groupBox_fornecimento_51gs";
+            this.groupBox_fornecimento_51gs.Size = new System.Drawing.Size(525, 260);
+            this.groupBox_fornecimento_51gs.TabIndex = 1;
+            this.groupBox_fornecimento_51gs.Text = "ANSI 51GS - Sobrecorrente de terra (ground sensor)";
+            this.groupBox_fornecimento_51gs.Visible = false;
+            // 
+            // label_fornecimento_51gs_curva
+            // 
+            this.label_fornecimento_51gs_curva.AutoSize = true;
+            this.label_fornecimento_51gs_curva.Location = new System.Drawing.Point(6, 25);
+            this.label_fornecimento_51gs_curva.Name = "label_fornecimento_51gs_curva";
+            this.label_fornecimento_51gs_curva.Size = new System.Drawing.Size(60, 15);
+            this.label_fornecimento_51gs_curva.TabIndex = 0;
+            this.label_fornecimento_51gs_curva.Text = "Curva";
+            this.label_fornecimento_51gs_curva.Visible = false;
+            // 
+            // panel_fornecimento_51gs_param_curva
+            // 
+            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.textBox_fornecimento_51gs_curva_alfa);
+            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.label_fornecimento_51gs_curva_alfa);
+            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.textBox_fornecimento_51gs_curva_beta);
+            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.label_fornecimento_51gs_curva_beta);
+            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.textBox_fornecimento_51gs_curva_delta);
+            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.label_fornecimento_51gs_curva_delta);
+            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.textBox_fornecimento_51gs_curva_k);
+            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.label_fornecimento_51gs_curva_k);
+            this.panel_fornecimento_51gs_param_curva.Location = new System.Drawing.Point(300, 40);
+            this.panel_fornecimento_51gs_param_curva.Name = "panel_fornecimento_51gs_param_curva";
+            this.panel_fornecimento_51gs_param_curva.Size = new System.Drawing.Size(200, 100);
+            this.panel_fornecimento_51gs_param_curva.TabIndex = 1;
+            this.panel_fornecimento_51gs_param_curva.Visible = false;
+            // 
+            // textBox_fornecimento_51gs_curva_alfa
+            // 
+            this.textBox_fornecimento_51gs_curva_alfa.Location = new System.Drawing.Point(55, 3);
+            this.textBox_fornecimento_51gs_curva_alfa.Name = "textBox_fornecimento_51gs_curva_alfa";
+            this.textBox_fornecimento_51gs_curva_alfa.Size = new System.Drawing.Size(90, 20);
+            this.textBox_fornecimento_51gs_curva_alfa.TabIndex = 0;
+            this.textBox_fornecimento_51gs_curva_alfa.Visible = false;
+            this.textBox_fornecimento_51gs_curva_alfa.Click += new System.EventHandler(this.textBox_fornecimento_51gs_curva_alfa_Click);
+            this.textBox_fornecimento_51gs_curva_alfa.Leave += new System.EventHandler(this.textBox_fornecimento_51gs_curva_alfa_Leave);
+            // 
+            // label_fornecimento_51gs_curva_alfa
+            // 
+            this.label_fornecimento_51gs_curva_alfa.AutoSize = true;
+            this.label_fornecimento_51gs_curva_alfa.Location = new System.Drawing.Point(3, 6);
+            this.label_fornecimento_51gs_curva_alfa.Name = "label_fornecimento_51gs_curva_alfa";
+            this.label_fornecimento_51gs_curva_alfa.Size = new System.Drawing.Size(45, 15);
+            this.label_fornecimento_51gs_curva_alfa.TabIndex = 1;
+            this.label_fornecimento_51gs_curva_alfa.Text = "Alfa";
+            this.label_fornecimento_51gs_curva_alfa.Visible = false;
+            // 
+            // textBox_fornecimento_51gs_curva_beta
+            // 
+            this.textBox_fornecimento_51gs_curva_beta.Location = new System.Drawing.Point(55, 27);
+            this.textBox_fornecimento_51gs_curva_beta.Name = "textBox_fornecimento_51gs_curva_beta";
+            this.textBox_fornecimento_51gs_curva_beta.Size = new System.Drawing.Size(90, 20);
+            this.textBox_fornecimento_51gs_curva_beta.TabIndex = 2;
+            this.textBox_fornecimento_51gs_curva_beta.Visible = false;
+            this.textBox_fornecimento_51gs_curva_beta.Click += new System.EventHandler(this.textBox_fornecimento_51gs_curva_beta_Click);
+            this.textBox_fornecimento_51gs_curva_beta.Leave += new System.EventHandler(this.textBox_fornecimento_51gs_curva_beta_Leave);
+            // 
+            // label_fornecimento_51gs_curva_beta
+            // 
+            this.label_fornecimento_51gs_curva_beta.AutoSize = true;
+            this.label_fornecimento_51gs_curva_beta.Location = new System.Drawing.Point(3, 30);
+            this.label_fornecimento_51gs_curva_beta.Name = "label_fornecimento_51gs_curva_beta";
+            this.label_fornecimento_51gs_curva_beta.Size = new System.Drawing.Size(45, 15);
+            this.label_fornecimento_51gs_curva_beta.TabIndex = 3;
+            this.label_fornecimento_51gs_curva_beta.Text = "Beta";
+            this.label_fornecimento_51gs_curva_beta.Visible = false;
+            // 
+            // textBox_fornecimento_51gs_curva_delta
+            // 
+            this.textBox_fornecimento_51gs_curva_delta.Location = new System.Drawing.Point(55, 51);
+            this.textBox_fornecimento_51gs_curva_delta.Name = "textBox_fornecimento_51gs_curva_delta";
+            this.textBox_fornecimento_51gs_curva_delta.Size = new System.Drawing.Size(90, 20);
+            this.textBox_fornecimento_51gs_curva_delta.TabIndex = 4;
+            this.textBox_fornecimento_51gs_curva_delta.Visible = false;
+            this.textBox_fornecimento_51gs_curva_delta.Click += new System.EventHandler(this.textBox_fornecimento_51gs_curva_delta_Click);
+            this.textBox_fornecimento_51gs_curva_delta.Leave += new System.EventHandler(this.textBox_fornecimento_51gs_curva_delta_Leave);
+            // 
+            // label_fornecimento_51gs_curva_delta
+            // 
+            this.label_fornecimento_51gs_curva_delta.AutoSize = true;
+            this.label_fornecimento_51gs_curva_delta.Location = new System.Drawing.Point(3, 54);
+            this.label_fornecimento_51gs_curva_delta.Name = "label_fornecimento_51gs_curva_delta";
+            this.label_fornecimento_51gs_curva_delta.Size = new System.Drawing.Size(45, 15);
+            this.label_fornecimento_51gs_curva_delta.TabIndex = 5;
+            this.label_fornecimento_51gs_curva_delta.Text = "Delta";
+            this.label_fornecimento_51gs_curva_delta.Visible = false;
+            // 
+            // textBox_fornecimento_51gs_curva_k
+            // 
+            this.textBox_fornecimento_51gs_curva_k.Location = new System.Drawing.Point(55, 75);
+            this.textBox_fornecimento_51gs_curva_k.Name = "textBox_fornecimento_51gs_curva_k";
+            this.textBox_fornecimento_51gs_curva_k.Size = new System.Drawing.Size(90, 20);
+            this.textBox_fornecimento_51gs_curva_k.TabIndex = 6;
+            this.textBox_fornecimento_51gs_curva_k.Visible = false;
+            this.textBox_fornecimento_51gs_curva_k.Click += new System.EventHandler(this.textBox_fornecimento_51gs_curva_k_Click);
+            this.textBox_fornecimento_51gs_curva_k.Leave += new System.EventHandler(this.textBox_fornecimento_51gs_curva_k_Leave);
+            // 
+            // label_fornecimento_51gs_curva_k
+            // 
+            this.label_fornecimento_51gs_curva_k.AutoSize = true;
+            this.label_fornecimento_51gs_curva_k.Location = new System.Drawing.Point(3, 78);
+            this.label_fornecimento_51gs_curva_k.Name = "label_fornecimento_51gs_curva_k";
+            this.label_fornecimento_51gs_curva_k.Size = new System.Drawing.Size(45, 15);
+            this.label_fornecimento_51gs_curva_k.TabIndex = 7;
+            this.label_fornecimento_51gs_curva_k.Text = "K";
+            this.label_fornecimento_51gs_curva_k.Visible = false;
+            // 
+            // textBox_fornecimento_51gs_curva_tap
+            // 
+            this.textBox_fornecimento_51gs_curva_tap.Location = new System.Drawing.Point(131, 46);
+            this.textBox_fornecimento_51gs_curva_tap.Name = "textBox_fornecimento_51gs_curva_tap";
+            this.textBox_fornecimento_51gs_curva_tap.Size = new System.Drawing.Size(86, 20);
+            this.textBox_fornecimento_51gs_curva_tap.TabIndex = 2;
+            this.textBox_fornecimento_51gs_curva_tap.Visible = false;
+            this.textBox_fornecimento_51gs_curva_tap.Enabled = false;
+            this.textBox_fornecimento_51gs_curva_tap.Click += new System.EventHandler(this.textBox_fornecimento_51gs_curva_tap_Click);
+            this.textBox_fornecimento_51gs_curva_tap.Leave += new System.EventHandler(this.textBox_fornecimento_51gs_curva_tap_Leave);
+            // 
+            // label_fornecimento_51gs_curva_tap
+            // 
+            this.label_fornecimento_51gs_curva_tap.AutoSize = true;
+            this.label_fornecimento_51gs_curva_tap.Location = new System.Drawing.Point(8, 49);
+            this.label_fornecimento_51gs_curva_tap.Name = "label_fornecimento_51gs_curva_tap";
+            this.label_fornecimento_51gs_curva_tap.Size = new System.Drawing.Size(118, 15);
+            this.label_fornecimento_51gs_curva_tap.TabIndex = 3;
+            this.label_fornecimento_51gs_curva_tap.Text = "TAP";
+            this.label_fornecimento_51gs_curva_tap.Visible = false;
+            // 
+            // label_fornecimento_51gs_curva_tap_unidade
+            // 
+            this.label_fornecimento_51gs_curva_tap_unidade.AutoSize = true;
+            this.label_fornecimento_51gs_curva_tap_unidade.Location = new System.Drawing.Point(237, 49);
+            this.label_fornecimento_51gs_curva_tap_unidade.Name = "label_fornecimento_51gs_curva_tap_unidade";
+            this.label_fornecimento_51gs_curva_tap_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_fornecimento_51gs_curva_tap_unidade.TabIndex = 4;
+            this.label_fornecimento_51gs_curva_tap_unidade.Text = "A";
+            this.label_fornecimento_51gs_curva_tap_unidade.Visible = false;
+            // 
+            // textBox_fornecimento_51gs_curva_corrente
+            // 
+            this.textBox_fornecimento_51gs_curva_corrente.Location = new System.Drawing.Point(131, 70);
+            this.textBox_fornecimento_51gs_curva_corrente.Name = "textBox_fornecimento_51gs_curva_corrente";
+            this.textBox_fornecimento_51gs_curva_corrente.Size = new System.Drawing.Size(86, 20);
+            this.textBox_fornecimento_51gs_curva_corrente.TabIndex = 5;
+            this.textBox_fornecimento_51gs_curva_corrente.Visible = false;
+            this.textBox_fornecimento_51gs_curva_corrente.Click += new System.EventHandler(this.textBox_fornecimento_51gs_curva_corrente_Click);
+            this.textBox_fornecimento_51gs_curva_corrente.Leave += new System.EventHandler(this.textBox_fornecimento_51gs_curva_corrente_Leave);
+            // 
+            // label_fornecimento_51gs_curva_corrente
+            // 
+            this.label_fornecimento_51gs_curva_corrente.AutoSize = true;
+            this.label_fornecimento_51gs_curva_corrente.Location = new System.Drawing.Point(8, 73);
+            this.label_fornecimento_51gs_curva_corrente.Name = "label_fornecimento_51gs_curva_corrente";
+            this.label_fornecimento_51gs_curva_corrente.Size = new System.Drawing.Size(118, 15);
+            this.label_fornecimento_51gs_curva_corrente.TabIndex = 6;
+            this.label_fornecimento_51gs_curva_corrente.Text = "Corrente";
+            this.label_fornecimento_51gs_curva_corrente.Visible = false;
+            // 
+            // label_fornecimento_51gs_curva_corrente_unidade
+            // 
+            this.label_fornecimento_51gs_curva_corrente_unidade.AutoSize = true;
+            this.label_fornecimento_51gs_curva_corrente_unidade.Location = new System.Drawing.Point(237, 73);
+            this.label_fornecimento_51gs_curva_corrente_unidade.Name = "label_fornecimento_51gs_curva_corrente_unidade";
+            this.label_fornecimento_51gs_curva_corrente_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_fornecimento_51gs_curva_corrente_unidade.TabIndex = 7;
+            this.label_fornecimento_51gs_curva_corrente_unidade.Text = "A";
+            this.label_fornecimento_51gs_curva_corrente_unidade.Visible = false;
+            // 
+            // textBox_fornecimento_51gs_curva_dt
+            // 
+            this.textBox_fornecimento_51gs_curva_dt.Location = new System.Drawing.Point(131, 94);
+            this.textBox_fornecimento_51gs_curva_dt.Name = "textBox_fornecimento_51gs_curva_dt";
+            this.textBox_fornecimento_51gs_curva_dt.Size = new System.Drawing.Size(86, 20);
+            this.textBox_fornecimento_51gs_curva_dt.TabIndex = 8;
+            this.textBox_fornecimento_51gs_curva_dt.Visible = false;
+            this.textBox_fornecimento_51gs_curva_dt.Click += new System.EventHandler(this.textBox_fornecimento_51gs_curva_dt_Click);
+            this.textBox_fornecimento_51gs_curva_dt.Leave += new System.EventHandler(this.textBox_fornecimento_51gs_curva_dt_Leave);
+            // 
+            // label_fornecimento_51gs_curva_dt
+            // 
+            this.label_fornecimento_51gs_curva_dt.AutoSize = true;
+            this.label_fornecimento_51gs_curva_dt.Location = new System.Drawing.Point(8, 97);
+            this.label_fornecimento_51gs_curva_dt.Name = "label_fornecimento_51gs_curva_dt";
+            this.label_fornecimento_51gs_curva_dt.Size = new System.Drawing.Size(118, 15);
+            this.label_fornecimento_51gs_curva_dt.TabIndex = 9;
+            this.label_fornecimento_51gs_curva_dt.Text = "DT (dial)";
+            this.label_fornecimento_51gs_curva_dt.Visible = false;
+            // 
+            // label_fornecimento_51gs_curva_dt_unidade
+            // 
+            this.label_fornecimento_51gs_curva_dt_unidade.AutoSize = true;
+            this.label_fornecimento_51gs_curva_dt_unidade.Location = new System.Drawing.Point(237, 97);
+            this.label_fornecimento_51gs_curva_dt_unidade.Name = "label_fornecimento_51gs_curva_dt_unidade";
+            this.label_fornecimento_51gs_curva_dt_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_fornecimento_51gs_curva_dt_unidade.TabIndex = 10;
+            this.label_fornecimento_51gs_curva_dt_unidade.Text = "";
+            this.label_fornecimento_51gs_curva_dt_unidade.Visible = false;
+            // 
+            // comboBox_fornecimento_51gs_curva_tipo
+            // 
+            this.comboBox_fornecimento_51gs_curva_tipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_fornecimento_51gs_curva_tipo.FormattingEnabled = true;
+            this.comboBox_fornecimento_51gs_curva_tipo.Location = new System.Drawing.Point(131, 118);
+            this.comboBox_fornecimento_51gs_curva_tipo.Name = "comboBox_fornecimento_51gs_curva_tipo";
+            this.comboBox_fornecimento_51gs_curva_tipo.Size = new System.Drawing.Size(150, 21);
+            this.comboBox_fornecimento_51gs_curva_tipo.TabIndex = 11;
+            this.comboBox_fornecimento_51gs_curva_tipo.Visible = false;
+            this.comboBox_fornecimento_51gs_curva_tipo.SelectedIndexChanged += new System.EventHandler(this.comboBox_fornecimento_51gs_curva_tipo_SelectedIndexChanged);
+            // 
+            // label_fornecimento_51gs_curva_tipo
+            // 
+            this.label_fornecimento_51gs_curva_tipo.AutoSize = true;
+            this.label_fornecimento_51gs_curva_tipo.Location = new System.Drawing.Point(8, 121);
+            this.label_fornecimento_51gs_curva_tipo.Name = "label_fornecimento_51gs_curva_tipo";
+            this.label_fornecimento_51gs_curva_tipo.Size = new System.Drawing.Size(118, 15);
+            this.label_fornecimento_51gs_curva_tipo.TabIndex = 12;
+            this.label_fornecimento_51gs_curva_tipo.Text = "Tipo de curva";
+            this.label_fornecimento_51gs_curva_tipo.Visible = false;
+            // 
+            // panel_fornecimento_51gs_curva_TempoDefinido
+            // 
+            this.panel_fornecimento_51gs_curva_TempoDefinido.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.panel_fornecimento_51gs_curva_TempoDefinido.Location = new System.Drawing.Point(6, 141);
+            this.panel_fornecimento_51gs_curva_TempoDefinido.Name = "panel_fornecimento_51gs_curva_TempoDefinido";
+            this.panel_fornecimento_51gs_curva_TempoDefinido.Size = new System.Drawing.Size(500, 2);
+            this.panel_fornecimento_51gs_curva_TempoDefinido.TabIndex = 13;
+            this.panel_fornecimento_51gs_curva_TempoDefinido.Visible = false;
+            // 
+            // label_fornecimento_51gs_TempoDefinido
+            // 
+            this.label_fornecimento_51gs_TempoDefinido.AutoSize = true;
+            this.label_fornecimento_51gs_TempoDefinido.Location = new System.Drawing.Point(6, 154);
+            this.label_fornecimento_51gs_TempoDefinido.Name = "label_fornecimento_51gs_TempoDefinido";
+            this.label_fornecimento_51gs_TempoDefinido.Size = new System.Drawing.Size(110, 15);
+            this.label_fornecimento_51gs_TempoDefinido.TabIndex = 14;
+            this.label_fornecimento_51gs_TempoDefinido.Text = "Tempo Definido";
+            this.label_fornecimento_51gs_TempoDefinido.Visible = false;
+            // 
+            // dataGridView_entrada_tabela_curvas_terra
+            // 
+            this.dataGridView_entrada_tabela_curvas_terra.AllowUserToAddRows = false;
+            this.dataGridView_entrada_tabela_curvas_terra.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView_entrada_tabela_curvas_terra.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                        this.dataGridViewTextBoxColumn3,
+                        this.dataGridViewTextBoxColumn4});
+            this.dataGridView_entrada_tabela_curvas_terra.Location = new System.Drawing.Point(300, 156);
+            this.dataGridView_entrada_tabela_curvas_terra.Name = "dataGridView_entrada_tabela_curvas_terra";
+            this.dataGridView_entrada_tabela_curvas_terra.Size = new System.Drawing.Size(215, 96);
+            this.dataGridView_entrada_tabela_curvas_terra.TabIndex = 15;
+            this.dataGridView_entrada_tabela_curvas_terra.Visible = false;
+            // 
+            // textBox_fornecimento_51gs_TempoDefinido_tap
+            // 
+            this.textBox_fornecimento_51gs_TempoDefinido_tap.Location = new System.Drawing.Point(131, 172);
+            this.textBox_fornecimento_51gs_TempoDefinido_tap.Name = "textBox_fornecimento_51gs_TempoDefinido_tap";
+            this.textBox_fornecimento_51gs_TempoDefinido_tap.Size = new System.Drawing.Size(86, 20);
+            this.textBox_fornecimento_51gs_TempoDefinido_tap.TabIndex = 16;
+            this.textBox_fornecimento_51gs_TempoDefinido_tap.Visible = false;
+            this.textBox_fornecimento_51gs_TempoDefinido_tap.Enabled = false;
+            this.textBox_fornecimento_51gs_TempoDefinido_tap.Click += new System.EventHandler(this.textBox_fornecimento_51gs_TempoDefinido_tap_Click);
+            this.textBox_fornecimento_51gs_TempoDefinido_tap.Leave += new System.EventHandler(this.textBox_fornecimento_51gs_TempoDefinido_tap_Leave);
+            // 
+            // label_fornecimento_51gs_TempoDefinido_tap
+            // 
+            this.label_fornecimento_51gs_TempoDefinido_tap.AutoSize = true;
+            this.label_fornecimento_51gs_TempoDefinido_tap.Location = new System.Drawing.Point(8, 175);
+            this.label_fornecimento_51gs_TempoDefinido_tap.Name = "label_fornecimento_51gs_TempoDefinido_tap";
+            this.label_fornecimento_51gs_TempoDefinido_tap.Size = new System.Drawing.Size(118, 15);
+            this.label_fornecimento_51gs_TempoDefinido_tap.TabIndex = 17;
+            this.label_fornecimento_51gs_TempoDefinido_tap.Text = "TAP";
+            this.label_fornecimento_51gs_TempoDefinido_tap.Visible = false;
+            // 
+            // label_fornecimento_51gs_TempoDefinido_tap_unidade
+            // 
+            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.AutoSize = true;
+            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.Location = new System.Drawing.Point(237, 175);
+            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.Name = "label_fornecimento_51gs_TempoDefinido_tap_unidade";
+            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.TabIndex = 18;
+            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.Text = "A";
+            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.Visible = false;
+            // 
+            // textBox_fornecimento_51gs_TempoDefinido_corrente
+            // 
+            this.textBox_fornecimento_51gs_TempoDefinido_corrente.Location = new System.Drawing.Point(131, 198);
+            this.textBox_fornecimento_51gs_TempoDefinido_corrente.Name = "textBox_fornecimento_51gs_TempoDefinido_corrente";
+            this.textBox_fornecimento_51gs_TempoDefinido_corrente.Size = new System.Drawing.Size(86, 20);
+            this.textBox_fornecimento_51gs_TempoDefinido_corrente.TabIndex = 19;
+            this.textBox_fornecimento_51gs_TempoDefinido_corrente.Visible = false;
+            this.textBox_fornecimento_51gs_TempoDefinido_corrente.Click += new System.EventHandler(this.textBox_fornecimento_51gs_TempoDefinido_corrente_Click);
+            this.textBox_fornecimento_51gs_TempoDefinido_corrente.Leave += new System.EventHandler(this.textBox_fornecimento_51gs_TempoDefinido_corrente_Leave);
+            // 
+            // label_fornecimento_51gs_TempoDefinido_corrente
+            // 
+            this.label_fornecimento_51gs_TempoDefinido_corrente.AutoSize = true;
+            this.label_fornecimento_51gs_TempoDefinido_corrente.Location = new System.Drawing.Point(8, 201);
+            this.label_fornecimento_51gs_TempoDefinido_corrente.Name = "label_fornecimento_51gs_TempoDefinido_corrente";
+            this.label_fornecimento_51gs_TempoDefinido_corrente.Size = new System.Drawing.Size(118, 15);
+            this.label_fornecimento_51gs_TempoDefinido_corrente.TabIndex = 20;
+            this.label_fornecimento_51gs_TempoDefinido_corrente.Text = "Corrente";
+            this.label_fornecimento_51gs_TempoDefinido_corrente.Visible = false;
+            // 
+            // label_fornecimento_51gs_TempoDefinido_corrente_unidade
+            // 
+            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.AutoSize = true;
+            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.Location = new System.Drawing.Point(237, 201);
+            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.Name = "label_fornecimento_51gs_TempoDefinido_corrente_unidade";
+            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.TabIndex = 21;
+            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.Text = "A";
+            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.Visible = false;
+            // 
+            // textBox_fornecimento_51gs_TempoDefinido_dt
+            // 
+            this.textBox_fornecimento_51gs_TempoDefinido_dt.Location = new System.Drawing.Point(131, 224);
+            this.textBox_fornecimento_51gs_TempoDefinido_dt.Name = "textBox_fornecimento_51gs_TempoDefinido_dt";
+            this.textBox_fornecimento_51gs_TempoDefinido_dt.Size = new System.Drawing.Size(86, 20);
+            this.textBox_fornecimento_51gs_TempoDefinido_dt.TabIndex = 22;
+            this.textBox_fornecimento_51gs_TempoDefinido_dt.Visible = false;
+            this.textBox_fornecimento_51gs_TempoDefinido_dt.Click += new System.EventHandler(this.textBox_fornecimento_51gs_TempoDefinido_dt_Click);
+            this.textBox_fornecimento_51gs_TempoDefinido_dt.Leave += new System.EventHandler(this.textBox_fornecimento_51gs_TempoDefinido_dt_Leave);
+            // 
+            // label_fornecimento_51gs_TempoDefinido_dt
+            // 
+            this.label_fornecimento_51gs_TempoDefinido_dt.AutoSize = true;
+            this.label_fornecimento_51gs_TempoDefinido_dt.Location = new System.Drawing.Point(8, 227);
+            this.label_fornecimento_51gs_TempoDefinido_dt.Name = "label_fornecimento_51gs_TempoDefinido_dt";
+            this.label_fornecimento_51gs_TempoDefinido_dt.Size = new System.Drawing.Size(118, 15);
+            this.label_fornecimento_51gs_TempoDefinido_dt.TabIndex = 23;
+            this.label_fornecimento_51gs_TempoDefinido_dt.Text = "Tempo";
+            this.label_fornecimento_51gs_TempoDefinido_dt.Visible = false;
+            // 
+            // label_fornecimento_51gs_TempoDefinido_dt_unidade
+            // 
+            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.AutoSize = true;
+            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.Location = new System.Drawing.Point(237, 227);
+            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.Name = "label_fornecimento_51gs_TempoDefinido_dt_unidade";
+            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.TabIndex = 24;
+            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.Text = "s";
+            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.Visible = false;
+            // 
+            // label_fornecimento_rai
+            // 
+            this.label_fornecimento_rai.AutoSize = true;
+            this.label_fornecimento_rai.Location = new System.Drawing.Point(10, 20);
+            this.label_fornecimento_rai.Name = "label_fornecimento_rai";
+            this.label_fornecimento_rai.Size = new System.Drawing.Size(500, 15);
+            this.label_fornecimento_rai.TabIndex = 2;
+            this.label_fornecimento_rai.Text = "Selecione as proteções da concessionária acima para informar seus ajustes.";
+            // 
             // groupBox_fornecimento_50
             // 
             this.groupBox_fornecimento_50.Controls.Add(this.textBox_fornecimento_50_tap);
@@ -10772,10 +11157,10 @@ namespace MemoDesc
             this.groupBox_fornecimento_50.Controls.Add(this.textBox_fornecimento_50_corrente);
             this.groupBox_fornecimento_50.Controls.Add(this.label_fornecimento_50_corrente);
             this.groupBox_fornecimento_50.Controls.Add(this.label_fornecimento_50_corrente_unidade);
-            this.groupBox_fornecimento_50.Location = new System.Drawing.Point(7, 18);
+            this.groupBox_fornecimento_50.Location = new System.Drawing.Point(7, 278);
             this.groupBox_fornecimento_50.Name = "groupBox_fornecimento_50";
-            this.groupBox_fornecimento_50.Size = new System.Drawing.Size(311, 80);
-            this.groupBox_fornecimento_50.TabIndex = 1;
+            this.groupBox_fornecimento_50.Size = new System.Drawing.Size(525, 80);
+            this.groupBox_fornecimento_50.TabIndex = 3;
             this.groupBox_fornecimento_50.Text = "ANSI 50 - Sobrecorrente instantânea de fase";
             this.groupBox_fornecimento_50.Visible = false;
             // 
@@ -10861,10 +11246,10 @@ namespace MemoDesc
             this.groupBox_fornecimento_51N.Controls.Add(this.textBox_fornecimento_51N_TempoDefinido_dt);
             this.groupBox_fornecimento_51N.Controls.Add(this.label_fornecimento_51N_TempoDefinido_dt);
             this.groupBox_fornecimento_51N.Controls.Add(this.label_fornecimento_51N_TempoDefinido_dt_unidade);
-            this.groupBox_fornecimento_51N.Location = new System.Drawing.Point(7, 18);
+            this.groupBox_fornecimento_51N.Location = new System.Drawing.Point(7, 358);
             this.groupBox_fornecimento_51N.Name = "groupBox_fornecimento_51N";
             this.groupBox_fornecimento_51N.Size = new System.Drawing.Size(525, 260);
-            this.groupBox_fornecimento_51N.TabIndex = 2;
+            this.groupBox_fornecimento_51N.TabIndex = 4;
             this.groupBox_fornecimento_51N.Text = "ANSI 51N - Sobrecorrente temporizada de neutro";
             this.groupBox_fornecimento_51N.Visible = false;
             // 
@@ -10890,7 +11275,7 @@ namespace MemoDesc
             this.panel_fornecimento_51N_param_curva.Controls.Add(this.label_fornecimento_51N_curva_k);
             this.panel_fornecimento_51N_param_curva.Location = new System.Drawing.Point(300, 40);
             this.panel_fornecimento_51N_param_curva.Name = "panel_fornecimento_51N_param_curva";
-            this.panel_fornecimento_51N_param_curva.Size = new System.Drawing.Size(200, 106);
+            this.panel_fornecimento_51N_param_curva.Size = new System.Drawing.Size(200, 100);
             this.panel_fornecimento_51N_param_curva.TabIndex = 1;
             this.panel_fornecimento_51N_param_curva.Visible = false;
             // 
@@ -10916,7 +11301,7 @@ namespace MemoDesc
             // 
             // textBox_fornecimento_51N_curva_beta
             // 
-            this.textBox_fornecimento_51N_curva_beta.Location = new System.Drawing.Point(55, 29);
+            this.textBox_fornecimento_51N_curva_beta.Location = new System.Drawing.Point(55, 27);
             this.textBox_fornecimento_51N_curva_beta.Name = "textBox_fornecimento_51N_curva_beta";
             this.textBox_fornecimento_51N_curva_beta.Size = new System.Drawing.Size(90, 20);
             this.textBox_fornecimento_51N_curva_beta.TabIndex = 2;
@@ -10927,7 +11312,7 @@ namespace MemoDesc
             // label_fornecimento_51N_curva_beta
             // 
             this.label_fornecimento_51N_curva_beta.AutoSize = true;
-            this.label_fornecimento_51N_curva_beta.Location = new System.Drawing.Point(3, 32);
+            this.label_fornecimento_51N_curva_beta.Location = new System.Drawing.Point(3, 30);
             this.label_fornecimento_51N_curva_beta.Name = "label_fornecimento_51N_curva_beta";
             this.label_fornecimento_51N_curva_beta.Size = new System.Drawing.Size(45, 15);
             this.label_fornecimento_51N_curva_beta.TabIndex = 3;
@@ -10936,7 +11321,7 @@ namespace MemoDesc
             // 
             // textBox_fornecimento_51N_curva_delta
             // 
-            this.textBox_fornecimento_51N_curva_delta.Location = new System.Drawing.Point(55, 55);
+            this.textBox_fornecimento_51N_curva_delta.Location = new System.Drawing.Point(55, 51);
             this.textBox_fornecimento_51N_curva_delta.Name = "textBox_fornecimento_51N_curva_delta";
             this.textBox_fornecimento_51N_curva_delta.Size = new System.Drawing.Size(90, 20);
             this.textBox_fornecimento_51N_curva_delta.TabIndex = 4;
@@ -10947,7 +11332,7 @@ namespace MemoDesc
             // label_fornecimento_51N_curva_delta
             // 
             this.label_fornecimento_51N_curva_delta.AutoSize = true;
-            this.label_fornecimento_51N_curva_delta.Location = new System.Drawing.Point(3, 58);
+            this.label_fornecimento_51N_curva_delta.Location = new System.Drawing.Point(3, 54);
             this.label_fornecimento_51N_curva_delta.Name = "label_fornecimento_51N_curva_delta";
             this.label_fornecimento_51N_curva_delta.Size = new System.Drawing.Size(45, 15);
             this.label_fornecimento_51N_curva_delta.TabIndex = 5;
@@ -10956,7 +11341,7 @@ namespace MemoDesc
             // 
             // textBox_fornecimento_51N_curva_k
             // 
-            this.textBox_fornecimento_51N_curva_k.Location = new System.Drawing.Point(55, 81);
+            this.textBox_fornecimento_51N_curva_k.Location = new System.Drawing.Point(55, 75);
             this.textBox_fornecimento_51N_curva_k.Name = "textBox_fornecimento_51N_curva_k";
             this.textBox_fornecimento_51N_curva_k.Size = new System.Drawing.Size(90, 20);
             this.textBox_fornecimento_51N_curva_k.TabIndex = 6;
@@ -10967,7 +11352,7 @@ namespace MemoDesc
             // label_fornecimento_51N_curva_k
             // 
             this.label_fornecimento_51N_curva_k.AutoSize = true;
-            this.label_fornecimento_51N_curva_k.Location = new System.Drawing.Point(3, 84);
+            this.label_fornecimento_51N_curva_k.Location = new System.Drawing.Point(3, 78);
             this.label_fornecimento_51N_curva_k.Name = "label_fornecimento_51N_curva_k";
             this.label_fornecimento_51N_curva_k.Size = new System.Drawing.Size(45, 15);
             this.label_fornecimento_51N_curva_k.TabIndex = 7;
@@ -10976,9 +11361,9 @@ namespace MemoDesc
             // 
             // textBox_fornecimento_51N_curva_tap
             // 
-            this.textBox_fornecimento_51N_curva_tap.Location = new System.Drawing.Point(131, 48);
+            this.textBox_fornecimento_51N_curva_tap.Location = new System.Drawing.Point(131, 46);
             this.textBox_fornecimento_51N_curva_tap.Name = "textBox_fornecimento_51N_curva_tap";
-            this.textBox_fornecimento_51N_curva_tap.Size = new System.Drawing.Size(100, 20);
+            this.textBox_fornecimento_51N_curva_tap.Size = new System.Drawing.Size(86, 20);
             this.textBox_fornecimento_51N_curva_tap.TabIndex = 2;
             this.textBox_fornecimento_51N_curva_tap.Visible = false;
             this.textBox_fornecimento_51N_curva_tap.Enabled = false;
@@ -10988,7 +11373,7 @@ namespace MemoDesc
             // label_fornecimento_51N_curva_tap
             // 
             this.label_fornecimento_51N_curva_tap.AutoSize = true;
-            this.label_fornecimento_51N_curva_tap.Location = new System.Drawing.Point(8, 51);
+            this.label_fornecimento_51N_curva_tap.Location = new System.Drawing.Point(8, 49);
             this.label_fornecimento_51N_curva_tap.Name = "label_fornecimento_51N_curva_tap";
             this.label_fornecimento_51N_curva_tap.Size = new System.Drawing.Size(118, 15);
             this.label_fornecimento_51N_curva_tap.TabIndex = 3;
@@ -10998,7 +11383,7 @@ namespace MemoDesc
             // label_fornecimento_51N_curva_tap_unidade
             // 
             this.label_fornecimento_51N_curva_tap_unidade.AutoSize = true;
-            this.label_fornecimento_51N_curva_tap_unidade.Location = new System.Drawing.Point(237, 51);
+            this.label_fornecimento_51N_curva_tap_unidade.Location = new System.Drawing.Point(237, 49);
             this.label_fornecimento_51N_curva_tap_unidade.Name = "label_fornecimento_51N_curva_tap_unidade";
             this.label_fornecimento_51N_curva_tap_unidade.Size = new System.Drawing.Size(30, 15);
             this.label_fornecimento_51N_curva_tap_unidade.TabIndex = 4;
@@ -11007,9 +11392,9 @@ namespace MemoDesc
             // 
             // textBox_fornecimento_51N_curva_corrente
             // 
-            this.textBox_fornecimento_51N_curva_corrente.Location = new System.Drawing.Point(131, 74);
+            this.textBox_fornecimento_51N_curva_corrente.Location = new System.Drawing.Point(131, 70);
             this.textBox_fornecimento_51N_curva_corrente.Name = "textBox_fornecimento_51N_curva_corrente";
-            this.textBox_fornecimento_51N_curva_corrente.Size = new System.Drawing.Size(100, 20);
+            this.textBox_fornecimento_51N_curva_corrente.Size = new System.Drawing.Size(86, 20);
             this.textBox_fornecimento_51N_curva_corrente.TabIndex = 5;
             this.textBox_fornecimento_51N_curva_corrente.Visible = false;
             this.textBox_fornecimento_51N_curva_corrente.Click += new System.EventHandler(this.textBox_fornecimento_51N_curva_corrente_Click);
@@ -11018,7 +11403,7 @@ namespace MemoDesc
             // label_fornecimento_51N_curva_corrente
             // 
             this.label_fornecimento_51N_curva_corrente.AutoSize = true;
-            this.label_fornecimento_51N_curva_corrente.Location = new System.Drawing.Point(8, 77);
+            this.label_fornecimento_51N_curva_corrente.Location = new System.Drawing.Point(8, 73);
             this.label_fornecimento_51N_curva_corrente.Name = "label_fornecimento_51N_curva_corrente";
             this.label_fornecimento_51N_curva_corrente.Size = new System.Drawing.Size(118, 15);
             this.label_fornecimento_51N_curva_corrente.TabIndex = 6;
@@ -11028,7 +11413,7 @@ namespace MemoDesc
             // label_fornecimento_51N_curva_corrente_unidade
             // 
             this.label_fornecimento_51N_curva_corrente_unidade.AutoSize = true;
-            this.label_fornecimento_51N_curva_corrente_unidade.Location = new System.Drawing.Point(237, 77);
+            this.label_fornecimento_51N_curva_corrente_unidade.Location = new System.Drawing.Point(237, 73);
             this.label_fornecimento_51N_curva_corrente_unidade.Name = "label_fornecimento_51N_curva_corrente_unidade";
             this.label_fornecimento_51N_curva_corrente_unidade.Size = new System.Drawing.Size(30, 15);
             this.label_fornecimento_51N_curva_corrente_unidade.TabIndex = 7;
@@ -11037,9 +11422,9 @@ namespace MemoDesc
             // 
             // textBox_fornecimento_51N_curva_dt
             // 
-            this.textBox_fornecimento_51N_curva_dt.Location = new System.Drawing.Point(131, 100);
+            this.textBox_fornecimento_51N_curva_dt.Location = new System.Drawing.Point(131, 94);
             this.textBox_fornecimento_51N_curva_dt.Name = "textBox_fornecimento_51N_curva_dt";
-            this.textBox_fornecimento_51N_curva_dt.Size = new System.Drawing.Size(100, 20);
+            this.textBox_fornecimento_51N_curva_dt.Size = new System.Drawing.Size(86, 20);
             this.textBox_fornecimento_51N_curva_dt.TabIndex = 8;
             this.textBox_fornecimento_51N_curva_dt.Visible = false;
             this.textBox_fornecimento_51N_curva_dt.Click += new System.EventHandler(this.textBox_fornecimento_51N_curva_dt_Click);
@@ -11048,7 +11433,7 @@ namespace MemoDesc
             // label_fornecimento_51N_curva_dt
             // 
             this.label_fornecimento_51N_curva_dt.AutoSize = true;
-            this.label_fornecimento_51N_curva_dt.Location = new System.Drawing.Point(8, 103);
+            this.label_fornecimento_51N_curva_dt.Location = new System.Drawing.Point(8, 97);
             this.label_fornecimento_51N_curva_dt.Name = "label_fornecimento_51N_curva_dt";
             this.label_fornecimento_51N_curva_dt.Size = new System.Drawing.Size(118, 15);
             this.label_fornecimento_51N_curva_dt.TabIndex = 9;
@@ -11058,7 +11443,7 @@ namespace MemoDesc
             // label_fornecimento_51N_curva_dt_unidade
             // 
             this.label_fornecimento_51N_curva_dt_unidade.AutoSize = true;
-            this.label_fornecimento_51N_curva_dt_unidade.Location = new System.Drawing.Point(237, 103);
+            this.label_fornecimento_51N_curva_dt_unidade.Location = new System.Drawing.Point(237, 97);
             this.label_fornecimento_51N_curva_dt_unidade.Name = "label_fornecimento_51N_curva_dt_unidade";
             this.label_fornecimento_51N_curva_dt_unidade.Size = new System.Drawing.Size(30, 15);
             this.label_fornecimento_51N_curva_dt_unidade.TabIndex = 10;
@@ -11069,7 +11454,7 @@ namespace MemoDesc
             // 
             this.comboBox_fornecimento_51N_curva_tipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_fornecimento_51N_curva_tipo.FormattingEnabled = true;
-            this.comboBox_fornecimento_51N_curva_tipo.Location = new System.Drawing.Point(131, 126);
+            this.comboBox_fornecimento_51N_curva_tipo.Location = new System.Drawing.Point(131, 118);
             this.comboBox_fornecimento_51N_curva_tipo.Name = "comboBox_fornecimento_51N_curva_tipo";
             this.comboBox_fornecimento_51N_curva_tipo.Size = new System.Drawing.Size(150, 21);
             this.comboBox_fornecimento_51N_curva_tipo.TabIndex = 11;
@@ -11079,7 +11464,7 @@ namespace MemoDesc
             // label_fornecimento_51N_curva_tipo
             // 
             this.label_fornecimento_51N_curva_tipo.AutoSize = true;
-            this.label_fornecimento_51N_curva_tipo.Location = new System.Drawing.Point(8, 129);
+            this.label_fornecimento_51N_curva_tipo.Location = new System.Drawing.Point(8, 121);
             this.label_fornecimento_51N_curva_tipo.Name = "label_fornecimento_51N_curva_tipo";
             this.label_fornecimento_51N_curva_tipo.Size = new System.Drawing.Size(118, 15);
             this.label_fornecimento_51N_curva_tipo.TabIndex = 12;
@@ -11089,7 +11474,7 @@ namespace MemoDesc
             // panel_fornecimento_51N_curva_TempoDefinido
             // 
             this.panel_fornecimento_51N_curva_TempoDefinido.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel_fornecimento_51N_curva_TempoDefinido.Location = new System.Drawing.Point(6, 147);
+            this.panel_fornecimento_51N_curva_TempoDefinido.Location = new System.Drawing.Point(6, 141);
             this.panel_fornecimento_51N_curva_TempoDefinido.Name = "panel_fornecimento_51N_curva_TempoDefinido";
             this.panel_fornecimento_51N_curva_TempoDefinido.Size = new System.Drawing.Size(500, 2);
             this.panel_fornecimento_51N_curva_TempoDefinido.TabIndex = 13;
@@ -11122,7 +11507,7 @@ namespace MemoDesc
             // 
             this.textBox_fornecimento_51N_TempoDefinido_tap.Location = new System.Drawing.Point(131, 172);
             this.textBox_fornecimento_51N_TempoDefinido_tap.Name = "textBox_fornecimento_51N_TempoDefinido_tap";
-            this.textBox_fornecimento_51N_TempoDefinido_tap.Size = new System.Drawing.Size(100, 20);
+            this.textBox_fornecimento_51N_TempoDefinido_tap.Size = new System.Drawing.Size(86, 20);
             this.textBox_fornecimento_51N_TempoDefinido_tap.TabIndex = 16;
             this.textBox_fornecimento_51N_TempoDefinido_tap.Visible = false;
             this.textBox_fornecimento_51N_TempoDefinido_tap.Enabled = false;
@@ -11153,7 +11538,7 @@ namespace MemoDesc
             // 
             this.textBox_fornecimento_51N_TempoDefinido_corrente.Location = new System.Drawing.Point(131, 198);
             this.textBox_fornecimento_51N_TempoDefinido_corrente.Name = "textBox_fornecimento_51N_TempoDefinido_corrente";
-            this.textBox_fornecimento_51N_TempoDefinido_corrente.Size = new System.Drawing.Size(100, 20);
+            this.textBox_fornecimento_51N_TempoDefinido_corrente.Size = new System.Drawing.Size(86, 20);
             this.textBox_fornecimento_51N_TempoDefinido_corrente.TabIndex = 19;
             this.textBox_fornecimento_51N_TempoDefinido_corrente.Visible = false;
             this.textBox_fornecimento_51N_TempoDefinido_corrente.Click += new System.EventHandler(this.textBox_fornecimento_51N_TempoDefinido_corrente_Click);
@@ -11183,7 +11568,7 @@ namespace MemoDesc
             // 
             this.textBox_fornecimento_51N_TempoDefinido_dt.Location = new System.Drawing.Point(131, 224);
             this.textBox_fornecimento_51N_TempoDefinido_dt.Name = "textBox_fornecimento_51N_TempoDefinido_dt";
-            this.textBox_fornecimento_51N_TempoDefinido_dt.Size = new System.Drawing.Size(100, 20);
+            this.textBox_fornecimento_51N_TempoDefinido_dt.Size = new System.Drawing.Size(86, 20);
             this.textBox_fornecimento_51N_TempoDefinido_dt.TabIndex = 22;
             this.textBox_fornecimento_51N_TempoDefinido_dt.Visible = false;
             this.textBox_fornecimento_51N_TempoDefinido_dt.Click += new System.EventHandler(this.textBox_fornecimento_51N_TempoDefinido_dt_Click);
@@ -11217,10 +11602,10 @@ namespace MemoDesc
             this.groupBox_fornecimento_50N.Controls.Add(this.textBox_fornecimento_50N_corrente);
             this.groupBox_fornecimento_50N.Controls.Add(this.label_fornecimento_50N_corrente);
             this.groupBox_fornecimento_50N.Controls.Add(this.label_fornecimento_50N_corrente_unidade);
-            this.groupBox_fornecimento_50N.Location = new System.Drawing.Point(7, 18);
+            this.groupBox_fornecimento_50N.Location = new System.Drawing.Point(7, 618);
             this.groupBox_fornecimento_50N.Name = "groupBox_fornecimento_50N";
-            this.groupBox_fornecimento_50N.Size = new System.Drawing.Size(331, 80);
-            this.groupBox_fornecimento_50N.TabIndex = 3;
+            this.groupBox_fornecimento_50N.Size = new System.Drawing.Size(525, 80);
+            this.groupBox_fornecimento_50N.TabIndex = 5;
             this.groupBox_fornecimento_50N.Text = "ANSI 50N - Sobrecorrente instantânea de neutro";
             this.groupBox_fornecimento_50N.Visible = false;
             // 
@@ -11279,374 +11664,6 @@ namespace MemoDesc
             this.label_fornecimento_50N_corrente_unidade.TabIndex = 5;
             this.label_fornecimento_50N_corrente_unidade.Text = "A";
             // 
-            // groupBox_fornecimento_51gs
-            // 
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.panel_fornecimento_51gs_param_curva);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.textBox_fornecimento_51gs_curva_tap);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_tap);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_tap_unidade);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.textBox_fornecimento_51gs_curva_corrente);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_corrente);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_corrente_unidade);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.textBox_fornecimento_51gs_curva_dt);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_dt);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_dt_unidade);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.comboBox_fornecimento_51gs_curva_tipo);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_curva_tipo);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.panel_fornecimento_51gs_curva_TempoDefinido);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.dataGridView_entrada_tabela_curvas_terra);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.textBox_fornecimento_51gs_TempoDefinido_tap);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido_tap);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido_tap_unidade);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.textBox_fornecimento_51gs_TempoDefinido_corrente);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido_corrente);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido_corrente_unidade);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.textBox_fornecimento_51gs_TempoDefinido_dt);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido_dt);
-            this.groupBox_fornecimento_51gs.Controls.Add(this.label_fornecimento_51gs_TempoDefinido_dt_unidade);
-            this.groupBox_fornecimento_51gs.Location = new System.Drawing.Point(7, 18);
-            this.groupBox_fornecimento_51gs.Name = "groupBox_fornecimento_51gs";
-            this.groupBox_fornecimento_51gs.Size = new System.Drawing.Size(525, 260);
-            this.groupBox_fornecimento_51gs.TabIndex = 4;
-            this.groupBox_fornecimento_51gs.Text = "ANSI 51GS - Sobrecorrente de terra (ground sensor)";
-            this.groupBox_fornecimento_51gs.Visible = false;
-            // 
-            // label_fornecimento_51gs_curva
-            // 
-            this.label_fornecimento_51gs_curva.AutoSize = true;
-            this.label_fornecimento_51gs_curva.Location = new System.Drawing.Point(6, 25);
-            this.label_fornecimento_51gs_curva.Name = "label_fornecimento_51gs_curva";
-            this.label_fornecimento_51gs_curva.Size = new System.Drawing.Size(60, 15);
-            this.label_fornecimento_51gs_curva.TabIndex = 0;
-            this.label_fornecimento_51gs_curva.Text = "Curva";
-            this.label_fornecimento_51gs_curva.Visible = false;
-            // 
-            // panel_fornecimento_51gs_param_curva
-            // 
-            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.textBox_fornecimento_51gs_curva_alfa);
-            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.label_fornecimento_51gs_curva_alfa);
-            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.textBox_fornecimento_51gs_curva_beta);
-            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.label_fornecimento_51gs_curva_beta);
-            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.textBox_fornecimento_51gs_curva_delta);
-            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.label_fornecimento_51gs_curva_delta);
-            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.textBox_fornecimento_51gs_curva_k);
-            this.panel_fornecimento_51gs_param_curva.Controls.Add(this.label_fornecimento_51gs_curva_k);
-            this.panel_fornecimento_51gs_param_curva.Location = new System.Drawing.Point(300, 40);
-            this.panel_fornecimento_51gs_param_curva.Name = "panel_fornecimento_51gs_param_curva";
-            this.panel_fornecimento_51gs_param_curva.Size = new System.Drawing.Size(200, 106);
-            this.panel_fornecimento_51gs_param_curva.TabIndex = 1;
-            this.panel_fornecimento_51gs_param_curva.Visible = false;
-            // 
-            // textBox_fornecimento_51gs_curva_alfa
-            // 
-            this.textBox_fornecimento_51gs_curva_alfa.Location = new System.Drawing.Point(55, 3);
-            this.textBox_fornecimento_51gs_curva_alfa.Name = "textBox_fornecimento_51gs_curva_alfa";
-            this.textBox_fornecimento_51gs_curva_alfa.Size = new System.Drawing.Size(90, 20);
-            this.textBox_fornecimento_51gs_curva_alfa.TabIndex = 0;
-            this.textBox_fornecimento_51gs_curva_alfa.Visible = false;
-            // 
-            // label_fornecimento_51gs_curva_alfa
-            // 
-            this.label_fornecimento_51gs_curva_alfa.AutoSize = true;
-            this.label_fornecimento_51gs_curva_alfa.Location = new System.Drawing.Point(3, 6);
-            this.label_fornecimento_51gs_curva_alfa.Name = "label_fornecimento_51gs_curva_alfa";
-            this.label_fornecimento_51gs_curva_alfa.Size = new System.Drawing.Size(45, 15);
-            this.label_fornecimento_51gs_curva_alfa.TabIndex = 1;
-            this.label_fornecimento_51gs_curva_alfa.Text = "Alfa";
-            this.label_fornecimento_51gs_curva_alfa.Visible = false;
-            // 
-            // textBox_fornecimento_51gs_curva_beta
-            // 
-            this.textBox_fornecimento_51gs_curva_beta.Location = new System.Drawing.Point(55, 29);
-            this.textBox_fornecimento_51gs_curva_beta.Name = "textBox_fornecimento_51gs_curva_beta";
-            this.textBox_fornecimento_51gs_curva_beta.Size = new System.Drawing.Size(90, 20);
-            this.textBox_fornecimento_51gs_curva_beta.TabIndex = 2;
-            this.textBox_fornecimento_51gs_curva_beta.Visible = false;
-            // 
-            // label_fornecimento_51gs_curva_beta
-            // 
-            this.label_fornecimento_51gs_curva_beta.AutoSize = true;
-            this.label_fornecimento_51gs_curva_beta.Location = new System.Drawing.Point(3, 32);
-            this.label_fornecimento_51gs_curva_beta.Name = "label_fornecimento_51gs_curva_beta";
-            this.label_fornecimento_51gs_curva_beta.Size = new System.Drawing.Size(45, 15);
-            this.label_fornecimento_51gs_curva_beta.TabIndex = 3;
-            this.label_fornecimento_51gs_curva_beta.Text = "Beta";
-            this.label_fornecimento_51gs_curva_beta.Visible = false;
-            // 
-            // textBox_fornecimento_51gs_curva_delta
-            // 
-            this.textBox_fornecimento_51gs_curva_delta.Location = new System.Drawing.Point(55, 55);
-            this.textBox_fornecimento_51gs_curva_delta.Name = "textBox_fornecimento_51gs_curva_delta";
-            this.textBox_fornecimento_51gs_curva_delta.Size = new System.Drawing.Size(90, 20);
-            this.textBox_fornecimento_51gs_curva_delta.TabIndex = 4;
-            this.textBox_fornecimento_51gs_curva_delta.Visible = false;
-            // 
-            // label_fornecimento_51gs_curva_delta
-            // 
-            this.label_fornecimento_51gs_curva_delta.AutoSize = true;
-            this.label_fornecimento_51gs_curva_delta.Location = new System.Drawing.Point(3, 58);
-            this.label_fornecimento_51gs_curva_delta.Name = "label_fornecimento_51gs_curva_delta";
-            this.label_fornecimento_51gs_curva_delta.Size = new System.Drawing.Size(45, 15);
-            this.label_fornecimento_51gs_curva_delta.TabIndex = 5;
-            this.label_fornecimento_51gs_curva_delta.Text = "Delta";
-            this.label_fornecimento_51gs_curva_delta.Visible = false;
-            // 
-            // textBox_fornecimento_51gs_curva_k
-            // 
-            this.textBox_fornecimento_51gs_curva_k.Location = new System.Drawing.Point(55, 81);
-            this.textBox_fornecimento_51gs_curva_k.Name = "textBox_fornecimento_51gs_curva_k";
-            this.textBox_fornecimento_51gs_curva_k.Size = new System.Drawing.Size(90, 20);
-            this.textBox_fornecimento_51gs_curva_k.TabIndex = 6;
-            this.textBox_fornecimento_51gs_curva_k.Visible = false;
-            // 
-            // label_fornecimento_51gs_curva_k
-            // 
-            this.label_fornecimento_51gs_curva_k.AutoSize = true;
-            this.label_fornecimento_51gs_curva_k.Location = new System.Drawing.Point(3, 84);
-            this.label_fornecimento_51gs_curva_k.Name = "label_fornecimento_51gs_curva_k";
-            this.label_fornecimento_51gs_curva_k.Size = new System.Drawing.Size(45, 15);
-            this.label_fornecimento_51gs_curva_k.TabIndex = 7;
-            this.label_fornecimento_51gs_curva_k.Text = "K";
-            this.label_fornecimento_51gs_curva_k.Visible = false;
-            // 
-            // textBox_fornecimento_51gs_curva_tap
-            // 
-            this.textBox_fornecimento_51gs_curva_tap.Location = new System.Drawing.Point(131, 48);
-            this.textBox_fornecimento_51gs_curva_tap.Name = "textBox_fornecimento_51gs_curva_tap";
-            this.textBox_fornecimento_51gs_curva_tap.Size = new System.Drawing.Size(100, 20);
-            this.textBox_fornecimento_51gs_curva_tap.TabIndex = 2;
-            this.textBox_fornecimento_51gs_curva_tap.Visible = false;
-            this.textBox_fornecimento_51gs_curva_tap.Enabled = false;
-            this.textBox_fornecimento_51gs_curva_tap.Click += new System.EventHandler(this.textBox_fornecimento_51gs_curva_tap_Click);
-            this.textBox_fornecimento_51gs_curva_tap.Leave += new System.EventHandler(this.textBox_fornecimento_51gs_curva_tap_Leave);
-            // 
-            // label_fornecimento_51gs_curva_tap
-            // 
-            this.label_fornecimento_51gs_curva_tap.AutoSize = true;
-            this.label_fornecimento_51gs_curva_tap.Location = new System.Drawing.Point(8, 51);
-            this.label_fornecimento_51gs_curva_tap.Name = "label_fornecimento_51gs_curva_tap";
-            this.label_fornecimento_51gs_curva_tap.Size = new System.Drawing.Size(118, 15);
-            this.label_fornecimento_51gs_curva_tap.TabIndex = 3;
-            this.label_fornecimento_51gs_curva_tap.Text = "TAP";
-            this.label_fornecimento_51gs_curva_tap.Visible = false;
-            // 
-            // label_fornecimento_51gs_curva_tap_unidade
-            // 
-            this.label_fornecimento_51gs_curva_tap_unidade.AutoSize = true;
-            this.label_fornecimento_51gs_curva_tap_unidade.Location = new System.Drawing.Point(237, 51);
-            this.label_fornecimento_51gs_curva_tap_unidade.Name = "label_fornecimento_51gs_curva_tap_unidade";
-            this.label_fornecimento_51gs_curva_tap_unidade.Size = new System.Drawing.Size(30, 15);
-            this.label_fornecimento_51gs_curva_tap_unidade.TabIndex = 4;
-            this.label_fornecimento_51gs_curva_tap_unidade.Text = "A";
-            this.label_fornecimento_51gs_curva_tap_unidade.Visible = false;
-            // 
-            // textBox_fornecimento_51gs_curva_corrente
-            // 
-            this.textBox_fornecimento_51gs_curva_corrente.Location = new System.Drawing.Point(131, 74);
-            this.textBox_fornecimento_51gs_curva_corrente.Name = "textBox_fornecimento_51gs_curva_corrente";
-            this.textBox_fornecimento_51gs_curva_corrente.Size = new System.Drawing.Size(100, 20);
-            this.textBox_fornecimento_51gs_curva_corrente.TabIndex = 5;
-            this.textBox_fornecimento_51gs_curva_corrente.Visible = false;
-            this.textBox_fornecimento_51gs_curva_corrente.Leave += new System.EventHandler(this.TAPS_correntes);
-            // 
-            // label_fornecimento_51gs_curva_corrente
-            // 
-            this.label_fornecimento_51gs_curva_corrente.AutoSize = true;
-            this.label_fornecimento_51gs_curva_corrente.Location = new System.Drawing.Point(8, 77);
-            this.label_fornecimento_51gs_curva_corrente.Name = "label_fornecimento_51gs_curva_corrente";
-            this.label_fornecimento_51gs_curva_corrente.Size = new System.Drawing.Size(118, 15);
-            this.label_fornecimento_51gs_curva_corrente.TabIndex = 6;
-            this.label_fornecimento_51gs_curva_corrente.Text = "Corrente";
-            this.label_fornecimento_51gs_curva_corrente.Visible = false;
-            // 
-            // label_fornecimento_51gs_curva_corrente_unidade
-            // 
-            this.label_fornecimento_51gs_curva_corrente_unidade.AutoSize = true;
-            this.label_fornecimento_51gs_curva_corrente_unidade.Location = new System.Drawing.Point(237, 77);
-            this.label_fornecimento_51gs_curva_corrente_unidade.Name = "label_fornecimento_51gs_curva_corrente_unidade";
-            this.label_fornecimento_51gs_curva_corrente_unidade.Size = new System.Drawing.Size(30, 15);
-            this.label_fornecimento_51gs_curva_corrente_unidade.TabIndex = 7;
-            this.label_fornecimento_51gs_curva_corrente_unidade.Text = "A";
-            this.label_fornecimento_51gs_curva_corrente_unidade.Visible = false;
-            // 
-            // textBox_fornecimento_51gs_curva_dt
-            // 
-            this.textBox_fornecimento_51gs_curva_dt.Location = new System.Drawing.Point(131, 100);
-            this.textBox_fornecimento_51gs_curva_dt.Name = "textBox_fornecimento_51gs_curva_dt";
-            this.textBox_fornecimento_51gs_curva_dt.Size = new System.Drawing.Size(100, 20);
-            this.textBox_fornecimento_51gs_curva_dt.TabIndex = 8;
-            this.textBox_fornecimento_51gs_curva_dt.Visible = false;
-            // 
-            // label_fornecimento_51gs_curva_dt
-            // 
-            this.label_fornecimento_51gs_curva_dt.AutoSize = true;
-            this.label_fornecimento_51gs_curva_dt.Location = new System.Drawing.Point(8, 103);
-            this.label_fornecimento_51gs_curva_dt.Name = "label_fornecimento_51gs_curva_dt";
-            this.label_fornecimento_51gs_curva_dt.Size = new System.Drawing.Size(118, 15);
-            this.label_fornecimento_51gs_curva_dt.TabIndex = 9;
-            this.label_fornecimento_51gs_curva_dt.Text = "DT (dial)";
-            this.label_fornecimento_51gs_curva_dt.Visible = false;
-            // 
-            // label_fornecimento_51gs_curva_dt_unidade
-            // 
-            this.label_fornecimento_51gs_curva_dt_unidade.AutoSize = true;
-            this.label_fornecimento_51gs_curva_dt_unidade.Location = new System.Drawing.Point(237, 103);
-            this.label_fornecimento_51gs_curva_dt_unidade.Name = "label_fornecimento_51gs_curva_dt_unidade";
-            this.label_fornecimento_51gs_curva_dt_unidade.Size = new System.Drawing.Size(30, 15);
-            this.label_fornecimento_51gs_curva_dt_unidade.TabIndex = 10;
-            this.label_fornecimento_51gs_curva_dt_unidade.Text = "";
-            this.label_fornecimento_51gs_curva_dt_unidade.Visible = false;
-            // 
-            // comboBox_fornecimento_51gs_curva_tipo
-            // 
-            this.comboBox_fornecimento_51gs_curva_tipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_fornecimento_51gs_curva_tipo.FormattingEnabled = true;
-            this.comboBox_fornecimento_51gs_curva_tipo.Location = new System.Drawing.Point(131, 126);
-            this.comboBox_fornecimento_51gs_curva_tipo.Name = "comboBox_fornecimento_51gs_curva_tipo";
-            this.comboBox_fornecimento_51gs_curva_tipo.Size = new System.Drawing.Size(150, 21);
-            this.comboBox_fornecimento_51gs_curva_tipo.TabIndex = 11;
-            this.comboBox_fornecimento_51gs_curva_tipo.Visible = false;
-            // 
-            // label_fornecimento_51gs_curva_tipo
-            // 
-            this.label_fornecimento_51gs_curva_tipo.AutoSize = true;
-            this.label_fornecimento_51gs_curva_tipo.Location = new System.Drawing.Point(8, 129);
-            this.label_fornecimento_51gs_curva_tipo.Name = "label_fornecimento_51gs_curva_tipo";
-            this.label_fornecimento_51gs_curva_tipo.Size = new System.Drawing.Size(118, 15);
-            this.label_fornecimento_51gs_curva_tipo.TabIndex = 12;
-            this.label_fornecimento_51gs_curva_tipo.Text = "Tipo de curva";
-            this.label_fornecimento_51gs_curva_tipo.Visible = false;
-            // 
-            // panel_fornecimento_51gs_curva_TempoDefinido
-            // 
-            this.panel_fornecimento_51gs_curva_TempoDefinido.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel_fornecimento_51gs_curva_TempoDefinido.Location = new System.Drawing.Point(6, 147);
-            this.panel_fornecimento_51gs_curva_TempoDefinido.Name = "panel_fornecimento_51gs_curva_TempoDefinido";
-            this.panel_fornecimento_51gs_curva_TempoDefinido.Size = new System.Drawing.Size(500, 2);
-            this.panel_fornecimento_51gs_curva_TempoDefinido.TabIndex = 13;
-            this.panel_fornecimento_51gs_curva_TempoDefinido.Visible = false;
-            // 
-            // label_fornecimento_51gs_TempoDefinido
-            // 
-            this.label_fornecimento_51gs_TempoDefinido.AutoSize = true;
-            this.label_fornecimento_51gs_TempoDefinido.Location = new System.Drawing.Point(6, 154);
-            this.label_fornecimento_51gs_TempoDefinido.Name = "label_fornecimento_51gs_TempoDefinido";
-            this.label_fornecimento_51gs_TempoDefinido.Size = new System.Drawing.Size(110, 15);
-            this.label_fornecimento_51gs_TempoDefinido.TabIndex = 14;
-            this.label_fornecimento_51gs_TempoDefinido.Text = "Tempo Definido";
-            this.label_fornecimento_51gs_TempoDefinido.Visible = false;
-            // 
-            // dataGridView_entrada_tabela_curvas_terra
-            // 
-            this.dataGridView_entrada_tabela_curvas_terra.AllowUserToAddRows = false;
-            this.dataGridView_entrada_tabela_curvas_terra.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView_entrada_tabela_curvas_terra.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-                        this.dataGridViewTextBoxColumn3,
-                        this.dataGridViewTextBoxColumn4});
-            this.dataGridView_entrada_tabela_curvas_terra.Location = new System.Drawing.Point(300, 156);
-            this.dataGridView_entrada_tabela_curvas_terra.Name = "dataGridView_entrada_tabela_curvas_terra";
-            this.dataGridView_entrada_tabela_curvas_terra.Size = new System.Drawing.Size(215, 96);
-            this.dataGridView_entrada_tabela_curvas_terra.TabIndex = 15;
-            this.dataGridView_entrada_tabela_curvas_terra.Visible = false;
-            // 
-            // textBox_fornecimento_51gs_TempoDefinido_tap
-            // 
-            this.textBox_fornecimento_51gs_TempoDefinido_tap.Location = new System.Drawing.Point(131, 172);
-            this.textBox_fornecimento_51gs_TempoDefinido_tap.Name = "textBox_fornecimento_51gs_TempoDefinido_tap";
-            this.textBox_fornecimento_51gs_TempoDefinido_tap.Size = new System.Drawing.Size(100, 20);
-            this.textBox_fornecimento_51gs_TempoDefinido_tap.TabIndex = 16;
-            this.textBox_fornecimento_51gs_TempoDefinido_tap.Visible = false;
-            this.textBox_fornecimento_51gs_TempoDefinido_tap.Enabled = false;
-            this.textBox_fornecimento_51gs_TempoDefinido_tap.Leave += new System.EventHandler(this.TAPS);
-            // 
-            // label_fornecimento_51gs_TempoDefinido_tap
-            // 
-            this.label_fornecimento_51gs_TempoDefinido_tap.AutoSize = true;
-            this.label_fornecimento_51gs_TempoDefinido_tap.Location = new System.Drawing.Point(8, 175);
-            this.label_fornecimento_51gs_TempoDefinido_tap.Name = "label_fornecimento_51gs_TempoDefinido_tap";
-            this.label_fornecimento_51gs_TempoDefinido_tap.Size = new System.Drawing.Size(118, 15);
-            this.label_fornecimento_51gs_TempoDefinido_tap.TabIndex = 17;
-            this.label_fornecimento_51gs_TempoDefinido_tap.Text = "TAP";
-            this.label_fornecimento_51gs_TempoDefinido_tap.Visible = false;
-            // 
-            // label_fornecimento_51gs_TempoDefinido_tap_unidade
-            // 
-            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.AutoSize = true;
-            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.Location = new System.Drawing.Point(237, 175);
-            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.Name = "label_fornecimento_51gs_TempoDefinido_tap_unidade";
-            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.Size = new System.Drawing.Size(30, 15);
-            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.TabIndex = 18;
-            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.Text = "A";
-            this.label_fornecimento_51gs_TempoDefinido_tap_unidade.Visible = false;
-            // 
-            // textBox_fornecimento_51gs_TempoDefinido_corrente
-            // 
-            this.textBox_fornecimento_51gs_TempoDefinido_corrente.Location = new System.Drawing.Point(131, 198);
-            this.textBox_fornecimento_51gs_TempoDefinido_corrente.Name = "textBox_fornecimento_51gs_TempoDefinido_corrente";
-            this.textBox_fornecimento_51gs_TempoDefinido_corrente.Size = new System.Drawing.Size(100, 20);
-            this.textBox_fornecimento_51gs_TempoDefinido_corrente.TabIndex = 19;
-            this.textBox_fornecimento_51gs_TempoDefinido_corrente.Visible = false;
-            this.textBox_fornecimento_51gs_TempoDefinido_corrente.Leave += new System.EventHandler(this.TAPS_correntes);
-            // 
-            // label_fornecimento_51gs_TempoDefinido_corrente
-            // 
-            this.label_fornecimento_51gs_TempoDefinido_corrente.AutoSize = true;
-            this.label_fornecimento_51gs_TempoDefinido_corrente.Location = new System.Drawing.Point(8, 201);
-            this.label_fornecimento_51gs_TempoDefinido_corrente.Name = "label_fornecimento_51gs_TempoDefinido_corrente";
-            this.label_fornecimento_51gs_TempoDefinido_corrente.Size = new System.Drawing.Size(118, 15);
-            this.label_fornecimento_51gs_TempoDefinido_corrente.TabIndex = 20;
-            this.label_fornecimento_51gs_TempoDefinido_corrente.Text = "Corrente";
-            this.label_fornecimento_51gs_TempoDefinido_corrente.Visible = false;
-            // 
-            // label_fornecimento_51gs_TempoDefinido_corrente_unidade
-            // 
-            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.AutoSize = true;
-            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.Location = new System.Drawing.Point(237, 201);
-            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.Name = "label_fornecimento_51gs_TempoDefinido_corrente_unidade";
-            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.Size = new System.Drawing.Size(30, 15);
-            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.TabIndex = 21;
-            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.Text = "A";
-            this.label_fornecimento_51gs_TempoDefinido_corrente_unidade.Visible = false;
-            // 
-            // textBox_fornecimento_51gs_TempoDefinido_dt
-            // 
-            this.textBox_fornecimento_51gs_TempoDefinido_dt.Location = new System.Drawing.Point(131, 224);
-            this.textBox_fornecimento_51gs_TempoDefinido_dt.Name = "textBox_fornecimento_51gs_TempoDefinido_dt";
-            this.textBox_fornecimento_51gs_TempoDefinido_dt.Size = new System.Drawing.Size(100, 20);
-            this.textBox_fornecimento_51gs_TempoDefinido_dt.TabIndex = 22;
-            this.textBox_fornecimento_51gs_TempoDefinido_dt.Visible = false;
-            // 
-            // label_fornecimento_51gs_TempoDefinido_dt
-            // 
-            this.label_fornecimento_51gs_TempoDefinido_dt.AutoSize = true;
-            this.label_fornecimento_51gs_TempoDefinido_dt.Location = new System.Drawing.Point(8, 227);
-            this.label_fornecimento_51gs_TempoDefinido_dt.Name = "label_fornecimento_51gs_TempoDefinido_dt";
-            this.label_fornecimento_51gs_TempoDefinido_dt.Size = new System.Drawing.Size(118, 15);
-            this.label_fornecimento_51gs_TempoDefinido_dt.TabIndex = 23;
-            this.label_fornecimento_51gs_TempoDefinido_dt.Text = "Tempo";
-            this.label_fornecimento_51gs_TempoDefinido_dt.Visible = false;
-            // 
-            // label_fornecimento_51gs_TempoDefinido_dt_unidade
-            // 
-            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.AutoSize = true;
-            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.Location = new System.Drawing.Point(237, 227);
-            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.Name = "label_fornecimento_51gs_TempoDefinido_dt_unidade";
-            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.Size = new System.Drawing.Size(30, 15);
-            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.TabIndex = 24;
-            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.Text = "s";
-            this.label_fornecimento_51gs_TempoDefinido_dt_unidade.Visible = false;
-            // 
-            // label_fornecimento_rai
-            // 
-            this.label_fornecimento_rai.AutoSize = true;
-            this.label_fornecimento_rai.Location = new System.Drawing.Point(10, 20);
-            this.label_fornecimento_rai.Name = "label_fornecimento_rai";
-            this.label_fornecimento_rai.Size = new System.Drawing.Size(500, 15);
-            this.label_fornecimento_rai.TabIndex = 5;
-            this.label_fornecimento_rai.Text = "Selecione as proteções da concessionária acima para informar seus ajustes.";
-            // 
             // tabPage_rele
             // 
             this.tabPage_rele.Controls.Add(this.groupBox_dados_rele);
@@ -11694,6 +11711,7 @@ namespace MemoDesc
             this.comboBox_rele_fabricante.Name = "comboBox_rele_fabricante";
             this.comboBox_rele_fabricante.Size = new System.Drawing.Size(200, 21);
             this.comboBox_rele_fabricante.TabIndex = 0;
+            this.comboBox_rele_fabricante.SelectedIndexChanged += new System.EventHandler(this.comboBox_rele_fabricante_SelectedIndexChanged);
             // 
             // textBox_rele_fabricante
             // 
@@ -11701,6 +11719,7 @@ namespace MemoDesc
             this.textBox_rele_fabricante.Name = "textBox_rele_fabricante";
             this.textBox_rele_fabricante.Size = new System.Drawing.Size(160, 20);
             this.textBox_rele_fabricante.TabIndex = 1;
+            this.textBox_rele_fabricante.Click += new System.EventHandler(this.textBox_rele_fabricante_Click);
             // 
             // label358
             // 
@@ -11727,6 +11746,7 @@ namespace MemoDesc
             this.textBox_rele_modelo.Name = "textBox_rele_modelo";
             this.textBox_rele_modelo.Size = new System.Drawing.Size(160, 20);
             this.textBox_rele_modelo.TabIndex = 4;
+            this.textBox_rele_modelo.Click += new System.EventHandler(this.textBox_rele_modelo_Click);
             // 
             // label359
             // 
@@ -11838,15 +11858,15 @@ namespace MemoDesc
             this.groupBox_rele_entrada_corrente.Controls.Add(this.textBox_rele_secundario_gs_inicio);
             this.groupBox_rele_entrada_corrente.Controls.Add(this.textBox_rele_secundario_gs_final);
             this.groupBox_rele_entrada_corrente.Controls.Add(this.label32);
+            this.groupBox_rele_entrada_corrente.Controls.Add(this.textBox_rele_primario_fase_inicio);
+            this.groupBox_rele_entrada_corrente.Controls.Add(this.textBox_rele_primario_fase_final);
+            this.groupBox_rele_entrada_corrente.Controls.Add(this.label38);
             this.groupBox_rele_entrada_corrente.Controls.Add(this.textBox_rele_primario_gs_inicio);
             this.groupBox_rele_entrada_corrente.Controls.Add(this.textBox_rele_primario_gs_final);
             this.groupBox_rele_entrada_corrente.Controls.Add(this.label34);
             this.groupBox_rele_entrada_corrente.Controls.Add(this.textBox_rele_primario_neutro_inicio);
             this.groupBox_rele_entrada_corrente.Controls.Add(this.textBox_rele_primario_neutro_final);
             this.groupBox_rele_entrada_corrente.Controls.Add(this.label36);
-            this.groupBox_rele_entrada_corrente.Controls.Add(this.textBox_rele_primario_fase_inicio);
-            this.groupBox_rele_entrada_corrente.Controls.Add(this.textBox_rele_primario_fase_final);
-            this.groupBox_rele_entrada_corrente.Controls.Add(this.label38);
             this.groupBox_rele_entrada_corrente.Location = new System.Drawing.Point(583, 8);
             this.groupBox_rele_entrada_corrente.Name = "groupBox_rele_entrada_corrente";
             this.groupBox_rele_entrada_corrente.Size = new System.Drawing.Size(328, 184);
@@ -11934,74 +11954,74 @@ namespace MemoDesc
             this.label32.TabIndex = 8;
             this.label32.Text = "Secundário GS";
             // 
-            // textBox_rele_primario_gs_inicio
-            // 
-            this.textBox_rele_primario_gs_inicio.Location = new System.Drawing.Point(132, 98);
-            this.textBox_rele_primario_gs_inicio.Name = "textBox_rele_primario_gs_inicio";
-            this.textBox_rele_primario_gs_inicio.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_primario_gs_inicio.TabIndex = 9;
-            // 
-            // textBox_rele_primario_gs_final
-            // 
-            this.textBox_rele_primario_gs_final.Location = new System.Drawing.Point(228, 98);
-            this.textBox_rele_primario_gs_final.Name = "textBox_rele_primario_gs_final";
-            this.textBox_rele_primario_gs_final.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_primario_gs_final.TabIndex = 10;
-            // 
-            // label34
-            // 
-            this.label34.AutoSize = true;
-            this.label34.Location = new System.Drawing.Point(8, 101);
-            this.label34.Name = "label34";
-            this.label34.Size = new System.Drawing.Size(118, 15);
-            this.label34.TabIndex = 11;
-            this.label34.Text = "Primário GS";
-            // 
-            // textBox_rele_primario_neutro_inicio
-            // 
-            this.textBox_rele_primario_neutro_inicio.Location = new System.Drawing.Point(132, 124);
-            this.textBox_rele_primario_neutro_inicio.Name = "textBox_rele_primario_neutro_inicio";
-            this.textBox_rele_primario_neutro_inicio.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_primario_neutro_inicio.TabIndex = 12;
-            // 
-            // textBox_rele_primario_neutro_final
-            // 
-            this.textBox_rele_primario_neutro_final.Location = new System.Drawing.Point(228, 124);
-            this.textBox_rele_primario_neutro_final.Name = "textBox_rele_primario_neutro_final";
-            this.textBox_rele_primario_neutro_final.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_primario_neutro_final.TabIndex = 13;
-            // 
-            // label36
-            // 
-            this.label36.AutoSize = true;
-            this.label36.Location = new System.Drawing.Point(8, 127);
-            this.label36.Name = "label36";
-            this.label36.Size = new System.Drawing.Size(118, 15);
-            this.label36.TabIndex = 14;
-            this.label36.Text = "Primário Neutro";
-            // 
             // textBox_rele_primario_fase_inicio
             // 
-            this.textBox_rele_primario_fase_inicio.Location = new System.Drawing.Point(132, 150);
+            this.textBox_rele_primario_fase_inicio.Location = new System.Drawing.Point(132, 98);
             this.textBox_rele_primario_fase_inicio.Name = "textBox_rele_primario_fase_inicio";
             this.textBox_rele_primario_fase_inicio.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_primario_fase_inicio.TabIndex = 15;
+            this.textBox_rele_primario_fase_inicio.TabIndex = 9;
             // 
             // textBox_rele_primario_fase_final
             // 
-            this.textBox_rele_primario_fase_final.Location = new System.Drawing.Point(228, 150);
+            this.textBox_rele_primario_fase_final.Location = new System.Drawing.Point(228, 98);
             this.textBox_rele_primario_fase_final.Name = "textBox_rele_primario_fase_final";
             this.textBox_rele_primario_fase_final.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_primario_fase_final.TabIndex = 16;
+            this.textBox_rele_primario_fase_final.TabIndex = 10;
             // 
             // label38
             // 
             this.label38.AutoSize = true;
-            this.label38.Location = new System.Drawing.Point(8, 153);
+            this.label38.Location = new System.Drawing.Point(8, 101);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(118, 15);
-            this.label38.TabIndex = 17;
+            this.label38.TabIndex = 11;
             this.label38.Text = "Primário Fase";
+            // 
+            // textBox_rele_primario_gs_inicio
+            // 
+            this.textBox_rele_primario_gs_inicio.Location = new System.Drawing.Point(132, 124);
+            this.textBox_rele_primario_gs_inicio.Name = "textBox_rele_primario_gs_inicio";
+            this.textBox_rele_primario_gs_inicio.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_primario_gs_inicio.TabIndex = 12;
+            // 
+            // textBox_rele_primario_gs_final
+            // 
+            this.textBox_rele_primario_gs_final.Location = new System.Drawing.Point(228, 124);
+            this.textBox_rele_primario_gs_final.Name = "textBox_rele_primario_gs_final";
+            this.textBox_rele_primario_gs_final.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_primario_gs_final.TabIndex = 13;
+            // 
+            // label34
+            // 
+            this.label34.AutoSize = true;
+            this.label34.Location = new System.Drawing.Point(8, 127);
+            this.label34.Name = "label34";
+            this.label34.Size = new System.Drawing.Size(118, 15);
+            this.label34.TabIndex = 14;
+            this.label34.Text = "Primário GS";
+            // 
+            // textBox_rele_primario_neutro_inicio
+            // 
+            this.textBox_rele_primario_neutro_inicio.Location = new System.Drawing.Point(132, 150);
+            this.textBox_rele_primario_neutro_inicio.Name = "textBox_rele_primario_neutro_inicio";
+            this.textBox_rele_primario_neutro_inicio.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_primario_neutro_inicio.TabIndex = 15;
+            // 
+            // textBox_rele_primario_neutro_final
+            // 
+            this.textBox_rele_primario_neutro_final.Location = new System.Drawing.Point(228, 150);
+            this.textBox_rele_primario_neutro_final.Name = "textBox_rele_primario_neutro_final";
+            this.textBox_rele_primario_neutro_final.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_primario_neutro_final.TabIndex = 16;
+            // 
+            // label36
+            // 
+            this.label36.AutoSize = true;
+            this.label36.Location = new System.Drawing.Point(8, 153);
+            this.label36.Name = "label36";
+            this.label36.Size = new System.Drawing.Size(118, 15);
+            this.label36.TabIndex = 17;
+            this.label36.Text = "Primário Neutro";
             // 
             // groupBox_rele_entrada_tensao
             // 
@@ -12681,55 +12701,159 @@ namespace MemoDesc
             // groupBox_rele_Cabine_Primaria
             // 
             this.groupBox_rele_Cabine_Primaria.Controls.Add(this.groupBox_rele_51);
-            this.groupBox_rele_Cabine_Primaria.Controls.Add(this.groupBox_rele_50);
             this.groupBox_rele_Cabine_Primaria.Controls.Add(this.groupBox_rele_51N);
-            this.groupBox_rele_Cabine_Primaria.Controls.Add(this.groupBox_rele_50N);
             this.groupBox_rele_Cabine_Primaria.Controls.Add(this.groupBox_rele_51gs);
             this.groupBox_rele_Cabine_Primaria.Controls.Add(this.groupBox_rele_27);
+            this.groupBox_rele_Cabine_Primaria.Controls.Add(this.groupBox_rele_81);
             this.groupBox_rele_Cabine_Primaria.Controls.Add(this.groupBox_rele_59);
             this.groupBox_rele_Cabine_Primaria.Controls.Add(this.groupBox_rele_47);
             this.groupBox_rele_Cabine_Primaria.Controls.Add(this.groupBox_rele_79);
-            this.groupBox_rele_Cabine_Primaria.Controls.Add(this.groupBox_rele_81);
+            this.groupBox_rele_Cabine_Primaria.Controls.Add(this.groupBox_rele_50);
+            this.groupBox_rele_Cabine_Primaria.Controls.Add(this.groupBox_rele_50N);
             this.groupBox_rele_Cabine_Primaria.Controls.Add(this.label_rele_Cabine_Primaria);
             this.groupBox_rele_Cabine_Primaria.AutoSize = true;
             this.groupBox_rele_Cabine_Primaria.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.groupBox_rele_Cabine_Primaria.Location = new System.Drawing.Point(8, 502);
             this.groupBox_rele_Cabine_Primaria.Name = "groupBox_rele_Cabine_Primaria";
-            this.groupBox_rele_Cabine_Primaria.Size = new System.Drawing.Size(530, 51);
+            this.groupBox_rele_Cabine_Primaria.Size = new System.Drawing.Size(530, 395);
             this.groupBox_rele_Cabine_Primaria.TabIndex = 4;
             this.groupBox_rele_Cabine_Primaria.Text = "Ajustes da cabine primária";
             // 
             // groupBox_rele_51
             // 
+            this.groupBox_rele_51.Controls.Add(this.label_rele_51_curva);
+            this.groupBox_rele_51.Controls.Add(this.label_rele_51_curva_ajuste);
+            this.groupBox_rele_51.Controls.Add(this.panel_rele_51_param_curva);
             this.groupBox_rele_51.Controls.Add(this.comboBox_rele_51_curva_ajuste);
             this.groupBox_rele_51.Controls.Add(this.textBox_rele_51_curva_corrente);
-            this.groupBox_rele_51.Controls.Add(this.label_rele_51_curva_ajuste);
             this.groupBox_rele_51.Controls.Add(this.label_rele_51_curva_corrente);
             this.groupBox_rele_51.Controls.Add(this.label_rele_51_curva_corrente_unidade);
             this.groupBox_rele_51.Controls.Add(this.textBox_rele_51_curva_dt);
-            this.groupBox_rele_51.Controls.Add(this.dataGridView_rele_51_tabela_curvas);
             this.groupBox_rele_51.Controls.Add(this.label_rele_51_curva_dt);
             this.groupBox_rele_51.Controls.Add(this.label_rele_51_curva_dt_unidade);
             this.groupBox_rele_51.Controls.Add(this.comboBox_rele_51_curva_tipo);
             this.groupBox_rele_51.Controls.Add(this.label_rele_51_curva_tipo);
+            this.groupBox_rele_51.Controls.Add(this.comboBox_rele_51_curva_origem);
+            this.groupBox_rele_51.Controls.Add(this.label701);
+            this.groupBox_rele_51.Controls.Add(this.panel_rele_51_curva_TempoDefinido);
+            this.groupBox_rele_51.Controls.Add(this.label_rele_51_TempoDefinido);
+            this.groupBox_rele_51.Controls.Add(this.dataGridView_rele_51_tabela_curvas);
             this.groupBox_rele_51.Controls.Add(this.textBox_rele_51_TempoDefinido_corrente);
             this.groupBox_rele_51.Controls.Add(this.label_rele_51_TempoDefinido_corrente);
             this.groupBox_rele_51.Controls.Add(this.label_rele_51_TempoDefinido_corrente_unidade);
             this.groupBox_rele_51.Controls.Add(this.textBox_rele_51_TempoDefinido_dt);
             this.groupBox_rele_51.Controls.Add(this.label_rele_51_TempoDefinido_dt);
             this.groupBox_rele_51.Controls.Add(this.label_rele_51_TempoDefinido_dt_unidade);
-            this.groupBox_rele_51.Controls.Add(this.comboBox_rele_51_curva_origem);
-            this.groupBox_rele_51.Controls.Add(this.label701);
-            this.groupBox_rele_51.Controls.Add(this.label_rele_51_curva);
-            this.groupBox_rele_51.Controls.Add(this.label_rele_51_TempoDefinido);
-            this.groupBox_rele_51.Controls.Add(this.panel_rele_51_param_curva);
-            this.groupBox_rele_51.Controls.Add(this.panel_rele_51_curva_TempoDefinido);
             this.groupBox_rele_51.Location = new System.Drawing.Point(7, 18);
             this.groupBox_rele_51.Name = "groupBox_rele_51";
-            this.groupBox_rele_51.Size = new System.Drawing.Size(606, 348);
+            this.groupBox_rele_51.Size = new System.Drawing.Size(605, 262);
             this.groupBox_rele_51.TabIndex = 0;
             this.groupBox_rele_51.Text = "ANSI 51 - Sobrecorrente temporizada de fase";
-            this.groupBox_rele_51.Visible = false;
+            // 
+            // label_rele_51_curva
+            // 
+            this.label_rele_51_curva.AutoSize = true;
+            this.label_rele_51_curva.Location = new System.Drawing.Point(6, 25);
+            this.label_rele_51_curva.Name = "label_rele_51_curva";
+            this.label_rele_51_curva.Size = new System.Drawing.Size(60, 15);
+            this.label_rele_51_curva.TabIndex = 0;
+            this.label_rele_51_curva.Text = "Curva";
+            // 
+            // label_rele_51_curva_ajuste
+            // 
+            this.label_rele_51_curva_ajuste.AutoSize = true;
+            this.label_rele_51_curva_ajuste.Location = new System.Drawing.Point(129, 28);
+            this.label_rele_51_curva_ajuste.Name = "label_rele_51_curva_ajuste";
+            this.label_rele_51_curva_ajuste.Size = new System.Drawing.Size(100, 15);
+            this.label_rele_51_curva_ajuste.TabIndex = 1;
+            this.label_rele_51_curva_ajuste.Text = "Ajuste";
+            // 
+            // panel_rele_51_param_curva
+            // 
+            this.panel_rele_51_param_curva.Controls.Add(this.textBox_rele_51_curva_alfa);
+            this.panel_rele_51_param_curva.Controls.Add(this.label_rele_51_curva_alfa);
+            this.panel_rele_51_param_curva.Controls.Add(this.textBox_rele_51_curva_beta);
+            this.panel_rele_51_param_curva.Controls.Add(this.label_rele_51_curva_beta);
+            this.panel_rele_51_param_curva.Controls.Add(this.textBox_rele_51_curva_delta);
+            this.panel_rele_51_param_curva.Controls.Add(this.label_rele_51_curva_delta);
+            this.panel_rele_51_param_curva.Controls.Add(this.textBox_rele_51_curva_k);
+            this.panel_rele_51_param_curva.Controls.Add(this.label_rele_51_curva_k);
+            this.panel_rele_51_param_curva.Location = new System.Drawing.Point(390, 40);
+            this.panel_rele_51_param_curva.Name = "panel_rele_51_param_curva";
+            this.panel_rele_51_param_curva.Size = new System.Drawing.Size(200, 106);
+            this.panel_rele_51_param_curva.TabIndex = 2;
+            // 
+            // textBox_rele_51_curva_alfa
+            // 
+            this.textBox_rele_51_curva_alfa.Location = new System.Drawing.Point(55, 3);
+            this.textBox_rele_51_curva_alfa.Name = "textBox_rele_51_curva_alfa";
+            this.textBox_rele_51_curva_alfa.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_51_curva_alfa.TabIndex = 0;
+            this.textBox_rele_51_curva_alfa.Click += new System.EventHandler(this.textBox_rele_51_curva_alfa_Click);
+            this.textBox_rele_51_curva_alfa.Leave += new System.EventHandler(this.textBox_rele_51_curva_alfa_Leave);
+            // 
+            // label_rele_51_curva_alfa
+            // 
+            this.label_rele_51_curva_alfa.AutoSize = true;
+            this.label_rele_51_curva_alfa.Location = new System.Drawing.Point(3, 6);
+            this.label_rele_51_curva_alfa.Name = "label_rele_51_curva_alfa";
+            this.label_rele_51_curva_alfa.Size = new System.Drawing.Size(45, 15);
+            this.label_rele_51_curva_alfa.TabIndex = 1;
+            this.label_rele_51_curva_alfa.Text = "Alfa";
+            // 
+            // textBox_rele_51_curva_beta
+            // 
+            this.textBox_rele_51_curva_beta.Location = new System.Drawing.Point(55, 29);
+            this.textBox_rele_51_curva_beta.Name = "textBox_rele_51_curva_beta";
+            this.textBox_rele_51_curva_beta.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_51_curva_beta.TabIndex = 2;
+            this.textBox_rele_51_curva_beta.Click += new System.EventHandler(this.textBox_rele_51_curva_beta_Click);
+            this.textBox_rele_51_curva_beta.Leave += new System.EventHandler(this.textBox_rele_51_curva_beta_Leave);
+            // 
+            // label_rele_51_curva_beta
+            // 
+            this.label_rele_51_curva_beta.AutoSize = true;
+            this.label_rele_51_curva_beta.Location = new System.Drawing.Point(3, 32);
+            this.label_rele_51_curva_beta.Name = "label_rele_51_curva_beta";
+            this.label_rele_51_curva_beta.Size = new System.Drawing.Size(45, 15);
+            this.label_rele_51_curva_beta.TabIndex = 3;
+            this.label_rele_51_curva_beta.Text = "Beta";
+            // 
+            // textBox_rele_51_curva_delta
+            // 
+            this.textBox_rele_51_curva_delta.Location = new System.Drawing.Point(55, 55);
+            this.textBox_rele_51_curva_delta.Name = "textBox_rele_51_curva_delta";
+            this.textBox_rele_51_curva_delta.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_51_curva_delta.TabIndex = 4;
+            this.textBox_rele_51_curva_delta.Click += new System.EventHandler(this.textBox_rele_51_curva_delta_Click);
+            this.textBox_rele_51_curva_delta.Leave += new System.EventHandler(this.textBox_rele_51_curva_delta_Leave);
+            // 
+            // label_rele_51_curva_delta
+            // 
+            this.label_rele_51_curva_delta.AutoSize = true;
+            this.label_rele_51_curva_delta.Location = new System.Drawing.Point(3, 58);
+            this.label_rele_51_curva_delta.Name = "label_rele_51_curva_delta";
+            this.label_rele_51_curva_delta.Size = new System.Drawing.Size(45, 15);
+            this.label_rele_51_curva_delta.TabIndex = 5;
+            this.label_rele_51_curva_delta.Text = "Delta";
+            // 
+            // textBox_rele_51_curva_k
+            // 
+            this.textBox_rele_51_curva_k.Location = new System.Drawing.Point(55, 81);
+            this.textBox_rele_51_curva_k.Name = "textBox_rele_51_curva_k";
+            this.textBox_rele_51_curva_k.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_51_curva_k.TabIndex = 6;
+            this.textBox_rele_51_curva_k.Click += new System.EventHandler(this.textBox_rele_51_curva_k_Click);
+            this.textBox_rele_51_curva_k.Leave += new System.EventHandler(this.textBox_rele_51_curva_k_Leave);
+            // 
+            // label_rele_51_curva_k
+            // 
+            this.label_rele_51_curva_k.AutoSize = true;
+            this.label_rele_51_curva_k.Location = new System.Drawing.Point(3, 84);
+            this.label_rele_51_curva_k.Name = "label_rele_51_curva_k";
+            this.label_rele_51_curva_k.Size = new System.Drawing.Size(45, 15);
+            this.label_rele_51_curva_k.TabIndex = 7;
+            this.label_rele_51_curva_k.Text = "K";
             // 
             // comboBox_rele_51_curva_ajuste
             // 
@@ -12754,54 +12878,117 @@ namespace MemoDesc
                         "1,85",
                         "1,90",
                         "1,95"});
-            this.comboBox_rele_51_curva_ajuste.Location = new System.Drawing.Point(106, 20);
+            this.comboBox_rele_51_curva_ajuste.Location = new System.Drawing.Point(129, 48);
             this.comboBox_rele_51_curva_ajuste.Name = "comboBox_rele_51_curva_ajuste";
-            this.comboBox_rele_51_curva_ajuste.Size = new System.Drawing.Size(90, 21);
-            this.comboBox_rele_51_curva_ajuste.TabIndex = 0;
+            this.comboBox_rele_51_curva_ajuste.Size = new System.Drawing.Size(105, 21);
+            this.comboBox_rele_51_curva_ajuste.TabIndex = 3;
             this.comboBox_rele_51_curva_ajuste.SelectedIndexChanged += new System.EventHandler(this.comboBox_rele_51_curva_ajuste_SelectedIndexChanged);
             // 
             // textBox_rele_51_curva_corrente
             // 
-            this.textBox_rele_51_curva_corrente.Location = new System.Drawing.Point(432, 20);
+            this.textBox_rele_51_curva_corrente.Location = new System.Drawing.Point(240, 48);
             this.textBox_rele_51_curva_corrente.Name = "textBox_rele_51_curva_corrente";
-            this.textBox_rele_51_curva_corrente.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51_curva_corrente.TabIndex = 1;
-            // 
-            // label_rele_51_curva_ajuste
-            // 
-            this.label_rele_51_curva_ajuste.AutoSize = true;
-            this.label_rele_51_curva_ajuste.Location = new System.Drawing.Point(8, 23);
-            this.label_rele_51_curva_ajuste.Name = "label_rele_51_curva_ajuste";
-            this.label_rele_51_curva_ajuste.Size = new System.Drawing.Size(92, 15);
-            this.label_rele_51_curva_ajuste.TabIndex = 2;
-            this.label_rele_51_curva_ajuste.Text = "Ajuste";
+            this.textBox_rele_51_curva_corrente.Size = new System.Drawing.Size(100, 20);
+            this.textBox_rele_51_curva_corrente.TabIndex = 4;
             // 
             // label_rele_51_curva_corrente
             // 
             this.label_rele_51_curva_corrente.AutoSize = true;
-            this.label_rele_51_curva_corrente.Location = new System.Drawing.Point(366, 23);
+            this.label_rele_51_curva_corrente.Location = new System.Drawing.Point(6, 51);
             this.label_rele_51_curva_corrente.Name = "label_rele_51_curva_corrente";
-            this.label_rele_51_curva_corrente.Size = new System.Drawing.Size(60, 15);
-            this.label_rele_51_curva_corrente.TabIndex = 3;
+            this.label_rele_51_curva_corrente.Size = new System.Drawing.Size(118, 15);
+            this.label_rele_51_curva_corrente.TabIndex = 5;
             this.label_rele_51_curva_corrente.Text = "Corrente";
             // 
             // label_rele_51_curva_corrente_unidade
             // 
             this.label_rele_51_curva_corrente_unidade.AutoSize = true;
-            this.label_rele_51_curva_corrente_unidade.Location = new System.Drawing.Point(528, 23);
+            this.label_rele_51_curva_corrente_unidade.Location = new System.Drawing.Point(346, 51);
             this.label_rele_51_curva_corrente_unidade.Name = "label_rele_51_curva_corrente_unidade";
-            this.label_rele_51_curva_corrente_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_rele_51_curva_corrente_unidade.TabIndex = 4;
+            this.label_rele_51_curva_corrente_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_rele_51_curva_corrente_unidade.TabIndex = 6;
             this.label_rele_51_curva_corrente_unidade.Text = "A";
             // 
             // textBox_rele_51_curva_dt
             // 
-            this.textBox_rele_51_curva_dt.Location = new System.Drawing.Point(106, 46);
+            this.textBox_rele_51_curva_dt.Location = new System.Drawing.Point(240, 74);
             this.textBox_rele_51_curva_dt.Name = "textBox_rele_51_curva_dt";
-            this.textBox_rele_51_curva_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51_curva_dt.TabIndex = 5;
+            this.textBox_rele_51_curva_dt.Size = new System.Drawing.Size(100, 20);
+            this.textBox_rele_51_curva_dt.TabIndex = 7;
             this.textBox_rele_51_curva_dt.Click += new System.EventHandler(this.textBox_rele_51_curva_dt_Click);
             this.textBox_rele_51_curva_dt.Leave += new System.EventHandler(this.textBox_rele_51_curva_dt_Leave);
+            // 
+            // label_rele_51_curva_dt
+            // 
+            this.label_rele_51_curva_dt.AutoSize = true;
+            this.label_rele_51_curva_dt.Location = new System.Drawing.Point(6, 77);
+            this.label_rele_51_curva_dt.Name = "label_rele_51_curva_dt";
+            this.label_rele_51_curva_dt.Size = new System.Drawing.Size(118, 15);
+            this.label_rele_51_curva_dt.TabIndex = 8;
+            this.label_rele_51_curva_dt.Text = "DT (dial)";
+            // 
+            // label_rele_51_curva_dt_unidade
+            // 
+            this.label_rele_51_curva_dt_unidade.AutoSize = true;
+            this.label_rele_51_curva_dt_unidade.Location = new System.Drawing.Point(346, 77);
+            this.label_rele_51_curva_dt_unidade.Name = "label_rele_51_curva_dt_unidade";
+            this.label_rele_51_curva_dt_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_rele_51_curva_dt_unidade.TabIndex = 9;
+            this.label_rele_51_curva_dt_unidade.Text = "";
+            // 
+            // comboBox_rele_51_curva_tipo
+            // 
+            this.comboBox_rele_51_curva_tipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_rele_51_curva_tipo.FormattingEnabled = true;
+            this.comboBox_rele_51_curva_tipo.Location = new System.Drawing.Point(129, 100);
+            this.comboBox_rele_51_curva_tipo.Name = "comboBox_rele_51_curva_tipo";
+            this.comboBox_rele_51_curva_tipo.Size = new System.Drawing.Size(211, 21);
+            this.comboBox_rele_51_curva_tipo.TabIndex = 10;
+            this.comboBox_rele_51_curva_tipo.SelectedIndexChanged += new System.EventHandler(this.comboBox_rele_51_curva_tipo_SelectedIndexChanged);
+            // 
+            // label_rele_51_curva_tipo
+            // 
+            this.label_rele_51_curva_tipo.AutoSize = true;
+            this.label_rele_51_curva_tipo.Location = new System.Drawing.Point(6, 103);
+            this.label_rele_51_curva_tipo.Name = "label_rele_51_curva_tipo";
+            this.label_rele_51_curva_tipo.Size = new System.Drawing.Size(118, 15);
+            this.label_rele_51_curva_tipo.TabIndex = 11;
+            this.label_rele_51_curva_tipo.Text = "Tipo de curva";
+            // 
+            // comboBox_rele_51_curva_origem
+            // 
+            this.comboBox_rele_51_curva_origem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_rele_51_curva_origem.FormattingEnabled = true;
+            this.comboBox_rele_51_curva_origem.Location = new System.Drawing.Point(129, 126);
+            this.comboBox_rele_51_curva_origem.Name = "comboBox_rele_51_curva_origem";
+            this.comboBox_rele_51_curva_origem.Size = new System.Drawing.Size(211, 21);
+            this.comboBox_rele_51_curva_origem.TabIndex = 12;
+            // 
+            // label701
+            // 
+            this.label701.AutoSize = true;
+            this.label701.Location = new System.Drawing.Point(6, 129);
+            this.label701.Name = "label701";
+            this.label701.Size = new System.Drawing.Size(118, 15);
+            this.label701.TabIndex = 13;
+            this.label701.Text = "Origem do ajuste";
+            // 
+            // panel_rele_51_curva_TempoDefinido
+            // 
+            this.panel_rele_51_curva_TempoDefinido.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.panel_rele_51_curva_TempoDefinido.Location = new System.Drawing.Point(6, 152);
+            this.panel_rele_51_curva_TempoDefinido.Name = "panel_rele_51_curva_TempoDefinido";
+            this.panel_rele_51_curva_TempoDefinido.Size = new System.Drawing.Size(590, 2);
+            this.panel_rele_51_curva_TempoDefinido.TabIndex = 14;
+            // 
+            // label_rele_51_TempoDefinido
+            // 
+            this.label_rele_51_TempoDefinido.AutoSize = true;
+            this.label_rele_51_TempoDefinido.Location = new System.Drawing.Point(6, 158);
+            this.label_rele_51_TempoDefinido.Name = "label_rele_51_TempoDefinido";
+            this.label_rele_51_TempoDefinido.Size = new System.Drawing.Size(110, 15);
+            this.label_rele_51_TempoDefinido.TabIndex = 15;
+            this.label_rele_51_TempoDefinido.Text = "Tempo Definido";
             // 
             // dataGridView_rele_51_tabela_curvas
             // 
@@ -12810,352 +12997,200 @@ namespace MemoDesc
             this.dataGridView_rele_51_tabela_curvas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                         this.dataGridViewTextBoxColumn6,
                         this.dataGridViewTextBoxColumn5});
-            this.dataGridView_rele_51_tabela_curvas.Location = new System.Drawing.Point(366, 46);
+            this.dataGridView_rele_51_tabela_curvas.Location = new System.Drawing.Point(390, 158);
             this.dataGridView_rele_51_tabela_curvas.Name = "dataGridView_rele_51_tabela_curvas";
-            this.dataGridView_rele_51_tabela_curvas.Size = new System.Drawing.Size(230, 130);
-            this.dataGridView_rele_51_tabela_curvas.TabIndex = 6;
-            // 
-            // label_rele_51_curva_dt
-            // 
-            this.label_rele_51_curva_dt.AutoSize = true;
-            this.label_rele_51_curva_dt.Location = new System.Drawing.Point(8, 49);
-            this.label_rele_51_curva_dt.Name = "label_rele_51_curva_dt";
-            this.label_rele_51_curva_dt.Size = new System.Drawing.Size(92, 15);
-            this.label_rele_51_curva_dt.TabIndex = 7;
-            this.label_rele_51_curva_dt.Text = "DT (dial)";
-            // 
-            // label_rele_51_curva_dt_unidade
-            // 
-            this.label_rele_51_curva_dt_unidade.AutoSize = true;
-            this.label_rele_51_curva_dt_unidade.Location = new System.Drawing.Point(202, 49);
-            this.label_rele_51_curva_dt_unidade.Name = "label_rele_51_curva_dt_unidade";
-            this.label_rele_51_curva_dt_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_rele_51_curva_dt_unidade.TabIndex = 8;
-            this.label_rele_51_curva_dt_unidade.Text = "";
-            // 
-            // comboBox_rele_51_curva_tipo
-            // 
-            this.comboBox_rele_51_curva_tipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_rele_51_curva_tipo.FormattingEnabled = true;
-            this.comboBox_rele_51_curva_tipo.Location = new System.Drawing.Point(106, 72);
-            this.comboBox_rele_51_curva_tipo.Name = "comboBox_rele_51_curva_tipo";
-            this.comboBox_rele_51_curva_tipo.Size = new System.Drawing.Size(240, 21);
-            this.comboBox_rele_51_curva_tipo.TabIndex = 9;
-            // 
-            // label_rele_51_curva_tipo
-            // 
-            this.label_rele_51_curva_tipo.AutoSize = true;
-            this.label_rele_51_curva_tipo.Location = new System.Drawing.Point(8, 75);
-            this.label_rele_51_curva_tipo.Name = "label_rele_51_curva_tipo";
-            this.label_rele_51_curva_tipo.Size = new System.Drawing.Size(92, 15);
-            this.label_rele_51_curva_tipo.TabIndex = 10;
-            this.label_rele_51_curva_tipo.Text = "Tipo de curva";
+            this.dataGridView_rele_51_tabela_curvas.Size = new System.Drawing.Size(205, 96);
+            this.dataGridView_rele_51_tabela_curvas.TabIndex = 16;
             // 
             // textBox_rele_51_TempoDefinido_corrente
             // 
-            this.textBox_rele_51_TempoDefinido_corrente.Location = new System.Drawing.Point(106, 98);
+            this.textBox_rele_51_TempoDefinido_corrente.Location = new System.Drawing.Point(240, 178);
             this.textBox_rele_51_TempoDefinido_corrente.Name = "textBox_rele_51_TempoDefinido_corrente";
-            this.textBox_rele_51_TempoDefinido_corrente.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51_TempoDefinido_corrente.TabIndex = 11;
+            this.textBox_rele_51_TempoDefinido_corrente.Size = new System.Drawing.Size(100, 20);
+            this.textBox_rele_51_TempoDefinido_corrente.TabIndex = 17;
             this.textBox_rele_51_TempoDefinido_corrente.Click += new System.EventHandler(this.textBox_rele_51_TempoDefinido_corrente_Click);
             this.textBox_rele_51_TempoDefinido_corrente.Leave += new System.EventHandler(this.textBox_rele_51_TempoDefinido_corrente_Leave);
             // 
             // label_rele_51_TempoDefinido_corrente
             // 
             this.label_rele_51_TempoDefinido_corrente.AutoSize = true;
-            this.label_rele_51_TempoDefinido_corrente.Location = new System.Drawing.Point(8, 101);
+            this.label_rele_51_TempoDefinido_corrente.Location = new System.Drawing.Point(6, 181);
             this.label_rele_51_TempoDefinido_corrente.Name = "label_rele_51_TempoDefinido_corrente";
-            this.label_rele_51_TempoDefinido_corrente.Size = new System.Drawing.Size(92, 15);
-            this.label_rele_51_TempoDefinido_corrente.TabIndex = 12;
+            this.label_rele_51_TempoDefinido_corrente.Size = new System.Drawing.Size(118, 15);
+            this.label_rele_51_TempoDefinido_corrente.TabIndex = 18;
             this.label_rele_51_TempoDefinido_corrente.Text = "Corrente";
             // 
             // label_rele_51_TempoDefinido_corrente_unidade
             // 
             this.label_rele_51_TempoDefinido_corrente_unidade.AutoSize = true;
-            this.label_rele_51_TempoDefinido_corrente_unidade.Location = new System.Drawing.Point(202, 101);
+            this.label_rele_51_TempoDefinido_corrente_unidade.Location = new System.Drawing.Point(346, 181);
             this.label_rele_51_TempoDefinido_corrente_unidade.Name = "label_rele_51_TempoDefinido_corrente_unidade";
-            this.label_rele_51_TempoDefinido_corrente_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_rele_51_TempoDefinido_corrente_unidade.TabIndex = 13;
+            this.label_rele_51_TempoDefinido_corrente_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_rele_51_TempoDefinido_corrente_unidade.TabIndex = 19;
             this.label_rele_51_TempoDefinido_corrente_unidade.Text = "A";
             // 
             // textBox_rele_51_TempoDefinido_dt
             // 
-            this.textBox_rele_51_TempoDefinido_dt.Location = new System.Drawing.Point(106, 124);
+            this.textBox_rele_51_TempoDefinido_dt.Location = new System.Drawing.Point(240, 204);
             this.textBox_rele_51_TempoDefinido_dt.Name = "textBox_rele_51_TempoDefinido_dt";
-            this.textBox_rele_51_TempoDefinido_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51_TempoDefinido_dt.TabIndex = 14;
+            this.textBox_rele_51_TempoDefinido_dt.Size = new System.Drawing.Size(100, 20);
+            this.textBox_rele_51_TempoDefinido_dt.TabIndex = 20;
             this.textBox_rele_51_TempoDefinido_dt.Click += new System.EventHandler(this.textBox_rele_51_TempoDefinido_dt_Click);
             this.textBox_rele_51_TempoDefinido_dt.Leave += new System.EventHandler(this.textBox_rele_51_TempoDefinido_dt_Leave);
             // 
             // label_rele_51_TempoDefinido_dt
             // 
             this.label_rele_51_TempoDefinido_dt.AutoSize = true;
-            this.label_rele_51_TempoDefinido_dt.Location = new System.Drawing.Point(8, 127);
+            this.label_rele_51_TempoDefinido_dt.Location = new System.Drawing.Point(6, 207);
             this.label_rele_51_TempoDefinido_dt.Name = "label_rele_51_TempoDefinido_dt";
-            this.label_rele_51_TempoDefinido_dt.Size = new System.Drawing.Size(92, 15);
-            this.label_rele_51_TempoDefinido_dt.TabIndex = 15;
+            this.label_rele_51_TempoDefinido_dt.Size = new System.Drawing.Size(118, 15);
+            this.label_rele_51_TempoDefinido_dt.TabIndex = 21;
             this.label_rele_51_TempoDefinido_dt.Text = "Tempo";
             // 
             // label_rele_51_TempoDefinido_dt_unidade
             // 
             this.label_rele_51_TempoDefinido_dt_unidade.AutoSize = true;
-            this.label_rele_51_TempoDefinido_dt_unidade.Location = new System.Drawing.Point(202, 127);
+            this.label_rele_51_TempoDefinido_dt_unidade.Location = new System.Drawing.Point(346, 207);
             this.label_rele_51_TempoDefinido_dt_unidade.Name = "label_rele_51_TempoDefinido_dt_unidade";
-            this.label_rele_51_TempoDefinido_dt_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_rele_51_TempoDefinido_dt_unidade.TabIndex = 16;
+            this.label_rele_51_TempoDefinido_dt_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_rele_51_TempoDefinido_dt_unidade.TabIndex = 22;
             this.label_rele_51_TempoDefinido_dt_unidade.Text = "s";
-            // 
-            // comboBox_rele_51_curva_origem
-            // 
-            this.comboBox_rele_51_curva_origem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_rele_51_curva_origem.FormattingEnabled = true;
-            this.comboBox_rele_51_curva_origem.Location = new System.Drawing.Point(106, 150);
-            this.comboBox_rele_51_curva_origem.Name = "comboBox_rele_51_curva_origem";
-            this.comboBox_rele_51_curva_origem.Size = new System.Drawing.Size(240, 21);
-            this.comboBox_rele_51_curva_origem.TabIndex = 17;
-            // 
-            // label701
-            // 
-            this.label701.AutoSize = true;
-            this.label701.Location = new System.Drawing.Point(8, 153);
-            this.label701.Name = "label701";
-            this.label701.Size = new System.Drawing.Size(92, 15);
-            this.label701.TabIndex = 18;
-            this.label701.Text = "Curva Origem";
-            // 
-            // label_rele_51_curva
-            // 
-            this.label_rele_51_curva.AutoSize = true;
-            this.label_rele_51_curva.Location = new System.Drawing.Point(8, 176);
-            this.label_rele_51_curva.Name = "label_rele_51_curva";
-            this.label_rele_51_curva.Size = new System.Drawing.Size(40, 15);
-            this.label_rele_51_curva.TabIndex = 19;
-            this.label_rele_51_curva.Text = "Curva";
-            // 
-            // label_rele_51_TempoDefinido
-            // 
-            this.label_rele_51_TempoDefinido.AutoSize = true;
-            this.label_rele_51_TempoDefinido.Location = new System.Drawing.Point(8, 197);
-            this.label_rele_51_TempoDefinido.Name = "label_rele_51_TempoDefinido";
-            this.label_rele_51_TempoDefinido.Size = new System.Drawing.Size(99, 15);
-            this.label_rele_51_TempoDefinido.TabIndex = 20;
-            this.label_rele_51_TempoDefinido.Text = "Tempo Definido";
-            // 
-            // panel_rele_51_param_curva
-            // 
-            this.panel_rele_51_param_curva.Controls.Add(this.textBox_rele_51_curva_alfa);
-            this.panel_rele_51_param_curva.Controls.Add(this.label_rele_51_curva_alfa);
-            this.panel_rele_51_param_curva.Controls.Add(this.textBox_rele_51_curva_beta);
-            this.panel_rele_51_param_curva.Controls.Add(this.label_rele_51_curva_beta);
-            this.panel_rele_51_param_curva.Controls.Add(this.textBox_rele_51_curva_delta);
-            this.panel_rele_51_param_curva.Controls.Add(this.label_rele_51_curva_delta);
-            this.panel_rele_51_param_curva.Controls.Add(this.textBox_rele_51_curva_k);
-            this.panel_rele_51_param_curva.Controls.Add(this.label_rele_51_curva_k);
-            this.panel_rele_51_param_curva.Location = new System.Drawing.Point(8, 224);
-            this.panel_rele_51_param_curva.Name = "panel_rele_51_param_curva";
-            this.panel_rele_51_param_curva.Size = new System.Drawing.Size(150, 116);
-            this.panel_rele_51_param_curva.TabIndex = 21;
-            // 
-            // textBox_rele_51_curva_alfa
-            // 
-            this.textBox_rele_51_curva_alfa.Location = new System.Drawing.Point(50, 4);
-            this.textBox_rele_51_curva_alfa.Name = "textBox_rele_51_curva_alfa";
-            this.textBox_rele_51_curva_alfa.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51_curva_alfa.TabIndex = 0;
-            this.textBox_rele_51_curva_alfa.Click += new System.EventHandler(this.textBox_rele_51_curva_alfa_Click);
-            this.textBox_rele_51_curva_alfa.Leave += new System.EventHandler(this.textBox_rele_51_curva_alfa_Leave);
-            // 
-            // label_rele_51_curva_alfa
-            // 
-            this.label_rele_51_curva_alfa.AutoSize = true;
-            this.label_rele_51_curva_alfa.Location = new System.Drawing.Point(4, 7);
-            this.label_rele_51_curva_alfa.Name = "label_rele_51_curva_alfa";
-            this.label_rele_51_curva_alfa.Size = new System.Drawing.Size(40, 15);
-            this.label_rele_51_curva_alfa.TabIndex = 1;
-            this.label_rele_51_curva_alfa.Text = "Alfa";
-            // 
-            // textBox_rele_51_curva_beta
-            // 
-            this.textBox_rele_51_curva_beta.Location = new System.Drawing.Point(50, 30);
-            this.textBox_rele_51_curva_beta.Name = "textBox_rele_51_curva_beta";
-            this.textBox_rele_51_curva_beta.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51_curva_beta.TabIndex = 2;
-            this.textBox_rele_51_curva_beta.Click += new System.EventHandler(this.textBox_rele_51_curva_beta_Click);
-            this.textBox_rele_51_curva_beta.Leave += new System.EventHandler(this.textBox_rele_51_curva_beta_Leave);
-            // 
-            // label_rele_51_curva_beta
-            // 
-            this.label_rele_51_curva_beta.AutoSize = true;
-            this.label_rele_51_curva_beta.Location = new System.Drawing.Point(4, 33);
-            this.label_rele_51_curva_beta.Name = "label_rele_51_curva_beta";
-            this.label_rele_51_curva_beta.Size = new System.Drawing.Size(40, 15);
-            this.label_rele_51_curva_beta.TabIndex = 3;
-            this.label_rele_51_curva_beta.Text = "Beta";
-            // 
-            // textBox_rele_51_curva_delta
-            // 
-            this.textBox_rele_51_curva_delta.Location = new System.Drawing.Point(50, 56);
-            this.textBox_rele_51_curva_delta.Name = "textBox_rele_51_curva_delta";
-            this.textBox_rele_51_curva_delta.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51_curva_delta.TabIndex = 4;
-            this.textBox_rele_51_curva_delta.Click += new System.EventHandler(this.textBox_rele_51_curva_delta_Click);
-            this.textBox_rele_51_curva_delta.Leave += new System.EventHandler(this.textBox_rele_51_curva_delta_Leave);
-            // 
-            // label_rele_51_curva_delta
-            // 
-            this.label_rele_51_curva_delta.AutoSize = true;
-            this.label_rele_51_curva_delta.Location = new System.Drawing.Point(4, 59);
-            this.label_rele_51_curva_delta.Name = "label_rele_51_curva_delta";
-            this.label_rele_51_curva_delta.Size = new System.Drawing.Size(40, 15);
-            this.label_rele_51_curva_delta.TabIndex = 5;
-            this.label_rele_51_curva_delta.Text = "Delta";
-            // 
-            // textBox_rele_51_curva_k
-            // 
-            this.textBox_rele_51_curva_k.Location = new System.Drawing.Point(50, 82);
-            this.textBox_rele_51_curva_k.Name = "textBox_rele_51_curva_k";
-            this.textBox_rele_51_curva_k.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51_curva_k.TabIndex = 6;
-            this.textBox_rele_51_curva_k.Click += new System.EventHandler(this.textBox_rele_51_curva_k_Click);
-            this.textBox_rele_51_curva_k.Leave += new System.EventHandler(this.textBox_rele_51_curva_k_Leave);
-            // 
-            // label_rele_51_curva_k
-            // 
-            this.label_rele_51_curva_k.AutoSize = true;
-            this.label_rele_51_curva_k.Location = new System.Drawing.Point(4, 85);
-            this.label_rele_51_curva_k.Name = "label_rele_51_curva_k";
-            this.label_rele_51_curva_k.Size = new System.Drawing.Size(40, 15);
-            this.label_rele_51_curva_k.TabIndex = 7;
-            this.label_rele_51_curva_k.Text = "K";
-            // 
-            // panel_rele_51_curva_TempoDefinido
-            // 
-            this.panel_rele_51_curva_TempoDefinido.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel_rele_51_curva_TempoDefinido.Location = new System.Drawing.Point(166, 224);
-            this.panel_rele_51_curva_TempoDefinido.Name = "panel_rele_51_curva_TempoDefinido";
-            this.panel_rele_51_curva_TempoDefinido.Size = new System.Drawing.Size(14, 12);
-            this.panel_rele_51_curva_TempoDefinido.TabIndex = 22;
-            // 
-            // groupBox_rele_50
-            // 
-            this.groupBox_rele_50.Controls.Add(this.comboBox_rele_50_ajuste);
-            this.groupBox_rele_50.Controls.Add(this.label_rele_50_ajuste);
-            this.groupBox_rele_50.Controls.Add(this.textBox_rele_50_corrente);
-            this.groupBox_rele_50.Controls.Add(this.checkBox_rele_50_corrente_alterar);
-            this.groupBox_rele_50.Controls.Add(this.label_rele_50_corrente);
-            this.groupBox_rele_50.Controls.Add(this.label_rele_50_corrente_unidade);
-            this.groupBox_rele_50.Location = new System.Drawing.Point(7, 18);
-            this.groupBox_rele_50.Name = "groupBox_rele_50";
-            this.groupBox_rele_50.Size = new System.Drawing.Size(311, 80);
-            this.groupBox_rele_50.TabIndex = 1;
-            this.groupBox_rele_50.Text = "ANSI 50 - Sobrecorrente instantânea de fase";
-            this.groupBox_rele_50.Visible = false;
-            // 
-            // comboBox_rele_50_ajuste
-            // 
-            this.comboBox_rele_50_ajuste.FormattingEnabled = true;
-            this.comboBox_rele_50_ajuste.Items.AddRange(new object[] {
-                        "1,05",
-                        "1,10",
-                        "1,15",
-                        "1,20",
-                        "1,25",
-                        "1,30",
-                        "1,35",
-                        "1,40",
-                        "1,45",
-                        "1,50",
-                        "1,55",
-                        "1,60",
-                        "1,65",
-                        "1,70",
-                        "1,75",
-                        "1,80",
-                        "1,85",
-                        "1,90",
-                        "1,95"});
-            this.comboBox_rele_50_ajuste.Location = new System.Drawing.Point(74, 20);
-            this.comboBox_rele_50_ajuste.Name = "comboBox_rele_50_ajuste";
-            this.comboBox_rele_50_ajuste.Size = new System.Drawing.Size(90, 21);
-            this.comboBox_rele_50_ajuste.TabIndex = 0;
-            this.comboBox_rele_50_ajuste.SelectedIndexChanged += new System.EventHandler(this.comboBox_rele_50_ajuste_SelectedIndexChanged);
-            // 
-            // label_rele_50_ajuste
-            // 
-            this.label_rele_50_ajuste.AutoSize = true;
-            this.label_rele_50_ajuste.Location = new System.Drawing.Point(8, 23);
-            this.label_rele_50_ajuste.Name = "label_rele_50_ajuste";
-            this.label_rele_50_ajuste.Size = new System.Drawing.Size(60, 15);
-            this.label_rele_50_ajuste.TabIndex = 1;
-            this.label_rele_50_ajuste.Text = "Ajuste";
-            // 
-            // textBox_rele_50_corrente
-            // 
-            this.textBox_rele_50_corrente.Location = new System.Drawing.Point(74, 46);
-            this.textBox_rele_50_corrente.Name = "textBox_rele_50_corrente";
-            this.textBox_rele_50_corrente.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_50_corrente.TabIndex = 2;
-            this.textBox_rele_50_corrente.Click += new System.EventHandler(this.textBox_rele_50_corrente_Click);
-            // 
-            // checkBox_rele_50_corrente_alterar
-            // 
-            this.checkBox_rele_50_corrente_alterar.AutoSize = true;
-            this.checkBox_rele_50_corrente_alterar.Location = new System.Drawing.Point(196, 46);
-            this.checkBox_rele_50_corrente_alterar.Name = "checkBox_rele_50_corrente_alterar";
-            this.checkBox_rele_50_corrente_alterar.Size = new System.Drawing.Size(71, 20);
-            this.checkBox_rele_50_corrente_alterar.TabIndex = 3;
-            this.checkBox_rele_50_corrente_alterar.Text = "Alterar";
-            this.checkBox_rele_50_corrente_alterar.UseVisualStyleBackColor = true;
-            // 
-            // label_rele_50_corrente
-            // 
-            this.label_rele_50_corrente.AutoSize = true;
-            this.label_rele_50_corrente.Location = new System.Drawing.Point(8, 49);
-            this.label_rele_50_corrente.Name = "label_rele_50_corrente";
-            this.label_rele_50_corrente.Size = new System.Drawing.Size(60, 15);
-            this.label_rele_50_corrente.TabIndex = 4;
-            this.label_rele_50_corrente.Text = "Corrente";
-            // 
-            // label_rele_50_corrente_unidade
-            // 
-            this.label_rele_50_corrente_unidade.AutoSize = true;
-            this.label_rele_50_corrente_unidade.Location = new System.Drawing.Point(170, 49);
-            this.label_rele_50_corrente_unidade.Name = "label_rele_50_corrente_unidade";
-            this.label_rele_50_corrente_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_rele_50_corrente_unidade.TabIndex = 5;
-            this.label_rele_50_corrente_unidade.Text = "A";
             // 
             // groupBox_rele_51N
             // 
+            this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_curva);
+            this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_curva_ajuste);
+            this.groupBox_rele_51N.Controls.Add(this.panel_rele_51N_param_curva);
             this.groupBox_rele_51N.Controls.Add(this.comboBox_rele_51N_curva_ajuste);
             this.groupBox_rele_51N.Controls.Add(this.textBox_rele_51N_curva_corrente);
-            this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_curva_ajuste);
             this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_curva_corrente);
             this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_curva_corrente_unidade);
             this.groupBox_rele_51N.Controls.Add(this.textBox_rele_51N_curva_dt);
-            this.groupBox_rele_51N.Controls.Add(this.dataGridView_rele_51N_tabela_curvas);
             this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_curva_dt);
             this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_curva_dt_unidade);
             this.groupBox_rele_51N.Controls.Add(this.comboBox_rele_51N_curva_tipo);
             this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_curva_tipo);
+            this.groupBox_rele_51N.Controls.Add(this.comboBox_rele_51N_curva_origem);
+            this.groupBox_rele_51N.Controls.Add(this.label772);
+            this.groupBox_rele_51N.Controls.Add(this.panel_rele_51N_curva_TempoDefinido);
+            this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_TempoDefinido);
+            this.groupBox_rele_51N.Controls.Add(this.dataGridView_rele_51N_tabela_curvas);
             this.groupBox_rele_51N.Controls.Add(this.textBox_rele_51N_TempoDefinido_corrente);
             this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_TempoDefinido_corrente);
             this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_TempoDefinido_corrente_unidade);
             this.groupBox_rele_51N.Controls.Add(this.textBox_rele_51N_TempoDefinido_dt);
             this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_TempoDefinido_dt);
             this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_TempoDefinido_dt_unidade);
-            this.groupBox_rele_51N.Controls.Add(this.comboBox_rele_51N_curva_origem);
-            this.groupBox_rele_51N.Controls.Add(this.label772);
-            this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_curva);
-            this.groupBox_rele_51N.Controls.Add(this.label_rele_51N_TempoDefinido);
-            this.groupBox_rele_51N.Controls.Add(this.panel_rele_51N_param_curva);
-            this.groupBox_rele_51N.Controls.Add(this.panel_rele_51N_curva_TempoDefinido);
-            this.groupBox_rele_51N.Location = new System.Drawing.Point(7, 18);
+            this.groupBox_rele_51N.Location = new System.Drawing.Point(619, 18);
             this.groupBox_rele_51N.Name = "groupBox_rele_51N";
-            this.groupBox_rele_51N.Size = new System.Drawing.Size(606, 348);
-            this.groupBox_rele_51N.TabIndex = 2;
+            this.groupBox_rele_51N.Size = new System.Drawing.Size(605, 262);
+            this.groupBox_rele_51N.TabIndex = 1;
             this.groupBox_rele_51N.Text = "ANSI 51N - Sobrecorrente temporizada de neutro";
-            this.groupBox_rele_51N.Visible = false;
+            // 
+            // label_rele_51N_curva
+            // 
+            this.label_rele_51N_curva.AutoSize = true;
+            this.label_rele_51N_curva.Location = new System.Drawing.Point(6, 25);
+            this.label_rele_51N_curva.Name = "label_rele_51N_curva";
+            this.label_rele_51N_curva.Size = new System.Drawing.Size(60, 15);
+            this.label_rele_51N_curva.TabIndex = 0;
+            this.label_rele_51N_curva.Text = "Curva";
+            // 
+            // label_rele_51N_curva_ajuste
+            // 
+            this.label_rele_51N_curva_ajuste.AutoSize = true;
+            this.label_rele_51N_curva_ajuste.Location = new System.Drawing.Point(129, 28);
+            this.label_rele_51N_curva_ajuste.Name = "label_rele_51N_curva_ajuste";
+            this.label_rele_51N_curva_ajuste.Size = new System.Drawing.Size(100, 15);
+            this.label_rele_51N_curva_ajuste.TabIndex = 1;
+            this.label_rele_51N_curva_ajuste.Text = "Ajuste";
+            // 
+            // panel_rele_51N_param_curva
+            // 
+            this.panel_rele_51N_param_curva.Controls.Add(this.textBox_rele_51N_curva_alfa);
+            this.panel_rele_51N_param_curva.Controls.Add(this.label_rele_51N_curva_alfa);
+            this.panel_rele_51N_param_curva.Controls.Add(this.textBox_rele_51N_curva_beta);
+            this.panel_rele_51N_param_curva.Controls.Add(this.label_rele_51N_curva_beta);
+            this.panel_rele_51N_param_curva.Controls.Add(this.textBox_rele_51N_curva_delta);
+            this.panel_rele_51N_param_curva.Controls.Add(this.label_rele_51N_curva_delta);
+            this.panel_rele_51N_param_curva.Controls.Add(this.textBox_rele_51N_curva_k);
+            this.panel_rele_51N_param_curva.Controls.Add(this.label_rele_51N_curva_k);
+            this.panel_rele_51N_param_curva.Location = new System.Drawing.Point(390, 40);
+            this.panel_rele_51N_param_curva.Name = "panel_rele_51N_param_curva";
+            this.panel_rele_51N_param_curva.Size = new System.Drawing.Size(200, 106);
+            this.panel_rele_51N_param_curva.TabIndex = 2;
+            // 
+            // textBox_rele_51N_curva_alfa
+            // 
+            this.textBox_rele_51N_curva_alfa.Location = new System.Drawing.Point(55, 3);
+            this.textBox_rele_51N_curva_alfa.Name = "textBox_rele_51N_curva_alfa";
+            this.textBox_rele_51N_curva_alfa.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_51N_curva_alfa.TabIndex = 0;
+            this.textBox_rele_51N_curva_alfa.Click += new System.EventHandler(this.textBox_rele_51N_curva_alfa_Click);
+            this.textBox_rele_51N_curva_alfa.Leave += new System.EventHandler(this.textBox_rele_51N_curva_alfa_Leave);
+            // 
+            // label_rele_51N_curva_alfa
+            // 
+            this.label_rele_51N_curva_alfa.AutoSize = true;
+            this.label_rele_51N_curva_alfa.Location = new System.Drawing.Point(3, 6);
+            this.label_rele_51N_curva_alfa.Name = "label_rele_51N_curva_alfa";
+            this.label_rele_51N_curva_alfa.Size = new System.Drawing.Size(45, 15);
+            this.label_rele_51N_curva_alfa.TabIndex = 1;
+            this.label_rele_51N_curva_alfa.Text = "Alfa";
+            // 
+            // textBox_rele_51N_curva_beta
+            // 
+            this.textBox_rele_51N_curva_beta.Location = new System.Drawing.Point(55, 29);
+            this.textBox_rele_51N_curva_beta.Name = "textBox_rele_51N_curva_beta";
+            this.textBox_rele_51N_curva_beta.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_51N_curva_beta.TabIndex = 2;
+            this.textBox_rele_51N_curva_beta.Click += new System.EventHandler(this.textBox_rele_51N_curva_beta_Click);
+            this.textBox_rele_51N_curva_beta.Leave += new System.EventHandler(this.textBox_rele_51N_curva_beta_Leave);
+            // 
+            // label_rele_51N_curva_beta
+            // 
+            this.label_rele_51N_curva_beta.AutoSize = true;
+            this.label_rele_51N_curva_beta.Location = new System.Drawing.Point(3, 32);
+            this.label_rele_51N_curva_beta.Name = "label_rele_51N_curva_beta";
+            this.label_rele_51N_curva_beta.Size = new System.Drawing.Size(45, 15);
+            this.label_rele_51N_curva_beta.TabIndex = 3;
+            this.label_rele_51N_curva_beta.Text = "Beta";
+            // 
+            // textBox_rele_51N_curva_delta
+            // 
+            this.textBox_rele_51N_curva_delta.Location = new System.Drawing.Point(55, 55);
+            this.textBox_rele_51N_curva_delta.Name = "textBox_rele_51N_curva_delta";
+            this.textBox_rele_51N_curva_delta.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_51N_curva_delta.TabIndex = 4;
+            this.textBox_rele_51N_curva_delta.Click += new System.EventHandler(this.textBox_rele_51N_curva_delta_Click);
+            this.textBox_rele_51N_curva_delta.Leave += new System.EventHandler(this.textBox_rele_51N_curva_delta_Leave);
+            // 
+            // label_rele_51N_curva_delta
+            // 
+            this.label_rele_51N_curva_delta.AutoSize = true;
+            this.label_rele_51N_curva_delta.Location = new System.Drawing.Point(3, 58);
+            this.label_rele_51N_curva_delta.Name = "label_rele_51N_curva_delta";
+            this.label_rele_51N_curva_delta.Size = new System.Drawing.Size(45, 15);
+            this.label_rele_51N_curva_delta.TabIndex = 5;
+            this.label_rele_51N_curva_delta.Text = "Delta";
+            // 
+            // textBox_rele_51N_curva_k
+            // 
+            this.textBox_rele_51N_curva_k.Location = new System.Drawing.Point(55, 81);
+            this.textBox_rele_51N_curva_k.Name = "textBox_rele_51N_curva_k";
+            this.textBox_rele_51N_curva_k.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_51N_curva_k.TabIndex = 6;
+            this.textBox_rele_51N_curva_k.Click += new System.EventHandler(this.textBox_rele_51N_curva_k_Click);
+            this.textBox_rele_51N_curva_k.Leave += new System.EventHandler(this.textBox_rele_51N_curva_k_Leave);
+            // 
+            // label_rele_51N_curva_k
+            // 
+            this.label_rele_51N_curva_k.AutoSize = true;
+            this.label_rele_51N_curva_k.Location = new System.Drawing.Point(3, 84);
+            this.label_rele_51N_curva_k.Name = "label_rele_51N_curva_k";
+            this.label_rele_51N_curva_k.Size = new System.Drawing.Size(45, 15);
+            this.label_rele_51N_curva_k.TabIndex = 7;
+            this.label_rele_51N_curva_k.Text = "K";
             // 
             // comboBox_rele_51N_curva_ajuste
             // 
@@ -13181,53 +13216,117 @@ namespace MemoDesc
                         "0,85",
                         "0,90",
                         "0,95"});
-            this.comboBox_rele_51N_curva_ajuste.Location = new System.Drawing.Point(106, 20);
+            this.comboBox_rele_51N_curva_ajuste.Location = new System.Drawing.Point(129, 48);
             this.comboBox_rele_51N_curva_ajuste.Name = "comboBox_rele_51N_curva_ajuste";
-            this.comboBox_rele_51N_curva_ajuste.Size = new System.Drawing.Size(90, 21);
-            this.comboBox_rele_51N_curva_ajuste.TabIndex = 0;
+            this.comboBox_rele_51N_curva_ajuste.Size = new System.Drawing.Size(105, 21);
+            this.comboBox_rele_51N_curva_ajuste.TabIndex = 3;
+            this.comboBox_rele_51N_curva_ajuste.SelectedIndexChanged += new System.EventHandler(this.comboBox_rele_51N_curva_ajuste_SelectedIndexChanged);
             // 
             // textBox_rele_51N_curva_corrente
             // 
-            this.textBox_rele_51N_curva_corrente.Location = new System.Drawing.Point(432, 20);
+            this.textBox_rele_51N_curva_corrente.Location = new System.Drawing.Point(240, 48);
             this.textBox_rele_51N_curva_corrente.Name = "textBox_rele_51N_curva_corrente";
-            this.textBox_rele_51N_curva_corrente.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51N_curva_corrente.TabIndex = 1;
-            // 
-            // label_rele_51N_curva_ajuste
-            // 
-            this.label_rele_51N_curva_ajuste.AutoSize = true;
-            this.label_rele_51N_curva_ajuste.Location = new System.Drawing.Point(8, 23);
-            this.label_rele_51N_curva_ajuste.Name = "label_rele_51N_curva_ajuste";
-            this.label_rele_51N_curva_ajuste.Size = new System.Drawing.Size(92, 15);
-            this.label_rele_51N_curva_ajuste.TabIndex = 2;
-            this.label_rele_51N_curva_ajuste.Text = "Ajuste";
+            this.textBox_rele_51N_curva_corrente.Size = new System.Drawing.Size(100, 20);
+            this.textBox_rele_51N_curva_corrente.TabIndex = 4;
             // 
             // label_rele_51N_curva_corrente
             // 
             this.label_rele_51N_curva_corrente.AutoSize = true;
-            this.label_rele_51N_curva_corrente.Location = new System.Drawing.Point(366, 23);
+            this.label_rele_51N_curva_corrente.Location = new System.Drawing.Point(6, 51);
             this.label_rele_51N_curva_corrente.Name = "label_rele_51N_curva_corrente";
-            this.label_rele_51N_curva_corrente.Size = new System.Drawing.Size(60, 15);
-            this.label_rele_51N_curva_corrente.TabIndex = 3;
+            this.label_rele_51N_curva_corrente.Size = new System.Drawing.Size(118, 15);
+            this.label_rele_51N_curva_corrente.TabIndex = 5;
             this.label_rele_51N_curva_corrente.Text = "Corrente";
             // 
             // label_rele_51N_curva_corrente_unidade
             // 
             this.label_rele_51N_curva_corrente_unidade.AutoSize = true;
-            this.label_rele_51N_curva_corrente_unidade.Location = new System.Drawing.Point(528, 23);
+            this.label_rele_51N_curva_corrente_unidade.Location = new System.Drawing.Point(346, 51);
             this.label_rele_51N_curva_corrente_unidade.Name = "label_rele_51N_curva_corrente_unidade";
-            this.label_rele_51N_curva_corrente_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_rele_51N_curva_corrente_unidade.TabIndex = 4;
+            this.label_rele_51N_curva_corrente_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_rele_51N_curva_corrente_unidade.TabIndex = 6;
             this.label_rele_51N_curva_corrente_unidade.Text = "A";
             // 
             // textBox_rele_51N_curva_dt
             // 
-            this.textBox_rele_51N_curva_dt.Location = new System.Drawing.Point(106, 46);
+            this.textBox_rele_51N_curva_dt.Location = new System.Drawing.Point(240, 74);
             this.textBox_rele_51N_curva_dt.Name = "textBox_rele_51N_curva_dt";
-            this.textBox_rele_51N_curva_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51N_curva_dt.TabIndex = 5;
+            this.textBox_rele_51N_curva_dt.Size = new System.Drawing.Size(100, 20);
+            this.textBox_rele_51N_curva_dt.TabIndex = 7;
             this.textBox_rele_51N_curva_dt.Click += new System.EventHandler(this.textBox_rele_51N_curva_dt_Click);
             this.textBox_rele_51N_curva_dt.Leave += new System.EventHandler(this.textBox_rele_51N_curva_dt_Leave);
+            // 
+            // label_rele_51N_curva_dt
+            // 
+            this.label_rele_51N_curva_dt.AutoSize = true;
+            this.label_rele_51N_curva_dt.Location = new System.Drawing.Point(6, 77);
+            this.label_rele_51N_curva_dt.Name = "label_rele_51N_curva_dt";
+            this.label_rele_51N_curva_dt.Size = new System.Drawing.Size(118, 15);
+            this.label_rele_51N_curva_dt.TabIndex = 8;
+            this.label_rele_51N_curva_dt.Text = "DT (dial)";
+            // 
+            // label_rele_51N_curva_dt_unidade
+            // 
+            this.label_rele_51N_curva_dt_unidade.AutoSize = true;
+            this.label_rele_51N_curva_dt_unidade.Location = new System.Drawing.Point(346, 77);
+            this.label_rele_51N_curva_dt_unidade.Name = "label_rele_51N_curva_dt_unidade";
+            this.label_rele_51N_curva_dt_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_rele_51N_curva_dt_unidade.TabIndex = 9;
+            this.label_rele_51N_curva_dt_unidade.Text = "";
+            // 
+            // comboBox_rele_51N_curva_tipo
+            // 
+            this.comboBox_rele_51N_curva_tipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_rele_51N_curva_tipo.FormattingEnabled = true;
+            this.comboBox_rele_51N_curva_tipo.Location = new System.Drawing.Point(129, 100);
+            this.comboBox_rele_51N_curva_tipo.Name = "comboBox_rele_51N_curva_tipo";
+            this.comboBox_rele_51N_curva_tipo.Size = new System.Drawing.Size(211, 21);
+            this.comboBox_rele_51N_curva_tipo.TabIndex = 10;
+            this.comboBox_rele_51N_curva_tipo.SelectedIndexChanged += new System.EventHandler(this.comboBox_rele_51N_curva_tipo_SelectedIndexChanged);
+            // 
+            // label_rele_51N_curva_tipo
+            // 
+            this.label_rele_51N_curva_tipo.AutoSize = true;
+            this.label_rele_51N_curva_tipo.Location = new System.Drawing.Point(6, 103);
+            this.label_rele_51N_curva_tipo.Name = "label_rele_51N_curva_tipo";
+            this.label_rele_51N_curva_tipo.Size = new System.Drawing.Size(118, 15);
+            this.label_rele_51N_curva_tipo.TabIndex = 11;
+            this.label_rele_51N_curva_tipo.Text = "Tipo de curva";
+            // 
+            // comboBox_rele_51N_curva_origem
+            // 
+            this.comboBox_rele_51N_curva_origem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_rele_51N_curva_origem.FormattingEnabled = true;
+            this.comboBox_rele_51N_curva_origem.Location = new System.Drawing.Point(129, 126);
+            this.comboBox_rele_51N_curva_origem.Name = "comboBox_rele_51N_curva_origem";
+            this.comboBox_rele_51N_curva_origem.Size = new System.Drawing.Size(211, 21);
+            this.comboBox_rele_51N_curva_origem.TabIndex = 12;
+            // 
+            // label772
+            // 
+            this.label772.AutoSize = true;
+            this.label772.Location = new System.Drawing.Point(6, 129);
+            this.label772.Name = "label772";
+            this.label772.Size = new System.Drawing.Size(118, 15);
+            this.label772.TabIndex = 13;
+            this.label772.Text = "Origem do ajuste";
+            // 
+            // panel_rele_51N_curva_TempoDefinido
+            // 
+            this.panel_rele_51N_curva_TempoDefinido.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.panel_rele_51N_curva_TempoDefinido.Location = new System.Drawing.Point(6, 152);
+            this.panel_rele_51N_curva_TempoDefinido.Name = "panel_rele_51N_curva_TempoDefinido";
+            this.panel_rele_51N_curva_TempoDefinido.Size = new System.Drawing.Size(590, 2);
+            this.panel_rele_51N_curva_TempoDefinido.TabIndex = 14;
+            // 
+            // label_rele_51N_TempoDefinido
+            // 
+            this.label_rele_51N_TempoDefinido.AutoSize = true;
+            this.label_rele_51N_TempoDefinido.Location = new System.Drawing.Point(6, 158);
+            this.label_rele_51N_TempoDefinido.Name = "label_rele_51N_TempoDefinido";
+            this.label_rele_51N_TempoDefinido.Size = new System.Drawing.Size(110, 15);
+            this.label_rele_51N_TempoDefinido.TabIndex = 15;
+            this.label_rele_51N_TempoDefinido.Text = "Tempo Definido";
             // 
             // dataGridView_rele_51N_tabela_curvas
             // 
@@ -13236,324 +13335,64 @@ namespace MemoDesc
             this.dataGridView_rele_51N_tabela_curvas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                         this.dataGridViewTextBoxColumn7,
                         this.dataGridViewTextBoxColumn8});
-            this.dataGridView_rele_51N_tabela_curvas.Location = new System.Drawing.Point(366, 46);
+            this.dataGridView_rele_51N_tabela_curvas.Location = new System.Drawing.Point(390, 158);
             this.dataGridView_rele_51N_tabela_curvas.Name = "dataGridView_rele_51N_tabela_curvas";
-            this.dataGridView_rele_51N_tabela_curvas.Size = new System.Drawing.Size(230, 130);
-            this.dataGridView_rele_51N_tabela_curvas.TabIndex = 6;
-            // 
-            // label_rele_51N_curva_dt
-            // 
-            this.label_rele_51N_curva_dt.AutoSize = true;
-            this.label_rele_51N_curva_dt.Location = new System.Drawing.Point(8, 49);
-            this.label_rele_51N_curva_dt.Name = "label_rele_51N_curva_dt";
-            this.label_rele_51N_curva_dt.Size = new System.Drawing.Size(92, 15);
-            this.label_rele_51N_curva_dt.TabIndex = 7;
-            this.label_rele_51N_curva_dt.Text = "DT (dial)";
-            // 
-            // label_rele_51N_curva_dt_unidade
-            // 
-            this.label_rele_51N_curva_dt_unidade.AutoSize = true;
-            this.label_rele_51N_curva_dt_unidade.Location = new System.Drawing.Point(202, 49);
-            this.label_rele_51N_curva_dt_unidade.Name = "label_rele_51N_curva_dt_unidade";
-            this.label_rele_51N_curva_dt_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_rele_51N_curva_dt_unidade.TabIndex = 8;
-            this.label_rele_51N_curva_dt_unidade.Text = "";
-            // 
-            // comboBox_rele_51N_curva_tipo
-            // 
-            this.comboBox_rele_51N_curva_tipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_rele_51N_curva_tipo.FormattingEnabled = true;
-            this.comboBox_rele_51N_curva_tipo.Location = new System.Drawing.Point(106, 72);
-            this.comboBox_rele_51N_curva_tipo.Name = "comboBox_rele_51N_curva_tipo";
-            this.comboBox_rele_51N_curva_tipo.Size = new System.Drawing.Size(240, 21);
-            this.comboBox_rele_51N_curva_tipo.TabIndex = 9;
-            this.comboBox_rele_51N_curva_tipo.SelectedIndexChanged += new System.EventHandler(this.comboBox_rele_51N_curva_tipo_SelectedIndexChanged);
-            // 
-            // label_rele_51N_curva_tipo
-            // 
-            this.label_rele_51N_curva_tipo.AutoSize = true;
-            this.label_rele_51N_curva_tipo.Location = new System.Drawing.Point(8, 75);
-            this.label_rele_51N_curva_tipo.Name = "label_rele_51N_curva_tipo";
-            this.label_rele_51N_curva_tipo.Size = new System.Drawing.Size(92, 15);
-            this.label_rele_51N_curva_tipo.TabIndex = 10;
-            this.label_rele_51N_curva_tipo.Text = "Tipo de curva";
+            this.dataGridView_rele_51N_tabela_curvas.Size = new System.Drawing.Size(205, 96);
+            this.dataGridView_rele_51N_tabela_curvas.TabIndex = 16;
             // 
             // textBox_rele_51N_TempoDefinido_corrente
             // 
-            this.textBox_rele_51N_TempoDefinido_corrente.Location = new System.Drawing.Point(106, 98);
+            this.textBox_rele_51N_TempoDefinido_corrente.Location = new System.Drawing.Point(240, 178);
             this.textBox_rele_51N_TempoDefinido_corrente.Name = "textBox_rele_51N_TempoDefinido_corrente";
-            this.textBox_rele_51N_TempoDefinido_corrente.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51N_TempoDefinido_corrente.TabIndex = 11;
+            this.textBox_rele_51N_TempoDefinido_corrente.Size = new System.Drawing.Size(100, 20);
+            this.textBox_rele_51N_TempoDefinido_corrente.TabIndex = 17;
             this.textBox_rele_51N_TempoDefinido_corrente.Click += new System.EventHandler(this.textBox_rele_51N_TempoDefinido_corrente_Click);
             this.textBox_rele_51N_TempoDefinido_corrente.Leave += new System.EventHandler(this.textBox_rele_51N_TempoDefinido_corrente_Leave);
             // 
             // label_rele_51N_TempoDefinido_corrente
             // 
             this.label_rele_51N_TempoDefinido_corrente.AutoSize = true;
-            this.label_rele_51N_TempoDefinido_corrente.Location = new System.Drawing.Point(8, 101);
+            this.label_rele_51N_TempoDefinido_corrente.Location = new System.Drawing.Point(6, 181);
             this.label_rele_51N_TempoDefinido_corrente.Name = "label_rele_51N_TempoDefinido_corrente";
-            this.label_rele_51N_TempoDefinido_corrente.Size = new System.Drawing.Size(92, 15);
-            this.label_rele_51N_TempoDefinido_corrente.TabIndex = 12;
+            this.label_rele_51N_TempoDefinido_corrente.Size = new System.Drawing.Size(118, 15);
+            this.label_rele_51N_TempoDefinido_corrente.TabIndex = 18;
             this.label_rele_51N_TempoDefinido_corrente.Text = "Corrente";
             // 
             // label_rele_51N_TempoDefinido_corrente_unidade
             // 
             this.label_rele_51N_TempoDefinido_corrente_unidade.AutoSize = true;
-            this.label_rele_51N_TempoDefinido_corrente_unidade.Location = new System.Drawing.Point(202, 101);
+            this.label_rele_51N_TempoDefinido_corrente_unidade.Location = new System.Drawing.Point(346, 181);
             this.label_rele_51N_TempoDefinido_corrente_unidade.Name = "label_rele_51N_TempoDefinido_corrente_unidade";
-            this.label_rele_51N_TempoDefinido_corrente_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_rele_51N_TempoDefinido_corrente_unidade.TabIndex = 13;
+            this.label_rele_51N_TempoDefinido_corrente_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_rele_51N_TempoDefinido_corrente_unidade.TabIndex = 19;
             this.label_rele_51N_TempoDefinido_corrente_unidade.Text = "A";
             // 
             // textBox_rele_51N_TempoDefinido_dt
             // 
-            this.textBox_rele_51N_TempoDefinido_dt.Location = new System.Drawing.Point(106, 124);
+            this.textBox_rele_51N_TempoDefinido_dt.Location = new System.Drawing.Point(240, 204);
             this.textBox_rele_51N_TempoDefinido_dt.Name = "textBox_rele_51N_TempoDefinido_dt";
-            this.textBox_rele_51N_TempoDefinido_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51N_TempoDefinido_dt.TabIndex = 14;
+            this.textBox_rele_51N_TempoDefinido_dt.Size = new System.Drawing.Size(100, 20);
+            this.textBox_rele_51N_TempoDefinido_dt.TabIndex = 20;
             this.textBox_rele_51N_TempoDefinido_dt.Click += new System.EventHandler(this.textBox_rele_51N_TempoDefinido_dt_Click);
             this.textBox_rele_51N_TempoDefinido_dt.Leave += new System.EventHandler(this.textBox_rele_51N_TempoDefinido_dt_Leave);
             // 
             // label_rele_51N_TempoDefinido_dt
             // 
             this.label_rele_51N_TempoDefinido_dt.AutoSize = true;
-            this.label_rele_51N_TempoDefinido_dt.Location = new System.Drawing.Point(8, 127);
+            this.label_rele_51N_TempoDefinido_dt.Location = new System.Drawing.Point(6, 207);
             this.label_rele_51N_TempoDefinido_dt.Name = "label_rele_51N_TempoDefinido_dt";
-            this.label_rele_51N_TempoDefinido_dt.Size = new System.Drawing.Size(92, 15);
-            this.label_rele_51N_TempoDefinido_dt.TabIndex = 15;
+            this.label_rele_51N_TempoDefinido_dt.Size = new System.Drawing.Size(118, 15);
+            this.label_rele_51N_TempoDefinido_dt.TabIndex = 21;
             this.label_rele_51N_TempoDefinido_dt.Text = "Tempo";
             // 
             // label_rele_51N_TempoDefinido_dt_unidade
             // 
             this.label_rele_51N_TempoDefinido_dt_unidade.AutoSize = true;
-            this.label_rele_51N_TempoDefinido_dt_unidade.Location = new System.Drawing.Point(202, 127);
+            this.label_rele_51N_TempoDefinido_dt_unidade.Location = new System.Drawing.Point(346, 207);
             this.label_rele_51N_TempoDefinido_dt_unidade.Name = "label_rele_51N_TempoDefinido_dt_unidade";
-            this.label_rele_51N_TempoDefinido_dt_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_rele_51N_TempoDefinido_dt_unidade.TabIndex = 16;
+            this.label_rele_51N_TempoDefinido_dt_unidade.Size = new System.Drawing.Size(30, 15);
+            this.label_rele_51N_TempoDefinido_dt_unidade.TabIndex = 22;
             this.label_rele_51N_TempoDefinido_dt_unidade.Text = "s";
-            // 
-            // comboBox_rele_51N_curva_origem
-            // 
-            this.comboBox_rele_51N_curva_origem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_rele_51N_curva_origem.FormattingEnabled = true;
-            this.comboBox_rele_51N_curva_origem.Location = new System.Drawing.Point(106, 150);
-            this.comboBox_rele_51N_curva_origem.Name = "comboBox_rele_51N_curva_origem";
-            this.comboBox_rele_51N_curva_origem.Size = new System.Drawing.Size(240, 21);
-            this.comboBox_rele_51N_curva_origem.TabIndex = 17;
-            // 
-            // label772
-            // 
-            this.label772.AutoSize = true;
-            this.label772.Location = new System.Drawing.Point(8, 153);
-            this.label772.Name = "label772";
-            this.label772.Size = new System.Drawing.Size(92, 15);
-            this.label772.TabIndex = 18;
-            this.label772.Text = "Curva Origem";
-            // 
-            // label_rele_51N_curva
-            // 
-            this.label_rele_51N_curva.AutoSize = true;
-            this.label_rele_51N_curva.Location = new System.Drawing.Point(8, 176);
-            this.label_rele_51N_curva.Name = "label_rele_51N_curva";
-            this.label_rele_51N_curva.Size = new System.Drawing.Size(40, 15);
-            this.label_rele_51N_curva.TabIndex = 19;
-            this.label_rele_51N_curva.Text = "Curva";
-            // 
-            // label_rele_51N_TempoDefinido
-            // 
-            this.label_rele_51N_TempoDefinido.AutoSize = true;
-            this.label_rele_51N_TempoDefinido.Location = new System.Drawing.Point(8, 197);
-            this.label_rele_51N_TempoDefinido.Name = "label_rele_51N_TempoDefinido";
-            this.label_rele_51N_TempoDefinido.Size = new System.Drawing.Size(99, 15);
-            this.label_rele_51N_TempoDefinido.TabIndex = 20;
-            this.label_rele_51N_TempoDefinido.Text = "Tempo Definido";
-            // 
-            // panel_rele_51N_param_curva
-            // 
-            this.panel_rele_51N_param_curva.Controls.Add(this.textBox_rele_51N_curva_alfa);
-            this.panel_rele_51N_param_curva.Controls.Add(this.label_rele_51N_curva_alfa);
-            this.panel_rele_51N_param_curva.Controls.Add(this.textBox_rele_51N_curva_beta);
-            this.panel_rele_51N_param_curva.Controls.Add(this.label_rele_51N_curva_beta);
-            this.panel_rele_51N_param_curva.Controls.Add(this.textBox_rele_51N_curva_delta);
-            this.panel_rele_51N_param_curva.Controls.Add(this.label_rele_51N_curva_delta);
-            this.panel_rele_51N_param_curva.Controls.Add(this.textBox_rele_51N_curva_k);
-            this.panel_rele_51N_param_curva.Controls.Add(this.label_rele_51N_curva_k);
-            this.panel_rele_51N_param_curva.Location = new System.Drawing.Point(8, 224);
-            this.panel_rele_51N_param_curva.Name = "panel_rele_51N_param_curva";
-            this.panel_rele_51N_param_curva.Size = new System.Drawing.Size(150, 116);
-            this.panel_rele_51N_param_curva.TabIndex = 21;
-            // 
-            // textBox_rele_51N_curva_alfa
-            // 
-            this.textBox_rele_51N_curva_alfa.Location = new System.Drawing.Point(50, 4);
-            this.textBox_rele_51N_curva_alfa.Name = "textBox_rele_51N_curva_alfa";
-            this.textBox_rele_51N_curva_alfa.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51N_curva_alfa.TabIndex = 0;
-            this.textBox_rele_51N_curva_alfa.Click += new System.EventHandler(this.textBox_rele_51N_curva_alfa_Click);
-            this.textBox_rele_51N_curva_alfa.Leave += new System.EventHandler(this.textBox_rele_51N_curva_alfa_Leave);
-            // 
-            // label_rele_51N_curva_alfa
-            // 
-            this.label_rele_51N_curva_alfa.AutoSize = true;
-            this.label_rele_51N_curva_alfa.Location = new System.Drawing.Point(4, 7);
-            this.label_rele_51N_curva_alfa.Name = "label_rele_51N_curva_alfa";
-            this.label_rele_51N_curva_alfa.Size = new System.Drawing.Size(40, 15);
-            this.label_rele_51N_curva_alfa.TabIndex = 1;
-            this.label_rele_51N_curva_alfa.Text = "Alfa";
-            // 
-            // textBox_rele_51N_curva_beta
-            // 
-            this.textBox_rele_51N_curva_beta.Location = new System.Drawing.Point(50, 30);
-            this.textBox_rele_51N_curva_beta.Name = "textBox_rele_51N_curva_beta";
-            this.textBox_rele_51N_curva_beta.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51N_curva_beta.TabIndex = 2;
-            this.textBox_rele_51N_curva_beta.Click += new System.EventHandler(this.textBox_rele_51N_curva_beta_Click);
-            this.textBox_rele_51N_curva_beta.Leave += new System.EventHandler(this.textBox_rele_51N_curva_beta_Leave);
-            // 
-            // label_rele_51N_curva_beta
-            // 
-            this.label_rele_51N_curva_beta.AutoSize = true;
-            this.label_rele_51N_curva_beta.Location = new System.Drawing.Point(4, 33);
-            this.label_rele_51N_curva_beta.Name = "label_rele_51N_curva_beta";
-            this.label_rele_51N_curva_beta.Size = new System.Drawing.Size(40, 15);
-            this.label_rele_51N_curva_beta.TabIndex = 3;
-            this.label_rele_51N_curva_beta.Text = "Beta";
-            // 
-            // textBox_rele_51N_curva_delta
-            // 
-            this.textBox_rele_51N_curva_delta.Location = new System.Drawing.Point(50, 56);
-            this.textBox_rele_51N_curva_delta.Name = "textBox_rele_51N_curva_delta";
-            this.textBox_rele_51N_curva_delta.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51N_curva_delta.TabIndex = 4;
-            this.textBox_rele_51N_curva_delta.Click += new System.EventHandler(this.textBox_rele_51N_curva_delta_Click);
-            this.textBox_rele_51N_curva_delta.Leave += new System.EventHandler(this.textBox_rele_51N_curva_delta_Leave);
-            // 
-            // label_rele_51N_curva_delta
-            // 
-            this.label_rele_51N_curva_delta.AutoSize = true;
-            this.label_rele_51N_curva_delta.Location = new System.Drawing.Point(4, 59);
-            this.label_rele_51N_curva_delta.Name = "label_rele_51N_curva_delta";
-            this.label_rele_51N_curva_delta.Size = new System.Drawing.Size(40, 15);
-            this.label_rele_51N_curva_delta.TabIndex = 5;
-            this.label_rele_51N_curva_delta.Text = "Delta";
-            // 
-            // textBox_rele_51N_curva_k
-            // 
-            this.textBox_rele_51N_curva_k.Location = new System.Drawing.Point(50, 82);
-            this.textBox_rele_51N_curva_k.Name = "textBox_rele_51N_curva_k";
-            this.textBox_rele_51N_curva_k.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_51N_curva_k.TabIndex = 6;
-            this.textBox_rele_51N_curva_k.Click += new System.EventHandler(this.textBox_rele_51N_curva_k_Click);
-            this.textBox_rele_51N_curva_k.Leave += new System.EventHandler(this.textBox_rele_51N_curva_k_Leave);
-            // 
-            // label_rele_51N_curva_k
-            // 
-            this.label_rele_51N_curva_k.AutoSize = true;
-            this.label_rele_51N_curva_k.Location = new System.Drawing.Point(4, 85);
-            this.label_rele_51N_curva_k.Name = "label_rele_51N_curva_k";
-            this.label_rele_51N_curva_k.Size = new System.Drawing.Size(40, 15);
-            this.label_rele_51N_curva_k.TabIndex = 7;
-            this.label_rele_51N_curva_k.Text = "K";
-            // 
-            // panel_rele_51N_curva_TempoDefinido
-            // 
-            this.panel_rele_51N_curva_TempoDefinido.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel_rele_51N_curva_TempoDefinido.Location = new System.Drawing.Point(166, 224);
-            this.panel_rele_51N_curva_TempoDefinido.Name = "panel_rele_51N_curva_TempoDefinido";
-            this.panel_rele_51N_curva_TempoDefinido.Size = new System.Drawing.Size(14, 12);
-            this.panel_rele_51N_curva_TempoDefinido.TabIndex = 22;
-            // 
-            // groupBox_rele_50N
-            // 
-            this.groupBox_rele_50N.Controls.Add(this.comboBox_rele_50N_ajuste);
-            this.groupBox_rele_50N.Controls.Add(this.label_rele_50N_ajuste);
-            this.groupBox_rele_50N.Controls.Add(this.textBox_rele_50N_corrente);
-            this.groupBox_rele_50N.Controls.Add(this.checkBox_rele_50N_corrente_alterar);
-            this.groupBox_rele_50N.Controls.Add(this.label_rele_50N_corrente);
-            this.groupBox_rele_50N.Controls.Add(this.label_rele_50N_corrente_unidade);
-            this.groupBox_rele_50N.Location = new System.Drawing.Point(7, 18);
-            this.groupBox_rele_50N.Name = "groupBox_rele_50N";
-            this.groupBox_rele_50N.Size = new System.Drawing.Size(331, 80);
-            this.groupBox_rele_50N.TabIndex = 3;
-            this.groupBox_rele_50N.Text = "ANSI 50N - Sobrecorrente instantânea de neutro";
-            this.groupBox_rele_50N.Visible = false;
-            // 
-            // comboBox_rele_50N_ajuste
-            // 
-            this.comboBox_rele_50N_ajuste.FormattingEnabled = true;
-            this.comboBox_rele_50N_ajuste.Items.AddRange(new object[] {
-                        "0,05",
-                        "0,10",
-                        "0,15",
-                        "0,20",
-                        "0,25",
-                        "0,30",
-                        "0,3333",
-                        "0,35",
-                        "0,40",
-                        "0,45",
-                        "0,50",
-                        "0,55",
-                        "0,60",
-                        "0,65",
-                        "0,70",
-                        "0,75",
-                        "0,80",
-                        "0,85",
-                        "0,90",
-                        "0,95"});
-            this.comboBox_rele_50N_ajuste.Location = new System.Drawing.Point(74, 20);
-            this.comboBox_rele_50N_ajuste.Name = "comboBox_rele_50N_ajuste";
-            this.comboBox_rele_50N_ajuste.Size = new System.Drawing.Size(90, 21);
-            this.comboBox_rele_50N_ajuste.TabIndex = 0;
-            this.comboBox_rele_50N_ajuste.SelectedIndexChanged += new System.EventHandler(this.comboBox_rele_50N_ajuste_SelectedIndexChanged);
-            // 
-            // label_rele_50N_ajuste
-            // 
-            this.label_rele_50N_ajuste.AutoSize = true;
-            this.label_rele_50N_ajuste.Location = new System.Drawing.Point(8, 23);
-            this.label_rele_50N_ajuste.Name = "label_rele_50N_ajuste";
-            this.label_rele_50N_ajuste.Size = new System.Drawing.Size(60, 15);
-            this.label_rele_50N_ajuste.TabIndex = 1;
-            this.label_rele_50N_ajuste.Text = "Ajuste";
-            // 
-            // textBox_rele_50N_corrente
-            // 
-            this.textBox_rele_50N_corrente.Location = new System.Drawing.Point(74, 46);
-            this.textBox_rele_50N_corrente.Name = "textBox_rele_50N_corrente";
-            this.textBox_rele_50N_corrente.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_50N_corrente.TabIndex = 2;
-            this.textBox_rele_50N_corrente.Click += new System.EventHandler(this.textBox_rele_50N_corrente_Click);
-            this.textBox_rele_50N_corrente.Leave += new System.EventHandler(this.textBox_rele_50N_corrente_Leave);
-            // 
-            // checkBox_rele_50N_corrente_alterar
-            // 
-            this.checkBox_rele_50N_corrente_alterar.AutoSize = true;
-            this.checkBox_rele_50N_corrente_alterar.Location = new System.Drawing.Point(196, 46);
-            this.checkBox_rele_50N_corrente_alterar.Name = "checkBox_rele_50N_corrente_alterar";
-            this.checkBox_rele_50N_corrente_alterar.Size = new System.Drawing.Size(71, 20);
-            this.checkBox_rele_50N_corrente_alterar.TabIndex = 3;
-            this.checkBox_rele_50N_corrente_alterar.Text = "Alterar";
-            this.checkBox_rele_50N_corrente_alterar.UseVisualStyleBackColor = true;
-            this.checkBox_rele_50N_corrente_alterar.CheckedChanged += new System.EventHandler(this.checkBox_rele_50N_corrente_alterar_CheckedChanged);
-            // 
-            // label_rele_50N_corrente
-            // 
-            this.label_rele_50N_corrente.AutoSize = true;
-            this.label_rele_50N_corrente.Location = new System.Drawing.Point(8, 49);
-            this.label_rele_50N_corrente.Name = "label_rele_50N_corrente";
-            this.label_rele_50N_corrente.Size = new System.Drawing.Size(60, 15);
-            this.label_rele_50N_corrente.TabIndex = 4;
-            this.label_rele_50N_corrente.Text = "Corrente";
-            // 
-            // label_rele_50N_corrente_unidade
-            // 
-            this.label_rele_50N_corrente_unidade.AutoSize = true;
-            this.label_rele_50N_corrente_unidade.Location = new System.Drawing.Point(170, 49);
-            this.label_rele_50N_corrente_unidade.Name = "label_rele_50N_corrente_unidade";
-            this.label_rele_50N_corrente_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_rele_50N_corrente_unidade.TabIndex = 5;
-            this.label_rele_50N_corrente_unidade.Text = "A";
             // 
             // groupBox_rele_51gs
             // 
@@ -13580,10 +13419,10 @@ namespace MemoDesc
             this.groupBox_rele_51gs.Controls.Add(this.textBox_rele_51gs_TempoDefinido_dt);
             this.groupBox_rele_51gs.Controls.Add(this.label_rele_51gs_TempoDefinido_dt);
             this.groupBox_rele_51gs.Controls.Add(this.label_rele_51gs_TempoDefinido_dt_unidade);
-            this.groupBox_rele_51gs.Location = new System.Drawing.Point(7, 18);
+            this.groupBox_rele_51gs.Location = new System.Drawing.Point(1231, 18);
             this.groupBox_rele_51gs.Name = "groupBox_rele_51gs";
             this.groupBox_rele_51gs.Size = new System.Drawing.Size(605, 260);
-            this.groupBox_rele_51gs.TabIndex = 4;
+            this.groupBox_rele_51gs.TabIndex = 2;
             this.groupBox_rele_51gs.Text = "ANSI 51GS - Sobrecorrente de terra (ground sensor)";
             this.groupBox_rele_51gs.Visible = false;
             // 
@@ -13719,17 +13558,17 @@ namespace MemoDesc
                         "0,85",
                         "0,90",
                         "0,95"});
-            this.comboBox_rele_51GS_curva_ajuste.Location = new System.Drawing.Point(129, 48);
+            this.comboBox_rele_51GS_curva_ajuste.Location = new System.Drawing.Point(129, 46);
             this.comboBox_rele_51GS_curva_ajuste.Name = "comboBox_rele_51GS_curva_ajuste";
-            this.comboBox_rele_51GS_curva_ajuste.Size = new System.Drawing.Size(105, 21);
+            this.comboBox_rele_51GS_curva_ajuste.Size = new System.Drawing.Size(92, 21);
             this.comboBox_rele_51GS_curva_ajuste.TabIndex = 3;
             this.comboBox_rele_51GS_curva_ajuste.Visible = false;
             // 
             // textBox_rele_51gs_curva_corrente
             // 
-            this.textBox_rele_51gs_curva_corrente.Location = new System.Drawing.Point(240, 48);
+            this.textBox_rele_51gs_curva_corrente.Location = new System.Drawing.Point(240, 46);
             this.textBox_rele_51gs_curva_corrente.Name = "textBox_rele_51gs_curva_corrente";
-            this.textBox_rele_51gs_curva_corrente.Size = new System.Drawing.Size(100, 20);
+            this.textBox_rele_51gs_curva_corrente.Size = new System.Drawing.Size(86, 20);
             this.textBox_rele_51gs_curva_corrente.TabIndex = 4;
             this.textBox_rele_51gs_curva_corrente.Visible = false;
             this.textBox_rele_51gs_curva_corrente.Leave += new System.EventHandler(this.textBox_rele_51gs_curva_corrente_Leave);
@@ -13737,7 +13576,7 @@ namespace MemoDesc
             // label_rele_51gs_curva_corrente
             // 
             this.label_rele_51gs_curva_corrente.AutoSize = true;
-            this.label_rele_51gs_curva_corrente.Location = new System.Drawing.Point(6, 51);
+            this.label_rele_51gs_curva_corrente.Location = new System.Drawing.Point(6, 49);
             this.label_rele_51gs_curva_corrente.Name = "label_rele_51gs_curva_corrente";
             this.label_rele_51gs_curva_corrente.Size = new System.Drawing.Size(118, 15);
             this.label_rele_51gs_curva_corrente.TabIndex = 5;
@@ -13747,7 +13586,7 @@ namespace MemoDesc
             // label_rele_51gs_curva_corrente_unidade
             // 
             this.label_rele_51gs_curva_corrente_unidade.AutoSize = true;
-            this.label_rele_51gs_curva_corrente_unidade.Location = new System.Drawing.Point(346, 51);
+            this.label_rele_51gs_curva_corrente_unidade.Location = new System.Drawing.Point(346, 49);
             this.label_rele_51gs_curva_corrente_unidade.Name = "label_rele_51gs_curva_corrente_unidade";
             this.label_rele_51gs_curva_corrente_unidade.Size = new System.Drawing.Size(30, 15);
             this.label_rele_51gs_curva_corrente_unidade.TabIndex = 6;
@@ -13756,16 +13595,16 @@ namespace MemoDesc
             // 
             // textBox_rele_51gs_curva_dt
             // 
-            this.textBox_rele_51gs_curva_dt.Location = new System.Drawing.Point(240, 74);
+            this.textBox_rele_51gs_curva_dt.Location = new System.Drawing.Point(240, 70);
             this.textBox_rele_51gs_curva_dt.Name = "textBox_rele_51gs_curva_dt";
-            this.textBox_rele_51gs_curva_dt.Size = new System.Drawing.Size(100, 20);
+            this.textBox_rele_51gs_curva_dt.Size = new System.Drawing.Size(86, 20);
             this.textBox_rele_51gs_curva_dt.TabIndex = 7;
             this.textBox_rele_51gs_curva_dt.Visible = false;
             // 
             // label_rele_51gs_curva_dt
             // 
             this.label_rele_51gs_curva_dt.AutoSize = true;
-            this.label_rele_51gs_curva_dt.Location = new System.Drawing.Point(6, 77);
+            this.label_rele_51gs_curva_dt.Location = new System.Drawing.Point(6, 73);
             this.label_rele_51gs_curva_dt.Name = "label_rele_51gs_curva_dt";
             this.label_rele_51gs_curva_dt.Size = new System.Drawing.Size(118, 15);
             this.label_rele_51gs_curva_dt.TabIndex = 8;
@@ -13775,7 +13614,7 @@ namespace MemoDesc
             // label_rele_51gs_curva_dt_unidade
             // 
             this.label_rele_51gs_curva_dt_unidade.AutoSize = true;
-            this.label_rele_51gs_curva_dt_unidade.Location = new System.Drawing.Point(346, 77);
+            this.label_rele_51gs_curva_dt_unidade.Location = new System.Drawing.Point(346, 73);
             this.label_rele_51gs_curva_dt_unidade.Name = "label_rele_51gs_curva_dt_unidade";
             this.label_rele_51gs_curva_dt_unidade.Size = new System.Drawing.Size(30, 15);
             this.label_rele_51gs_curva_dt_unidade.TabIndex = 9;
@@ -13786,16 +13625,16 @@ namespace MemoDesc
             // 
             this.comboBox_rele_51gs_curva_tipo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_rele_51gs_curva_tipo.FormattingEnabled = true;
-            this.comboBox_rele_51gs_curva_tipo.Location = new System.Drawing.Point(129, 100);
+            this.comboBox_rele_51gs_curva_tipo.Location = new System.Drawing.Point(129, 94);
             this.comboBox_rele_51gs_curva_tipo.Name = "comboBox_rele_51gs_curva_tipo";
-            this.comboBox_rele_51gs_curva_tipo.Size = new System.Drawing.Size(211, 21);
+            this.comboBox_rele_51gs_curva_tipo.Size = new System.Drawing.Size(197, 21);
             this.comboBox_rele_51gs_curva_tipo.TabIndex = 10;
             this.comboBox_rele_51gs_curva_tipo.Visible = false;
             // 
             // label_rele_51gs_curva_tipo
             // 
             this.label_rele_51gs_curva_tipo.AutoSize = true;
-            this.label_rele_51gs_curva_tipo.Location = new System.Drawing.Point(6, 103);
+            this.label_rele_51gs_curva_tipo.Location = new System.Drawing.Point(6, 97);
             this.label_rele_51gs_curva_tipo.Name = "label_rele_51gs_curva_tipo";
             this.label_rele_51gs_curva_tipo.Size = new System.Drawing.Size(118, 15);
             this.label_rele_51gs_curva_tipo.TabIndex = 11;
@@ -13805,7 +13644,7 @@ namespace MemoDesc
             // panel_rele_51gs_curva_TempoDefinido
             // 
             this.panel_rele_51gs_curva_TempoDefinido.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel_rele_51gs_curva_TempoDefinido.Location = new System.Drawing.Point(6, 147);
+            this.panel_rele_51gs_curva_TempoDefinido.Location = new System.Drawing.Point(6, 141);
             this.panel_rele_51gs_curva_TempoDefinido.Name = "panel_rele_51gs_curva_TempoDefinido";
             this.panel_rele_51gs_curva_TempoDefinido.Size = new System.Drawing.Size(590, 2);
             this.panel_rele_51gs_curva_TempoDefinido.TabIndex = 12;
@@ -13862,7 +13701,7 @@ namespace MemoDesc
                         "0,05"});
             this.comboBox_rele_51gs_TempoDefinido_corrente.Location = new System.Drawing.Point(129, 174);
             this.comboBox_rele_51gs_TempoDefinido_corrente.Name = "comboBox_rele_51gs_TempoDefinido_corrente";
-            this.comboBox_rele_51gs_TempoDefinido_corrente.Size = new System.Drawing.Size(105, 21);
+            this.comboBox_rele_51gs_TempoDefinido_corrente.Size = new System.Drawing.Size(92, 21);
             this.comboBox_rele_51gs_TempoDefinido_corrente.TabIndex = 15;
             this.comboBox_rele_51gs_TempoDefinido_corrente.Visible = false;
             // 
@@ -13870,7 +13709,7 @@ namespace MemoDesc
             // 
             this.textBox_rele_51gs_TempoDefinido_corrente.Location = new System.Drawing.Point(240, 174);
             this.textBox_rele_51gs_TempoDefinido_corrente.Name = "textBox_rele_51gs_TempoDefinido_corrente";
-            this.textBox_rele_51gs_TempoDefinido_corrente.Size = new System.Drawing.Size(100, 20);
+            this.textBox_rele_51gs_TempoDefinido_corrente.Size = new System.Drawing.Size(86, 20);
             this.textBox_rele_51gs_TempoDefinido_corrente.TabIndex = 16;
             this.textBox_rele_51gs_TempoDefinido_corrente.Visible = false;
             // 
@@ -13923,7 +13762,7 @@ namespace MemoDesc
                         "0,05"});
             this.comboBox_rele_51gs_TempoDefinido_dt.Location = new System.Drawing.Point(129, 200);
             this.comboBox_rele_51gs_TempoDefinido_dt.Name = "comboBox_rele_51gs_TempoDefinido_dt";
-            this.comboBox_rele_51gs_TempoDefinido_dt.Size = new System.Drawing.Size(105, 21);
+            this.comboBox_rele_51gs_TempoDefinido_dt.Size = new System.Drawing.Size(92, 21);
             this.comboBox_rele_51gs_TempoDefinido_dt.TabIndex = 19;
             this.comboBox_rele_51gs_TempoDefinido_dt.Visible = false;
             // 
@@ -13931,7 +13770,7 @@ namespace MemoDesc
             // 
             this.textBox_rele_51gs_TempoDefinido_dt.Location = new System.Drawing.Point(240, 200);
             this.textBox_rele_51gs_TempoDefinido_dt.Name = "textBox_rele_51gs_TempoDefinido_dt";
-            this.textBox_rele_51gs_TempoDefinido_dt.Size = new System.Drawing.Size(100, 20);
+            this.textBox_rele_51gs_TempoDefinido_dt.Size = new System.Drawing.Size(86, 20);
             this.textBox_rele_51gs_TempoDefinido_dt.TabIndex = 20;
             this.textBox_rele_51gs_TempoDefinido_dt.Visible = false;
             // 
@@ -13964,10 +13803,10 @@ namespace MemoDesc
             this.groupBox_rele_27.Controls.Add(this.textBox_rele_27_dt);
             this.groupBox_rele_27.Controls.Add(this.label2);
             this.groupBox_rele_27.Controls.Add(this.panel41);
-            this.groupBox_rele_27.Location = new System.Drawing.Point(7, 18);
+            this.groupBox_rele_27.Location = new System.Drawing.Point(1843, 18);
             this.groupBox_rele_27.Name = "groupBox_rele_27";
             this.groupBox_rele_27.Size = new System.Drawing.Size(396, 80);
-            this.groupBox_rele_27.TabIndex = 5;
+            this.groupBox_rele_27.TabIndex = 3;
             this.groupBox_rele_27.Text = "ANSI 27 - Subtensão";
             this.groupBox_rele_27.Visible = false;
             // 
@@ -14045,6 +13884,118 @@ namespace MemoDesc
             this.panel41.Size = new System.Drawing.Size(384, 1);
             this.panel41.TabIndex = 6;
             // 
+            // groupBox_rele_81
+            // 
+            this.groupBox_rele_81.Controls.Add(this.checkBox_rele_81U_habilita);
+            this.groupBox_rele_81.Controls.Add(this.checkBox_rele_81O_habilita);
+            this.groupBox_rele_81.Controls.Add(this.textBox_rele_81U_frequencia);
+            this.groupBox_rele_81.Controls.Add(this.label354);
+            this.groupBox_rele_81.Controls.Add(this.textBox_rele_81U_retardo);
+            this.groupBox_rele_81.Controls.Add(this.label352);
+            this.groupBox_rele_81.Controls.Add(this.textBox_rele_81O_frequencia);
+            this.groupBox_rele_81.Controls.Add(this.label356);
+            this.groupBox_rele_81.Controls.Add(this.textBox_rele_81O_retardo);
+            this.groupBox_rele_81.Controls.Add(this.label357);
+            this.groupBox_rele_81.Controls.Add(this.panel35);
+            this.groupBox_rele_81.Location = new System.Drawing.Point(2246, 18);
+            this.groupBox_rele_81.Name = "groupBox_rele_81";
+            this.groupBox_rele_81.Size = new System.Drawing.Size(337, 158);
+            this.groupBox_rele_81.TabIndex = 4;
+            this.groupBox_rele_81.Text = "ANSI 81 - Frequência";
+            this.groupBox_rele_81.Visible = false;
+            // 
+            // checkBox_rele_81U_habilita
+            // 
+            this.checkBox_rele_81U_habilita.AutoSize = true;
+            this.checkBox_rele_81U_habilita.Location = new System.Drawing.Point(8, 20);
+            this.checkBox_rele_81U_habilita.Name = "checkBox_rele_81U_habilita";
+            this.checkBox_rele_81U_habilita.Size = new System.Drawing.Size(149, 20);
+            this.checkBox_rele_81U_habilita.TabIndex = 0;
+            this.checkBox_rele_81U_habilita.Text = "Subfrequência (81U)";
+            this.checkBox_rele_81U_habilita.UseVisualStyleBackColor = true;
+            // 
+            // checkBox_rele_81O_habilita
+            // 
+            this.checkBox_rele_81O_habilita.AutoSize = true;
+            this.checkBox_rele_81O_habilita.Location = new System.Drawing.Point(165, 20);
+            this.checkBox_rele_81O_habilita.Name = "checkBox_rele_81O_habilita";
+            this.checkBox_rele_81O_habilita.Size = new System.Drawing.Size(162, 20);
+            this.checkBox_rele_81O_habilita.TabIndex = 1;
+            this.checkBox_rele_81O_habilita.Text = "Sobrefrequência (81O)";
+            this.checkBox_rele_81O_habilita.UseVisualStyleBackColor = true;
+            // 
+            // textBox_rele_81U_frequencia
+            // 
+            this.textBox_rele_81U_frequencia.Location = new System.Drawing.Point(145, 46);
+            this.textBox_rele_81U_frequencia.Name = "textBox_rele_81U_frequencia";
+            this.textBox_rele_81U_frequencia.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_81U_frequencia.TabIndex = 2;
+            // 
+            // label354
+            // 
+            this.label354.AutoSize = true;
+            this.label354.Location = new System.Drawing.Point(8, 49);
+            this.label354.Name = "label354";
+            this.label354.Size = new System.Drawing.Size(131, 15);
+            this.label354.TabIndex = 3;
+            this.label354.Text = "81U Frequência (Hz)";
+            // 
+            // textBox_rele_81U_retardo
+            // 
+            this.textBox_rele_81U_retardo.Location = new System.Drawing.Point(145, 72);
+            this.textBox_rele_81U_retardo.Name = "textBox_rele_81U_retardo";
+            this.textBox_rele_81U_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_81U_retardo.TabIndex = 4;
+            // 
+            // label352
+            // 
+            this.label352.AutoSize = true;
+            this.label352.Location = new System.Drawing.Point(8, 75);
+            this.label352.Name = "label352";
+            this.label352.Size = new System.Drawing.Size(131, 15);
+            this.label352.TabIndex = 5;
+            this.label352.Text = "81U Retardo (s)";
+            // 
+            // textBox_rele_81O_frequencia
+            // 
+            this.textBox_rele_81O_frequencia.Location = new System.Drawing.Point(145, 98);
+            this.textBox_rele_81O_frequencia.Name = "textBox_rele_81O_frequencia";
+            this.textBox_rele_81O_frequencia.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_81O_frequencia.TabIndex = 6;
+            // 
+            // label356
+            // 
+            this.label356.AutoSize = true;
+            this.label356.Location = new System.Drawing.Point(8, 101);
+            this.label356.Name = "label356";
+            this.label356.Size = new System.Drawing.Size(131, 15);
+            this.label356.TabIndex = 7;
+            this.label356.Text = "81O Frequência (Hz)";
+            // 
+            // textBox_rele_81O_retardo
+            // 
+            this.textBox_rele_81O_retardo.Location = new System.Drawing.Point(145, 124);
+            this.textBox_rele_81O_retardo.Name = "textBox_rele_81O_retardo";
+            this.textBox_rele_81O_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_81O_retardo.TabIndex = 8;
+            // 
+            // label357
+            // 
+            this.label357.AutoSize = true;
+            this.label357.Location = new System.Drawing.Point(8, 127);
+            this.label357.Name = "label357";
+            this.label357.Size = new System.Drawing.Size(131, 15);
+            this.label357.TabIndex = 9;
+            this.label357.Text = "81O Retardo (s)";
+            // 
+            // panel35
+            // 
+            this.panel35.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.panel35.Location = new System.Drawing.Point(6, 152);
+            this.panel35.Name = "panel35";
+            this.panel35.Size = new System.Drawing.Size(325, 1);
+            this.panel35.TabIndex = 10;
+            // 
             // groupBox_rele_59
             // 
             this.groupBox_rele_59.Controls.Add(this.comboBox_rele_59_tensao);
@@ -14053,10 +14004,10 @@ namespace MemoDesc
             this.groupBox_rele_59.Controls.Add(this.label431);
             this.groupBox_rele_59.Controls.Add(this.textBox_rele_59_dt);
             this.groupBox_rele_59.Controls.Add(this.label45);
-            this.groupBox_rele_59.Location = new System.Drawing.Point(7, 18);
+            this.groupBox_rele_59.Location = new System.Drawing.Point(1843, 98);
             this.groupBox_rele_59.Name = "groupBox_rele_59";
             this.groupBox_rele_59.Size = new System.Drawing.Size(396, 80);
-            this.groupBox_rele_59.TabIndex = 6;
+            this.groupBox_rele_59.TabIndex = 5;
             this.groupBox_rele_59.Text = "ANSI 59 - Sobretensão";
             this.groupBox_rele_59.Visible = false;
             // 
@@ -14131,10 +14082,10 @@ namespace MemoDesc
             this.groupBox_rele_47.Controls.Add(this.textBox_rele_47_dt);
             this.groupBox_rele_47.Controls.Add(this.label_rele_47_dt);
             this.groupBox_rele_47.Controls.Add(this.label_rele_47_dt_unidade);
-            this.groupBox_rele_47.Location = new System.Drawing.Point(7, 18);
+            this.groupBox_rele_47.Location = new System.Drawing.Point(1843, 178);
             this.groupBox_rele_47.Name = "groupBox_rele_47";
-            this.groupBox_rele_47.Size = new System.Drawing.Size(207, 54);
-            this.groupBox_rele_47.TabIndex = 7;
+            this.groupBox_rele_47.Size = new System.Drawing.Size(396, 54);
+            this.groupBox_rele_47.TabIndex = 6;
             this.groupBox_rele_47.Text = "ANSI 47 - Sequência de fase";
             this.groupBox_rele_47.Visible = false;
             // 
@@ -14167,10 +14118,10 @@ namespace MemoDesc
             // 
             this.groupBox_rele_79.Controls.Add(this.textBox_rele_79_dt);
             this.groupBox_rele_79.Controls.Add(this.label_rele_79_dt);
-            this.groupBox_rele_79.Location = new System.Drawing.Point(7, 18);
+            this.groupBox_rele_79.Location = new System.Drawing.Point(1843, 232);
             this.groupBox_rele_79.Name = "groupBox_rele_79";
-            this.groupBox_rele_79.Size = new System.Drawing.Size(168, 54);
-            this.groupBox_rele_79.TabIndex = 8;
+            this.groupBox_rele_79.Size = new System.Drawing.Size(396, 54);
+            this.groupBox_rele_79.TabIndex = 7;
             this.groupBox_rele_79.Text = "ANSI 79 - Religamento";
             this.groupBox_rele_79.Visible = false;
             // 
@@ -14190,122 +14141,191 @@ namespace MemoDesc
             this.label_rele_79_dt.TabIndex = 1;
             this.label_rele_79_dt.Text = "DT";
             // 
-            // groupBox_rele_81
+            // groupBox_rele_50
             // 
-            this.groupBox_rele_81.Controls.Add(this.checkBox_rele_81U_habilita);
-            this.groupBox_rele_81.Controls.Add(this.checkBox_rele_81O_habilita);
-            this.groupBox_rele_81.Controls.Add(this.textBox_rele_81U_frequencia);
-            this.groupBox_rele_81.Controls.Add(this.label354);
-            this.groupBox_rele_81.Controls.Add(this.textBox_rele_81U_retardo);
-            this.groupBox_rele_81.Controls.Add(this.label352);
-            this.groupBox_rele_81.Controls.Add(this.textBox_rele_81O_frequencia);
-            this.groupBox_rele_81.Controls.Add(this.label356);
-            this.groupBox_rele_81.Controls.Add(this.textBox_rele_81O_retardo);
-            this.groupBox_rele_81.Controls.Add(this.label357);
-            this.groupBox_rele_81.Controls.Add(this.panel35);
-            this.groupBox_rele_81.Location = new System.Drawing.Point(7, 18);
-            this.groupBox_rele_81.Name = "groupBox_rele_81";
-            this.groupBox_rele_81.Size = new System.Drawing.Size(337, 158);
-            this.groupBox_rele_81.TabIndex = 9;
-            this.groupBox_rele_81.Text = "ANSI 81 - Frequência";
-            this.groupBox_rele_81.Visible = false;
+            this.groupBox_rele_50.Controls.Add(this.comboBox_rele_50_ajuste);
+            this.groupBox_rele_50.Controls.Add(this.label_rele_50_ajuste);
+            this.groupBox_rele_50.Controls.Add(this.textBox_rele_50_corrente);
+            this.groupBox_rele_50.Controls.Add(this.checkBox_rele_50_corrente_alterar);
+            this.groupBox_rele_50.Controls.Add(this.label_rele_50_corrente);
+            this.groupBox_rele_50.Controls.Add(this.label_rele_50_corrente_unidade);
+            this.groupBox_rele_50.Location = new System.Drawing.Point(7, 280);
+            this.groupBox_rele_50.Name = "groupBox_rele_50";
+            this.groupBox_rele_50.Size = new System.Drawing.Size(605, 80);
+            this.groupBox_rele_50.TabIndex = 8;
+            this.groupBox_rele_50.Text = "ANSI 50 - Sobrecorrente instantânea de fase";
             // 
-            // checkBox_rele_81U_habilita
+            // comboBox_rele_50_ajuste
             // 
-            this.checkBox_rele_81U_habilita.AutoSize = true;
-            this.checkBox_rele_81U_habilita.Location = new System.Drawing.Point(8, 20);
-            this.checkBox_rele_81U_habilita.Name = "checkBox_rele_81U_habilita";
-            this.checkBox_rele_81U_habilita.Size = new System.Drawing.Size(149, 20);
-            this.checkBox_rele_81U_habilita.TabIndex = 0;
-            this.checkBox_rele_81U_habilita.Text = "Subfrequência (81U)";
-            this.checkBox_rele_81U_habilita.UseVisualStyleBackColor = true;
+            this.comboBox_rele_50_ajuste.FormattingEnabled = true;
+            this.comboBox_rele_50_ajuste.Items.AddRange(new object[] {
+                        "1,05",
+                        "1,10",
+                        "1,15",
+                        "1,20",
+                        "1,25",
+                        "1,30",
+                        "1,35",
+                        "1,40",
+                        "1,45",
+                        "1,50",
+                        "1,55",
+                        "1,60",
+                        "1,65",
+                        "1,70",
+                        "1,75",
+                        "1,80",
+                        "1,85",
+                        "1,90",
+                        "1,95"});
+            this.comboBox_rele_50_ajuste.Location = new System.Drawing.Point(74, 20);
+            this.comboBox_rele_50_ajuste.Name = "comboBox_rele_50_ajuste";
+            this.comboBox_rele_50_ajuste.Size = new System.Drawing.Size(90, 21);
+            this.comboBox_rele_50_ajuste.TabIndex = 0;
+            this.comboBox_rele_50_ajuste.SelectedIndexChanged += new System.EventHandler(this.comboBox_rele_50_ajuste_SelectedIndexChanged);
             // 
-            // checkBox_rele_81O_habilita
+            // label_rele_50_ajuste
             // 
-            this.checkBox_rele_81O_habilita.AutoSize = true;
-            this.checkBox_rele_81O_habilita.Location = new System.Drawing.Point(165, 20);
-            this.checkBox_rele_81O_habilita.Name = "checkBox_rele_81O_habilita";
-            this.checkBox_rele_81O_habilita.Size = new System.Drawing.Size(162, 20);
-            this.checkBox_rele_81O_habilita.TabIndex = 1;
-            this.checkBox_rele_81O_habilita.Text = "Sobrefrequência (81O)";
-            this.checkBox_rele_81O_habilita.UseVisualStyleBackColor = true;
+            this.label_rele_50_ajuste.AutoSize = true;
+            this.label_rele_50_ajuste.Location = new System.Drawing.Point(8, 23);
+            this.label_rele_50_ajuste.Name = "label_rele_50_ajuste";
+            this.label_rele_50_ajuste.Size = new System.Drawing.Size(60, 15);
+            this.label_rele_50_ajuste.TabIndex = 1;
+            this.label_rele_50_ajuste.Text = "Ajuste";
             // 
-            // textBox_rele_81U_frequencia
+            // textBox_rele_50_corrente
             // 
-            this.textBox_rele_81U_frequencia.Location = new System.Drawing.Point(145, 46);
-            this.textBox_rele_81U_frequencia.Name = "textBox_rele_81U_frequencia";
-            this.textBox_rele_81U_frequencia.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_81U_frequencia.TabIndex = 2;
+            this.textBox_rele_50_corrente.Location = new System.Drawing.Point(74, 46);
+            this.textBox_rele_50_corrente.Name = "textBox_rele_50_corrente";
+            this.textBox_rele_50_corrente.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_50_corrente.TabIndex = 2;
+            this.textBox_rele_50_corrente.Click += new System.EventHandler(this.textBox_rele_50_corrente_Click);
+            this.textBox_rele_50_corrente.Leave += new System.EventHandler(this.textBox_rele_50_corrente_Leave);
             // 
-            // label354
+            // checkBox_rele_50_corrente_alterar
             // 
-            this.label354.AutoSize = true;
-            this.label354.Location = new System.Drawing.Point(8, 49);
-            this.label354.Name = "label354";
-            this.label354.Size = new System.Drawing.Size(131, 15);
-            this.label354.TabIndex = 3;
-            this.label354.Text = "81u Frequência (Hz)";
+            this.checkBox_rele_50_corrente_alterar.AutoSize = true;
+            this.checkBox_rele_50_corrente_alterar.Location = new System.Drawing.Point(196, 46);
+            this.checkBox_rele_50_corrente_alterar.Name = "checkBox_rele_50_corrente_alterar";
+            this.checkBox_rele_50_corrente_alterar.Size = new System.Drawing.Size(71, 20);
+            this.checkBox_rele_50_corrente_alterar.TabIndex = 3;
+            this.checkBox_rele_50_corrente_alterar.Text = "Alterar";
+            this.checkBox_rele_50_corrente_alterar.UseVisualStyleBackColor = true;
+            this.checkBox_rele_50_corrente_alterar.CheckedChanged += new System.EventHandler(this.checkBox_rele_50_corrente_alterar_CheckedChanged);
             // 
-            // textBox_rele_81U_retardo
+            // label_rele_50_corrente
             // 
-            this.textBox_rele_81U_retardo.Location = new System.Drawing.Point(145, 72);
-            this.textBox_rele_81U_retardo.Name = "textBox_rele_81U_retardo";
-            this.textBox_rele_81U_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_81U_retardo.TabIndex = 4;
+            this.label_rele_50_corrente.AutoSize = true;
+            this.label_rele_50_corrente.Location = new System.Drawing.Point(8, 49);
+            this.label_rele_50_corrente.Name = "label_rele_50_corrente";
+            this.label_rele_50_corrente.Size = new System.Drawing.Size(60, 15);
+            this.label_rele_50_corrente.TabIndex = 4;
+            this.label_rele_50_corrente.Text = "Corrente";
             // 
-            // label352
+            // label_rele_50_corrente_unidade
             // 
-            this.label352.AutoSize = true;
-            this.label352.Location = new System.Drawing.Point(8, 75);
-            this.label352.Name = "label352";
-            this.label352.Size = new System.Drawing.Size(131, 15);
-            this.label352.TabIndex = 5;
-            this.label352.Text = "81u Retardo (s)";
+            this.label_rele_50_corrente_unidade.AutoSize = true;
+            this.label_rele_50_corrente_unidade.Location = new System.Drawing.Point(170, 49);
+            this.label_rele_50_corrente_unidade.Name = "label_rele_50_corrente_unidade";
+            this.label_rele_50_corrente_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_rele_50_corrente_unidade.TabIndex = 5;
+            this.label_rele_50_corrente_unidade.Text = "A";
             // 
-            // textBox_rele_81O_frequencia
+            // groupBox_rele_50N
             // 
-            this.textBox_rele_81O_frequencia.Location = new System.Drawing.Point(145, 98);
-            this.textBox_rele_81O_frequencia.Name = "textBox_rele_81O_frequencia";
-            this.textBox_rele_81O_frequencia.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_81O_frequencia.TabIndex = 6;
+            this.groupBox_rele_50N.Controls.Add(this.comboBox_rele_50N_ajuste);
+            this.groupBox_rele_50N.Controls.Add(this.label_rele_50N_ajuste);
+            this.groupBox_rele_50N.Controls.Add(this.textBox_rele_50N_corrente);
+            this.groupBox_rele_50N.Controls.Add(this.checkBox_rele_50N_corrente_alterar);
+            this.groupBox_rele_50N.Controls.Add(this.label_rele_50N_corrente);
+            this.groupBox_rele_50N.Controls.Add(this.label_rele_50N_corrente_unidade);
+            this.groupBox_rele_50N.Location = new System.Drawing.Point(619, 280);
+            this.groupBox_rele_50N.Name = "groupBox_rele_50N";
+            this.groupBox_rele_50N.Size = new System.Drawing.Size(605, 80);
+            this.groupBox_rele_50N.TabIndex = 9;
+            this.groupBox_rele_50N.Text = "ANSI 50N - Sobrecorrente instantânea de neutro";
             // 
-            // label356
+            // comboBox_rele_50N_ajuste
             // 
-            this.label356.AutoSize = true;
-            this.label356.Location = new System.Drawing.Point(8, 101);
-            this.label356.Name = "label356";
-            this.label356.Size = new System.Drawing.Size(131, 15);
-            this.label356.TabIndex = 7;
-            this.label356.Text = "81o Frequência (Hz)";
+            this.comboBox_rele_50N_ajuste.FormattingEnabled = true;
+            this.comboBox_rele_50N_ajuste.Items.AddRange(new object[] {
+                        "0,05",
+                        "0,10",
+                        "0,15",
+                        "0,20",
+                        "0,25",
+                        "0,30",
+                        "0,3333",
+                        "0,35",
+                        "0,40",
+                        "0,45",
+                        "0,50",
+                        "0,55",
+                        "0,60",
+                        "0,65",
+                        "0,70",
+                        "0,75",
+                        "0,80",
+                        "0,85",
+                        "0,90",
+                        "0,95"});
+            this.comboBox_rele_50N_ajuste.Location = new System.Drawing.Point(74, 20);
+            this.comboBox_rele_50N_ajuste.Name = "comboBox_rele_50N_ajuste";
+            this.comboBox_rele_50N_ajuste.Size = new System.Drawing.Size(90, 21);
+            this.comboBox_rele_50N_ajuste.TabIndex = 0;
+            this.comboBox_rele_50N_ajuste.SelectedIndexChanged += new System.EventHandler(this.comboBox_rele_50N_ajuste_SelectedIndexChanged);
             // 
-            // textBox_rele_81O_retardo
+            // label_rele_50N_ajuste
             // 
-            this.textBox_rele_81O_retardo.Location = new System.Drawing.Point(145, 124);
-            this.textBox_rele_81O_retardo.Name = "textBox_rele_81O_retardo";
-            this.textBox_rele_81O_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_rele_81O_retardo.TabIndex = 8;
+            this.label_rele_50N_ajuste.AutoSize = true;
+            this.label_rele_50N_ajuste.Location = new System.Drawing.Point(8, 23);
+            this.label_rele_50N_ajuste.Name = "label_rele_50N_ajuste";
+            this.label_rele_50N_ajuste.Size = new System.Drawing.Size(60, 15);
+            this.label_rele_50N_ajuste.TabIndex = 1;
+            this.label_rele_50N_ajuste.Text = "Ajuste";
             // 
-            // label357
+            // textBox_rele_50N_corrente
             // 
-            this.label357.AutoSize = true;
-            this.label357.Location = new System.Drawing.Point(8, 127);
-            this.label357.Name = "label357";
-            this.label357.Size = new System.Drawing.Size(131, 15);
-            this.label357.TabIndex = 9;
-            this.label357.Text = "81o Retardo (s)";
+            this.textBox_rele_50N_corrente.Location = new System.Drawing.Point(74, 46);
+            this.textBox_rele_50N_corrente.Name = "textBox_rele_50N_corrente";
+            this.textBox_rele_50N_corrente.Size = new System.Drawing.Size(90, 20);
+            this.textBox_rele_50N_corrente.TabIndex = 2;
+            this.textBox_rele_50N_corrente.Click += new System.EventHandler(this.textBox_rele_50N_corrente_Click);
+            this.textBox_rele_50N_corrente.Leave += new System.EventHandler(this.textBox_rele_50N_corrente_Leave);
             // 
-            // panel35
+            // checkBox_rele_50N_corrente_alterar
             // 
-            this.panel35.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel35.Location = new System.Drawing.Point(6, 152);
-            this.panel35.Name = "panel35";
-            this.panel35.Size = new System.Drawing.Size(325, 1);
-            this.panel35.TabIndex = 10;
+            this.checkBox_rele_50N_corrente_alterar.AutoSize = true;
+            this.checkBox_rele_50N_corrente_alterar.Location = new System.Drawing.Point(196, 46);
+            this.checkBox_rele_50N_corrente_alterar.Name = "checkBox_rele_50N_corrente_alterar";
+            this.checkBox_rele_50N_corrente_alterar.Size = new System.Drawing.Size(71, 20);
+            this.checkBox_rele_50N_corrente_alterar.TabIndex = 3;
+            this.checkBox_rele_50N_corrente_alterar.Text = "Alterar";
+            this.checkBox_rele_50N_corrente_alterar.UseVisualStyleBackColor = true;
+            this.checkBox_rele_50N_corrente_alterar.CheckedChanged += new System.EventHandler(this.checkBox_rele_50N_corrente_alterar_CheckedChanged);
+            // 
+            // label_rele_50N_corrente
+            // 
+            this.label_rele_50N_corrente.AutoSize = true;
+            this.label_rele_50N_corrente.Location = new System.Drawing.Point(8, 49);
+            this.label_rele_50N_corrente.Name = "label_rele_50N_corrente";
+            this.label_rele_50N_corrente.Size = new System.Drawing.Size(60, 15);
+            this.label_rele_50N_corrente.TabIndex = 4;
+            this.label_rele_50N_corrente.Text = "Corrente";
+            // 
+            // label_rele_50N_corrente_unidade
+            // 
+            this.label_rele_50N_corrente_unidade.AutoSize = true;
+            this.label_rele_50N_corrente_unidade.Location = new System.Drawing.Point(170, 49);
+            this.label_rele_50N_corrente_unidade.Name = "label_rele_50N_corrente_unidade";
+            this.label_rele_50N_corrente_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_rele_50N_corrente_unidade.TabIndex = 5;
+            this.label_rele_50N_corrente_unidade.Text = "A";
             // 
             // label_rele_Cabine_Primaria
             // 
             this.label_rele_Cabine_Primaria.AutoSize = true;
-            this.label_rele_Cabine_Primaria.Location = new System.Drawing.Point(10, 20);
+            this.label_rele_Cabine_Primaria.Location = new System.Drawing.Point(10, 364);
             this.label_rele_Cabine_Primaria.Name = "label_rele_Cabine_Primaria";
             this.label_rele_Cabine_Primaria.Size = new System.Drawing.Size(500, 15);
             this.label_rele_Cabine_Primaria.TabIndex = 10;
@@ -14392,6 +14412,7 @@ namespace MemoDesc
             this.radioButton_Paralelismo_Geral_SemParalelismo.UseVisualStyleBackColor = true;
             this.radioButton_Paralelismo_Geral_SemParalelismo.Checked = true;
             this.radioButton_Paralelismo_Geral_SemParalelismo.TabStop = true;
+            this.radioButton_Paralelismo_Geral_SemParalelismo.CheckedChanged += new System.EventHandler(this.radioButton_Paralelismo_Geral_CheckedChanged);
             // 
             // radioButton_Paralelismo_Geral_ParalelismoMomentaneo
             // 
@@ -14402,6 +14423,7 @@ namespace MemoDesc
             this.radioButton_Paralelismo_Geral_ParalelismoMomentaneo.TabIndex = 1;
             this.radioButton_Paralelismo_Geral_ParalelismoMomentaneo.Text = "Paralelismo momentâneo";
             this.radioButton_Paralelismo_Geral_ParalelismoMomentaneo.UseVisualStyleBackColor = true;
+            this.radioButton_Paralelismo_Geral_ParalelismoMomentaneo.CheckedChanged += new System.EventHandler(this.radioButton_Paralelismo_Geral_CheckedChanged);
             // 
             // radioButton_Paralelismo_Geral_ParalelismoPermanente
             // 
@@ -14412,6 +14434,7 @@ namespace MemoDesc
             this.radioButton_Paralelismo_Geral_ParalelismoPermanente.TabIndex = 2;
             this.radioButton_Paralelismo_Geral_ParalelismoPermanente.Text = "Paralelismo permanente";
             this.radioButton_Paralelismo_Geral_ParalelismoPermanente.UseVisualStyleBackColor = true;
+            this.radioButton_Paralelismo_Geral_ParalelismoPermanente.CheckedChanged += new System.EventHandler(this.radioButton_Paralelismo_Geral_CheckedChanged);
             // 
             // groupBox_Paralelismo_DemandaContradada
             // 
@@ -14461,7 +14484,7 @@ namespace MemoDesc
             this.label525.Name = "label525";
             this.label525.Size = new System.Drawing.Size(157, 15);
             this.label525.TabIndex = 3;
-            this.label525.Text = "Demandacontratada (kW)";
+            this.label525.Text = "DemandaContratada (kW)";
             // 
             // tabPage_Paralelismo_Gerador
             // 
@@ -16727,7 +16750,7 @@ namespace MemoDesc
             // checkBox_Paralelismo_ANSI_59_2
             // 
             this.checkBox_Paralelismo_ANSI_59_2.AutoSize = true;
-            this.checkBox_Paralelismo_ANSI_59_2.Location = new System.Drawing.Point(249, 264);
+            this.checkBox_Paralelismo_ANSI_59_2.Location = new System.Drawing.Point(297, 264);
             this.checkBox_Paralelismo_ANSI_59_2.Name = "checkBox_Paralelismo_ANSI_59_2";
             this.checkBox_Paralelismo_ANSI_59_2.Size = new System.Drawing.Size(247, 20);
             this.checkBox_Paralelismo_ANSI_59_2.TabIndex = 1;
@@ -16775,7 +16798,7 @@ namespace MemoDesc
             // checkBox_Paralelismo_ANSI_27_1
             // 
             this.checkBox_Paralelismo_ANSI_27_1.AutoSize = true;
-            this.checkBox_Paralelismo_ANSI_27_1.Location = new System.Drawing.Point(249, 16);
+            this.checkBox_Paralelismo_ANSI_27_1.Location = new System.Drawing.Point(316, 16);
             this.checkBox_Paralelismo_ANSI_27_1.Name = "checkBox_Paralelismo_ANSI_27_1";
             this.checkBox_Paralelismo_ANSI_27_1.Size = new System.Drawing.Size(234, 20);
             this.checkBox_Paralelismo_ANSI_27_1.TabIndex = 5;
@@ -16787,7 +16810,7 @@ namespace MemoDesc
             // checkBox_Paralelismo_ANSI_27_3
             // 
             this.checkBox_Paralelismo_ANSI_27_3.AutoSize = true;
-            this.checkBox_Paralelismo_ANSI_27_3.Location = new System.Drawing.Point(249, 140);
+            this.checkBox_Paralelismo_ANSI_27_3.Location = new System.Drawing.Point(284, 140);
             this.checkBox_Paralelismo_ANSI_27_3.Name = "checkBox_Paralelismo_ANSI_27_3";
             this.checkBox_Paralelismo_ANSI_27_3.Size = new System.Drawing.Size(234, 20);
             this.checkBox_Paralelismo_ANSI_27_3.TabIndex = 6;
@@ -16806,7 +16829,7 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_27_0.Controls.Add(this.label771);
             this.groupBox_Paralelismo_ANSI_27_0.Location = new System.Drawing.Point(8, 18);
             this.groupBox_Paralelismo_ANSI_27_0.Name = "groupBox_Paralelismo_ANSI_27_0";
-            this.groupBox_Paralelismo_ANSI_27_0.Size = new System.Drawing.Size(223, 106);
+            this.groupBox_Paralelismo_ANSI_27_0.Size = new System.Drawing.Size(290, 106);
             this.groupBox_Paralelismo_ANSI_27_0.TabIndex = 7;
             this.groupBox_Paralelismo_ANSI_27_0.Text = "";
             this.groupBox_Paralelismo_ANSI_27_0.Enabled = false;
@@ -16883,9 +16906,9 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_27_1.Controls.Add(this.label440);
             this.groupBox_Paralelismo_ANSI_27_1.Controls.Add(this.textBox_Paralelismo_ANSI_27_1_retardo);
             this.groupBox_Paralelismo_ANSI_27_1.Controls.Add(this.label439);
-            this.groupBox_Paralelismo_ANSI_27_1.Location = new System.Drawing.Point(239, 18);
+            this.groupBox_Paralelismo_ANSI_27_1.Location = new System.Drawing.Point(306, 18);
             this.groupBox_Paralelismo_ANSI_27_1.Name = "groupBox_Paralelismo_ANSI_27_1";
-            this.groupBox_Paralelismo_ANSI_27_1.Size = new System.Drawing.Size(223, 106);
+            this.groupBox_Paralelismo_ANSI_27_1.Size = new System.Drawing.Size(258, 106);
             this.groupBox_Paralelismo_ANSI_27_1.TabIndex = 8;
             this.groupBox_Paralelismo_ANSI_27_1.Text = "";
             this.groupBox_Paralelismo_ANSI_27_1.Enabled = false;
@@ -16967,7 +16990,7 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_27_2.Controls.Add(this.label515);
             this.groupBox_Paralelismo_ANSI_27_2.Location = new System.Drawing.Point(8, 142);
             this.groupBox_Paralelismo_ANSI_27_2.Name = "groupBox_Paralelismo_ANSI_27_2";
-            this.groupBox_Paralelismo_ANSI_27_2.Size = new System.Drawing.Size(223, 106);
+            this.groupBox_Paralelismo_ANSI_27_2.Size = new System.Drawing.Size(258, 106);
             this.groupBox_Paralelismo_ANSI_27_2.TabIndex = 9;
             this.groupBox_Paralelismo_ANSI_27_2.Text = "";
             this.groupBox_Paralelismo_ANSI_27_2.Enabled = false;
@@ -17047,9 +17070,9 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_27_3.Controls.Add(this.label493);
             this.groupBox_Paralelismo_ANSI_27_3.Controls.Add(this.textBox_Paralelismo_ANSI_27_3_retardo);
             this.groupBox_Paralelismo_ANSI_27_3.Controls.Add(this.label447);
-            this.groupBox_Paralelismo_ANSI_27_3.Location = new System.Drawing.Point(239, 142);
+            this.groupBox_Paralelismo_ANSI_27_3.Location = new System.Drawing.Point(274, 142);
             this.groupBox_Paralelismo_ANSI_27_3.Name = "groupBox_Paralelismo_ANSI_27_3";
-            this.groupBox_Paralelismo_ANSI_27_3.Size = new System.Drawing.Size(223, 106);
+            this.groupBox_Paralelismo_ANSI_27_3.Size = new System.Drawing.Size(258, 106);
             this.groupBox_Paralelismo_ANSI_27_3.TabIndex = 10;
             this.groupBox_Paralelismo_ANSI_27_3.Text = "";
             this.groupBox_Paralelismo_ANSI_27_3.Enabled = false;
@@ -17131,7 +17154,7 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_59_1.Controls.Add(this.label445);
             this.groupBox_Paralelismo_ANSI_59_1.Location = new System.Drawing.Point(8, 266);
             this.groupBox_Paralelismo_ANSI_59_1.Name = "groupBox_Paralelismo_ANSI_59_1";
-            this.groupBox_Paralelismo_ANSI_59_1.Size = new System.Drawing.Size(223, 106);
+            this.groupBox_Paralelismo_ANSI_59_1.Size = new System.Drawing.Size(271, 106);
             this.groupBox_Paralelismo_ANSI_59_1.TabIndex = 11;
             this.groupBox_Paralelismo_ANSI_59_1.Text = "";
             this.groupBox_Paralelismo_ANSI_59_1.Enabled = false;
@@ -17211,9 +17234,9 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_59_2.Controls.Add(this.label520);
             this.groupBox_Paralelismo_ANSI_59_2.Controls.Add(this.textBox_Paralelismo_ANSI_59_2_retardo);
             this.groupBox_Paralelismo_ANSI_59_2.Controls.Add(this.label519);
-            this.groupBox_Paralelismo_ANSI_59_2.Location = new System.Drawing.Point(239, 266);
+            this.groupBox_Paralelismo_ANSI_59_2.Location = new System.Drawing.Point(287, 266);
             this.groupBox_Paralelismo_ANSI_59_2.Name = "groupBox_Paralelismo_ANSI_59_2";
-            this.groupBox_Paralelismo_ANSI_59_2.Size = new System.Drawing.Size(223, 106);
+            this.groupBox_Paralelismo_ANSI_59_2.Size = new System.Drawing.Size(271, 106);
             this.groupBox_Paralelismo_ANSI_59_2.TabIndex = 12;
             this.groupBox_Paralelismo_ANSI_59_2.Text = "";
             this.groupBox_Paralelismo_ANSI_59_2.Enabled = false;
@@ -17920,7 +17943,7 @@ namespace MemoDesc
             this.label421.Name = "label421";
             this.label421.Size = new System.Drawing.Size(99, 15);
             this.label421.TabIndex = 8;
-            this.label421.Text = "Ajuste";
+            this.label421.Text = "Tipo de curva";
             // 
             // textBox_Paralelismo_ANSI_67_1_amt
             // 
@@ -17986,12 +18009,12 @@ namespace MemoDesc
             this.panel40.Controls.Add(this.label417);
             this.panel40.Location = new System.Drawing.Point(8, 318);
             this.panel40.Name = "panel40";
-            this.panel40.Size = new System.Drawing.Size(332, 116);
+            this.panel40.Size = new System.Drawing.Size(150, 116);
             this.panel40.TabIndex = 14;
             // 
             // textBox_Paralelismo_ANSI_67_1_curva_alfa
             // 
-            this.textBox_Paralelismo_ANSI_67_1_curva_alfa.Location = new System.Drawing.Point(232, 4);
+            this.textBox_Paralelismo_ANSI_67_1_curva_alfa.Location = new System.Drawing.Point(50, 4);
             this.textBox_Paralelismo_ANSI_67_1_curva_alfa.Name = "textBox_Paralelismo_ANSI_67_1_curva_alfa";
             this.textBox_Paralelismo_ANSI_67_1_curva_alfa.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67_1_curva_alfa.TabIndex = 0;
@@ -18001,13 +18024,13 @@ namespace MemoDesc
             this.label420.AutoSize = true;
             this.label420.Location = new System.Drawing.Point(4, 7);
             this.label420.Name = "label420";
-            this.label420.Size = new System.Drawing.Size(222, 15);
+            this.label420.Size = new System.Drawing.Size(40, 15);
             this.label420.TabIndex = 1;
-            this.label420.Text = "Paralelismo ANSI 67 1 Curva Alfa";
+            this.label420.Text = "Alfa";
             // 
             // textBox_Paralelismo_ANSI_67_1_curva_beta
             // 
-            this.textBox_Paralelismo_ANSI_67_1_curva_beta.Location = new System.Drawing.Point(232, 30);
+            this.textBox_Paralelismo_ANSI_67_1_curva_beta.Location = new System.Drawing.Point(50, 30);
             this.textBox_Paralelismo_ANSI_67_1_curva_beta.Name = "textBox_Paralelismo_ANSI_67_1_curva_beta";
             this.textBox_Paralelismo_ANSI_67_1_curva_beta.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67_1_curva_beta.TabIndex = 2;
@@ -18017,13 +18040,13 @@ namespace MemoDesc
             this.label419.AutoSize = true;
             this.label419.Location = new System.Drawing.Point(4, 33);
             this.label419.Name = "label419";
-            this.label419.Size = new System.Drawing.Size(222, 15);
+            this.label419.Size = new System.Drawing.Size(40, 15);
             this.label419.TabIndex = 3;
-            this.label419.Text = "Paralelismo ANSI 67 1 Curva Beta";
+            this.label419.Text = "Beta";
             // 
             // textBox_Paralelismo_ANSI_67_1_curva_delta
             // 
-            this.textBox_Paralelismo_ANSI_67_1_curva_delta.Location = new System.Drawing.Point(232, 56);
+            this.textBox_Paralelismo_ANSI_67_1_curva_delta.Location = new System.Drawing.Point(50, 56);
             this.textBox_Paralelismo_ANSI_67_1_curva_delta.Name = "textBox_Paralelismo_ANSI_67_1_curva_delta";
             this.textBox_Paralelismo_ANSI_67_1_curva_delta.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67_1_curva_delta.TabIndex = 4;
@@ -18033,13 +18056,13 @@ namespace MemoDesc
             this.label418.AutoSize = true;
             this.label418.Location = new System.Drawing.Point(4, 59);
             this.label418.Name = "label418";
-            this.label418.Size = new System.Drawing.Size(222, 15);
+            this.label418.Size = new System.Drawing.Size(40, 15);
             this.label418.TabIndex = 5;
-            this.label418.Text = "Paralelismo ANSI 67 1 Curva Delta";
+            this.label418.Text = "Delta";
             // 
             // textBox_Paralelismo_ANSI_67_1_curva_k
             // 
-            this.textBox_Paralelismo_ANSI_67_1_curva_k.Location = new System.Drawing.Point(232, 82);
+            this.textBox_Paralelismo_ANSI_67_1_curva_k.Location = new System.Drawing.Point(50, 82);
             this.textBox_Paralelismo_ANSI_67_1_curva_k.Name = "textBox_Paralelismo_ANSI_67_1_curva_k";
             this.textBox_Paralelismo_ANSI_67_1_curva_k.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67_1_curva_k.TabIndex = 6;
@@ -18049,9 +18072,9 @@ namespace MemoDesc
             this.label417.AutoSize = true;
             this.label417.Location = new System.Drawing.Point(4, 85);
             this.label417.Name = "label417";
-            this.label417.Size = new System.Drawing.Size(222, 15);
+            this.label417.Size = new System.Drawing.Size(40, 15);
             this.label417.TabIndex = 7;
-            this.label417.Text = "Paralelismo ANSI 67 1 Curva K";
+            this.label417.Text = "K";
             // 
             // groupBox_Paralelismo_ANSI_67_1_tdef
             // 
@@ -18068,7 +18091,7 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_67_1_tdef.Controls.Add(this.label41);
             this.groupBox_Paralelismo_ANSI_67_1_tdef.Location = new System.Drawing.Point(8, 478);
             this.groupBox_Paralelismo_ANSI_67_1_tdef.Name = "groupBox_Paralelismo_ANSI_67_1_tdef";
-            this.groupBox_Paralelismo_ANSI_67_1_tdef.Size = new System.Drawing.Size(363, 158);
+            this.groupBox_Paralelismo_ANSI_67_1_tdef.Size = new System.Drawing.Size(368, 158);
             this.groupBox_Paralelismo_ANSI_67_1_tdef.TabIndex = 5;
             this.groupBox_Paralelismo_ANSI_67_1_tdef.Text = "";
             this.groupBox_Paralelismo_ANSI_67_1_tdef.Enabled = false;
@@ -18364,7 +18387,7 @@ namespace MemoDesc
             this.label412.Name = "label412";
             this.label412.Size = new System.Drawing.Size(99, 15);
             this.label412.TabIndex = 8;
-            this.label412.Text = "Ajuste";
+            this.label412.Text = "Tipo de curva";
             // 
             // textBox_Paralelismo_ANSI_67_2_amt
             // 
@@ -18430,12 +18453,12 @@ namespace MemoDesc
             this.panel39.Controls.Add(this.label413);
             this.panel39.Location = new System.Drawing.Point(8, 318);
             this.panel39.Name = "panel39";
-            this.panel39.Size = new System.Drawing.Size(332, 116);
+            this.panel39.Size = new System.Drawing.Size(150, 116);
             this.panel39.TabIndex = 14;
             // 
             // textBox_Paralelismo_ANSI_67_2_curva_alfa
             // 
-            this.textBox_Paralelismo_ANSI_67_2_curva_alfa.Location = new System.Drawing.Point(232, 4);
+            this.textBox_Paralelismo_ANSI_67_2_curva_alfa.Location = new System.Drawing.Point(50, 4);
             this.textBox_Paralelismo_ANSI_67_2_curva_alfa.Name = "textBox_Paralelismo_ANSI_67_2_curva_alfa";
             this.textBox_Paralelismo_ANSI_67_2_curva_alfa.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67_2_curva_alfa.TabIndex = 0;
@@ -18445,13 +18468,13 @@ namespace MemoDesc
             this.label416.AutoSize = true;
             this.label416.Location = new System.Drawing.Point(4, 7);
             this.label416.Name = "label416";
-            this.label416.Size = new System.Drawing.Size(222, 15);
+            this.label416.Size = new System.Drawing.Size(40, 15);
             this.label416.TabIndex = 1;
-            this.label416.Text = "Paralelismo ANSI 67 2 Curva Alfa";
+            this.label416.Text = "Alfa";
             // 
             // textBox_Paralelismo_ANSI_67_2_curva_beta
             // 
-            this.textBox_Paralelismo_ANSI_67_2_curva_beta.Location = new System.Drawing.Point(232, 30);
+            this.textBox_Paralelismo_ANSI_67_2_curva_beta.Location = new System.Drawing.Point(50, 30);
             this.textBox_Paralelismo_ANSI_67_2_curva_beta.Name = "textBox_Paralelismo_ANSI_67_2_curva_beta";
             this.textBox_Paralelismo_ANSI_67_2_curva_beta.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67_2_curva_beta.TabIndex = 2;
@@ -18461,13 +18484,13 @@ namespace MemoDesc
             this.label415.AutoSize = true;
             this.label415.Location = new System.Drawing.Point(4, 33);
             this.label415.Name = "label415";
-            this.label415.Size = new System.Drawing.Size(222, 15);
+            this.label415.Size = new System.Drawing.Size(40, 15);
             this.label415.TabIndex = 3;
-            this.label415.Text = "Paralelismo ANSI 67 2 Curva Beta";
+            this.label415.Text = "Beta";
             // 
             // textBox_Paralelismo_ANSI_67_2_curva_delta
             // 
-            this.textBox_Paralelismo_ANSI_67_2_curva_delta.Location = new System.Drawing.Point(232, 56);
+            this.textBox_Paralelismo_ANSI_67_2_curva_delta.Location = new System.Drawing.Point(50, 56);
             this.textBox_Paralelismo_ANSI_67_2_curva_delta.Name = "textBox_Paralelismo_ANSI_67_2_curva_delta";
             this.textBox_Paralelismo_ANSI_67_2_curva_delta.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67_2_curva_delta.TabIndex = 4;
@@ -18477,13 +18500,13 @@ namespace MemoDesc
             this.label414.AutoSize = true;
             this.label414.Location = new System.Drawing.Point(4, 59);
             this.label414.Name = "label414";
-            this.label414.Size = new System.Drawing.Size(222, 15);
+            this.label414.Size = new System.Drawing.Size(40, 15);
             this.label414.TabIndex = 5;
-            this.label414.Text = "Paralelismo ANSI 67 2 Curva Delta";
+            this.label414.Text = "Delta";
             // 
             // textBox_Paralelismo_ANSI_67_2_curva_k
             // 
-            this.textBox_Paralelismo_ANSI_67_2_curva_k.Location = new System.Drawing.Point(232, 82);
+            this.textBox_Paralelismo_ANSI_67_2_curva_k.Location = new System.Drawing.Point(50, 82);
             this.textBox_Paralelismo_ANSI_67_2_curva_k.Name = "textBox_Paralelismo_ANSI_67_2_curva_k";
             this.textBox_Paralelismo_ANSI_67_2_curva_k.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67_2_curva_k.TabIndex = 6;
@@ -18493,9 +18516,9 @@ namespace MemoDesc
             this.label413.AutoSize = true;
             this.label413.Location = new System.Drawing.Point(4, 85);
             this.label413.Name = "label413";
-            this.label413.Size = new System.Drawing.Size(222, 15);
+            this.label413.Size = new System.Drawing.Size(40, 15);
             this.label413.TabIndex = 7;
-            this.label413.Text = "Paralelismo ANSI 67 2 Curva K";
+            this.label413.Text = "K";
             // 
             // groupBox_Paralelismo_ANSI_67_2_tdef
             // 
@@ -18512,7 +18535,7 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_67_2_tdef.Controls.Add(this.label384);
             this.groupBox_Paralelismo_ANSI_67_2_tdef.Location = new System.Drawing.Point(8, 1114);
             this.groupBox_Paralelismo_ANSI_67_2_tdef.Name = "groupBox_Paralelismo_ANSI_67_2_tdef";
-            this.groupBox_Paralelismo_ANSI_67_2_tdef.Size = new System.Drawing.Size(363, 158);
+            this.groupBox_Paralelismo_ANSI_67_2_tdef.Size = new System.Drawing.Size(368, 158);
             this.groupBox_Paralelismo_ANSI_67_2_tdef.TabIndex = 7;
             this.groupBox_Paralelismo_ANSI_67_2_tdef.Text = "";
             this.groupBox_Paralelismo_ANSI_67_2_tdef.Enabled = false;
@@ -18874,7 +18897,7 @@ namespace MemoDesc
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(99, 15);
             this.label26.TabIndex = 8;
-            this.label26.Text = "Ajuste";
+            this.label26.Text = "Tipo de curva";
             // 
             // textBox_Paralelismo_ANSI_67N_1_amt
             // 
@@ -18940,12 +18963,12 @@ namespace MemoDesc
             this.panel43.Controls.Add(this.label499);
             this.panel43.Location = new System.Drawing.Point(8, 318);
             this.panel43.Name = "panel43";
-            this.panel43.Size = new System.Drawing.Size(339, 116);
+            this.panel43.Size = new System.Drawing.Size(150, 116);
             this.panel43.TabIndex = 14;
             // 
             // textBox_Paralelismo_ANSI_67N_1_curva_alfa
             // 
-            this.textBox_Paralelismo_ANSI_67N_1_curva_alfa.Location = new System.Drawing.Point(239, 4);
+            this.textBox_Paralelismo_ANSI_67N_1_curva_alfa.Location = new System.Drawing.Point(50, 4);
             this.textBox_Paralelismo_ANSI_67N_1_curva_alfa.Name = "textBox_Paralelismo_ANSI_67N_1_curva_alfa";
             this.textBox_Paralelismo_ANSI_67N_1_curva_alfa.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67N_1_curva_alfa.TabIndex = 0;
@@ -18955,13 +18978,13 @@ namespace MemoDesc
             this.label502.AutoSize = true;
             this.label502.Location = new System.Drawing.Point(4, 7);
             this.label502.Name = "label502";
-            this.label502.Size = new System.Drawing.Size(229, 15);
+            this.label502.Size = new System.Drawing.Size(40, 15);
             this.label502.TabIndex = 1;
-            this.label502.Text = "Paralelismo ANSI 67n 1 Curva Alfa";
+            this.label502.Text = "Alfa";
             // 
             // textBox_Paralelismo_ANSI_67N_1_curva_beta
             // 
-            this.textBox_Paralelismo_ANSI_67N_1_curva_beta.Location = new System.Drawing.Point(239, 30);
+            this.textBox_Paralelismo_ANSI_67N_1_curva_beta.Location = new System.Drawing.Point(50, 30);
             this.textBox_Paralelismo_ANSI_67N_1_curva_beta.Name = "textBox_Paralelismo_ANSI_67N_1_curva_beta";
             this.textBox_Paralelismo_ANSI_67N_1_curva_beta.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67N_1_curva_beta.TabIndex = 2;
@@ -18971,13 +18994,13 @@ namespace MemoDesc
             this.label501.AutoSize = true;
             this.label501.Location = new System.Drawing.Point(4, 33);
             this.label501.Name = "label501";
-            this.label501.Size = new System.Drawing.Size(229, 15);
+            this.label501.Size = new System.Drawing.Size(40, 15);
             this.label501.TabIndex = 3;
-            this.label501.Text = "Paralelismo ANSI 67n 1 Curva Beta";
+            this.label501.Text = "Beta";
             // 
             // textBox_Paralelismo_ANSI_67N_1_curva_delta
             // 
-            this.textBox_Paralelismo_ANSI_67N_1_curva_delta.Location = new System.Drawing.Point(239, 56);
+            this.textBox_Paralelismo_ANSI_67N_1_curva_delta.Location = new System.Drawing.Point(50, 56);
             this.textBox_Paralelismo_ANSI_67N_1_curva_delta.Name = "textBox_Paralelismo_ANSI_67N_1_curva_delta";
             this.textBox_Paralelismo_ANSI_67N_1_curva_delta.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67N_1_curva_delta.TabIndex = 4;
@@ -18987,13 +19010,13 @@ namespace MemoDesc
             this.label500.AutoSize = true;
             this.label500.Location = new System.Drawing.Point(4, 59);
             this.label500.Name = "label500";
-            this.label500.Size = new System.Drawing.Size(229, 15);
+            this.label500.Size = new System.Drawing.Size(40, 15);
             this.label500.TabIndex = 5;
-            this.label500.Text = "Paralelismo ANSI 67n 1 Curva Delta";
+            this.label500.Text = "Delta";
             // 
             // textBox_Paralelismo_ANSI_67N_1_curva_k
             // 
-            this.textBox_Paralelismo_ANSI_67N_1_curva_k.Location = new System.Drawing.Point(239, 82);
+            this.textBox_Paralelismo_ANSI_67N_1_curva_k.Location = new System.Drawing.Point(50, 82);
             this.textBox_Paralelismo_ANSI_67N_1_curva_k.Name = "textBox_Paralelismo_ANSI_67N_1_curva_k";
             this.textBox_Paralelismo_ANSI_67N_1_curva_k.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67N_1_curva_k.TabIndex = 6;
@@ -19003,9 +19026,9 @@ namespace MemoDesc
             this.label499.AutoSize = true;
             this.label499.Location = new System.Drawing.Point(4, 85);
             this.label499.Name = "label499";
-            this.label499.Size = new System.Drawing.Size(229, 15);
+            this.label499.Size = new System.Drawing.Size(40, 15);
             this.label499.TabIndex = 7;
-            this.label499.Text = "Paralelismo ANSI 67n 1 Curva K";
+            this.label499.Text = "K";
             // 
             // groupBox_Paralelismo_ANSI_67N_1_tdef
             // 
@@ -19022,7 +19045,7 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_67N_1_tdef.Controls.Add(this.label22);
             this.groupBox_Paralelismo_ANSI_67N_1_tdef.Location = new System.Drawing.Point(8, 478);
             this.groupBox_Paralelismo_ANSI_67N_1_tdef.Name = "groupBox_Paralelismo_ANSI_67N_1_tdef";
-            this.groupBox_Paralelismo_ANSI_67N_1_tdef.Size = new System.Drawing.Size(363, 158);
+            this.groupBox_Paralelismo_ANSI_67N_1_tdef.Size = new System.Drawing.Size(388, 158);
             this.groupBox_Paralelismo_ANSI_67N_1_tdef.TabIndex = 5;
             this.groupBox_Paralelismo_ANSI_67N_1_tdef.Text = "";
             this.groupBox_Paralelismo_ANSI_67N_1_tdef.Enabled = false;
@@ -19320,7 +19343,7 @@ namespace MemoDesc
             this.label481.Name = "label481";
             this.label481.Size = new System.Drawing.Size(99, 15);
             this.label481.TabIndex = 8;
-            this.label481.Text = "Ajuste";
+            this.label481.Text = "Tipo de curva";
             // 
             // textBox_Paralelismo_ANSI_67N_2_amt
             // 
@@ -19386,12 +19409,12 @@ namespace MemoDesc
             this.panel42.Controls.Add(this.label477);
             this.panel42.Location = new System.Drawing.Point(8, 318);
             this.panel42.Name = "panel42";
-            this.panel42.Size = new System.Drawing.Size(339, 116);
+            this.panel42.Size = new System.Drawing.Size(150, 116);
             this.panel42.TabIndex = 14;
             // 
             // textBox_Paralelismo_ANSI_67N_2_curva_alfa
             // 
-            this.textBox_Paralelismo_ANSI_67N_2_curva_alfa.Location = new System.Drawing.Point(239, 4);
+            this.textBox_Paralelismo_ANSI_67N_2_curva_alfa.Location = new System.Drawing.Point(50, 4);
             this.textBox_Paralelismo_ANSI_67N_2_curva_alfa.Name = "textBox_Paralelismo_ANSI_67N_2_curva_alfa";
             this.textBox_Paralelismo_ANSI_67N_2_curva_alfa.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67N_2_curva_alfa.TabIndex = 0;
@@ -19401,13 +19424,13 @@ namespace MemoDesc
             this.label480.AutoSize = true;
             this.label480.Location = new System.Drawing.Point(4, 7);
             this.label480.Name = "label480";
-            this.label480.Size = new System.Drawing.Size(229, 15);
+            this.label480.Size = new System.Drawing.Size(40, 15);
             this.label480.TabIndex = 1;
-            this.label480.Text = "Paralelismo ANSI 67n 2 Curva Alfa";
+            this.label480.Text = "Alfa";
             // 
             // textBox_Paralelismo_ANSI_67N_2_curva_beta
             // 
-            this.textBox_Paralelismo_ANSI_67N_2_curva_beta.Location = new System.Drawing.Point(239, 30);
+            this.textBox_Paralelismo_ANSI_67N_2_curva_beta.Location = new System.Drawing.Point(50, 30);
             this.textBox_Paralelismo_ANSI_67N_2_curva_beta.Name = "textBox_Paralelismo_ANSI_67N_2_curva_beta";
             this.textBox_Paralelismo_ANSI_67N_2_curva_beta.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67N_2_curva_beta.TabIndex = 2;
@@ -19417,13 +19440,13 @@ namespace MemoDesc
             this.label479.AutoSize = true;
             this.label479.Location = new System.Drawing.Point(4, 33);
             this.label479.Name = "label479";
-            this.label479.Size = new System.Drawing.Size(229, 15);
+            this.label479.Size = new System.Drawing.Size(40, 15);
             this.label479.TabIndex = 3;
-            this.label479.Text = "Paralelismo ANSI 67n 2 Curva Beta";
+            this.label479.Text = "Beta";
             // 
             // textBox_Paralelismo_ANSI_67N_2_curva_delta
             // 
-            this.textBox_Paralelismo_ANSI_67N_2_curva_delta.Location = new System.Drawing.Point(239, 56);
+            this.textBox_Paralelismo_ANSI_67N_2_curva_delta.Location = new System.Drawing.Point(50, 56);
             this.textBox_Paralelismo_ANSI_67N_2_curva_delta.Name = "textBox_Paralelismo_ANSI_67N_2_curva_delta";
             this.textBox_Paralelismo_ANSI_67N_2_curva_delta.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67N_2_curva_delta.TabIndex = 4;
@@ -19433,13 +19456,13 @@ namespace MemoDesc
             this.label478.AutoSize = true;
             this.label478.Location = new System.Drawing.Point(4, 59);
             this.label478.Name = "label478";
-            this.label478.Size = new System.Drawing.Size(229, 15);
+            this.label478.Size = new System.Drawing.Size(40, 15);
             this.label478.TabIndex = 5;
-            this.label478.Text = "Paralelismo ANSI 67n 2 Curva Delta";
+            this.label478.Text = "Delta";
             // 
             // textBox_Paralelismo_ANSI_67N_2_curva_k
             // 
-            this.textBox_Paralelismo_ANSI_67N_2_curva_k.Location = new System.Drawing.Point(239, 82);
+            this.textBox_Paralelismo_ANSI_67N_2_curva_k.Location = new System.Drawing.Point(50, 82);
             this.textBox_Paralelismo_ANSI_67N_2_curva_k.Name = "textBox_Paralelismo_ANSI_67N_2_curva_k";
             this.textBox_Paralelismo_ANSI_67N_2_curva_k.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67N_2_curva_k.TabIndex = 6;
@@ -19449,9 +19472,9 @@ namespace MemoDesc
             this.label477.AutoSize = true;
             this.label477.Location = new System.Drawing.Point(4, 85);
             this.label477.Name = "label477";
-            this.label477.Size = new System.Drawing.Size(229, 15);
+            this.label477.Size = new System.Drawing.Size(40, 15);
             this.label477.TabIndex = 7;
-            this.label477.Text = "Paralelismo ANSI 67n 2 Curva K";
+            this.label477.Text = "K";
             // 
             // groupBox_Paralelismo_ANSI_67N_2_tdef
             // 
@@ -19468,7 +19491,7 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_67N_2_tdef.Controls.Add(this.label488);
             this.groupBox_Paralelismo_ANSI_67N_2_tdef.Location = new System.Drawing.Point(8, 1114);
             this.groupBox_Paralelismo_ANSI_67N_2_tdef.Name = "groupBox_Paralelismo_ANSI_67N_2_tdef";
-            this.groupBox_Paralelismo_ANSI_67N_2_tdef.Size = new System.Drawing.Size(363, 158);
+            this.groupBox_Paralelismo_ANSI_67N_2_tdef.Size = new System.Drawing.Size(388, 158);
             this.groupBox_Paralelismo_ANSI_67N_2_tdef.TabIndex = 7;
             this.groupBox_Paralelismo_ANSI_67N_2_tdef.Text = "";
             this.groupBox_Paralelismo_ANSI_67N_2_tdef.Enabled = false;
@@ -19679,7 +19702,7 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_50Q.Controls.Add(this.label800);
             this.groupBox_Paralelismo_ANSI_50Q.Location = new System.Drawing.Point(8, 18);
             this.groupBox_Paralelismo_ANSI_50Q.Name = "groupBox_Paralelismo_ANSI_50Q";
-            this.groupBox_Paralelismo_ANSI_50Q.Size = new System.Drawing.Size(311, 80);
+            this.groupBox_Paralelismo_ANSI_50Q.Size = new System.Drawing.Size(427, 80);
             this.groupBox_Paralelismo_ANSI_50Q.TabIndex = 3;
             this.groupBox_Paralelismo_ANSI_50Q.Text = "";
             this.groupBox_Paralelismo_ANSI_50Q.Enabled = false;
@@ -19772,11 +19795,11 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_51Q_curva.Controls.Add(this.label530);
             this.groupBox_Paralelismo_ANSI_51Q_curva.Controls.Add(this.textBox_Paralelismo_ANSI_51Q_dt);
             this.groupBox_Paralelismo_ANSI_51Q_curva.Controls.Add(this.label535);
+            this.groupBox_Paralelismo_ANSI_51Q_curva.Controls.Add(this.comboBox_Paralelismo_ANSI_51Q_curva_origem);
+            this.groupBox_Paralelismo_ANSI_51Q_curva.Controls.Add(this.label799);
             this.groupBox_Paralelismo_ANSI_51Q_curva.Controls.Add(this.textBox_Paralelismo_ANSI_51Q_dt_referencia);
             this.groupBox_Paralelismo_ANSI_51Q_curva.Controls.Add(this.label_Paralelismo_ANSI_51Q_dt_referencia);
             this.groupBox_Paralelismo_ANSI_51Q_curva.Controls.Add(this.dataGridView_Paralelismo_ANSI_51Q_tabela_curva);
-            this.groupBox_Paralelismo_ANSI_51Q_curva.Controls.Add(this.comboBox_Paralelismo_ANSI_51Q_curva_origem);
-            this.groupBox_Paralelismo_ANSI_51Q_curva.Controls.Add(this.label799);
             this.groupBox_Paralelismo_ANSI_51Q_curva.Controls.Add(this.panel44);
             this.groupBox_Paralelismo_ANSI_51Q_curva.Location = new System.Drawing.Point(8, 116);
             this.groupBox_Paralelismo_ANSI_51Q_curva.Name = "groupBox_Paralelismo_ANSI_51Q_curva";
@@ -19862,7 +19885,7 @@ namespace MemoDesc
             this.label530.Name = "label530";
             this.label530.Size = new System.Drawing.Size(92, 15);
             this.label530.TabIndex = 4;
-            this.label530.Text = "Ajuste";
+            this.label530.Text = "Tipo de curva";
             // 
             // textBox_Paralelismo_ANSI_51Q_dt
             // 
@@ -19881,21 +19904,40 @@ namespace MemoDesc
             this.label535.TabIndex = 6;
             this.label535.Text = "DT";
             // 
+            // comboBox_Paralelismo_ANSI_51Q_curva_origem
+            // 
+            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.FormattingEnabled = true;
+            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.Location = new System.Drawing.Point(106, 98);
+            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.Name = "comboBox_Paralelismo_ANSI_51Q_curva_origem";
+            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.Size = new System.Drawing.Size(240, 21);
+            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.TabIndex = 7;
+            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.SelectedIndexChanged += new System.EventHandler(this.comboBox_Paralelismo_ANSI_51Q_curva_origem_SelectedIndexChanged);
+            // 
+            // label799
+            // 
+            this.label799.AutoSize = true;
+            this.label799.Location = new System.Drawing.Point(8, 101);
+            this.label799.Name = "label799";
+            this.label799.Size = new System.Drawing.Size(92, 15);
+            this.label799.TabIndex = 8;
+            this.label799.Text = "Origem";
+            // 
             // textBox_Paralelismo_ANSI_51Q_dt_referencia
             // 
-            this.textBox_Paralelismo_ANSI_51Q_dt_referencia.Location = new System.Drawing.Point(106, 98);
+            this.textBox_Paralelismo_ANSI_51Q_dt_referencia.Location = new System.Drawing.Point(106, 124);
             this.textBox_Paralelismo_ANSI_51Q_dt_referencia.Name = "textBox_Paralelismo_ANSI_51Q_dt_referencia";
             this.textBox_Paralelismo_ANSI_51Q_dt_referencia.Size = new System.Drawing.Size(90, 20);
-            this.textBox_Paralelismo_ANSI_51Q_dt_referencia.TabIndex = 7;
+            this.textBox_Paralelismo_ANSI_51Q_dt_referencia.TabIndex = 9;
             this.textBox_Paralelismo_ANSI_51Q_dt_referencia.Visible = false;
             // 
             // label_Paralelismo_ANSI_51Q_dt_referencia
             // 
             this.label_Paralelismo_ANSI_51Q_dt_referencia.AutoSize = true;
-            this.label_Paralelismo_ANSI_51Q_dt_referencia.Location = new System.Drawing.Point(8, 101);
+            this.label_Paralelismo_ANSI_51Q_dt_referencia.Location = new System.Drawing.Point(8, 127);
             this.label_Paralelismo_ANSI_51Q_dt_referencia.Name = "label_Paralelismo_ANSI_51Q_dt_referencia";
             this.label_Paralelismo_ANSI_51Q_dt_referencia.Size = new System.Drawing.Size(92, 15);
-            this.label_Paralelismo_ANSI_51Q_dt_referencia.TabIndex = 8;
+            this.label_Paralelismo_ANSI_51Q_dt_referencia.TabIndex = 10;
             this.label_Paralelismo_ANSI_51Q_dt_referencia.Text = "DT Referência";
             this.label_Paralelismo_ANSI_51Q_dt_referencia.Visible = false;
             // 
@@ -19906,29 +19948,10 @@ namespace MemoDesc
             this.dataGridView_Paralelismo_ANSI_51Q_tabela_curva.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                         this.dataGridViewTextBoxColumn19,
                         this.dataGridViewTextBoxColumn20});
-            this.dataGridView_Paralelismo_ANSI_51Q_tabela_curva.Location = new System.Drawing.Point(8, 124);
+            this.dataGridView_Paralelismo_ANSI_51Q_tabela_curva.Location = new System.Drawing.Point(8, 150);
             this.dataGridView_Paralelismo_ANSI_51Q_tabela_curva.Name = "dataGridView_Paralelismo_ANSI_51Q_tabela_curva";
             this.dataGridView_Paralelismo_ANSI_51Q_tabela_curva.Size = new System.Drawing.Size(230, 130);
-            this.dataGridView_Paralelismo_ANSI_51Q_tabela_curva.TabIndex = 9;
-            // 
-            // comboBox_Paralelismo_ANSI_51Q_curva_origem
-            // 
-            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.FormattingEnabled = true;
-            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.Location = new System.Drawing.Point(106, 260);
-            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.Name = "comboBox_Paralelismo_ANSI_51Q_curva_origem";
-            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.Size = new System.Drawing.Size(240, 21);
-            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.TabIndex = 10;
-            this.comboBox_Paralelismo_ANSI_51Q_curva_origem.SelectedIndexChanged += new System.EventHandler(this.comboBox_Paralelismo_ANSI_51Q_curva_origem_SelectedIndexChanged);
-            // 
-            // label799
-            // 
-            this.label799.AutoSize = true;
-            this.label799.Location = new System.Drawing.Point(8, 263);
-            this.label799.Name = "label799";
-            this.label799.Size = new System.Drawing.Size(92, 15);
-            this.label799.TabIndex = 11;
-            this.label799.Text = "Origem";
+            this.dataGridView_Paralelismo_ANSI_51Q_tabela_curva.TabIndex = 11;
             // 
             // panel44
             // 
@@ -19942,12 +19965,12 @@ namespace MemoDesc
             this.panel44.Controls.Add(this.label526);
             this.panel44.Location = new System.Drawing.Point(8, 292);
             this.panel44.Name = "panel44";
-            this.panel44.Size = new System.Drawing.Size(326, 116);
+            this.panel44.Size = new System.Drawing.Size(150, 116);
             this.panel44.TabIndex = 12;
             // 
             // textBox_Paralelismo_ANSI_51Q_curva_alfa
             // 
-            this.textBox_Paralelismo_ANSI_51Q_curva_alfa.Location = new System.Drawing.Point(226, 4);
+            this.textBox_Paralelismo_ANSI_51Q_curva_alfa.Location = new System.Drawing.Point(50, 4);
             this.textBox_Paralelismo_ANSI_51Q_curva_alfa.Name = "textBox_Paralelismo_ANSI_51Q_curva_alfa";
             this.textBox_Paralelismo_ANSI_51Q_curva_alfa.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_51Q_curva_alfa.TabIndex = 0;
@@ -19957,13 +19980,13 @@ namespace MemoDesc
             this.label529.AutoSize = true;
             this.label529.Location = new System.Drawing.Point(4, 7);
             this.label529.Name = "label529";
-            this.label529.Size = new System.Drawing.Size(216, 15);
+            this.label529.Size = new System.Drawing.Size(40, 15);
             this.label529.TabIndex = 1;
-            this.label529.Text = "Paralelismo ANSI 51q Curva Alfa";
+            this.label529.Text = "Alfa";
             // 
             // textBox_Paralelismo_ANSI_51Q_curva_beta
             // 
-            this.textBox_Paralelismo_ANSI_51Q_curva_beta.Location = new System.Drawing.Point(226, 30);
+            this.textBox_Paralelismo_ANSI_51Q_curva_beta.Location = new System.Drawing.Point(50, 30);
             this.textBox_Paralelismo_ANSI_51Q_curva_beta.Name = "textBox_Paralelismo_ANSI_51Q_curva_beta";
             this.textBox_Paralelismo_ANSI_51Q_curva_beta.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_51Q_curva_beta.TabIndex = 2;
@@ -19973,13 +19996,13 @@ namespace MemoDesc
             this.label528.AutoSize = true;
             this.label528.Location = new System.Drawing.Point(4, 33);
             this.label528.Name = "label528";
-            this.label528.Size = new System.Drawing.Size(216, 15);
+            this.label528.Size = new System.Drawing.Size(40, 15);
             this.label528.TabIndex = 3;
-            this.label528.Text = "Paralelismo ANSI 51q Curva Beta";
+            this.label528.Text = "Beta";
             // 
             // textBox_Paralelismo_ANSI_51Q_curva_delta
             // 
-            this.textBox_Paralelismo_ANSI_51Q_curva_delta.Location = new System.Drawing.Point(226, 56);
+            this.textBox_Paralelismo_ANSI_51Q_curva_delta.Location = new System.Drawing.Point(50, 56);
             this.textBox_Paralelismo_ANSI_51Q_curva_delta.Name = "textBox_Paralelismo_ANSI_51Q_curva_delta";
             this.textBox_Paralelismo_ANSI_51Q_curva_delta.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_51Q_curva_delta.TabIndex = 4;
@@ -19989,13 +20012,13 @@ namespace MemoDesc
             this.label527.AutoSize = true;
             this.label527.Location = new System.Drawing.Point(4, 59);
             this.label527.Name = "label527";
-            this.label527.Size = new System.Drawing.Size(216, 15);
+            this.label527.Size = new System.Drawing.Size(40, 15);
             this.label527.TabIndex = 5;
-            this.label527.Text = "Paralelismo ANSI 51q Curva Delta";
+            this.label527.Text = "Delta";
             // 
             // textBox_Paralelismo_ANSI_51Q_curva_k
             // 
-            this.textBox_Paralelismo_ANSI_51Q_curva_k.Location = new System.Drawing.Point(226, 82);
+            this.textBox_Paralelismo_ANSI_51Q_curva_k.Location = new System.Drawing.Point(50, 82);
             this.textBox_Paralelismo_ANSI_51Q_curva_k.Name = "textBox_Paralelismo_ANSI_51Q_curva_k";
             this.textBox_Paralelismo_ANSI_51Q_curva_k.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_51Q_curva_k.TabIndex = 6;
@@ -20005,9 +20028,9 @@ namespace MemoDesc
             this.label526.AutoSize = true;
             this.label526.Location = new System.Drawing.Point(4, 85);
             this.label526.Name = "label526";
-            this.label526.Size = new System.Drawing.Size(216, 15);
+            this.label526.Size = new System.Drawing.Size(40, 15);
             this.label526.TabIndex = 7;
-            this.label526.Text = "Paralelismo ANSI 51q Curva K";
+            this.label526.Text = "K";
             // 
             // groupBox_Paralelismo_ANSI_51Q_tempo_definido
             // 
@@ -20152,18 +20175,19 @@ namespace MemoDesc
             // checkBox_Paralelismo_ANSI_67V
             // 
             this.checkBox_Paralelismo_ANSI_67V.AutoSize = true;
-            this.checkBox_Paralelismo_ANSI_67V.Location = new System.Drawing.Point(18, 88);
+            this.checkBox_Paralelismo_ANSI_67V.Location = new System.Drawing.Point(18, 160);
             this.checkBox_Paralelismo_ANSI_67V.Name = "checkBox_Paralelismo_ANSI_67V";
             this.checkBox_Paralelismo_ANSI_67V.Size = new System.Drawing.Size(318, 20);
             this.checkBox_Paralelismo_ANSI_67V.TabIndex = 1;
             this.checkBox_Paralelismo_ANSI_67V.Text = "ANSI 67V - Direcional com restrição de tensão";
             this.checkBox_Paralelismo_ANSI_67V.UseVisualStyleBackColor = true;
             this.checkBox_Paralelismo_ANSI_67V.Enabled = false;
+            this.checkBox_Paralelismo_ANSI_67V.CheckedChanged += new System.EventHandler(this.checkBox_Paralelismo_ANSI_67V_CheckedChanged);
             // 
             // checkBox_Paralelismo_ANSI_51V
             // 
             this.checkBox_Paralelismo_ANSI_51V.AutoSize = true;
-            this.checkBox_Paralelismo_ANSI_51V.Location = new System.Drawing.Point(313, 16);
+            this.checkBox_Paralelismo_ANSI_51V.Location = new System.Drawing.Point(18, 88);
             this.checkBox_Paralelismo_ANSI_51V.Name = "checkBox_Paralelismo_ANSI_51V";
             this.checkBox_Paralelismo_ANSI_51V.Size = new System.Drawing.Size(338, 20);
             this.checkBox_Paralelismo_ANSI_51V.TabIndex = 2;
@@ -20179,7 +20203,7 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_50V.Controls.Add(this.label775);
             this.groupBox_Paralelismo_ANSI_50V.Location = new System.Drawing.Point(8, 18);
             this.groupBox_Paralelismo_ANSI_50V.Name = "groupBox_Paralelismo_ANSI_50V";
-            this.groupBox_Paralelismo_ANSI_50V.Size = new System.Drawing.Size(287, 54);
+            this.groupBox_Paralelismo_ANSI_50V.Size = new System.Drawing.Size(453, 54);
             this.groupBox_Paralelismo_ANSI_50V.TabIndex = 3;
             this.groupBox_Paralelismo_ANSI_50V.Text = "";
             this.groupBox_Paralelismo_ANSI_50V.Enabled = false;
@@ -20229,9 +20253,9 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_51V.Controls.Add(this.comboBox_Paralelismo_ANSI_51V);
             this.groupBox_Paralelismo_ANSI_51V.Controls.Add(this.textBox_Paralelismo_ANSI_51V);
             this.groupBox_Paralelismo_ANSI_51V.Controls.Add(this.label781);
-            this.groupBox_Paralelismo_ANSI_51V.Location = new System.Drawing.Point(303, 18);
+            this.groupBox_Paralelismo_ANSI_51V.Location = new System.Drawing.Point(8, 90);
             this.groupBox_Paralelismo_ANSI_51V.Name = "groupBox_Paralelismo_ANSI_51V";
-            this.groupBox_Paralelismo_ANSI_51V.Size = new System.Drawing.Size(287, 54);
+            this.groupBox_Paralelismo_ANSI_51V.Size = new System.Drawing.Size(362, 54);
             this.groupBox_Paralelismo_ANSI_51V.TabIndex = 4;
             this.groupBox_Paralelismo_ANSI_51V.Text = "";
             this.groupBox_Paralelismo_ANSI_51V.Enabled = false;
@@ -20265,6 +20289,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_51V.Name = "textBox_Paralelismo_ANSI_51V";
             this.textBox_Paralelismo_ANSI_51V.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_51V.TabIndex = 1;
+            this.textBox_Paralelismo_ANSI_51V.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_51V_Leave);
             // 
             // label781
             // 
@@ -20280,9 +20305,9 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_67V.Controls.Add(this.comboBox_Paralelismo_ANSI_67V);
             this.groupBox_Paralelismo_ANSI_67V.Controls.Add(this.textBox_Paralelismo_ANSI_67V);
             this.groupBox_Paralelismo_ANSI_67V.Controls.Add(this.label782);
-            this.groupBox_Paralelismo_ANSI_67V.Location = new System.Drawing.Point(8, 90);
+            this.groupBox_Paralelismo_ANSI_67V.Location = new System.Drawing.Point(8, 162);
             this.groupBox_Paralelismo_ANSI_67V.Name = "groupBox_Paralelismo_ANSI_67V";
-            this.groupBox_Paralelismo_ANSI_67V.Size = new System.Drawing.Size(287, 54);
+            this.groupBox_Paralelismo_ANSI_67V.Size = new System.Drawing.Size(342, 54);
             this.groupBox_Paralelismo_ANSI_67V.TabIndex = 5;
             this.groupBox_Paralelismo_ANSI_67V.Text = "";
             this.groupBox_Paralelismo_ANSI_67V.Enabled = false;
@@ -20316,6 +20341,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_67V.Name = "textBox_Paralelismo_ANSI_67V";
             this.textBox_Paralelismo_ANSI_67V.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_67V.TabIndex = 1;
+            this.textBox_Paralelismo_ANSI_67V.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_67V_Leave);
             // 
             // label782
             // 
@@ -20337,7 +20363,7 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_50V_51V_67V_curva.Controls.Add(this.button_Paralelismo_ANSI_50V_51V_67V_curva_outra);
             this.groupBox_Paralelismo_ANSI_50V_51V_67V_curva.Controls.Add(this.button_Paralelismo_ANSI_50V_51V_67V_curva_outra_preview);
             this.groupBox_Paralelismo_ANSI_50V_51V_67V_curva.Controls.Add(this.button_Paralelismo_ANSI_50V_51V_67V_curva_outra_apagar);
-            this.groupBox_Paralelismo_ANSI_50V_51V_67V_curva.Location = new System.Drawing.Point(8, 152);
+            this.groupBox_Paralelismo_ANSI_50V_51V_67V_curva.Location = new System.Drawing.Point(8, 224);
             this.groupBox_Paralelismo_ANSI_50V_51V_67V_curva.Name = "groupBox_Paralelismo_ANSI_50V_51V_67V_curva";
             this.groupBox_Paralelismo_ANSI_50V_51V_67V_curva.Size = new System.Drawing.Size(610, 270);
             this.groupBox_Paralelismo_ANSI_50V_51V_67V_curva.TabIndex = 6;
@@ -20354,6 +20380,7 @@ namespace MemoDesc
             this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_sem.UseVisualStyleBackColor = true;
             this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_sem.Checked = true;
             this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_sem.TabStop = true;
+            this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_sem.CheckedChanged += new System.EventHandler(this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_sem_CheckedChanged);
             // 
             // chart_Paralelismo_50V_51V_67V
             // 
@@ -20385,6 +20412,7 @@ namespace MemoDesc
             this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_linear.TabIndex = 2;
             this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_linear.Text = "Linear";
             this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_linear.UseVisualStyleBackColor = true;
+            this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_linear.CheckedChanged += new System.EventHandler(this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_linear_CheckedChanged);
             // 
             // radioButton_Paralelismo_ANSI_50V_51V_67V_curva_pextron
             // 
@@ -20395,6 +20423,7 @@ namespace MemoDesc
             this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_pextron.TabIndex = 3;
             this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_pextron.Text = "Pextron";
             this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_pextron.UseVisualStyleBackColor = true;
+            this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_pextron.CheckedChanged += new System.EventHandler(this.radioButton_Paralelismo_ANSI_50V_51V_67V_curva_calvano_CheckedChanged);
             // 
             // radioButton_Paralelismo_ANSI_50V_51V_67V_curva_outra
             // 
@@ -20461,6 +20490,7 @@ namespace MemoDesc
             this.checkBox_Paralelismo_ANSI_78.Text = "ANSI 78 - Salto de vetor";
             this.checkBox_Paralelismo_ANSI_78.UseVisualStyleBackColor = true;
             this.checkBox_Paralelismo_ANSI_78.Enabled = false;
+            this.checkBox_Paralelismo_ANSI_78.CheckedChanged += new System.EventHandler(this.checkBox_Paralelismo_ANSI_78_CheckedChanged);
             // 
             // groupBox_Paralelismo_ANSI_78
             // 
@@ -20482,6 +20512,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_78_angulo.Name = "textBox_Paralelismo_ANSI_78_angulo";
             this.textBox_Paralelismo_ANSI_78_angulo.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_78_angulo.TabIndex = 0;
+            this.textBox_Paralelismo_ANSI_78_angulo.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_78_angulo_Leave);
             // 
             // label371
             // 
@@ -20524,6 +20555,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_78_BLV.Name = "textBox_Paralelismo_ANSI_78_BLV";
             this.textBox_Paralelismo_ANSI_78_BLV.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_78_BLV.TabIndex = 3;
+            this.textBox_Paralelismo_ANSI_78_BLV.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_78_BLV_Leave);
             // 
             // label779
             // 
@@ -20556,13 +20588,14 @@ namespace MemoDesc
             // checkBox_Paralelismo_ANSI_81_2
             // 
             this.checkBox_Paralelismo_ANSI_81_2.AutoSize = true;
-            this.checkBox_Paralelismo_ANSI_81_2.Location = new System.Drawing.Point(271, 16);
+            this.checkBox_Paralelismo_ANSI_81_2.Location = new System.Drawing.Point(349, 16);
             this.checkBox_Paralelismo_ANSI_81_2.Name = "checkBox_Paralelismo_ANSI_81_2";
             this.checkBox_Paralelismo_ANSI_81_2.Size = new System.Drawing.Size(299, 20);
             this.checkBox_Paralelismo_ANSI_81_2.TabIndex = 0;
             this.checkBox_Paralelismo_ANSI_81_2.Text = "ANSI 81 - Sub/Sobrefrequência (2º estágio)";
             this.checkBox_Paralelismo_ANSI_81_2.UseVisualStyleBackColor = true;
             this.checkBox_Paralelismo_ANSI_81_2.Enabled = false;
+            this.checkBox_Paralelismo_ANSI_81_2.CheckedChanged += new System.EventHandler(this.checkBox_Paralelismo_ANSI_81_2_CheckedChanged);
             // 
             // checkBox_Paralelismo_ANSI_81_1
             // 
@@ -20574,6 +20607,7 @@ namespace MemoDesc
             this.checkBox_Paralelismo_ANSI_81_1.Text = "ANSI 81 - Sub/Sobrefrequência (1º estágio)";
             this.checkBox_Paralelismo_ANSI_81_1.UseVisualStyleBackColor = true;
             this.checkBox_Paralelismo_ANSI_81_1.Enabled = false;
+            this.checkBox_Paralelismo_ANSI_81_1.CheckedChanged += new System.EventHandler(this.checkBox_Paralelismo_ANSI_81_1_CheckedChanged);
             // 
             // checkBox_Paralelismo_ANSI_81_ROCOF_2
             // 
@@ -20585,17 +20619,19 @@ namespace MemoDesc
             this.checkBox_Paralelismo_ANSI_81_ROCOF_2.Text = "ANSI 81 df/dt - ROCOF (2º estágio)";
             this.checkBox_Paralelismo_ANSI_81_ROCOF_2.UseVisualStyleBackColor = true;
             this.checkBox_Paralelismo_ANSI_81_ROCOF_2.Enabled = false;
+            this.checkBox_Paralelismo_ANSI_81_ROCOF_2.CheckedChanged += new System.EventHandler(this.checkBox_Paralelismo_ANSI_81_ROCOF_2_CheckedChanged);
             // 
             // checkBox_Paralelismo_ANSI_81_ROCOF_1
             // 
             this.checkBox_Paralelismo_ANSI_81_ROCOF_1.AutoSize = true;
-            this.checkBox_Paralelismo_ANSI_81_ROCOF_1.Location = new System.Drawing.Point(271, 166);
+            this.checkBox_Paralelismo_ANSI_81_ROCOF_1.Location = new System.Drawing.Point(310, 166);
             this.checkBox_Paralelismo_ANSI_81_ROCOF_1.Name = "checkBox_Paralelismo_ANSI_81_ROCOF_1";
             this.checkBox_Paralelismo_ANSI_81_ROCOF_1.Size = new System.Drawing.Size(247, 20);
             this.checkBox_Paralelismo_ANSI_81_ROCOF_1.TabIndex = 3;
             this.checkBox_Paralelismo_ANSI_81_ROCOF_1.Text = "ANSI 81 df/dt - ROCOF (1º estágio)";
             this.checkBox_Paralelismo_ANSI_81_ROCOF_1.UseVisualStyleBackColor = true;
             this.checkBox_Paralelismo_ANSI_81_ROCOF_1.Enabled = false;
+            this.checkBox_Paralelismo_ANSI_81_ROCOF_1.CheckedChanged += new System.EventHandler(this.checkBox_Paralelismo_ANSI_81_ROCOF_1_CheckedChanged);
             // 
             // checkBox_Paralelismo_ANSI_81_3
             // 
@@ -20606,6 +20642,7 @@ namespace MemoDesc
             this.checkBox_Paralelismo_ANSI_81_3.TabIndex = 4;
             this.checkBox_Paralelismo_ANSI_81_3.Text = "ANSI 81 - Subfrequência (3º estágio)";
             this.checkBox_Paralelismo_ANSI_81_3.UseVisualStyleBackColor = true;
+            this.checkBox_Paralelismo_ANSI_81_3.CheckedChanged += new System.EventHandler(this.checkBox_Paralelismo_ANSI_81_3_CheckedChanged);
             // 
             // groupBox_Paralelismo_ANSI_81_1
             // 
@@ -20619,7 +20656,7 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_81_1.Controls.Add(this.label393);
             this.groupBox_Paralelismo_ANSI_81_1.Location = new System.Drawing.Point(8, 18);
             this.groupBox_Paralelismo_ANSI_81_1.Name = "groupBox_Paralelismo_ANSI_81_1";
-            this.groupBox_Paralelismo_ANSI_81_1.Size = new System.Drawing.Size(245, 132);
+            this.groupBox_Paralelismo_ANSI_81_1.Size = new System.Drawing.Size(323, 132);
             this.groupBox_Paralelismo_ANSI_81_1.TabIndex = 5;
             this.groupBox_Paralelismo_ANSI_81_1.Text = "";
             this.groupBox_Paralelismo_ANSI_81_1.Enabled = false;
@@ -20630,6 +20667,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81U_1_frequencia.Name = "textBox_Paralelismo_ANSI_81U_1_frequencia";
             this.textBox_Paralelismo_ANSI_81U_1_frequencia.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81U_1_frequencia.TabIndex = 0;
+            this.textBox_Paralelismo_ANSI_81U_1_frequencia.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81U_1_frequencia_Leave);
             // 
             // label388
             // 
@@ -20638,7 +20676,7 @@ namespace MemoDesc
             this.label388.Name = "label388";
             this.label388.Size = new System.Drawing.Size(131, 15);
             this.label388.TabIndex = 1;
-            this.label388.Text = "81u Frequência (Hz)";
+            this.label388.Text = "81U Frequência (Hz)";
             // 
             // textBox_Paralelismo_ANSI_81U_1_retardo
             // 
@@ -20646,6 +20684,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81U_1_retardo.Name = "textBox_Paralelismo_ANSI_81U_1_retardo";
             this.textBox_Paralelismo_ANSI_81U_1_retardo.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81U_1_retardo.TabIndex = 2;
+            this.textBox_Paralelismo_ANSI_81U_1_retardo.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81U_1_retardo_Leave);
             // 
             // label387
             // 
@@ -20654,7 +20693,7 @@ namespace MemoDesc
             this.label387.Name = "label387";
             this.label387.Size = new System.Drawing.Size(131, 15);
             this.label387.TabIndex = 3;
-            this.label387.Text = "81u Retardo (s)";
+            this.label387.Text = "81U Retardo (s)";
             // 
             // textBox_Paralelismo_ANSI_81O_1_frequencia
             // 
@@ -20662,6 +20701,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81O_1_frequencia.Name = "textBox_Paralelismo_ANSI_81O_1_frequencia";
             this.textBox_Paralelismo_ANSI_81O_1_frequencia.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81O_1_frequencia.TabIndex = 4;
+            this.textBox_Paralelismo_ANSI_81O_1_frequencia.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81O_1_frequencia_Leave);
             // 
             // label391
             // 
@@ -20670,7 +20710,7 @@ namespace MemoDesc
             this.label391.Name = "label391";
             this.label391.Size = new System.Drawing.Size(131, 15);
             this.label391.TabIndex = 5;
-            this.label391.Text = "81o Frequência (Hz)";
+            this.label391.Text = "81O Frequência (Hz)";
             // 
             // textBox_Paralelismo_ANSI_81O_1_retardo
             // 
@@ -20678,6 +20718,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81O_1_retardo.Name = "textBox_Paralelismo_ANSI_81O_1_retardo";
             this.textBox_Paralelismo_ANSI_81O_1_retardo.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81O_1_retardo.TabIndex = 6;
+            this.textBox_Paralelismo_ANSI_81O_1_retardo.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81O_1_retardo_Leave);
             // 
             // label393
             // 
@@ -20686,7 +20727,7 @@ namespace MemoDesc
             this.label393.Name = "label393";
             this.label393.Size = new System.Drawing.Size(131, 15);
             this.label393.TabIndex = 7;
-            this.label393.Text = "81o Retardo (s)";
+            this.label393.Text = "81O Retardo (s)";
             // 
             // groupBox_Paralelismo_ANSI_81_2
             // 
@@ -20698,9 +20739,9 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_81_2.Controls.Add(this.label398);
             this.groupBox_Paralelismo_ANSI_81_2.Controls.Add(this.textBox_Paralelismo_ANSI_81O_2_retardo);
             this.groupBox_Paralelismo_ANSI_81_2.Controls.Add(this.label395);
-            this.groupBox_Paralelismo_ANSI_81_2.Location = new System.Drawing.Point(261, 18);
+            this.groupBox_Paralelismo_ANSI_81_2.Location = new System.Drawing.Point(339, 18);
             this.groupBox_Paralelismo_ANSI_81_2.Name = "groupBox_Paralelismo_ANSI_81_2";
-            this.groupBox_Paralelismo_ANSI_81_2.Size = new System.Drawing.Size(245, 132);
+            this.groupBox_Paralelismo_ANSI_81_2.Size = new System.Drawing.Size(323, 132);
             this.groupBox_Paralelismo_ANSI_81_2.TabIndex = 6;
             this.groupBox_Paralelismo_ANSI_81_2.Text = "";
             this.groupBox_Paralelismo_ANSI_81_2.Enabled = false;
@@ -20711,6 +20752,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81U_2_frequencia.Name = "textBox_Paralelismo_ANSI_81U_2_frequencia";
             this.textBox_Paralelismo_ANSI_81U_2_frequencia.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81U_2_frequencia.TabIndex = 0;
+            this.textBox_Paralelismo_ANSI_81U_2_frequencia.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81U_2_frequencia_Leave);
             // 
             // label401
             // 
@@ -20719,7 +20761,7 @@ namespace MemoDesc
             this.label401.Name = "label401";
             this.label401.Size = new System.Drawing.Size(131, 15);
             this.label401.TabIndex = 1;
-            this.label401.Text = "81u Frequência (Hz)";
+            this.label401.Text = "81U Frequência (Hz)";
             // 
             // textBox_Paralelismo_ANSI_81U_2_retardo
             // 
@@ -20727,6 +20769,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81U_2_retardo.Name = "textBox_Paralelismo_ANSI_81U_2_retardo";
             this.textBox_Paralelismo_ANSI_81U_2_retardo.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81U_2_retardo.TabIndex = 2;
+            this.textBox_Paralelismo_ANSI_81U_2_retardo.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81U_2_retardo_Leave);
             // 
             // label400
             // 
@@ -20735,7 +20778,7 @@ namespace MemoDesc
             this.label400.Name = "label400";
             this.label400.Size = new System.Drawing.Size(131, 15);
             this.label400.TabIndex = 3;
-            this.label400.Text = "81u Retardo (s)";
+            this.label400.Text = "81U Retardo (s)";
             // 
             // textBox_Paralelismo_ANSI_81O_2_frequencia
             // 
@@ -20743,6 +20786,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81O_2_frequencia.Name = "textBox_Paralelismo_ANSI_81O_2_frequencia";
             this.textBox_Paralelismo_ANSI_81O_2_frequencia.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81O_2_frequencia.TabIndex = 4;
+            this.textBox_Paralelismo_ANSI_81O_2_frequencia.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81O_2_frequencia_Leave);
             // 
             // label398
             // 
@@ -20751,7 +20795,7 @@ namespace MemoDesc
             this.label398.Name = "label398";
             this.label398.Size = new System.Drawing.Size(131, 15);
             this.label398.TabIndex = 5;
-            this.label398.Text = "81o Frequência (Hz)";
+            this.label398.Text = "81O Frequência (Hz)";
             // 
             // textBox_Paralelismo_ANSI_81O_2_retardo
             // 
@@ -20759,6 +20803,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81O_2_retardo.Name = "textBox_Paralelismo_ANSI_81O_2_retardo";
             this.textBox_Paralelismo_ANSI_81O_2_retardo.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81O_2_retardo.TabIndex = 6;
+            this.textBox_Paralelismo_ANSI_81O_2_retardo.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81O_2_retardo_Leave);
             // 
             // label395
             // 
@@ -20767,7 +20812,7 @@ namespace MemoDesc
             this.label395.Name = "label395";
             this.label395.Size = new System.Drawing.Size(131, 15);
             this.label395.TabIndex = 7;
-            this.label395.Text = "81o Retardo (s)";
+            this.label395.Text = "81O Retardo (s)";
             // 
             // groupBox_Paralelismo_ANSI_81_3
             // 
@@ -20777,7 +20822,7 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_81_3.Controls.Add(this.label777);
             this.groupBox_Paralelismo_ANSI_81_3.Location = new System.Drawing.Point(8, 168);
             this.groupBox_Paralelismo_ANSI_81_3.Name = "groupBox_Paralelismo_ANSI_81_3";
-            this.groupBox_Paralelismo_ANSI_81_3.Size = new System.Drawing.Size(245, 80);
+            this.groupBox_Paralelismo_ANSI_81_3.Size = new System.Drawing.Size(284, 80);
             this.groupBox_Paralelismo_ANSI_81_3.TabIndex = 7;
             this.groupBox_Paralelismo_ANSI_81_3.Text = "";
             this.groupBox_Paralelismo_ANSI_81_3.Enabled = false;
@@ -20788,6 +20833,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81U_3_frequencia.Name = "textBox_Paralelismo_ANSI_81U_3_frequencia";
             this.textBox_Paralelismo_ANSI_81U_3_frequencia.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81U_3_frequencia.TabIndex = 0;
+            this.textBox_Paralelismo_ANSI_81U_3_frequencia.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81U_3_frequencia_Leave);
             // 
             // label778
             // 
@@ -20796,7 +20842,7 @@ namespace MemoDesc
             this.label778.Name = "label778";
             this.label778.Size = new System.Drawing.Size(131, 15);
             this.label778.TabIndex = 1;
-            this.label778.Text = "81u Frequência (Hz)";
+            this.label778.Text = "81U Frequência (Hz)";
             // 
             // textBox_Paralelismo_ANSI_81U_3_retardo
             // 
@@ -20804,6 +20850,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81U_3_retardo.Name = "textBox_Paralelismo_ANSI_81U_3_retardo";
             this.textBox_Paralelismo_ANSI_81U_3_retardo.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81U_3_retardo.TabIndex = 2;
+            this.textBox_Paralelismo_ANSI_81U_3_retardo.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81U_3_retardo_Leave);
             // 
             // label777
             // 
@@ -20812,7 +20859,7 @@ namespace MemoDesc
             this.label777.Name = "label777";
             this.label777.Size = new System.Drawing.Size(131, 15);
             this.label777.TabIndex = 3;
-            this.label777.Text = "81u Retardo (s)";
+            this.label777.Text = "81U Retardo (s)";
             // 
             // groupBox_Paralelismo_ANSI_81_ROCOF_1
             // 
@@ -20824,9 +20871,9 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_81_ROCOF_1.Controls.Add(this.label452);
             this.groupBox_Paralelismo_ANSI_81_ROCOF_1.Controls.Add(this.textBox_Paralelismo_ANSI_81O_ROCOF_1_retardo);
             this.groupBox_Paralelismo_ANSI_81_ROCOF_1.Controls.Add(this.label449);
-            this.groupBox_Paralelismo_ANSI_81_ROCOF_1.Location = new System.Drawing.Point(261, 168);
+            this.groupBox_Paralelismo_ANSI_81_ROCOF_1.Location = new System.Drawing.Point(300, 168);
             this.groupBox_Paralelismo_ANSI_81_ROCOF_1.Name = "groupBox_Paralelismo_ANSI_81_ROCOF_1";
-            this.groupBox_Paralelismo_ANSI_81_ROCOF_1.Size = new System.Drawing.Size(245, 132);
+            this.groupBox_Paralelismo_ANSI_81_ROCOF_1.Size = new System.Drawing.Size(271, 132);
             this.groupBox_Paralelismo_ANSI_81_ROCOF_1.TabIndex = 8;
             this.groupBox_Paralelismo_ANSI_81_ROCOF_1.Text = "";
             this.groupBox_Paralelismo_ANSI_81_ROCOF_1.Enabled = false;
@@ -20837,6 +20884,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81U_ROCOF_1_variacao.Name = "textBox_Paralelismo_ANSI_81U_ROCOF_1_variacao";
             this.textBox_Paralelismo_ANSI_81U_ROCOF_1_variacao.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81U_ROCOF_1_variacao.TabIndex = 0;
+            this.textBox_Paralelismo_ANSI_81U_ROCOF_1_variacao.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81U_ROCOF_1_variacao_Leave);
             // 
             // label455
             // 
@@ -20845,7 +20893,7 @@ namespace MemoDesc
             this.label455.Name = "label455";
             this.label455.Size = new System.Drawing.Size(131, 15);
             this.label455.TabIndex = 1;
-            this.label455.Text = "81u Variação (Hz/s)";
+            this.label455.Text = "81U Variação (Hz/s)";
             // 
             // textBox_Paralelismo_ANSI_81U_ROCOF_1_retardo
             // 
@@ -20853,6 +20901,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81U_ROCOF_1_retardo.Name = "textBox_Paralelismo_ANSI_81U_ROCOF_1_retardo";
             this.textBox_Paralelismo_ANSI_81U_ROCOF_1_retardo.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81U_ROCOF_1_retardo.TabIndex = 2;
+            this.textBox_Paralelismo_ANSI_81U_ROCOF_1_retardo.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81U_ROCOF_1_retardo_Leave);
             // 
             // label454
             // 
@@ -20861,7 +20910,7 @@ namespace MemoDesc
             this.label454.Name = "label454";
             this.label454.Size = new System.Drawing.Size(131, 15);
             this.label454.TabIndex = 3;
-            this.label454.Text = "81u Retardo (s)";
+            this.label454.Text = "81U Retardo (s)";
             // 
             // textBox_Paralelismo_ANSI_81O_ROCOF_1_variacao
             // 
@@ -20869,6 +20918,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81O_ROCOF_1_variacao.Name = "textBox_Paralelismo_ANSI_81O_ROCOF_1_variacao";
             this.textBox_Paralelismo_ANSI_81O_ROCOF_1_variacao.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81O_ROCOF_1_variacao.TabIndex = 4;
+            this.textBox_Paralelismo_ANSI_81O_ROCOF_1_variacao.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81O_ROCOF_1_variacao_Leave);
             // 
             // label452
             // 
@@ -20877,7 +20927,7 @@ namespace MemoDesc
             this.label452.Name = "label452";
             this.label452.Size = new System.Drawing.Size(131, 15);
             this.label452.TabIndex = 5;
-            this.label452.Text = "81o Variação (Hz/s)";
+            this.label452.Text = "81O Variação (Hz/s)";
             // 
             // textBox_Paralelismo_ANSI_81O_ROCOF_1_retardo
             // 
@@ -20885,6 +20935,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81O_ROCOF_1_retardo.Name = "textBox_Paralelismo_ANSI_81O_ROCOF_1_retardo";
             this.textBox_Paralelismo_ANSI_81O_ROCOF_1_retardo.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81O_ROCOF_1_retardo.TabIndex = 6;
+            this.textBox_Paralelismo_ANSI_81O_ROCOF_1_retardo.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81O_ROCOF_1_retardo_Leave);
             // 
             // label449
             // 
@@ -20893,7 +20944,7 @@ namespace MemoDesc
             this.label449.Name = "label449";
             this.label449.Size = new System.Drawing.Size(131, 15);
             this.label449.TabIndex = 7;
-            this.label449.Text = "81o Retardo (s)";
+            this.label449.Text = "81O Retardo (s)";
             // 
             // groupBox_Paralelismo_ANSI_81_ROCOF_2
             // 
@@ -20907,7 +20958,7 @@ namespace MemoDesc
             this.groupBox_Paralelismo_ANSI_81_ROCOF_2.Controls.Add(this.label457);
             this.groupBox_Paralelismo_ANSI_81_ROCOF_2.Location = new System.Drawing.Point(8, 318);
             this.groupBox_Paralelismo_ANSI_81_ROCOF_2.Name = "groupBox_Paralelismo_ANSI_81_ROCOF_2";
-            this.groupBox_Paralelismo_ANSI_81_ROCOF_2.Size = new System.Drawing.Size(245, 132);
+            this.groupBox_Paralelismo_ANSI_81_ROCOF_2.Size = new System.Drawing.Size(271, 132);
             this.groupBox_Paralelismo_ANSI_81_ROCOF_2.TabIndex = 9;
             this.groupBox_Paralelismo_ANSI_81_ROCOF_2.Text = "";
             this.groupBox_Paralelismo_ANSI_81_ROCOF_2.Enabled = false;
@@ -20918,6 +20969,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81U_ROCOF_2_variacao.Name = "textBox_Paralelismo_ANSI_81U_ROCOF_2_variacao";
             this.textBox_Paralelismo_ANSI_81U_ROCOF_2_variacao.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81U_ROCOF_2_variacao.TabIndex = 0;
+            this.textBox_Paralelismo_ANSI_81U_ROCOF_2_variacao.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81U_ROCOF_2_variacao_Leave);
             // 
             // label463
             // 
@@ -20926,7 +20978,7 @@ namespace MemoDesc
             this.label463.Name = "label463";
             this.label463.Size = new System.Drawing.Size(131, 15);
             this.label463.TabIndex = 1;
-            this.label463.Text = "81u Variação (Hz/s)";
+            this.label463.Text = "81U Variação (Hz/s)";
             // 
             // textBox_Paralelismo_ANSI_81U_ROCOF_2_retardo
             // 
@@ -20934,6 +20986,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81U_ROCOF_2_retardo.Name = "textBox_Paralelismo_ANSI_81U_ROCOF_2_retardo";
             this.textBox_Paralelismo_ANSI_81U_ROCOF_2_retardo.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81U_ROCOF_2_retardo.TabIndex = 2;
+            this.textBox_Paralelismo_ANSI_81U_ROCOF_2_retardo.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81U_ROCOF_2_retardo_Leave);
             // 
             // label462
             // 
@@ -20942,7 +20995,7 @@ namespace MemoDesc
             this.label462.Name = "label462";
             this.label462.Size = new System.Drawing.Size(131, 15);
             this.label462.TabIndex = 3;
-            this.label462.Text = "81u Retardo (s)";
+            this.label462.Text = "81U Retardo (s)";
             // 
             // textBox_Paralelismo_ANSI_81O_ROCOF_2_variacao
             // 
@@ -20950,6 +21003,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81O_ROCOF_2_variacao.Name = "textBox_Paralelismo_ANSI_81O_ROCOF_2_variacao";
             this.textBox_Paralelismo_ANSI_81O_ROCOF_2_variacao.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81O_ROCOF_2_variacao.TabIndex = 4;
+            this.textBox_Paralelismo_ANSI_81O_ROCOF_2_variacao.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81O_ROCOF_2_variacao_Leave);
             // 
             // label460
             // 
@@ -20958,7 +21012,7 @@ namespace MemoDesc
             this.label460.Name = "label460";
             this.label460.Size = new System.Drawing.Size(131, 15);
             this.label460.TabIndex = 5;
-            this.label460.Text = "81o Variação (Hz/s)";
+            this.label460.Text = "81O Variação (Hz/s)";
             // 
             // textBox_Paralelismo_ANSI_81O_ROCOF_2_retardo
             // 
@@ -20966,6 +21020,7 @@ namespace MemoDesc
             this.textBox_Paralelismo_ANSI_81O_ROCOF_2_retardo.Name = "textBox_Paralelismo_ANSI_81O_ROCOF_2_retardo";
             this.textBox_Paralelismo_ANSI_81O_ROCOF_2_retardo.Size = new System.Drawing.Size(90, 20);
             this.textBox_Paralelismo_ANSI_81O_ROCOF_2_retardo.TabIndex = 6;
+            this.textBox_Paralelismo_ANSI_81O_ROCOF_2_retardo.Leave += new System.EventHandler(this.textBox_Paralelismo_ANSI_81O_ROCOF_2_retardo_Leave);
             // 
             // label457
             // 
@@ -20974,7 +21029,7 @@ namespace MemoDesc
             this.label457.Name = "label457";
             this.label457.Size = new System.Drawing.Size(131, 15);
             this.label457.TabIndex = 7;
-            this.label457.Text = "81o Retardo (s)";
+            this.label457.Text = "81O Retardo (s)";
             // 
             // tabPage_Paralelismo_ansi_86
             // 
@@ -21238,7 +21293,7 @@ namespace MemoDesc
             this.panel_ajustes_coordenograma.BackColor = System.Drawing.SystemColors.Control;
             this.panel_ajustes_coordenograma.Location = new System.Drawing.Point(434, 32);
             this.panel_ajustes_coordenograma.Name = "panel_ajustes_coordenograma";
-            this.panel_ajustes_coordenograma.Size = new System.Drawing.Size(586, 988);
+            this.panel_ajustes_coordenograma.Size = new System.Drawing.Size(882, 432);
             this.panel_ajustes_coordenograma.TabIndex = 0;
             this.panel_ajustes_coordenograma.Visible = false;
             // 
@@ -21256,125 +21311,61 @@ namespace MemoDesc
             // 
             // groupBox_coordenograma_ansi51
             // 
-            this.groupBox_coordenograma_ansi51.Controls.Add(this.textBox_coord_51_tdef_ret);
-            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_tdef_ret);
-            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_tdef_ret_unidade);
-            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_tdef_ip);
-            this.groupBox_coordenograma_ansi51.Controls.Add(this.textBox_coord_51_tdef);
-            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_tdef);
-            this.groupBox_coordenograma_ansi51.Controls.Add(this.textBox_coord_51_dt);
-            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_dt);
-            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_dt_unidade);
-            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_tempo_definido);
+            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51);
+            this.groupBox_coordenograma_ansi51.Controls.Add(this.comboBox_coord_51_curva);
+            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_curva);
             this.groupBox_coordenograma_ansi51.Controls.Add(this.comboBox_coord_51_ip);
             this.groupBox_coordenograma_ansi51.Controls.Add(this.label95);
             this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_50);
+            this.groupBox_coordenograma_ansi51.Controls.Add(this.textBox_coord_51_dt);
+            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_dt);
+            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_dt_unidade);
             this.groupBox_coordenograma_ansi51.Controls.Add(this.comboBox_coord_50_ip);
             this.groupBox_coordenograma_ansi51.Controls.Add(this.textBox_coord_50_ip);
             this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_50_ip);
             this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_50_inst);
-            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51);
-            this.groupBox_coordenograma_ansi51.Controls.Add(this.comboBox_coord_51_curva);
-            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_curva);
+            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_tempo_definido);
+            this.groupBox_coordenograma_ansi51.Controls.Add(this.textBox_coord_51_tdef);
+            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_tdef_ip);
+            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_tdef);
+            this.groupBox_coordenograma_ansi51.Controls.Add(this.textBox_coord_51_tdef_ret);
+            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_tdef_ret);
+            this.groupBox_coordenograma_ansi51.Controls.Add(this.label_coord_51_tdef_ret_unidade);
             this.groupBox_coordenograma_ansi51.Location = new System.Drawing.Point(4, 32);
             this.groupBox_coordenograma_ansi51.Name = "groupBox_coordenograma_ansi51";
-            this.groupBox_coordenograma_ansi51.Size = new System.Drawing.Size(408, 289);
+            this.groupBox_coordenograma_ansi51.Size = new System.Drawing.Size(416, 196);
             this.groupBox_coordenograma_ansi51.TabIndex = 1;
             this.groupBox_coordenograma_ansi51.Text = "Fase (51/50)";
             // 
-            // textBox_coord_51_tdef_ret
+            // label_coord_51
             // 
-            this.textBox_coord_51_tdef_ret.Location = new System.Drawing.Point(158, 20);
-            this.textBox_coord_51_tdef_ret.Name = "textBox_coord_51_tdef_ret";
-            this.textBox_coord_51_tdef_ret.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_51_tdef_ret.TabIndex = 0;
-            this.textBox_coord_51_tdef_ret.Enabled = false;
+            this.label_coord_51.AutoSize = true;
+            this.label_coord_51.Location = new System.Drawing.Point(150, 22);
+            this.label_coord_51.Name = "label_coord_51";
+            this.label_coord_51.Size = new System.Drawing.Size(53, 15);
+            this.label_coord_51.TabIndex = 0;
+            this.label_coord_51.Text = "ANSI 51";
+            this.label_coord_51.Enabled = false;
             // 
-            // label_coord_51_tdef_ret
+            // comboBox_coord_51_curva
             // 
-            this.label_coord_51_tdef_ret.AutoSize = true;
-            this.label_coord_51_tdef_ret.Location = new System.Drawing.Point(8, 23);
-            this.label_coord_51_tdef_ret.Name = "label_coord_51_tdef_ret";
-            this.label_coord_51_tdef_ret.Size = new System.Drawing.Size(144, 15);
-            this.label_coord_51_tdef_ret.TabIndex = 1;
-            this.label_coord_51_tdef_ret.Text = "51 Tempo Definido Ret";
-            this.label_coord_51_tdef_ret.Enabled = false;
+            this.comboBox_coord_51_curva.FormattingEnabled = true;
+            this.comboBox_coord_51_curva.Location = new System.Drawing.Point(236, 40);
+            this.comboBox_coord_51_curva.Name = "comboBox_coord_51_curva";
+            this.comboBox_coord_51_curva.Size = new System.Drawing.Size(170, 21);
+            this.comboBox_coord_51_curva.TabIndex = 1;
+            this.comboBox_coord_51_curva.Enabled = false;
+            this.comboBox_coord_51_curva.SelectedIndexChanged += new System.EventHandler(this.aplica_coordenograma_ajustes);
             // 
-            // label_coord_51_tdef_ret_unidade
+            // label_coord_51_curva
             // 
-            this.label_coord_51_tdef_ret_unidade.AutoSize = true;
-            this.label_coord_51_tdef_ret_unidade.Location = new System.Drawing.Point(254, 23);
-            this.label_coord_51_tdef_ret_unidade.Name = "label_coord_51_tdef_ret_unidade";
-            this.label_coord_51_tdef_ret_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_coord_51_tdef_ret_unidade.TabIndex = 2;
-            this.label_coord_51_tdef_ret_unidade.Text = "s";
-            this.label_coord_51_tdef_ret_unidade.Enabled = false;
-            // 
-            // label_coord_51_tdef_ip
-            // 
-            this.label_coord_51_tdef_ip.AutoSize = true;
-            this.label_coord_51_tdef_ip.Location = new System.Drawing.Point(8, 46);
-            this.label_coord_51_tdef_ip.Name = "label_coord_51_tdef_ip";
-            this.label_coord_51_tdef_ip.Size = new System.Drawing.Size(138, 15);
-            this.label_coord_51_tdef_ip.TabIndex = 3;
-            this.label_coord_51_tdef_ip.Text = "51 Tempo Definido Ip";
-            this.label_coord_51_tdef_ip.Enabled = false;
-            // 
-            // textBox_coord_51_tdef
-            // 
-            this.textBox_coord_51_tdef.Location = new System.Drawing.Point(158, 67);
-            this.textBox_coord_51_tdef.Name = "textBox_coord_51_tdef";
-            this.textBox_coord_51_tdef.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_51_tdef.TabIndex = 4;
-            this.textBox_coord_51_tdef.Enabled = false;
-            // 
-            // label_coord_51_tdef
-            // 
-            this.label_coord_51_tdef.AutoSize = true;
-            this.label_coord_51_tdef.Location = new System.Drawing.Point(8, 70);
-            this.label_coord_51_tdef.Name = "label_coord_51_tdef";
-            this.label_coord_51_tdef.Size = new System.Drawing.Size(144, 15);
-            this.label_coord_51_tdef.TabIndex = 5;
-            this.label_coord_51_tdef.Text = "51 Tempo Definido";
-            this.label_coord_51_tdef.Enabled = false;
-            // 
-            // textBox_coord_51_dt
-            // 
-            this.textBox_coord_51_dt.Location = new System.Drawing.Point(158, 93);
-            this.textBox_coord_51_dt.Name = "textBox_coord_51_dt";
-            this.textBox_coord_51_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_51_dt.TabIndex = 6;
-            this.textBox_coord_51_dt.Enabled = false;
-            // 
-            // label_coord_51_dt
-            // 
-            this.label_coord_51_dt.AutoSize = true;
-            this.label_coord_51_dt.Location = new System.Drawing.Point(8, 96);
-            this.label_coord_51_dt.Name = "label_coord_51_dt";
-            this.label_coord_51_dt.Size = new System.Drawing.Size(144, 15);
-            this.label_coord_51_dt.TabIndex = 7;
-            this.label_coord_51_dt.Text = "51 DT";
-            this.label_coord_51_dt.Enabled = false;
-            // 
-            // label_coord_51_dt_unidade
-            // 
-            this.label_coord_51_dt_unidade.AutoSize = true;
-            this.label_coord_51_dt_unidade.Location = new System.Drawing.Point(254, 96);
-            this.label_coord_51_dt_unidade.Name = "label_coord_51_dt_unidade";
-            this.label_coord_51_dt_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_coord_51_dt_unidade.TabIndex = 8;
-            this.label_coord_51_dt_unidade.Text = "";
-            this.label_coord_51_dt_unidade.Enabled = false;
-            // 
-            // label_coord_51_tempo_definido
-            // 
-            this.label_coord_51_tempo_definido.AutoSize = true;
-            this.label_coord_51_tempo_definido.Location = new System.Drawing.Point(8, 119);
-            this.label_coord_51_tempo_definido.Name = "label_coord_51_tempo_definido";
-            this.label_coord_51_tempo_definido.Size = new System.Drawing.Size(118, 15);
-            this.label_coord_51_tempo_definido.TabIndex = 9;
-            this.label_coord_51_tempo_definido.Text = "51 Tempo Definido";
-            this.label_coord_51_tempo_definido.Enabled = false;
+            this.label_coord_51_curva.AutoSize = true;
+            this.label_coord_51_curva.Location = new System.Drawing.Point(150, 43);
+            this.label_coord_51_curva.Name = "label_coord_51_curva";
+            this.label_coord_51_curva.Size = new System.Drawing.Size(80, 15);
+            this.label_coord_51_curva.TabIndex = 2;
+            this.label_coord_51_curva.Text = "Curva";
+            this.label_coord_51_curva.Enabled = false;
             // 
             // comboBox_coord_51_ip
             // 
@@ -21399,31 +21390,59 @@ namespace MemoDesc
                         "1,85",
                         "1,90",
                         "1,95"});
-            this.comboBox_coord_51_ip.Location = new System.Drawing.Point(158, 140);
+            this.comboBox_coord_51_ip.Location = new System.Drawing.Point(236, 66);
             this.comboBox_coord_51_ip.Name = "comboBox_coord_51_ip";
-            this.comboBox_coord_51_ip.Size = new System.Drawing.Size(90, 21);
-            this.comboBox_coord_51_ip.TabIndex = 10;
+            this.comboBox_coord_51_ip.Size = new System.Drawing.Size(80, 21);
+            this.comboBox_coord_51_ip.TabIndex = 3;
             this.comboBox_coord_51_ip.Enabled = false;
             this.comboBox_coord_51_ip.SelectedIndexChanged += new System.EventHandler(this.aplica_coordenograma_ajustes);
             // 
             // label95
             // 
             this.label95.AutoSize = true;
-            this.label95.Location = new System.Drawing.Point(8, 143);
+            this.label95.Location = new System.Drawing.Point(150, 69);
             this.label95.Name = "label95";
-            this.label95.Size = new System.Drawing.Size(144, 15);
-            this.label95.TabIndex = 11;
-            this.label95.Text = "51 Ip (A)";
+            this.label95.Size = new System.Drawing.Size(80, 15);
+            this.label95.TabIndex = 4;
+            this.label95.Text = "Ajuste (Ip)";
             // 
             // label_coord_50
             // 
             this.label_coord_50.AutoSize = true;
-            this.label_coord_50.Location = new System.Drawing.Point(8, 166);
+            this.label_coord_50.Location = new System.Drawing.Point(8, 80);
             this.label_coord_50.Name = "label_coord_50";
-            this.label_coord_50.Size = new System.Drawing.Size(53, 15);
-            this.label_coord_50.TabIndex = 12;
+            this.label_coord_50.Size = new System.Drawing.Size(60, 15);
+            this.label_coord_50.TabIndex = 5;
             this.label_coord_50.Text = "ANSI 50";
             this.label_coord_50.Enabled = false;
+            // 
+            // textBox_coord_51_dt
+            // 
+            this.textBox_coord_51_dt.Location = new System.Drawing.Point(236, 92);
+            this.textBox_coord_51_dt.Name = "textBox_coord_51_dt";
+            this.textBox_coord_51_dt.Size = new System.Drawing.Size(90, 20);
+            this.textBox_coord_51_dt.TabIndex = 6;
+            this.textBox_coord_51_dt.Enabled = false;
+            // 
+            // label_coord_51_dt
+            // 
+            this.label_coord_51_dt.AutoSize = true;
+            this.label_coord_51_dt.Location = new System.Drawing.Point(150, 95);
+            this.label_coord_51_dt.Name = "label_coord_51_dt";
+            this.label_coord_51_dt.Size = new System.Drawing.Size(80, 15);
+            this.label_coord_51_dt.TabIndex = 7;
+            this.label_coord_51_dt.Text = "DT";
+            this.label_coord_51_dt.Enabled = false;
+            // 
+            // label_coord_51_dt_unidade
+            // 
+            this.label_coord_51_dt_unidade.AutoSize = true;
+            this.label_coord_51_dt_unidade.Location = new System.Drawing.Point(332, 95);
+            this.label_coord_51_dt_unidade.Name = "label_coord_51_dt_unidade";
+            this.label_coord_51_dt_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_coord_51_dt_unidade.TabIndex = 8;
+            this.label_coord_51_dt_unidade.Text = "";
+            this.label_coord_51_dt_unidade.Enabled = false;
             // 
             // comboBox_coord_50_ip
             // 
@@ -21448,146 +21467,164 @@ namespace MemoDesc
                         "1,85",
                         "1,90",
                         "1,95"});
-            this.comboBox_coord_50_ip.Location = new System.Drawing.Point(158, 187);
+            this.comboBox_coord_50_ip.Location = new System.Drawing.Point(34, 99);
             this.comboBox_coord_50_ip.Name = "comboBox_coord_50_ip";
-            this.comboBox_coord_50_ip.Size = new System.Drawing.Size(90, 21);
-            this.comboBox_coord_50_ip.TabIndex = 13;
+            this.comboBox_coord_50_ip.Size = new System.Drawing.Size(80, 21);
+            this.comboBox_coord_50_ip.TabIndex = 9;
             this.comboBox_coord_50_ip.Enabled = false;
             this.comboBox_coord_50_ip.SelectedIndexChanged += new System.EventHandler(this.aplica_coordenograma_ajustes);
             // 
             // textBox_coord_50_ip
             // 
-            this.textBox_coord_50_ip.Location = new System.Drawing.Point(254, 187);
+            this.textBox_coord_50_ip.Location = new System.Drawing.Point(34, 99);
             this.textBox_coord_50_ip.Name = "textBox_coord_50_ip";
-            this.textBox_coord_50_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_50_ip.TabIndex = 14;
+            this.textBox_coord_50_ip.Size = new System.Drawing.Size(80, 20);
+            this.textBox_coord_50_ip.TabIndex = 10;
             this.textBox_coord_50_ip.Visible = false;
             // 
             // label_coord_50_ip
             // 
             this.label_coord_50_ip.AutoSize = true;
-            this.label_coord_50_ip.Location = new System.Drawing.Point(8, 190);
+            this.label_coord_50_ip.Location = new System.Drawing.Point(8, 102);
             this.label_coord_50_ip.Name = "label_coord_50_ip";
-            this.label_coord_50_ip.Size = new System.Drawing.Size(144, 15);
-            this.label_coord_50_ip.TabIndex = 15;
-            this.label_coord_50_ip.Text = "50 Ip";
+            this.label_coord_50_ip.Size = new System.Drawing.Size(24, 15);
+            this.label_coord_50_ip.TabIndex = 11;
+            this.label_coord_50_ip.Text = "Ajuste (Ip)";
             this.label_coord_50_ip.Visible = false;
             // 
             // label_coord_50_inst
             // 
             this.label_coord_50_inst.AutoSize = true;
-            this.label_coord_50_inst.Location = new System.Drawing.Point(8, 213);
+            this.label_coord_50_inst.Location = new System.Drawing.Point(118, 102);
             this.label_coord_50_inst.Name = "label_coord_50_inst";
-            this.label_coord_50_inst.Size = new System.Drawing.Size(99, 15);
-            this.label_coord_50_inst.TabIndex = 16;
-            this.label_coord_50_inst.Text = "50 Instantâneo";
+            this.label_coord_50_inst.Size = new System.Drawing.Size(16, 15);
+            this.label_coord_50_inst.TabIndex = 12;
+            this.label_coord_50_inst.Text = "A";
             this.label_coord_50_inst.Enabled = false;
             // 
-            // label_coord_51
+            // label_coord_51_tempo_definido
             // 
-            this.label_coord_51.AutoSize = true;
-            this.label_coord_51.Location = new System.Drawing.Point(8, 234);
-            this.label_coord_51.Name = "label_coord_51";
-            this.label_coord_51.Size = new System.Drawing.Size(40, 15);
-            this.label_coord_51.TabIndex = 17;
-            this.label_coord_51.Text = "Curva";
-            this.label_coord_51.Enabled = false;
+            this.label_coord_51_tempo_definido.AutoSize = true;
+            this.label_coord_51_tempo_definido.Location = new System.Drawing.Point(150, 120);
+            this.label_coord_51_tempo_definido.Name = "label_coord_51_tempo_definido";
+            this.label_coord_51_tempo_definido.Size = new System.Drawing.Size(99, 15);
+            this.label_coord_51_tempo_definido.TabIndex = 13;
+            this.label_coord_51_tempo_definido.Text = "Tempo definido";
+            this.label_coord_51_tempo_definido.Enabled = false;
             // 
-            // comboBox_coord_51_curva
+            // textBox_coord_51_tdef
             // 
-            this.comboBox_coord_51_curva.FormattingEnabled = true;
-            this.comboBox_coord_51_curva.Location = new System.Drawing.Point(158, 255);
-            this.comboBox_coord_51_curva.Name = "comboBox_coord_51_curva";
-            this.comboBox_coord_51_curva.Size = new System.Drawing.Size(240, 21);
-            this.comboBox_coord_51_curva.TabIndex = 18;
-            this.comboBox_coord_51_curva.Enabled = false;
-            this.comboBox_coord_51_curva.SelectedIndexChanged += new System.EventHandler(this.aplica_coordenograma_ajustes);
+            this.textBox_coord_51_tdef.Location = new System.Drawing.Point(236, 138);
+            this.textBox_coord_51_tdef.Name = "textBox_coord_51_tdef";
+            this.textBox_coord_51_tdef.Size = new System.Drawing.Size(90, 20);
+            this.textBox_coord_51_tdef.TabIndex = 14;
+            this.textBox_coord_51_tdef.Enabled = false;
             // 
-            // label_coord_51_curva
+            // label_coord_51_tdef_ip
             // 
-            this.label_coord_51_curva.AutoSize = true;
-            this.label_coord_51_curva.Location = new System.Drawing.Point(8, 258);
-            this.label_coord_51_curva.Name = "label_coord_51_curva";
-            this.label_coord_51_curva.Size = new System.Drawing.Size(144, 15);
-            this.label_coord_51_curva.TabIndex = 19;
-            this.label_coord_51_curva.Text = "51 Curva";
-            this.label_coord_51_curva.Enabled = false;
+            this.label_coord_51_tdef_ip.AutoSize = true;
+            this.label_coord_51_tdef_ip.Location = new System.Drawing.Point(150, 141);
+            this.label_coord_51_tdef_ip.Name = "label_coord_51_tdef_ip";
+            this.label_coord_51_tdef_ip.Size = new System.Drawing.Size(80, 15);
+            this.label_coord_51_tdef_ip.TabIndex = 15;
+            this.label_coord_51_tdef_ip.Text = "Corrente";
+            this.label_coord_51_tdef_ip.Enabled = false;
+            // 
+            // label_coord_51_tdef
+            // 
+            this.label_coord_51_tdef.AutoSize = true;
+            this.label_coord_51_tdef.Location = new System.Drawing.Point(332, 141);
+            this.label_coord_51_tdef.Name = "label_coord_51_tdef";
+            this.label_coord_51_tdef.Size = new System.Drawing.Size(20, 15);
+            this.label_coord_51_tdef.TabIndex = 16;
+            this.label_coord_51_tdef.Text = "A";
+            this.label_coord_51_tdef.Enabled = false;
+            // 
+            // textBox_coord_51_tdef_ret
+            // 
+            this.textBox_coord_51_tdef_ret.Location = new System.Drawing.Point(236, 164);
+            this.textBox_coord_51_tdef_ret.Name = "textBox_coord_51_tdef_ret";
+            this.textBox_coord_51_tdef_ret.Size = new System.Drawing.Size(90, 20);
+            this.textBox_coord_51_tdef_ret.TabIndex = 17;
+            this.textBox_coord_51_tdef_ret.Enabled = false;
+            // 
+            // label_coord_51_tdef_ret
+            // 
+            this.label_coord_51_tdef_ret.AutoSize = true;
+            this.label_coord_51_tdef_ret.Location = new System.Drawing.Point(150, 167);
+            this.label_coord_51_tdef_ret.Name = "label_coord_51_tdef_ret";
+            this.label_coord_51_tdef_ret.Size = new System.Drawing.Size(80, 15);
+            this.label_coord_51_tdef_ret.TabIndex = 18;
+            this.label_coord_51_tdef_ret.Text = "Retardo";
+            this.label_coord_51_tdef_ret.Enabled = false;
+            // 
+            // label_coord_51_tdef_ret_unidade
+            // 
+            this.label_coord_51_tdef_ret_unidade.AutoSize = true;
+            this.label_coord_51_tdef_ret_unidade.Location = new System.Drawing.Point(332, 167);
+            this.label_coord_51_tdef_ret_unidade.Name = "label_coord_51_tdef_ret_unidade";
+            this.label_coord_51_tdef_ret_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_coord_51_tdef_ret_unidade.TabIndex = 19;
+            this.label_coord_51_tdef_ret_unidade.Text = "s";
+            this.label_coord_51_tdef_ret_unidade.Enabled = false;
             // 
             // groupBox_coordenograma_ansi51n
             // 
+            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_51N);
+            this.groupBox_coordenograma_ansi51n.Controls.Add(this.comboBox_coord_51N_curva);
+            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_51N_curva);
+            this.groupBox_coordenograma_ansi51n.Controls.Add(this.comboBox_coord_51N_ip);
+            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label144);
+            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_50N);
             this.groupBox_coordenograma_ansi51n.Controls.Add(this.textBox_coord_51N_dt);
             this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_51N_dt);
             this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_51N_dt_unidade);
+            this.groupBox_coordenograma_ansi51n.Controls.Add(this.textBox_coord_50N_ip);
+            this.groupBox_coordenograma_ansi51n.Controls.Add(this.comboBox_coord_50N_ip);
+            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_50N_ip);
+            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_50N_inst);
             this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_51N_tempo_definido);
-            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_51N);
-            this.groupBox_coordenograma_ansi51n.Controls.Add(this.comboBox_coord_51N_ip);
-            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label144);
+            this.groupBox_coordenograma_ansi51n.Controls.Add(this.textBox_coord_51N_tdef);
+            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_51N_tdef_ip);
+            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_51N_tdef);
             this.groupBox_coordenograma_ansi51n.Controls.Add(this.textBox_coord_51N_tdef_ret);
             this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_51N_tdef_ret);
             this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_51N_tdef_ret_unidade);
-            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_51N_tdef_ip);
-            this.groupBox_coordenograma_ansi51n.Controls.Add(this.textBox_coord_51N_tdef);
-            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_51N_tdef);
-            this.groupBox_coordenograma_ansi51n.Controls.Add(this.comboBox_coord_50N_ip);
-            this.groupBox_coordenograma_ansi51n.Controls.Add(this.textBox_coord_50N_ip);
-            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_50N_ip);
-            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_50N);
-            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_50N_inst);
-            this.groupBox_coordenograma_ansi51n.Controls.Add(this.comboBox_coord_51N_curva);
-            this.groupBox_coordenograma_ansi51n.Controls.Add(this.label_coord_51N_curva);
-            this.groupBox_coordenograma_ansi51n.Location = new System.Drawing.Point(4, 329);
+            this.groupBox_coordenograma_ansi51n.Location = new System.Drawing.Point(428, 32);
             this.groupBox_coordenograma_ansi51n.Name = "groupBox_coordenograma_ansi51n";
-            this.groupBox_coordenograma_ansi51n.Size = new System.Drawing.Size(415, 289);
+            this.groupBox_coordenograma_ansi51n.Size = new System.Drawing.Size(416, 196);
             this.groupBox_coordenograma_ansi51n.TabIndex = 2;
             this.groupBox_coordenograma_ansi51n.Text = "Neutro (51N/50N)";
-            // 
-            // textBox_coord_51N_dt
-            // 
-            this.textBox_coord_51N_dt.Location = new System.Drawing.Point(165, 20);
-            this.textBox_coord_51N_dt.Name = "textBox_coord_51N_dt";
-            this.textBox_coord_51N_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_51N_dt.TabIndex = 0;
-            this.textBox_coord_51N_dt.Enabled = false;
-            // 
-            // label_coord_51N_dt
-            // 
-            this.label_coord_51N_dt.AutoSize = true;
-            this.label_coord_51N_dt.Location = new System.Drawing.Point(8, 23);
-            this.label_coord_51N_dt.Name = "label_coord_51N_dt";
-            this.label_coord_51N_dt.Size = new System.Drawing.Size(151, 15);
-            this.label_coord_51N_dt.TabIndex = 1;
-            this.label_coord_51N_dt.Text = "51N DT";
-            this.label_coord_51N_dt.Enabled = false;
-            // 
-            // label_coord_51N_dt_unidade
-            // 
-            this.label_coord_51N_dt_unidade.AutoSize = true;
-            this.label_coord_51N_dt_unidade.Location = new System.Drawing.Point(261, 23);
-            this.label_coord_51N_dt_unidade.Name = "label_coord_51N_dt_unidade";
-            this.label_coord_51N_dt_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_coord_51N_dt_unidade.TabIndex = 2;
-            this.label_coord_51N_dt_unidade.Text = "";
-            this.label_coord_51N_dt_unidade.Enabled = false;
-            // 
-            // label_coord_51N_tempo_definido
-            // 
-            this.label_coord_51N_tempo_definido.AutoSize = true;
-            this.label_coord_51N_tempo_definido.Location = new System.Drawing.Point(8, 46);
-            this.label_coord_51N_tempo_definido.Name = "label_coord_51N_tempo_definido";
-            this.label_coord_51N_tempo_definido.Size = new System.Drawing.Size(125, 15);
-            this.label_coord_51N_tempo_definido.TabIndex = 3;
-            this.label_coord_51N_tempo_definido.Text = "51N Tempo Definido";
-            this.label_coord_51N_tempo_definido.Enabled = false;
             // 
             // label_coord_51N
             // 
             this.label_coord_51N.AutoSize = true;
-            this.label_coord_51N.Location = new System.Drawing.Point(8, 67);
+            this.label_coord_51N.Location = new System.Drawing.Point(150, 22);
             this.label_coord_51N.Name = "label_coord_51N";
-            this.label_coord_51N.Size = new System.Drawing.Size(40, 15);
-            this.label_coord_51N.TabIndex = 4;
-            this.label_coord_51N.Text = "Curva";
+            this.label_coord_51N.Size = new System.Drawing.Size(60, 15);
+            this.label_coord_51N.TabIndex = 0;
+            this.label_coord_51N.Text = "ANSI 51N";
             this.label_coord_51N.Enabled = false;
+            // 
+            // comboBox_coord_51N_curva
+            // 
+            this.comboBox_coord_51N_curva.FormattingEnabled = true;
+            this.comboBox_coord_51N_curva.Location = new System.Drawing.Point(236, 40);
+            this.comboBox_coord_51N_curva.Name = "comboBox_coord_51N_curva";
+            this.comboBox_coord_51N_curva.Size = new System.Drawing.Size(170, 21);
+            this.comboBox_coord_51N_curva.TabIndex = 1;
+            this.comboBox_coord_51N_curva.Enabled = false;
+            this.comboBox_coord_51N_curva.SelectedIndexChanged += new System.EventHandler(this.aplica_coordenograma_ajustes);
+            // 
+            // label_coord_51N_curva
+            // 
+            this.label_coord_51N_curva.AutoSize = true;
+            this.label_coord_51N_curva.Location = new System.Drawing.Point(150, 43);
+            this.label_coord_51N_curva.Name = "label_coord_51N_curva";
+            this.label_coord_51N_curva.Size = new System.Drawing.Size(80, 15);
+            this.label_coord_51N_curva.TabIndex = 2;
+            this.label_coord_51N_curva.Text = "Curva";
+            this.label_coord_51N_curva.Enabled = false;
             // 
             // comboBox_coord_51N_ip
             // 
@@ -21613,77 +21650,67 @@ namespace MemoDesc
                         "0,85",
                         "0,90",
                         "0,95"});
-            this.comboBox_coord_51N_ip.Location = new System.Drawing.Point(165, 88);
+            this.comboBox_coord_51N_ip.Location = new System.Drawing.Point(236, 66);
             this.comboBox_coord_51N_ip.Name = "comboBox_coord_51N_ip";
-            this.comboBox_coord_51N_ip.Size = new System.Drawing.Size(90, 21);
-            this.comboBox_coord_51N_ip.TabIndex = 5;
+            this.comboBox_coord_51N_ip.Size = new System.Drawing.Size(80, 21);
+            this.comboBox_coord_51N_ip.TabIndex = 3;
             this.comboBox_coord_51N_ip.Enabled = false;
             this.comboBox_coord_51N_ip.SelectedIndexChanged += new System.EventHandler(this.aplica_coordenograma_ajustes);
             // 
             // label144
             // 
             this.label144.AutoSize = true;
-            this.label144.Location = new System.Drawing.Point(8, 91);
+            this.label144.Location = new System.Drawing.Point(150, 69);
             this.label144.Name = "label144";
-            this.label144.Size = new System.Drawing.Size(151, 15);
-            this.label144.TabIndex = 6;
-            this.label144.Text = "51n Ip (A)";
+            this.label144.Size = new System.Drawing.Size(80, 15);
+            this.label144.TabIndex = 4;
+            this.label144.Text = "Ajuste (Ip)";
             // 
-            // textBox_coord_51N_tdef_ret
+            // label_coord_50N
             // 
-            this.textBox_coord_51N_tdef_ret.Location = new System.Drawing.Point(165, 114);
-            this.textBox_coord_51N_tdef_ret.Name = "textBox_coord_51N_tdef_ret";
-            this.textBox_coord_51N_tdef_ret.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_51N_tdef_ret.TabIndex = 7;
-            this.textBox_coord_51N_tdef_ret.Enabled = false;
+            this.label_coord_50N.AutoSize = true;
+            this.label_coord_50N.Location = new System.Drawing.Point(8, 80);
+            this.label_coord_50N.Name = "label_coord_50N";
+            this.label_coord_50N.Size = new System.Drawing.Size(60, 15);
+            this.label_coord_50N.TabIndex = 5;
+            this.label_coord_50N.Text = "ANSI 50N";
+            this.label_coord_50N.Enabled = false;
             // 
-            // label_coord_51N_tdef_ret
+            // textBox_coord_51N_dt
             // 
-            this.label_coord_51N_tdef_ret.AutoSize = true;
-            this.label_coord_51N_tdef_ret.Location = new System.Drawing.Point(8, 117);
-            this.label_coord_51N_tdef_ret.Name = "label_coord_51N_tdef_ret";
-            this.label_coord_51N_tdef_ret.Size = new System.Drawing.Size(151, 15);
-            this.label_coord_51N_tdef_ret.TabIndex = 8;
-            this.label_coord_51N_tdef_ret.Text = "51N Tempo Definido Ret";
-            this.label_coord_51N_tdef_ret.Enabled = false;
+            this.textBox_coord_51N_dt.Location = new System.Drawing.Point(236, 92);
+            this.textBox_coord_51N_dt.Name = "textBox_coord_51N_dt";
+            this.textBox_coord_51N_dt.Size = new System.Drawing.Size(90, 20);
+            this.textBox_coord_51N_dt.TabIndex = 6;
+            this.textBox_coord_51N_dt.Enabled = false;
             // 
-            // label_coord_51N_tdef_ret_unidade
+            // label_coord_51N_dt
             // 
-            this.label_coord_51N_tdef_ret_unidade.AutoSize = true;
-            this.label_coord_51N_tdef_ret_unidade.Location = new System.Drawing.Point(261, 117);
-            this.label_coord_51N_tdef_ret_unidade.Name = "label_coord_51N_tdef_ret_unidade";
-            this.label_coord_51N_tdef_ret_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_coord_51N_tdef_ret_unidade.TabIndex = 9;
-            this.label_coord_51N_tdef_ret_unidade.Text = "s";
-            this.label_coord_51N_tdef_ret_unidade.Enabled = false;
+            this.label_coord_51N_dt.AutoSize = true;
+            this.label_coord_51N_dt.Location = new System.Drawing.Point(150, 95);
+            this.label_coord_51N_dt.Name = "label_coord_51N_dt";
+            this.label_coord_51N_dt.Size = new System.Drawing.Size(80, 15);
+            this.label_coord_51N_dt.TabIndex = 7;
+            this.label_coord_51N_dt.Text = "DT";
+            this.label_coord_51N_dt.Enabled = false;
             // 
-            // label_coord_51N_tdef_ip
+            // label_coord_51N_dt_unidade
             // 
-            this.label_coord_51N_tdef_ip.AutoSize = true;
-            this.label_coord_51N_tdef_ip.Location = new System.Drawing.Point(8, 140);
-            this.label_coord_51N_tdef_ip.Name = "label_coord_51N_tdef_ip";
-            this.label_coord_51N_tdef_ip.Size = new System.Drawing.Size(144, 15);
-            this.label_coord_51N_tdef_ip.TabIndex = 10;
-            this.label_coord_51N_tdef_ip.Text = "51N Tempo Definido Ip";
-            this.label_coord_51N_tdef_ip.Enabled = false;
+            this.label_coord_51N_dt_unidade.AutoSize = true;
+            this.label_coord_51N_dt_unidade.Location = new System.Drawing.Point(332, 95);
+            this.label_coord_51N_dt_unidade.Name = "label_coord_51N_dt_unidade";
+            this.label_coord_51N_dt_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_coord_51N_dt_unidade.TabIndex = 8;
+            this.label_coord_51N_dt_unidade.Text = "";
+            this.label_coord_51N_dt_unidade.Enabled = false;
             // 
-            // textBox_coord_51N_tdef
+            // textBox_coord_50N_ip
             // 
-            this.textBox_coord_51N_tdef.Location = new System.Drawing.Point(165, 161);
-            this.textBox_coord_51N_tdef.Name = "textBox_coord_51N_tdef";
-            this.textBox_coord_51N_tdef.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_51N_tdef.TabIndex = 11;
-            this.textBox_coord_51N_tdef.Enabled = false;
-            // 
-            // label_coord_51N_tdef
-            // 
-            this.label_coord_51N_tdef.AutoSize = true;
-            this.label_coord_51N_tdef.Location = new System.Drawing.Point(8, 164);
-            this.label_coord_51N_tdef.Name = "label_coord_51N_tdef";
-            this.label_coord_51N_tdef.Size = new System.Drawing.Size(151, 15);
-            this.label_coord_51N_tdef.TabIndex = 12;
-            this.label_coord_51N_tdef.Text = "51N Tempo Definido";
-            this.label_coord_51N_tdef.Enabled = false;
+            this.textBox_coord_50N_ip.Location = new System.Drawing.Point(34, 99);
+            this.textBox_coord_50N_ip.Name = "textBox_coord_50N_ip";
+            this.textBox_coord_50N_ip.Size = new System.Drawing.Size(80, 20);
+            this.textBox_coord_50N_ip.TabIndex = 9;
+            this.textBox_coord_50N_ip.Visible = false;
             // 
             // comboBox_coord_50N_ip
             // 
@@ -21709,229 +21736,257 @@ namespace MemoDesc
                         "0,85",
                         "0,90",
                         "0,95"});
-            this.comboBox_coord_50N_ip.Location = new System.Drawing.Point(165, 187);
+            this.comboBox_coord_50N_ip.Location = new System.Drawing.Point(34, 99);
             this.comboBox_coord_50N_ip.Name = "comboBox_coord_50N_ip";
-            this.comboBox_coord_50N_ip.Size = new System.Drawing.Size(90, 21);
-            this.comboBox_coord_50N_ip.TabIndex = 13;
+            this.comboBox_coord_50N_ip.Size = new System.Drawing.Size(80, 21);
+            this.comboBox_coord_50N_ip.TabIndex = 10;
             this.comboBox_coord_50N_ip.Enabled = false;
             this.comboBox_coord_50N_ip.SelectedIndexChanged += new System.EventHandler(this.aplica_coordenograma_ajustes);
-            // 
-            // textBox_coord_50N_ip
-            // 
-            this.textBox_coord_50N_ip.Location = new System.Drawing.Point(261, 187);
-            this.textBox_coord_50N_ip.Name = "textBox_coord_50N_ip";
-            this.textBox_coord_50N_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_50N_ip.TabIndex = 14;
-            this.textBox_coord_50N_ip.Visible = false;
             // 
             // label_coord_50N_ip
             // 
             this.label_coord_50N_ip.AutoSize = true;
-            this.label_coord_50N_ip.Location = new System.Drawing.Point(8, 190);
+            this.label_coord_50N_ip.Location = new System.Drawing.Point(8, 102);
             this.label_coord_50N_ip.Name = "label_coord_50N_ip";
-            this.label_coord_50N_ip.Size = new System.Drawing.Size(151, 15);
-            this.label_coord_50N_ip.TabIndex = 15;
-            this.label_coord_50N_ip.Text = "50N Ip";
+            this.label_coord_50N_ip.Size = new System.Drawing.Size(24, 15);
+            this.label_coord_50N_ip.TabIndex = 11;
+            this.label_coord_50N_ip.Text = "Ajuste (Ip)";
             this.label_coord_50N_ip.Visible = false;
-            // 
-            // label_coord_50N
-            // 
-            this.label_coord_50N.AutoSize = true;
-            this.label_coord_50N.Location = new System.Drawing.Point(8, 213);
-            this.label_coord_50N.Name = "label_coord_50N";
-            this.label_coord_50N.Size = new System.Drawing.Size(60, 15);
-            this.label_coord_50N.TabIndex = 16;
-            this.label_coord_50N.Text = "ANSI 50N";
-            this.label_coord_50N.Enabled = false;
             // 
             // label_coord_50N_inst
             // 
             this.label_coord_50N_inst.AutoSize = true;
-            this.label_coord_50N_inst.Location = new System.Drawing.Point(8, 234);
+            this.label_coord_50N_inst.Location = new System.Drawing.Point(118, 102);
             this.label_coord_50N_inst.Name = "label_coord_50N_inst";
-            this.label_coord_50N_inst.Size = new System.Drawing.Size(105, 15);
-            this.label_coord_50N_inst.TabIndex = 17;
-            this.label_coord_50N_inst.Text = "50N Instantâneo";
+            this.label_coord_50N_inst.Size = new System.Drawing.Size(16, 15);
+            this.label_coord_50N_inst.TabIndex = 12;
+            this.label_coord_50N_inst.Text = "A";
             this.label_coord_50N_inst.Enabled = false;
             // 
-            // comboBox_coord_51N_curva
+            // label_coord_51N_tempo_definido
             // 
-            this.comboBox_coord_51N_curva.FormattingEnabled = true;
-            this.comboBox_coord_51N_curva.Location = new System.Drawing.Point(165, 255);
-            this.comboBox_coord_51N_curva.Name = "comboBox_coord_51N_curva";
-            this.comboBox_coord_51N_curva.Size = new System.Drawing.Size(240, 21);
-            this.comboBox_coord_51N_curva.TabIndex = 18;
-            this.comboBox_coord_51N_curva.Enabled = false;
-            this.comboBox_coord_51N_curva.SelectedIndexChanged += new System.EventHandler(this.aplica_coordenograma_ajustes);
+            this.label_coord_51N_tempo_definido.AutoSize = true;
+            this.label_coord_51N_tempo_definido.Location = new System.Drawing.Point(150, 120);
+            this.label_coord_51N_tempo_definido.Name = "label_coord_51N_tempo_definido";
+            this.label_coord_51N_tempo_definido.Size = new System.Drawing.Size(99, 15);
+            this.label_coord_51N_tempo_definido.TabIndex = 13;
+            this.label_coord_51N_tempo_definido.Text = "Tempo definido";
+            this.label_coord_51N_tempo_definido.Enabled = false;
             // 
-            // label_coord_51N_curva
+            // textBox_coord_51N_tdef
             // 
-            this.label_coord_51N_curva.AutoSize = true;
-            this.label_coord_51N_curva.Location = new System.Drawing.Point(8, 258);
-            this.label_coord_51N_curva.Name = "label_coord_51N_curva";
-            this.label_coord_51N_curva.Size = new System.Drawing.Size(151, 15);
-            this.label_coord_51N_curva.TabIndex = 19;
-            this.label_coord_51N_curva.Text = "51N Curva";
-            this.label_coord_51N_curva.Enabled = false;
+            this.textBox_coord_51N_tdef.Location = new System.Drawing.Point(236, 138);
+            this.textBox_coord_51N_tdef.Name = "textBox_coord_51N_tdef";
+            this.textBox_coord_51N_tdef.Size = new System.Drawing.Size(90, 20);
+            this.textBox_coord_51N_tdef.TabIndex = 14;
+            this.textBox_coord_51N_tdef.Enabled = false;
+            // 
+            // label_coord_51N_tdef_ip
+            // 
+            this.label_coord_51N_tdef_ip.AutoSize = true;
+            this.label_coord_51N_tdef_ip.Location = new System.Drawing.Point(150, 141);
+            this.label_coord_51N_tdef_ip.Name = "label_coord_51N_tdef_ip";
+            this.label_coord_51N_tdef_ip.Size = new System.Drawing.Size(80, 15);
+            this.label_coord_51N_tdef_ip.TabIndex = 15;
+            this.label_coord_51N_tdef_ip.Text = "Corrente";
+            this.label_coord_51N_tdef_ip.Enabled = false;
+            // 
+            // label_coord_51N_tdef
+            // 
+            this.label_coord_51N_tdef.AutoSize = true;
+            this.label_coord_51N_tdef.Location = new System.Drawing.Point(332, 141);
+            this.label_coord_51N_tdef.Name = "label_coord_51N_tdef";
+            this.label_coord_51N_tdef.Size = new System.Drawing.Size(20, 15);
+            this.label_coord_51N_tdef.TabIndex = 16;
+            this.label_coord_51N_tdef.Text = "A";
+            this.label_coord_51N_tdef.Enabled = false;
+            // 
+            // textBox_coord_51N_tdef_ret
+            // 
+            this.textBox_coord_51N_tdef_ret.Location = new System.Drawing.Point(236, 164);
+            this.textBox_coord_51N_tdef_ret.Name = "textBox_coord_51N_tdef_ret";
+            this.textBox_coord_51N_tdef_ret.Size = new System.Drawing.Size(90, 20);
+            this.textBox_coord_51N_tdef_ret.TabIndex = 17;
+            this.textBox_coord_51N_tdef_ret.Enabled = false;
+            // 
+            // label_coord_51N_tdef_ret
+            // 
+            this.label_coord_51N_tdef_ret.AutoSize = true;
+            this.label_coord_51N_tdef_ret.Location = new System.Drawing.Point(150, 167);
+            this.label_coord_51N_tdef_ret.Name = "label_coord_51N_tdef_ret";
+            this.label_coord_51N_tdef_ret.Size = new System.Drawing.Size(80, 15);
+            this.label_coord_51N_tdef_ret.TabIndex = 18;
+            this.label_coord_51N_tdef_ret.Text = "Retardo";
+            this.label_coord_51N_tdef_ret.Enabled = false;
+            // 
+            // label_coord_51N_tdef_ret_unidade
+            // 
+            this.label_coord_51N_tdef_ret_unidade.AutoSize = true;
+            this.label_coord_51N_tdef_ret_unidade.Location = new System.Drawing.Point(332, 167);
+            this.label_coord_51N_tdef_ret_unidade.Name = "label_coord_51N_tdef_ret_unidade";
+            this.label_coord_51N_tdef_ret_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_coord_51N_tdef_ret_unidade.TabIndex = 19;
+            this.label_coord_51N_tdef_ret_unidade.Text = "s";
+            this.label_coord_51N_tdef_ret_unidade.Enabled = false;
             // 
             // groupBox_coordenograma_ansi51gs
             // 
+            this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS);
+            this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS_curva);
             this.groupBox_coordenograma_ansi51gs.Controls.Add(this.textBox_coord_51GS_ip);
             this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS_ip);
             this.groupBox_coordenograma_ansi51gs.Controls.Add(this.textBox_coord_51GS_dt);
             this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS_dt);
             this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS_dt_unidade);
             this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS_tempo_definido);
-            this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS);
-            this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS_curva);
+            this.groupBox_coordenograma_ansi51gs.Controls.Add(this.textBox_coord_51GS_tdef);
+            this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS_tdef_ip);
+            this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS_tdef);
             this.groupBox_coordenograma_ansi51gs.Controls.Add(this.textBox_coord_51GS_tdef_ret);
             this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS_tdef_ret);
             this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS_tdef_ret_unidade);
-            this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS_tdef_ip);
-            this.groupBox_coordenograma_ansi51gs.Controls.Add(this.textBox_coord_51GS_tdef);
-            this.groupBox_coordenograma_ansi51gs.Controls.Add(this.label_coord_51GS_tdef);
-            this.groupBox_coordenograma_ansi51gs.Location = new System.Drawing.Point(4, 626);
+            this.groupBox_coordenograma_ansi51gs.Location = new System.Drawing.Point(4, 236);
             this.groupBox_coordenograma_ansi51gs.Name = "groupBox_coordenograma_ansi51gs";
-            this.groupBox_coordenograma_ansi51gs.Size = new System.Drawing.Size(297, 216);
+            this.groupBox_coordenograma_ansi51gs.Size = new System.Drawing.Size(220, 190);
             this.groupBox_coordenograma_ansi51gs.TabIndex = 3;
             this.groupBox_coordenograma_ansi51gs.Text = "Terra (51GS)";
-            // 
-            // textBox_coord_51GS_ip
-            // 
-            this.textBox_coord_51GS_ip.Location = new System.Drawing.Point(171, 20);
-            this.textBox_coord_51GS_ip.Name = "textBox_coord_51GS_ip";
-            this.textBox_coord_51GS_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_51GS_ip.TabIndex = 0;
-            this.textBox_coord_51GS_ip.Enabled = false;
-            // 
-            // label_coord_51GS_ip
-            // 
-            this.label_coord_51GS_ip.AutoSize = true;
-            this.label_coord_51GS_ip.Location = new System.Drawing.Point(8, 23);
-            this.label_coord_51GS_ip.Name = "label_coord_51GS_ip";
-            this.label_coord_51GS_ip.Size = new System.Drawing.Size(157, 15);
-            this.label_coord_51GS_ip.TabIndex = 1;
-            this.label_coord_51GS_ip.Text = "51GS Ip";
-            // 
-            // textBox_coord_51GS_dt
-            // 
-            this.textBox_coord_51GS_dt.Location = new System.Drawing.Point(171, 46);
-            this.textBox_coord_51GS_dt.Name = "textBox_coord_51GS_dt";
-            this.textBox_coord_51GS_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_51GS_dt.TabIndex = 2;
-            this.textBox_coord_51GS_dt.Enabled = false;
-            // 
-            // label_coord_51GS_dt
-            // 
-            this.label_coord_51GS_dt.AutoSize = true;
-            this.label_coord_51GS_dt.Location = new System.Drawing.Point(8, 49);
-            this.label_coord_51GS_dt.Name = "label_coord_51GS_dt";
-            this.label_coord_51GS_dt.Size = new System.Drawing.Size(157, 15);
-            this.label_coord_51GS_dt.TabIndex = 3;
-            this.label_coord_51GS_dt.Text = "51GS DT";
-            this.label_coord_51GS_dt.Enabled = false;
-            // 
-            // label_coord_51GS_dt_unidade
-            // 
-            this.label_coord_51GS_dt_unidade.AutoSize = true;
-            this.label_coord_51GS_dt_unidade.Location = new System.Drawing.Point(267, 49);
-            this.label_coord_51GS_dt_unidade.Name = "label_coord_51GS_dt_unidade";
-            this.label_coord_51GS_dt_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_coord_51GS_dt_unidade.TabIndex = 4;
-            this.label_coord_51GS_dt_unidade.Text = "";
-            this.label_coord_51GS_dt_unidade.Enabled = false;
-            // 
-            // label_coord_51GS_tempo_definido
-            // 
-            this.label_coord_51GS_tempo_definido.AutoSize = true;
-            this.label_coord_51GS_tempo_definido.Location = new System.Drawing.Point(8, 72);
-            this.label_coord_51GS_tempo_definido.Name = "label_coord_51GS_tempo_definido";
-            this.label_coord_51GS_tempo_definido.Size = new System.Drawing.Size(131, 15);
-            this.label_coord_51GS_tempo_definido.TabIndex = 5;
-            this.label_coord_51GS_tempo_definido.Text = "51GS Tempo Definido";
-            this.label_coord_51GS_tempo_definido.Enabled = false;
             // 
             // label_coord_51GS
             // 
             this.label_coord_51GS.AutoSize = true;
-            this.label_coord_51GS.Location = new System.Drawing.Point(8, 93);
+            this.label_coord_51GS.Location = new System.Drawing.Point(8, 22);
             this.label_coord_51GS.Name = "label_coord_51GS";
             this.label_coord_51GS.Size = new System.Drawing.Size(66, 15);
-            this.label_coord_51GS.TabIndex = 6;
+            this.label_coord_51GS.TabIndex = 0;
             this.label_coord_51GS.Text = "ANSI 51GS";
             this.label_coord_51GS.Enabled = false;
             // 
             // label_coord_51GS_curva
             // 
             this.label_coord_51GS_curva.AutoSize = true;
-            this.label_coord_51GS_curva.Location = new System.Drawing.Point(8, 114);
+            this.label_coord_51GS_curva.Location = new System.Drawing.Point(8, 42);
             this.label_coord_51GS_curva.Name = "label_coord_51GS_curva";
-            this.label_coord_51GS_curva.Size = new System.Drawing.Size(73, 15);
-            this.label_coord_51GS_curva.TabIndex = 7;
-            this.label_coord_51GS_curva.Text = "51GS Curva";
+            this.label_coord_51GS_curva.Size = new System.Drawing.Size(40, 15);
+            this.label_coord_51GS_curva.TabIndex = 1;
+            this.label_coord_51GS_curva.Text = "Curva";
             this.label_coord_51GS_curva.Enabled = false;
+            // 
+            // textBox_coord_51GS_ip
+            // 
+            this.textBox_coord_51GS_ip.Location = new System.Drawing.Point(94, 60);
+            this.textBox_coord_51GS_ip.Name = "textBox_coord_51GS_ip";
+            this.textBox_coord_51GS_ip.Size = new System.Drawing.Size(90, 20);
+            this.textBox_coord_51GS_ip.TabIndex = 2;
+            this.textBox_coord_51GS_ip.Enabled = false;
+            // 
+            // label_coord_51GS_ip
+            // 
+            this.label_coord_51GS_ip.AutoSize = true;
+            this.label_coord_51GS_ip.Location = new System.Drawing.Point(8, 63);
+            this.label_coord_51GS_ip.Name = "label_coord_51GS_ip";
+            this.label_coord_51GS_ip.Size = new System.Drawing.Size(80, 15);
+            this.label_coord_51GS_ip.TabIndex = 3;
+            this.label_coord_51GS_ip.Text = "Ajuste (Ip)";
+            // 
+            // textBox_coord_51GS_dt
+            // 
+            this.textBox_coord_51GS_dt.Location = new System.Drawing.Point(94, 86);
+            this.textBox_coord_51GS_dt.Name = "textBox_coord_51GS_dt";
+            this.textBox_coord_51GS_dt.Size = new System.Drawing.Size(90, 20);
+            this.textBox_coord_51GS_dt.TabIndex = 4;
+            this.textBox_coord_51GS_dt.Enabled = false;
+            // 
+            // label_coord_51GS_dt
+            // 
+            this.label_coord_51GS_dt.AutoSize = true;
+            this.label_coord_51GS_dt.Location = new System.Drawing.Point(8, 89);
+            this.label_coord_51GS_dt.Name = "label_coord_51GS_dt";
+            this.label_coord_51GS_dt.Size = new System.Drawing.Size(80, 15);
+            this.label_coord_51GS_dt.TabIndex = 5;
+            this.label_coord_51GS_dt.Text = "DT";
+            this.label_coord_51GS_dt.Enabled = false;
+            // 
+            // label_coord_51GS_dt_unidade
+            // 
+            this.label_coord_51GS_dt_unidade.AutoSize = true;
+            this.label_coord_51GS_dt_unidade.Location = new System.Drawing.Point(190, 89);
+            this.label_coord_51GS_dt_unidade.Name = "label_coord_51GS_dt_unidade";
+            this.label_coord_51GS_dt_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_coord_51GS_dt_unidade.TabIndex = 6;
+            this.label_coord_51GS_dt_unidade.Text = "";
+            this.label_coord_51GS_dt_unidade.Enabled = false;
+            // 
+            // label_coord_51GS_tempo_definido
+            // 
+            this.label_coord_51GS_tempo_definido.AutoSize = true;
+            this.label_coord_51GS_tempo_definido.Location = new System.Drawing.Point(8, 114);
+            this.label_coord_51GS_tempo_definido.Name = "label_coord_51GS_tempo_definido";
+            this.label_coord_51GS_tempo_definido.Size = new System.Drawing.Size(99, 15);
+            this.label_coord_51GS_tempo_definido.TabIndex = 7;
+            this.label_coord_51GS_tempo_definido.Text = "Tempo definido";
+            this.label_coord_51GS_tempo_definido.Enabled = false;
+            // 
+            // textBox_coord_51GS_tdef
+            // 
+            this.textBox_coord_51GS_tdef.Location = new System.Drawing.Point(94, 132);
+            this.textBox_coord_51GS_tdef.Name = "textBox_coord_51GS_tdef";
+            this.textBox_coord_51GS_tdef.Size = new System.Drawing.Size(90, 20);
+            this.textBox_coord_51GS_tdef.TabIndex = 8;
+            this.textBox_coord_51GS_tdef.Enabled = false;
+            // 
+            // label_coord_51GS_tdef_ip
+            // 
+            this.label_coord_51GS_tdef_ip.AutoSize = true;
+            this.label_coord_51GS_tdef_ip.Location = new System.Drawing.Point(8, 135);
+            this.label_coord_51GS_tdef_ip.Name = "label_coord_51GS_tdef_ip";
+            this.label_coord_51GS_tdef_ip.Size = new System.Drawing.Size(80, 15);
+            this.label_coord_51GS_tdef_ip.TabIndex = 9;
+            this.label_coord_51GS_tdef_ip.Text = "Corrente";
+            this.label_coord_51GS_tdef_ip.Enabled = false;
+            // 
+            // label_coord_51GS_tdef
+            // 
+            this.label_coord_51GS_tdef.AutoSize = true;
+            this.label_coord_51GS_tdef.Location = new System.Drawing.Point(190, 135);
+            this.label_coord_51GS_tdef.Name = "label_coord_51GS_tdef";
+            this.label_coord_51GS_tdef.Size = new System.Drawing.Size(20, 15);
+            this.label_coord_51GS_tdef.TabIndex = 10;
+            this.label_coord_51GS_tdef.Text = "A";
+            this.label_coord_51GS_tdef.Enabled = false;
             // 
             // textBox_coord_51GS_tdef_ret
             // 
-            this.textBox_coord_51GS_tdef_ret.Location = new System.Drawing.Point(171, 135);
+            this.textBox_coord_51GS_tdef_ret.Location = new System.Drawing.Point(94, 158);
             this.textBox_coord_51GS_tdef_ret.Name = "textBox_coord_51GS_tdef_ret";
             this.textBox_coord_51GS_tdef_ret.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_51GS_tdef_ret.TabIndex = 8;
+            this.textBox_coord_51GS_tdef_ret.TabIndex = 11;
             this.textBox_coord_51GS_tdef_ret.Enabled = false;
             // 
             // label_coord_51GS_tdef_ret
             // 
             this.label_coord_51GS_tdef_ret.AutoSize = true;
-            this.label_coord_51GS_tdef_ret.Location = new System.Drawing.Point(8, 138);
+            this.label_coord_51GS_tdef_ret.Location = new System.Drawing.Point(8, 161);
             this.label_coord_51GS_tdef_ret.Name = "label_coord_51GS_tdef_ret";
-            this.label_coord_51GS_tdef_ret.Size = new System.Drawing.Size(157, 15);
-            this.label_coord_51GS_tdef_ret.TabIndex = 9;
-            this.label_coord_51GS_tdef_ret.Text = "51GS Tempo Definido Ret";
+            this.label_coord_51GS_tdef_ret.Size = new System.Drawing.Size(80, 15);
+            this.label_coord_51GS_tdef_ret.TabIndex = 12;
+            this.label_coord_51GS_tdef_ret.Text = "Retardo";
             this.label_coord_51GS_tdef_ret.Enabled = false;
             // 
             // label_coord_51GS_tdef_ret_unidade
             // 
             this.label_coord_51GS_tdef_ret_unidade.AutoSize = true;
-            this.label_coord_51GS_tdef_ret_unidade.Location = new System.Drawing.Point(267, 138);
+            this.label_coord_51GS_tdef_ret_unidade.Location = new System.Drawing.Point(190, 161);
             this.label_coord_51GS_tdef_ret_unidade.Name = "label_coord_51GS_tdef_ret_unidade";
             this.label_coord_51GS_tdef_ret_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_coord_51GS_tdef_ret_unidade.TabIndex = 10;
+            this.label_coord_51GS_tdef_ret_unidade.TabIndex = 13;
             this.label_coord_51GS_tdef_ret_unidade.Text = "s";
             this.label_coord_51GS_tdef_ret_unidade.Enabled = false;
-            // 
-            // label_coord_51GS_tdef_ip
-            // 
-            this.label_coord_51GS_tdef_ip.AutoSize = true;
-            this.label_coord_51GS_tdef_ip.Location = new System.Drawing.Point(8, 161);
-            this.label_coord_51GS_tdef_ip.Name = "label_coord_51GS_tdef_ip";
-            this.label_coord_51GS_tdef_ip.Size = new System.Drawing.Size(151, 15);
-            this.label_coord_51GS_tdef_ip.TabIndex = 11;
-            this.label_coord_51GS_tdef_ip.Text = "51GS Tempo Definido Ip";
-            this.label_coord_51GS_tdef_ip.Enabled = false;
-            // 
-            // textBox_coord_51GS_tdef
-            // 
-            this.textBox_coord_51GS_tdef.Location = new System.Drawing.Point(171, 182);
-            this.textBox_coord_51GS_tdef.Name = "textBox_coord_51GS_tdef";
-            this.textBox_coord_51GS_tdef.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_51GS_tdef.TabIndex = 12;
-            this.textBox_coord_51GS_tdef.Enabled = false;
-            // 
-            // label_coord_51GS_tdef
-            // 
-            this.label_coord_51GS_tdef.AutoSize = true;
-            this.label_coord_51GS_tdef.Location = new System.Drawing.Point(8, 185);
-            this.label_coord_51GS_tdef.Name = "label_coord_51GS_tdef";
-            this.label_coord_51GS_tdef.Size = new System.Drawing.Size(157, 15);
-            this.label_coord_51GS_tdef.TabIndex = 13;
-            this.label_coord_51GS_tdef.Text = "51GS Tempo Definido";
-            this.label_coord_51GS_tdef.Enabled = false;
             // 
             // groupBox_coordenograma_elo_fusivel
             // 
             this.groupBox_coordenograma_elo_fusivel.Controls.Add(this.comboBox_coordenograma_elo_fusivel);
             this.groupBox_coordenograma_elo_fusivel.Controls.Add(this.label81);
-            this.groupBox_coordenograma_elo_fusivel.Location = new System.Drawing.Point(309, 626);
+            this.groupBox_coordenograma_elo_fusivel.Location = new System.Drawing.Point(232, 236);
             this.groupBox_coordenograma_elo_fusivel.Name = "groupBox_coordenograma_elo_fusivel";
             this.groupBox_coordenograma_elo_fusivel.Size = new System.Drawing.Size(271, 54);
             this.groupBox_coordenograma_elo_fusivel.TabIndex = 4;
@@ -21958,108 +22013,108 @@ namespace MemoDesc
             // 
             // groupBox_coordenograma_pontos_gráfico
             // 
+            this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.radioButton_coord_ponto_1);
             this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.textBox_coord_ponto_1_A);
             this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.textBox_coord_ponto_1_s);
             this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.label350);
-            this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.textBox_coord_pontos_calc);
-            this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.label349);
+            this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.radioButton_coord_ponto_2);
             this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.textBox_coord_ponto_2_A);
             this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.textBox_coord_ponto_2_s);
+            this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.label349);
+            this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.textBox_coord_pontos_calc);
             this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.label348);
-            this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.radioButton_coord_ponto_2);
-            this.groupBox_coordenograma_pontos_gráfico.Controls.Add(this.radioButton_coord_ponto_1);
-            this.groupBox_coordenograma_pontos_gráfico.Location = new System.Drawing.Point(4, 850);
+            this.groupBox_coordenograma_pontos_gráfico.Location = new System.Drawing.Point(511, 236);
             this.groupBox_coordenograma_pontos_gráfico.Name = "groupBox_coordenograma_pontos_gráfico";
-            this.groupBox_coordenograma_pontos_gráfico.Size = new System.Drawing.Size(428, 132);
+            this.groupBox_coordenograma_pontos_gráfico.Size = new System.Drawing.Size(325, 156);
             this.groupBox_coordenograma_pontos_gráfico.TabIndex = 5;
             this.groupBox_coordenograma_pontos_gráfico.Text = "Diferença de tempo entre pontos";
             // 
+            // radioButton_coord_ponto_1
+            // 
+            this.radioButton_coord_ponto_1.AutoSize = true;
+            this.radioButton_coord_ponto_1.Location = new System.Drawing.Point(114, 20);
+            this.radioButton_coord_ponto_1.Name = "radioButton_coord_ponto_1";
+            this.radioButton_coord_ponto_1.Size = new System.Drawing.Size(201, 20);
+            this.radioButton_coord_ponto_1.TabIndex = 0;
+            this.radioButton_coord_ponto_1.Text = "Ponto 1 (clique no gráfico)";
+            this.radioButton_coord_ponto_1.UseVisualStyleBackColor = true;
+            // 
             // textBox_coord_ponto_1_A
             // 
-            this.textBox_coord_ponto_1_A.Location = new System.Drawing.Point(80, 20);
+            this.textBox_coord_ponto_1_A.Location = new System.Drawing.Point(114, 46);
             this.textBox_coord_ponto_1_A.Name = "textBox_coord_ponto_1_A";
             this.textBox_coord_ponto_1_A.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_ponto_1_A.TabIndex = 0;
+            this.textBox_coord_ponto_1_A.TabIndex = 1;
             // 
             // textBox_coord_ponto_1_s
             // 
-            this.textBox_coord_ponto_1_s.Location = new System.Drawing.Point(176, 20);
+            this.textBox_coord_ponto_1_s.Location = new System.Drawing.Point(210, 46);
             this.textBox_coord_ponto_1_s.Name = "textBox_coord_ponto_1_s";
             this.textBox_coord_ponto_1_s.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_ponto_1_s.TabIndex = 1;
+            this.textBox_coord_ponto_1_s.TabIndex = 2;
             // 
             // label350
             // 
             this.label350.AutoSize = true;
-            this.label350.Location = new System.Drawing.Point(8, 23);
+            this.label350.Location = new System.Drawing.Point(8, 49);
             this.label350.Name = "label350";
-            this.label350.Size = new System.Drawing.Size(66, 15);
-            this.label350.TabIndex = 2;
-            this.label350.Text = "Ponto 1";
+            this.label350.Size = new System.Drawing.Size(100, 15);
+            this.label350.TabIndex = 3;
+            this.label350.Text = "Ponto 1 (A / s)";
             // 
-            // textBox_coord_pontos_calc
+            // radioButton_coord_ponto_2
             // 
-            this.textBox_coord_pontos_calc.Location = new System.Drawing.Point(80, 46);
-            this.textBox_coord_pontos_calc.Name = "textBox_coord_pontos_calc";
-            this.textBox_coord_pontos_calc.Size = new System.Drawing.Size(90, 20);
-            this.textBox_coord_pontos_calc.TabIndex = 3;
-            // 
-            // label349
-            // 
-            this.label349.AutoSize = true;
-            this.label349.Location = new System.Drawing.Point(8, 49);
-            this.label349.Name = "label349";
-            this.label349.Size = new System.Drawing.Size(66, 15);
-            this.label349.TabIndex = 4;
-            this.label349.Text = "Diferença";
+            this.radioButton_coord_ponto_2.AutoSize = true;
+            this.radioButton_coord_ponto_2.Location = new System.Drawing.Point(114, 72);
+            this.radioButton_coord_ponto_2.Name = "radioButton_coord_ponto_2";
+            this.radioButton_coord_ponto_2.Size = new System.Drawing.Size(201, 20);
+            this.radioButton_coord_ponto_2.TabIndex = 4;
+            this.radioButton_coord_ponto_2.Text = "Ponto 2 (clique no gráfico)";
+            this.radioButton_coord_ponto_2.UseVisualStyleBackColor = true;
             // 
             // textBox_coord_ponto_2_A
             // 
-            this.textBox_coord_ponto_2_A.Location = new System.Drawing.Point(80, 72);
+            this.textBox_coord_ponto_2_A.Location = new System.Drawing.Point(114, 98);
             this.textBox_coord_ponto_2_A.Name = "textBox_coord_ponto_2_A";
             this.textBox_coord_ponto_2_A.Size = new System.Drawing.Size(90, 20);
             this.textBox_coord_ponto_2_A.TabIndex = 5;
             // 
             // textBox_coord_ponto_2_s
             // 
-            this.textBox_coord_ponto_2_s.Location = new System.Drawing.Point(176, 72);
+            this.textBox_coord_ponto_2_s.Location = new System.Drawing.Point(210, 98);
             this.textBox_coord_ponto_2_s.Name = "textBox_coord_ponto_2_s";
             this.textBox_coord_ponto_2_s.Size = new System.Drawing.Size(90, 20);
             this.textBox_coord_ponto_2_s.TabIndex = 6;
             // 
+            // label349
+            // 
+            this.label349.AutoSize = true;
+            this.label349.Location = new System.Drawing.Point(8, 101);
+            this.label349.Name = "label349";
+            this.label349.Size = new System.Drawing.Size(100, 15);
+            this.label349.TabIndex = 7;
+            this.label349.Text = "Ponto 2 (A / s)";
+            // 
+            // textBox_coord_pontos_calc
+            // 
+            this.textBox_coord_pontos_calc.Location = new System.Drawing.Point(114, 124);
+            this.textBox_coord_pontos_calc.Name = "textBox_coord_pontos_calc";
+            this.textBox_coord_pontos_calc.Size = new System.Drawing.Size(90, 20);
+            this.textBox_coord_pontos_calc.TabIndex = 8;
+            // 
             // label348
             // 
             this.label348.AutoSize = true;
-            this.label348.Location = new System.Drawing.Point(8, 75);
+            this.label348.Location = new System.Drawing.Point(8, 127);
             this.label348.Name = "label348";
-            this.label348.Size = new System.Drawing.Size(66, 15);
-            this.label348.TabIndex = 7;
-            this.label348.Text = "Ponto 2";
-            // 
-            // radioButton_coord_ponto_2
-            // 
-            this.radioButton_coord_ponto_2.AutoSize = true;
-            this.radioButton_coord_ponto_2.Location = new System.Drawing.Point(8, 98);
-            this.radioButton_coord_ponto_2.Name = "radioButton_coord_ponto_2";
-            this.radioButton_coord_ponto_2.Size = new System.Drawing.Size(201, 20);
-            this.radioButton_coord_ponto_2.TabIndex = 8;
-            this.radioButton_coord_ponto_2.Text = "Ponto 2 (clique no gráfico)";
-            this.radioButton_coord_ponto_2.UseVisualStyleBackColor = true;
-            // 
-            // radioButton_coord_ponto_1
-            // 
-            this.radioButton_coord_ponto_1.AutoSize = true;
-            this.radioButton_coord_ponto_1.Location = new System.Drawing.Point(217, 98);
-            this.radioButton_coord_ponto_1.Name = "radioButton_coord_ponto_1";
-            this.radioButton_coord_ponto_1.Size = new System.Drawing.Size(201, 20);
-            this.radioButton_coord_ponto_1.TabIndex = 9;
-            this.radioButton_coord_ponto_1.Text = "Ponto 1 (clique no gráfico)";
-            this.radioButton_coord_ponto_1.UseVisualStyleBackColor = true;
+            this.label348.Size = new System.Drawing.Size(100, 15);
+            this.label348.TabIndex = 9;
+            this.label348.Text = "Diferença (s)";
             // 
             // groupBox6
             // 
             this.groupBox6.Controls.Add(this.panel5);
-            this.groupBox6.Location = new System.Drawing.Point(440, 850);
+            this.groupBox6.Location = new System.Drawing.Point(844, 236);
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Size = new System.Drawing.Size(32, 40);
             this.groupBox6.TabIndex = 6;
@@ -24593,15 +24648,15 @@ namespace MemoDesc
             this.tabControl_Resultados.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl_Resultados.Location = new System.Drawing.Point(0, 0);
             this.tabControl_Resultados.Name = "tabControl_Resultados";
-            this.tabControl_Resultados.Size = new System.Drawing.Size(1178, 902);
+            this.tabControl_Resultados.Size = new System.Drawing.Size(1134, 881);
             this.tabControl_Resultados.SelectedIndex = 0;
             this.tabControl_Resultados.TabIndex = 0;
             this.tabControl_Resultados.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.tabControl_Resultados_DrawItem);
             // 
             // tabPage_Resultados_básico
             // 
-            this.tabPage_Resultados_básico.Controls.Add(this.label_resultados_revisar);
             this.tabPage_Resultados_básico.Controls.Add(this.label_resultados_demo);
+            this.tabPage_Resultados_básico.Controls.Add(this.label_resultados_revisar);
             this.tabPage_Resultados_básico.Controls.Add(this.groupBox_resultados_tc);
             this.tabPage_Resultados_básico.Controls.Add(this.groupBox_resultados_nominais);
             this.tabPage_Resultados_básico.Controls.Add(this.groupBox_resultados_p_ansi);
@@ -24613,25 +24668,25 @@ namespace MemoDesc
             this.tabPage_Resultados_básico.Text = "Básico";
             this.tabPage_Resultados_básico.UseVisualStyleBackColor = true;
             // 
-            // label_resultados_revisar
-            // 
-            this.label_resultados_revisar.AutoSize = true;
-            this.label_resultados_revisar.Location = new System.Drawing.Point(8, 8);
-            this.label_resultados_revisar.Name = "label_resultados_revisar";
-            this.label_resultados_revisar.Size = new System.Drawing.Size(300, 15);
-            this.label_resultados_revisar.TabIndex = 0;
-            this.label_resultados_revisar.Text = "Revise os dados: há ajustes fora dos limites.";
-            this.label_resultados_revisar.Visible = false;
-            // 
             // label_resultados_demo
             // 
             this.label_resultados_demo.AutoSize = true;
-            this.label_resultados_demo.Location = new System.Drawing.Point(8, 29);
+            this.label_resultados_demo.Location = new System.Drawing.Point(8, 8);
             this.label_resultados_demo.Name = "label_resultados_demo";
             this.label_resultados_demo.Size = new System.Drawing.Size(268, 15);
-            this.label_resultados_demo.TabIndex = 1;
+            this.label_resultados_demo.TabIndex = 0;
             this.label_resultados_demo.Text = "Versão demonstração: resultados ocultos.";
             this.label_resultados_demo.Visible = false;
+            // 
+            // label_resultados_revisar
+            // 
+            this.label_resultados_revisar.AutoSize = true;
+            this.label_resultados_revisar.Location = new System.Drawing.Point(8, 29);
+            this.label_resultados_revisar.Name = "label_resultados_revisar";
+            this.label_resultados_revisar.Size = new System.Drawing.Size(300, 15);
+            this.label_resultados_revisar.TabIndex = 1;
+            this.label_resultados_revisar.Text = "Revise os dados: há ajustes fora dos limites.";
+            this.label_resultados_revisar.Visible = false;
             // 
             // groupBox_resultados_tc
             // 
@@ -24639,10 +24694,10 @@ namespace MemoDesc
             this.groupBox_resultados_tc.Controls.Add(this.label7);
             this.groupBox_resultados_tc.Controls.Add(this.textBox_resultados_rtc);
             this.groupBox_resultados_tc.Controls.Add(this.label6);
-            this.groupBox_resultados_tc.Controls.Add(this.textBox_resultados_rtc_GS_exatidao);
-            this.groupBox_resultados_tc.Controls.Add(this.label_resultados_rtc_GS_exatidao);
             this.groupBox_resultados_tc.Controls.Add(this.textBox_resultados_rtc_GS);
             this.groupBox_resultados_tc.Controls.Add(this.label_resultados_rtc_GS);
+            this.groupBox_resultados_tc.Controls.Add(this.textBox_resultados_rtc_GS_exatidao);
+            this.groupBox_resultados_tc.Controls.Add(this.label_resultados_rtc_GS_exatidao);
             this.groupBox_resultados_tc.Controls.Add(this.panel56);
             this.groupBox_resultados_tc.Location = new System.Drawing.Point(8, 56);
             this.groupBox_resultados_tc.Name = "groupBox_resultados_tc";
@@ -24682,41 +24737,41 @@ namespace MemoDesc
             this.label6.TabIndex = 3;
             this.label6.Text = "RTC";
             // 
-            // textBox_resultados_rtc_GS_exatidao
-            // 
-            this.textBox_resultados_rtc_GS_exatidao.Location = new System.Drawing.Point(119, 72);
-            this.textBox_resultados_rtc_GS_exatidao.Name = "textBox_resultados_rtc_GS_exatidao";
-            this.textBox_resultados_rtc_GS_exatidao.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_rtc_GS_exatidao.TabIndex = 4;
-            this.textBox_resultados_rtc_GS_exatidao.Visible = false;
-            // 
-            // label_resultados_rtc_GS_exatidao
-            // 
-            this.label_resultados_rtc_GS_exatidao.AutoSize = true;
-            this.label_resultados_rtc_GS_exatidao.Location = new System.Drawing.Point(8, 75);
-            this.label_resultados_rtc_GS_exatidao.Name = "label_resultados_rtc_GS_exatidao";
-            this.label_resultados_rtc_GS_exatidao.Size = new System.Drawing.Size(105, 15);
-            this.label_resultados_rtc_GS_exatidao.TabIndex = 5;
-            this.label_resultados_rtc_GS_exatidao.Text = "RTC GS Exatidão";
-            this.label_resultados_rtc_GS_exatidao.Visible = false;
-            // 
             // textBox_resultados_rtc_GS
             // 
-            this.textBox_resultados_rtc_GS.Location = new System.Drawing.Point(119, 98);
+            this.textBox_resultados_rtc_GS.Location = new System.Drawing.Point(119, 72);
             this.textBox_resultados_rtc_GS.Name = "textBox_resultados_rtc_GS";
             this.textBox_resultados_rtc_GS.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_rtc_GS.TabIndex = 6;
+            this.textBox_resultados_rtc_GS.TabIndex = 4;
             this.textBox_resultados_rtc_GS.Visible = false;
             // 
             // label_resultados_rtc_GS
             // 
             this.label_resultados_rtc_GS.AutoSize = true;
-            this.label_resultados_rtc_GS.Location = new System.Drawing.Point(8, 101);
+            this.label_resultados_rtc_GS.Location = new System.Drawing.Point(8, 75);
             this.label_resultados_rtc_GS.Name = "label_resultados_rtc_GS";
             this.label_resultados_rtc_GS.Size = new System.Drawing.Size(105, 15);
-            this.label_resultados_rtc_GS.TabIndex = 7;
+            this.label_resultados_rtc_GS.TabIndex = 5;
             this.label_resultados_rtc_GS.Text = "RTC GS";
             this.label_resultados_rtc_GS.Visible = false;
+            // 
+            // textBox_resultados_rtc_GS_exatidao
+            // 
+            this.textBox_resultados_rtc_GS_exatidao.Location = new System.Drawing.Point(119, 98);
+            this.textBox_resultados_rtc_GS_exatidao.Name = "textBox_resultados_rtc_GS_exatidao";
+            this.textBox_resultados_rtc_GS_exatidao.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_rtc_GS_exatidao.TabIndex = 6;
+            this.textBox_resultados_rtc_GS_exatidao.Visible = false;
+            // 
+            // label_resultados_rtc_GS_exatidao
+            // 
+            this.label_resultados_rtc_GS_exatidao.AutoSize = true;
+            this.label_resultados_rtc_GS_exatidao.Location = new System.Drawing.Point(8, 101);
+            this.label_resultados_rtc_GS_exatidao.Name = "label_resultados_rtc_GS_exatidao";
+            this.label_resultados_rtc_GS_exatidao.Size = new System.Drawing.Size(105, 15);
+            this.label_resultados_rtc_GS_exatidao.TabIndex = 7;
+            this.label_resultados_rtc_GS_exatidao.Text = "RTC GS Exatidão";
+            this.label_resultados_rtc_GS_exatidao.Visible = false;
             // 
             // panel56
             // 
@@ -24728,1006 +24783,1006 @@ namespace MemoDesc
             // 
             // groupBox_resultados_nominais
             // 
-            this.groupBox_resultados_nominais.Controls.Add(this.textBox_resultados_tempo_inrush);
-            this.groupBox_resultados_nominais.Controls.Add(this.label63);
-            this.groupBox_resultados_nominais.Controls.Add(this.textBox_resultados_inrush);
-            this.groupBox_resultados_nominais.Controls.Add(this.label57);
-            this.groupBox_resultados_nominais.Controls.Add(this.textBox_resultados_in_trafo);
-            this.groupBox_resultados_nominais.Controls.Add(this.label56);
             this.groupBox_resultados_nominais.Controls.Add(this.textBox_resultados_in_demanda);
             this.groupBox_resultados_nominais.Controls.Add(this.label55);
+            this.groupBox_resultados_nominais.Controls.Add(this.textBox_resultados_in_trafo);
+            this.groupBox_resultados_nominais.Controls.Add(this.label56);
+            this.groupBox_resultados_nominais.Controls.Add(this.textBox_resultados_inrush);
+            this.groupBox_resultados_nominais.Controls.Add(this.label57);
+            this.groupBox_resultados_nominais.Controls.Add(this.textBox_resultados_tempo_inrush);
+            this.groupBox_resultados_nominais.Controls.Add(this.label63);
             this.groupBox_resultados_nominais.Location = new System.Drawing.Point(235, 56);
             this.groupBox_resultados_nominais.Name = "groupBox_resultados_nominais";
-            this.groupBox_resultados_nominais.Size = new System.Drawing.Size(219, 132);
+            this.groupBox_resultados_nominais.Size = new System.Drawing.Size(213, 132);
             this.groupBox_resultados_nominais.TabIndex = 3;
             this.groupBox_resultados_nominais.Text = "Correntes nominais";
             // 
-            // textBox_resultados_tempo_inrush
-            // 
-            this.textBox_resultados_tempo_inrush.Location = new System.Drawing.Point(119, 20);
-            this.textBox_resultados_tempo_inrush.Name = "textBox_resultados_tempo_inrush";
-            this.textBox_resultados_tempo_inrush.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_tempo_inrush.TabIndex = 0;
-            // 
-            // label63
-            // 
-            this.label63.AutoSize = true;
-            this.label63.Location = new System.Drawing.Point(8, 23);
-            this.label63.Name = "label63";
-            this.label63.Size = new System.Drawing.Size(105, 15);
-            this.label63.TabIndex = 1;
-            this.label63.Text = "Tempo InRush";
-            // 
-            // textBox_resultados_inrush
-            // 
-            this.textBox_resultados_inrush.Location = new System.Drawing.Point(119, 46);
-            this.textBox_resultados_inrush.Name = "textBox_resultados_inrush";
-            this.textBox_resultados_inrush.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_inrush.TabIndex = 2;
-            // 
-            // label57
-            // 
-            this.label57.AutoSize = true;
-            this.label57.Location = new System.Drawing.Point(8, 49);
-            this.label57.Name = "label57";
-            this.label57.Size = new System.Drawing.Size(105, 15);
-            this.label57.TabIndex = 3;
-            this.label57.Text = "InRush (A)";
-            // 
-            // textBox_resultados_in_trafo
-            // 
-            this.textBox_resultados_in_trafo.Location = new System.Drawing.Point(119, 72);
-            this.textBox_resultados_in_trafo.Name = "textBox_resultados_in_trafo";
-            this.textBox_resultados_in_trafo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_in_trafo.TabIndex = 4;
-            // 
-            // label56
-            // 
-            this.label56.AutoSize = true;
-            this.label56.Location = new System.Drawing.Point(8, 75);
-            this.label56.Name = "label56";
-            this.label56.Size = new System.Drawing.Size(105, 15);
-            this.label56.TabIndex = 5;
-            this.label56.Text = "In (A)";
-            // 
             // textBox_resultados_in_demanda
             // 
-            this.textBox_resultados_in_demanda.Location = new System.Drawing.Point(119, 98);
+            this.textBox_resultados_in_demanda.Location = new System.Drawing.Point(113, 20);
             this.textBox_resultados_in_demanda.Name = "textBox_resultados_in_demanda";
             this.textBox_resultados_in_demanda.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_in_demanda.TabIndex = 6;
+            this.textBox_resultados_in_demanda.TabIndex = 0;
             // 
             // label55
             // 
             this.label55.AutoSize = true;
-            this.label55.Location = new System.Drawing.Point(8, 101);
+            this.label55.Location = new System.Drawing.Point(8, 23);
             this.label55.Name = "label55";
-            this.label55.Size = new System.Drawing.Size(105, 15);
-            this.label55.TabIndex = 7;
-            this.label55.Text = "In Demanda (kW)";
+            this.label55.Size = new System.Drawing.Size(99, 15);
+            this.label55.TabIndex = 1;
+            this.label55.Text = "In Demanda (A)";
+            // 
+            // textBox_resultados_in_trafo
+            // 
+            this.textBox_resultados_in_trafo.Location = new System.Drawing.Point(113, 46);
+            this.textBox_resultados_in_trafo.Name = "textBox_resultados_in_trafo";
+            this.textBox_resultados_in_trafo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_in_trafo.TabIndex = 2;
+            // 
+            // label56
+            // 
+            this.label56.AutoSize = true;
+            this.label56.Location = new System.Drawing.Point(8, 49);
+            this.label56.Name = "label56";
+            this.label56.Size = new System.Drawing.Size(99, 15);
+            this.label56.TabIndex = 3;
+            this.label56.Text = "In (A)";
+            // 
+            // textBox_resultados_inrush
+            // 
+            this.textBox_resultados_inrush.Location = new System.Drawing.Point(113, 72);
+            this.textBox_resultados_inrush.Name = "textBox_resultados_inrush";
+            this.textBox_resultados_inrush.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_inrush.TabIndex = 4;
+            // 
+            // label57
+            // 
+            this.label57.AutoSize = true;
+            this.label57.Location = new System.Drawing.Point(8, 75);
+            this.label57.Name = "label57";
+            this.label57.Size = new System.Drawing.Size(99, 15);
+            this.label57.TabIndex = 5;
+            this.label57.Text = "InRush (A)";
+            // 
+            // textBox_resultados_tempo_inrush
+            // 
+            this.textBox_resultados_tempo_inrush.Location = new System.Drawing.Point(113, 98);
+            this.textBox_resultados_tempo_inrush.Name = "textBox_resultados_tempo_inrush";
+            this.textBox_resultados_tempo_inrush.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_tempo_inrush.TabIndex = 6;
+            // 
+            // label63
+            // 
+            this.label63.AutoSize = true;
+            this.label63.Location = new System.Drawing.Point(8, 101);
+            this.label63.Name = "label63";
+            this.label63.Size = new System.Drawing.Size(99, 15);
+            this.label63.TabIndex = 7;
+            this.label63.Text = "Tempo InRush";
             // 
             // groupBox_resultados_p_ansi
             // 
-            this.groupBox_resultados_p_ansi.Controls.Add(this.textBox_resultados_ansi_fase_tempo);
-            this.groupBox_resultados_p_ansi.Controls.Add(this.label65);
             this.groupBox_resultados_p_ansi.Controls.Add(this.textBox_resultados_ansi_fase);
             this.groupBox_resultados_p_ansi.Controls.Add(this.label58);
-            this.groupBox_resultados_p_ansi.Controls.Add(this.textBox_resultados_ansi_neutro_tempo);
-            this.groupBox_resultados_p_ansi.Controls.Add(this.label139);
+            this.groupBox_resultados_p_ansi.Controls.Add(this.textBox_resultados_ansi_fase_tempo);
+            this.groupBox_resultados_p_ansi.Controls.Add(this.label65);
             this.groupBox_resultados_p_ansi.Controls.Add(this.textBox_resultados_ansi_neutro);
             this.groupBox_resultados_p_ansi.Controls.Add(this.label141);
-            this.groupBox_resultados_p_ansi.Location = new System.Drawing.Point(462, 56);
+            this.groupBox_resultados_p_ansi.Controls.Add(this.textBox_resultados_ansi_neutro_tempo);
+            this.groupBox_resultados_p_ansi.Controls.Add(this.label139);
+            this.groupBox_resultados_p_ansi.Location = new System.Drawing.Point(456, 56);
             this.groupBox_resultados_p_ansi.Name = "groupBox_resultados_p_ansi";
             this.groupBox_resultados_p_ansi.Size = new System.Drawing.Size(226, 132);
             this.groupBox_resultados_p_ansi.TabIndex = 4;
             this.groupBox_resultados_p_ansi.Text = "Ponto ANSI";
             // 
-            // textBox_resultados_ansi_fase_tempo
-            // 
-            this.textBox_resultados_ansi_fase_tempo.Location = new System.Drawing.Point(126, 20);
-            this.textBox_resultados_ansi_fase_tempo.Name = "textBox_resultados_ansi_fase_tempo";
-            this.textBox_resultados_ansi_fase_tempo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_ansi_fase_tempo.TabIndex = 0;
-            // 
-            // label65
-            // 
-            this.label65.AutoSize = true;
-            this.label65.Location = new System.Drawing.Point(8, 23);
-            this.label65.Name = "label65";
-            this.label65.Size = new System.Drawing.Size(112, 15);
-            this.label65.TabIndex = 1;
-            this.label65.Text = "Fase Tempo";
-            // 
             // textBox_resultados_ansi_fase
             // 
-            this.textBox_resultados_ansi_fase.Location = new System.Drawing.Point(126, 46);
+            this.textBox_resultados_ansi_fase.Location = new System.Drawing.Point(126, 20);
             this.textBox_resultados_ansi_fase.Name = "textBox_resultados_ansi_fase";
             this.textBox_resultados_ansi_fase.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_ansi_fase.TabIndex = 2;
+            this.textBox_resultados_ansi_fase.TabIndex = 0;
             // 
             // label58
             // 
             this.label58.AutoSize = true;
-            this.label58.Location = new System.Drawing.Point(8, 49);
+            this.label58.Location = new System.Drawing.Point(8, 23);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(112, 15);
-            this.label58.TabIndex = 3;
+            this.label58.TabIndex = 1;
             this.label58.Text = "Fase";
             // 
-            // textBox_resultados_ansi_neutro_tempo
+            // textBox_resultados_ansi_fase_tempo
             // 
-            this.textBox_resultados_ansi_neutro_tempo.Location = new System.Drawing.Point(126, 72);
-            this.textBox_resultados_ansi_neutro_tempo.Name = "textBox_resultados_ansi_neutro_tempo";
-            this.textBox_resultados_ansi_neutro_tempo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_ansi_neutro_tempo.TabIndex = 4;
+            this.textBox_resultados_ansi_fase_tempo.Location = new System.Drawing.Point(126, 46);
+            this.textBox_resultados_ansi_fase_tempo.Name = "textBox_resultados_ansi_fase_tempo";
+            this.textBox_resultados_ansi_fase_tempo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_ansi_fase_tempo.TabIndex = 2;
             // 
-            // label139
+            // label65
             // 
-            this.label139.AutoSize = true;
-            this.label139.Location = new System.Drawing.Point(8, 75);
-            this.label139.Name = "label139";
-            this.label139.Size = new System.Drawing.Size(112, 15);
-            this.label139.TabIndex = 5;
-            this.label139.Text = "Neutro Tempo (s)";
+            this.label65.AutoSize = true;
+            this.label65.Location = new System.Drawing.Point(8, 49);
+            this.label65.Name = "label65";
+            this.label65.Size = new System.Drawing.Size(112, 15);
+            this.label65.TabIndex = 3;
+            this.label65.Text = "Fase Tempo";
             // 
             // textBox_resultados_ansi_neutro
             // 
-            this.textBox_resultados_ansi_neutro.Location = new System.Drawing.Point(126, 98);
+            this.textBox_resultados_ansi_neutro.Location = new System.Drawing.Point(126, 72);
             this.textBox_resultados_ansi_neutro.Name = "textBox_resultados_ansi_neutro";
             this.textBox_resultados_ansi_neutro.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_ansi_neutro.TabIndex = 6;
+            this.textBox_resultados_ansi_neutro.TabIndex = 4;
             // 
             // label141
             // 
             this.label141.AutoSize = true;
-            this.label141.Location = new System.Drawing.Point(8, 101);
+            this.label141.Location = new System.Drawing.Point(8, 75);
             this.label141.Name = "label141";
             this.label141.Size = new System.Drawing.Size(112, 15);
-            this.label141.TabIndex = 7;
+            this.label141.TabIndex = 5;
             this.label141.Text = "Neutro";
+            // 
+            // textBox_resultados_ansi_neutro_tempo
+            // 
+            this.textBox_resultados_ansi_neutro_tempo.Location = new System.Drawing.Point(126, 98);
+            this.textBox_resultados_ansi_neutro_tempo.Name = "textBox_resultados_ansi_neutro_tempo";
+            this.textBox_resultados_ansi_neutro_tempo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_ansi_neutro_tempo.TabIndex = 6;
+            // 
+            // label139
+            // 
+            this.label139.AutoSize = true;
+            this.label139.Location = new System.Drawing.Point(8, 101);
+            this.label139.Name = "label139";
+            this.label139.Size = new System.Drawing.Size(112, 15);
+            this.label139.TabIndex = 7;
+            this.label139.Text = "Neutro Tempo (s)";
             // 
             // groupBox_resultados_protecoes
             // 
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51N_dt);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_27);
             this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51_tdef);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51GS_curva);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N_dt);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N_dt_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_59);
             this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51_tdef);
             this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51_tdef_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_27_retardo);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_59_retardo);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_27_retardo);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_27_retardo_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_59_retardo);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_59_retardo_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51_tdef_tempo);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label91);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51_tdef_retardo_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_27_vp);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_59_vp);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_27_vp);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_27_vp_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_59_vp);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_59_vp_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51GS_curva);
             this.groupBox_resultados_protecoes.Controls.Add(this.label123);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51N_curva);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_79_retardo);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51GS_ip);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label54);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_79_retardo);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_79_retardo_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label125);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51_dt);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_47);
             this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_79);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N_tdef_retardo_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51_dt);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51_dt_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51GS_dt);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label122);
             this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_47_retardo);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51N_tdef_tempo);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_79_retardo);
             this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_47_retardo);
             this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_47_retardo_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label12);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51_curva);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label64);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_47);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51N_tdef);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N_tdef);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N_tdef_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_79_retardo);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_79_retardo_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51GS_ip);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label125);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_50);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51GS_tdef);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label118);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_50_ip);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_81O_frequencia);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_50_ip);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_50_ip_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81O_frequencia);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81O_frequencia_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51GS_tdef_tempo);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label108);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_50N);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_81O_retardo);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81O_retardo);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81O_retardo_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N);
             this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_50N_ip);
             this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_50N_ip);
             this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_50N_ip_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_59_retardo);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_59_retardo);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_59_retardo_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_81U_frequencia);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81U_frequencia);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81U_frequencia_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51N_curva);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label54);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_81U_retardo);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81U_retardo);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81U_retardo_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51N_dt);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N_dt);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N_dt_unidade);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51_curva);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label64);
             this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_86);
             this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51N_ip);
             this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N_ip);
             this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N_ip_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_59_vp);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51_dt);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51_dt);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51_dt_unidade);
             this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_86_habilita);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_59_vp);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_59_vp_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_50N);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_81O_frequencia);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81O_frequencia);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81O_frequencia_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_59);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_27_retardo);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_81O_retardo);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_27_retardo);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_27_retardo_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81O_retardo);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81O_retardo_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_50_ip);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_50_ip);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_50_ip_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_27_vp);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_81U_frequencia);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_27_vp);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_27_vp_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81U_frequencia);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81U_frequencia_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_50);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51N_tdef);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N_tdef);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N_tdef_unidade);
             this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51_ip);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_27);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_81U_retardo);
             this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51_ip);
             this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51_ip_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81U_retardo);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81U_retardo_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51GS_tdef_tempo);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label108);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_81);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51_tdef_retardo_unidade);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51GS_tdef);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label118);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51_tdef_tempo);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label91);
-            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51GS_dt);
-            this.groupBox_resultados_protecoes.Controls.Add(this.label122);
+            this.groupBox_resultados_protecoes.Controls.Add(this.textBox_resultados_protecoes_51N_tdef_tempo);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label12);
+            this.groupBox_resultados_protecoes.Controls.Add(this.label_resultados_protecoes_51N_tdef_retardo_unidade);
             this.groupBox_resultados_protecoes.Controls.Add(this.panel21);
             this.groupBox_resultados_protecoes.Controls.Add(this.panel31);
             this.groupBox_resultados_protecoes.Controls.Add(this.panel37);
             this.groupBox_resultados_protecoes.Controls.Add(this.panel36);
             this.groupBox_resultados_protecoes.Location = new System.Drawing.Point(8, 196);
             this.groupBox_resultados_protecoes.Name = "groupBox_resultados_protecoes";
-            this.groupBox_resultados_protecoes.Size = new System.Drawing.Size(1056, 372);
+            this.groupBox_resultados_protecoes.Size = new System.Drawing.Size(881, 361);
             this.groupBox_resultados_protecoes.TabIndex = 5;
             this.groupBox_resultados_protecoes.Text = "Ajustes das proteções";
             // 
-            // textBox_resultados_protecoes_51N_dt
+            // label_resultados_protecoes_27
             // 
-            this.textBox_resultados_protecoes_51N_dt.Location = new System.Drawing.Point(197, 20);
-            this.textBox_resultados_protecoes_51N_dt.Name = "textBox_resultados_protecoes_51N_dt";
-            this.textBox_resultados_protecoes_51N_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_51N_dt.TabIndex = 0;
+            this.label_resultados_protecoes_27.AutoSize = true;
+            this.label_resultados_protecoes_27.Location = new System.Drawing.Point(8, 20);
+            this.label_resultados_protecoes_27.Name = "label_resultados_protecoes_27";
+            this.label_resultados_protecoes_27.Size = new System.Drawing.Size(21, 15);
+            this.label_resultados_protecoes_27.TabIndex = 0;
+            this.label_resultados_protecoes_27.Text = "27";
             // 
             // textBox_resultados_protecoes_51_tdef
             // 
-            this.textBox_resultados_protecoes_51_tdef.Location = new System.Drawing.Point(553, 20);
+            this.textBox_resultados_protecoes_51_tdef.Location = new System.Drawing.Point(469, 20);
             this.textBox_resultados_protecoes_51_tdef.Name = "textBox_resultados_protecoes_51_tdef";
             this.textBox_resultados_protecoes_51_tdef.Size = new System.Drawing.Size(90, 20);
             this.textBox_resultados_protecoes_51_tdef.TabIndex = 1;
             // 
-            // textBox_resultados_protecoes_51GS_curva
+            // label_resultados_protecoes_59
             // 
-            this.textBox_resultados_protecoes_51GS_curva.Location = new System.Drawing.Point(886, 20);
-            this.textBox_resultados_protecoes_51GS_curva.Name = "textBox_resultados_protecoes_51GS_curva";
-            this.textBox_resultados_protecoes_51GS_curva.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_51GS_curva.TabIndex = 2;
-            // 
-            // label_resultados_protecoes_51N_dt
-            // 
-            this.label_resultados_protecoes_51N_dt.AutoSize = true;
-            this.label_resultados_protecoes_51N_dt.Location = new System.Drawing.Point(8, 23);
-            this.label_resultados_protecoes_51N_dt.Name = "label_resultados_protecoes_51N_dt";
-            this.label_resultados_protecoes_51N_dt.Size = new System.Drawing.Size(183, 15);
-            this.label_resultados_protecoes_51N_dt.TabIndex = 3;
-            this.label_resultados_protecoes_51N_dt.Text = "51N DT";
-            // 
-            // label_resultados_protecoes_51N_dt_unidade
-            // 
-            this.label_resultados_protecoes_51N_dt_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51N_dt_unidade.Location = new System.Drawing.Point(293, 23);
-            this.label_resultados_protecoes_51N_dt_unidade.Name = "label_resultados_protecoes_51N_dt_unidade";
-            this.label_resultados_protecoes_51N_dt_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_51N_dt_unidade.TabIndex = 4;
-            this.label_resultados_protecoes_51N_dt_unidade.Text = "";
+            this.label_resultados_protecoes_59.AutoSize = true;
+            this.label_resultados_protecoes_59.Location = new System.Drawing.Point(649, 20);
+            this.label_resultados_protecoes_59.Name = "label_resultados_protecoes_59";
+            this.label_resultados_protecoes_59.Size = new System.Drawing.Size(21, 15);
+            this.label_resultados_protecoes_59.TabIndex = 2;
+            this.label_resultados_protecoes_59.Text = "59";
             // 
             // label_resultados_protecoes_51_tdef
             // 
             this.label_resultados_protecoes_51_tdef.AutoSize = true;
-            this.label_resultados_protecoes_51_tdef.Location = new System.Drawing.Point(377, 23);
+            this.label_resultados_protecoes_51_tdef.Location = new System.Drawing.Point(267, 23);
             this.label_resultados_protecoes_51_tdef.Name = "label_resultados_protecoes_51_tdef";
-            this.label_resultados_protecoes_51_tdef.Size = new System.Drawing.Size(170, 15);
-            this.label_resultados_protecoes_51_tdef.TabIndex = 5;
+            this.label_resultados_protecoes_51_tdef.Size = new System.Drawing.Size(196, 15);
+            this.label_resultados_protecoes_51_tdef.TabIndex = 3;
             this.label_resultados_protecoes_51_tdef.Text = "51 Tempo Definido";
             // 
             // label_resultados_protecoes_51_tdef_unidade
             // 
             this.label_resultados_protecoes_51_tdef_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51_tdef_unidade.Location = new System.Drawing.Point(649, 23);
+            this.label_resultados_protecoes_51_tdef_unidade.Location = new System.Drawing.Point(565, 23);
             this.label_resultados_protecoes_51_tdef_unidade.Name = "label_resultados_protecoes_51_tdef_unidade";
             this.label_resultados_protecoes_51_tdef_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_51_tdef_unidade.TabIndex = 6;
+            this.label_resultados_protecoes_51_tdef_unidade.TabIndex = 4;
             this.label_resultados_protecoes_51_tdef_unidade.Text = "";
-            // 
-            // label123
-            // 
-            this.label123.AutoSize = true;
-            this.label123.Location = new System.Drawing.Point(690, 23);
-            this.label123.Name = "label123";
-            this.label123.Size = new System.Drawing.Size(190, 15);
-            this.label123.TabIndex = 7;
-            this.label123.Text = "51gs Curva";
-            // 
-            // textBox_resultados_protecoes_51N_curva
-            // 
-            this.textBox_resultados_protecoes_51N_curva.Location = new System.Drawing.Point(197, 46);
-            this.textBox_resultados_protecoes_51N_curva.Name = "textBox_resultados_protecoes_51N_curva";
-            this.textBox_resultados_protecoes_51N_curva.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_51N_curva.TabIndex = 8;
-            // 
-            // textBox_resultados_protecoes_79_retardo
-            // 
-            this.textBox_resultados_protecoes_79_retardo.Location = new System.Drawing.Point(553, 46);
-            this.textBox_resultados_protecoes_79_retardo.Name = "textBox_resultados_protecoes_79_retardo";
-            this.textBox_resultados_protecoes_79_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_79_retardo.TabIndex = 9;
-            this.textBox_resultados_protecoes_79_retardo.Visible = false;
-            // 
-            // textBox_resultados_protecoes_51GS_ip
-            // 
-            this.textBox_resultados_protecoes_51GS_ip.Location = new System.Drawing.Point(886, 46);
-            this.textBox_resultados_protecoes_51GS_ip.Name = "textBox_resultados_protecoes_51GS_ip";
-            this.textBox_resultados_protecoes_51GS_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_51GS_ip.TabIndex = 10;
-            // 
-            // label54
-            // 
-            this.label54.AutoSize = true;
-            this.label54.Location = new System.Drawing.Point(8, 49);
-            this.label54.Name = "label54";
-            this.label54.Size = new System.Drawing.Size(183, 15);
-            this.label54.TabIndex = 11;
-            this.label54.Text = "51n Curva";
-            // 
-            // label_resultados_protecoes_79_retardo
-            // 
-            this.label_resultados_protecoes_79_retardo.AutoSize = true;
-            this.label_resultados_protecoes_79_retardo.Location = new System.Drawing.Point(377, 49);
-            this.label_resultados_protecoes_79_retardo.Name = "label_resultados_protecoes_79_retardo";
-            this.label_resultados_protecoes_79_retardo.Size = new System.Drawing.Size(170, 15);
-            this.label_resultados_protecoes_79_retardo.TabIndex = 12;
-            this.label_resultados_protecoes_79_retardo.Text = "79 Retardo";
-            // 
-            // label_resultados_protecoes_79_retardo_unidade
-            // 
-            this.label_resultados_protecoes_79_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_79_retardo_unidade.Location = new System.Drawing.Point(649, 49);
-            this.label_resultados_protecoes_79_retardo_unidade.Name = "label_resultados_protecoes_79_retardo_unidade";
-            this.label_resultados_protecoes_79_retardo_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_79_retardo_unidade.TabIndex = 13;
-            this.label_resultados_protecoes_79_retardo_unidade.Text = "s";
-            this.label_resultados_protecoes_79_retardo_unidade.Visible = false;
-            // 
-            // label125
-            // 
-            this.label125.AutoSize = true;
-            this.label125.Location = new System.Drawing.Point(690, 49);
-            this.label125.Name = "label125";
-            this.label125.Size = new System.Drawing.Size(190, 15);
-            this.label125.TabIndex = 14;
-            this.label125.Text = "51gs Ip (A)";
-            // 
-            // textBox_resultados_protecoes_51_dt
-            // 
-            this.textBox_resultados_protecoes_51_dt.Location = new System.Drawing.Point(197, 72);
-            this.textBox_resultados_protecoes_51_dt.Name = "textBox_resultados_protecoes_51_dt";
-            this.textBox_resultados_protecoes_51_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_51_dt.TabIndex = 15;
-            // 
-            // label_resultados_protecoes_79
-            // 
-            this.label_resultados_protecoes_79.AutoSize = true;
-            this.label_resultados_protecoes_79.Location = new System.Drawing.Point(377, 72);
-            this.label_resultados_protecoes_79.Name = "label_resultados_protecoes_79";
-            this.label_resultados_protecoes_79.Size = new System.Drawing.Size(21, 15);
-            this.label_resultados_protecoes_79.TabIndex = 16;
-            this.label_resultados_protecoes_79.Text = "79";
-            // 
-            // label_resultados_protecoes_51N_tdef_retardo_unidade
-            // 
-            this.label_resultados_protecoes_51N_tdef_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51N_tdef_retardo_unidade.Location = new System.Drawing.Point(690, 72);
-            this.label_resultados_protecoes_51N_tdef_retardo_unidade.Name = "label_resultados_protecoes_51N_tdef_retardo_unidade";
-            this.label_resultados_protecoes_51N_tdef_retardo_unidade.Size = new System.Drawing.Size(14, 15);
-            this.label_resultados_protecoes_51N_tdef_retardo_unidade.TabIndex = 17;
-            this.label_resultados_protecoes_51N_tdef_retardo_unidade.Text = "s";
-            // 
-            // label_resultados_protecoes_51_dt
-            // 
-            this.label_resultados_protecoes_51_dt.AutoSize = true;
-            this.label_resultados_protecoes_51_dt.Location = new System.Drawing.Point(8, 75);
-            this.label_resultados_protecoes_51_dt.Name = "label_resultados_protecoes_51_dt";
-            this.label_resultados_protecoes_51_dt.Size = new System.Drawing.Size(183, 15);
-            this.label_resultados_protecoes_51_dt.TabIndex = 18;
-            this.label_resultados_protecoes_51_dt.Text = "51 DT";
-            // 
-            // label_resultados_protecoes_51_dt_unidade
-            // 
-            this.label_resultados_protecoes_51_dt_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51_dt_unidade.Location = new System.Drawing.Point(293, 75);
-            this.label_resultados_protecoes_51_dt_unidade.Name = "label_resultados_protecoes_51_dt_unidade";
-            this.label_resultados_protecoes_51_dt_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_51_dt_unidade.TabIndex = 19;
-            this.label_resultados_protecoes_51_dt_unidade.Text = "";
-            // 
-            // textBox_resultados_protecoes_47_retardo
-            // 
-            this.textBox_resultados_protecoes_47_retardo.Location = new System.Drawing.Point(553, 93);
-            this.textBox_resultados_protecoes_47_retardo.Name = "textBox_resultados_protecoes_47_retardo";
-            this.textBox_resultados_protecoes_47_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_47_retardo.TabIndex = 20;
-            this.textBox_resultados_protecoes_47_retardo.Visible = false;
-            // 
-            // textBox_resultados_protecoes_51N_tdef_tempo
-            // 
-            this.textBox_resultados_protecoes_51N_tdef_tempo.Location = new System.Drawing.Point(886, 93);
-            this.textBox_resultados_protecoes_51N_tdef_tempo.Name = "textBox_resultados_protecoes_51N_tdef_tempo";
-            this.textBox_resultados_protecoes_51N_tdef_tempo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_51N_tdef_tempo.TabIndex = 21;
-            // 
-            // label_resultados_protecoes_47_retardo
-            // 
-            this.label_resultados_protecoes_47_retardo.AutoSize = true;
-            this.label_resultados_protecoes_47_retardo.Location = new System.Drawing.Point(377, 96);
-            this.label_resultados_protecoes_47_retardo.Name = "label_resultados_protecoes_47_retardo";
-            this.label_resultados_protecoes_47_retardo.Size = new System.Drawing.Size(170, 15);
-            this.label_resultados_protecoes_47_retardo.TabIndex = 22;
-            this.label_resultados_protecoes_47_retardo.Text = "47 Retardo";
-            // 
-            // label_resultados_protecoes_47_retardo_unidade
-            // 
-            this.label_resultados_protecoes_47_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_47_retardo_unidade.Location = new System.Drawing.Point(649, 96);
-            this.label_resultados_protecoes_47_retardo_unidade.Name = "label_resultados_protecoes_47_retardo_unidade";
-            this.label_resultados_protecoes_47_retardo_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_47_retardo_unidade.TabIndex = 23;
-            this.label_resultados_protecoes_47_retardo_unidade.Text = "s";
-            this.label_resultados_protecoes_47_retardo_unidade.Visible = false;
-            // 
-            // label12
-            // 
-            this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(690, 96);
-            this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(190, 15);
-            this.label12.TabIndex = 24;
-            this.label12.Text = "51n Tempo Definido Tempo (s)";
-            // 
-            // textBox_resultados_protecoes_51_curva
-            // 
-            this.textBox_resultados_protecoes_51_curva.Location = new System.Drawing.Point(197, 98);
-            this.textBox_resultados_protecoes_51_curva.Name = "textBox_resultados_protecoes_51_curva";
-            this.textBox_resultados_protecoes_51_curva.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_51_curva.TabIndex = 25;
-            // 
-            // label64
-            // 
-            this.label64.AutoSize = true;
-            this.label64.Location = new System.Drawing.Point(8, 101);
-            this.label64.Name = "label64";
-            this.label64.Size = new System.Drawing.Size(183, 15);
-            this.label64.TabIndex = 26;
-            this.label64.Text = "51 Curva";
-            // 
-            // label_resultados_protecoes_47
-            // 
-            this.label_resultados_protecoes_47.AutoSize = true;
-            this.label_resultados_protecoes_47.Location = new System.Drawing.Point(377, 119);
-            this.label_resultados_protecoes_47.Name = "label_resultados_protecoes_47";
-            this.label_resultados_protecoes_47.Size = new System.Drawing.Size(21, 15);
-            this.label_resultados_protecoes_47.TabIndex = 27;
-            this.label_resultados_protecoes_47.Text = "47";
-            // 
-            // textBox_resultados_protecoes_51N_tdef
-            // 
-            this.textBox_resultados_protecoes_51N_tdef.Location = new System.Drawing.Point(886, 119);
-            this.textBox_resultados_protecoes_51N_tdef.Name = "textBox_resultados_protecoes_51N_tdef";
-            this.textBox_resultados_protecoes_51N_tdef.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_51N_tdef.TabIndex = 28;
-            // 
-            // label_resultados_protecoes_51N_tdef
-            // 
-            this.label_resultados_protecoes_51N_tdef.AutoSize = true;
-            this.label_resultados_protecoes_51N_tdef.Location = new System.Drawing.Point(690, 122);
-            this.label_resultados_protecoes_51N_tdef.Name = "label_resultados_protecoes_51N_tdef";
-            this.label_resultados_protecoes_51N_tdef.Size = new System.Drawing.Size(190, 15);
-            this.label_resultados_protecoes_51N_tdef.TabIndex = 29;
-            this.label_resultados_protecoes_51N_tdef.Text = "51N Tempo Definido";
-            // 
-            // label_resultados_protecoes_51N_tdef_unidade
-            // 
-            this.label_resultados_protecoes_51N_tdef_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51N_tdef_unidade.Location = new System.Drawing.Point(982, 122);
-            this.label_resultados_protecoes_51N_tdef_unidade.Name = "label_resultados_protecoes_51N_tdef_unidade";
-            this.label_resultados_protecoes_51N_tdef_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_51N_tdef_unidade.TabIndex = 30;
-            this.label_resultados_protecoes_51N_tdef_unidade.Text = "";
-            // 
-            // textBox_resultados_protecoes_50N_ip
-            // 
-            this.textBox_resultados_protecoes_50N_ip.Location = new System.Drawing.Point(197, 124);
-            this.textBox_resultados_protecoes_50N_ip.Name = "textBox_resultados_protecoes_50N_ip";
-            this.textBox_resultados_protecoes_50N_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_50N_ip.TabIndex = 31;
-            // 
-            // label_resultados_protecoes_50N_ip
-            // 
-            this.label_resultados_protecoes_50N_ip.AutoSize = true;
-            this.label_resultados_protecoes_50N_ip.Location = new System.Drawing.Point(8, 127);
-            this.label_resultados_protecoes_50N_ip.Name = "label_resultados_protecoes_50N_ip";
-            this.label_resultados_protecoes_50N_ip.Size = new System.Drawing.Size(183, 15);
-            this.label_resultados_protecoes_50N_ip.TabIndex = 32;
-            this.label_resultados_protecoes_50N_ip.Text = "50N Ip";
-            // 
-            // label_resultados_protecoes_50N_ip_unidade
-            // 
-            this.label_resultados_protecoes_50N_ip_unidade.AutoSize = true;
-            this.label_resultados_protecoes_50N_ip_unidade.Location = new System.Drawing.Point(293, 127);
-            this.label_resultados_protecoes_50N_ip_unidade.Name = "label_resultados_protecoes_50N_ip_unidade";
-            this.label_resultados_protecoes_50N_ip_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_50N_ip_unidade.TabIndex = 33;
-            this.label_resultados_protecoes_50N_ip_unidade.Text = "A";
-            // 
-            // textBox_resultados_protecoes_59_retardo
-            // 
-            this.textBox_resultados_protecoes_59_retardo.Location = new System.Drawing.Point(553, 140);
-            this.textBox_resultados_protecoes_59_retardo.Name = "textBox_resultados_protecoes_59_retardo";
-            this.textBox_resultados_protecoes_59_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_59_retardo.TabIndex = 34;
-            // 
-            // label_resultados_protecoes_59_retardo
-            // 
-            this.label_resultados_protecoes_59_retardo.AutoSize = true;
-            this.label_resultados_protecoes_59_retardo.Location = new System.Drawing.Point(377, 143);
-            this.label_resultados_protecoes_59_retardo.Name = "label_resultados_protecoes_59_retardo";
-            this.label_resultados_protecoes_59_retardo.Size = new System.Drawing.Size(170, 15);
-            this.label_resultados_protecoes_59_retardo.TabIndex = 35;
-            this.label_resultados_protecoes_59_retardo.Text = "59 Retardo";
-            // 
-            // label_resultados_protecoes_59_retardo_unidade
-            // 
-            this.label_resultados_protecoes_59_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_59_retardo_unidade.Location = new System.Drawing.Point(649, 143);
-            this.label_resultados_protecoes_59_retardo_unidade.Name = "label_resultados_protecoes_59_retardo_unidade";
-            this.label_resultados_protecoes_59_retardo_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_59_retardo_unidade.TabIndex = 36;
-            this.label_resultados_protecoes_59_retardo_unidade.Text = "s";
-            // 
-            // label_resultados_protecoes_86
-            // 
-            this.label_resultados_protecoes_86.AutoSize = true;
-            this.label_resultados_protecoes_86.Location = new System.Drawing.Point(690, 145);
-            this.label_resultados_protecoes_86.Name = "label_resultados_protecoes_86";
-            this.label_resultados_protecoes_86.Size = new System.Drawing.Size(21, 15);
-            this.label_resultados_protecoes_86.TabIndex = 37;
-            this.label_resultados_protecoes_86.Text = "86";
-            // 
-            // textBox_resultados_protecoes_51N_ip
-            // 
-            this.textBox_resultados_protecoes_51N_ip.Location = new System.Drawing.Point(197, 150);
-            this.textBox_resultados_protecoes_51N_ip.Name = "textBox_resultados_protecoes_51N_ip";
-            this.textBox_resultados_protecoes_51N_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_51N_ip.TabIndex = 38;
-            // 
-            // label_resultados_protecoes_51N_ip
-            // 
-            this.label_resultados_protecoes_51N_ip.AutoSize = true;
-            this.label_resultados_protecoes_51N_ip.Location = new System.Drawing.Point(8, 153);
-            this.label_resultados_protecoes_51N_ip.Name = "label_resultados_protecoes_51N_ip";
-            this.label_resultados_protecoes_51N_ip.Size = new System.Drawing.Size(183, 15);
-            this.label_resultados_protecoes_51N_ip.TabIndex = 39;
-            this.label_resultados_protecoes_51N_ip.Text = "51N Ip";
-            // 
-            // label_resultados_protecoes_51N_ip_unidade
-            // 
-            this.label_resultados_protecoes_51N_ip_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51N_ip_unidade.Location = new System.Drawing.Point(293, 153);
-            this.label_resultados_protecoes_51N_ip_unidade.Name = "label_resultados_protecoes_51N_ip_unidade";
-            this.label_resultados_protecoes_51N_ip_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_51N_ip_unidade.TabIndex = 40;
-            this.label_resultados_protecoes_51N_ip_unidade.Text = "A";
-            // 
-            // textBox_resultados_protecoes_59_vp
-            // 
-            this.textBox_resultados_protecoes_59_vp.Location = new System.Drawing.Point(553, 166);
-            this.textBox_resultados_protecoes_59_vp.Name = "textBox_resultados_protecoes_59_vp";
-            this.textBox_resultados_protecoes_59_vp.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_59_vp.TabIndex = 41;
-            // 
-            // label_resultados_protecoes_86_habilita
-            // 
-            this.label_resultados_protecoes_86_habilita.AutoSize = true;
-            this.label_resultados_protecoes_86_habilita.Location = new System.Drawing.Point(690, 166);
-            this.label_resultados_protecoes_86_habilita.Name = "label_resultados_protecoes_86_habilita";
-            this.label_resultados_protecoes_86_habilita.Size = new System.Drawing.Size(86, 15);
-            this.label_resultados_protecoes_86_habilita.TabIndex = 42;
-            this.label_resultados_protecoes_86_habilita.Text = "86 Habilitar";
-            // 
-            // label_resultados_protecoes_59_vp
-            // 
-            this.label_resultados_protecoes_59_vp.AutoSize = true;
-            this.label_resultados_protecoes_59_vp.Location = new System.Drawing.Point(377, 169);
-            this.label_resultados_protecoes_59_vp.Name = "label_resultados_protecoes_59_vp";
-            this.label_resultados_protecoes_59_vp.Size = new System.Drawing.Size(170, 15);
-            this.label_resultados_protecoes_59_vp.TabIndex = 43;
-            this.label_resultados_protecoes_59_vp.Text = "59 Vp";
-            // 
-            // label_resultados_protecoes_59_vp_unidade
-            // 
-            this.label_resultados_protecoes_59_vp_unidade.AutoSize = true;
-            this.label_resultados_protecoes_59_vp_unidade.Location = new System.Drawing.Point(649, 169);
-            this.label_resultados_protecoes_59_vp_unidade.Name = "label_resultados_protecoes_59_vp_unidade";
-            this.label_resultados_protecoes_59_vp_unidade.Size = new System.Drawing.Size(21, 15);
-            this.label_resultados_protecoes_59_vp_unidade.TabIndex = 44;
-            this.label_resultados_protecoes_59_vp_unidade.Text = "kV";
-            // 
-            // label_resultados_protecoes_50N
-            // 
-            this.label_resultados_protecoes_50N.AutoSize = true;
-            this.label_resultados_protecoes_50N.Location = new System.Drawing.Point(8, 176);
-            this.label_resultados_protecoes_50N.Name = "label_resultados_protecoes_50N";
-            this.label_resultados_protecoes_50N.Size = new System.Drawing.Size(27, 15);
-            this.label_resultados_protecoes_50N.TabIndex = 45;
-            this.label_resultados_protecoes_50N.Text = "50N";
-            // 
-            // textBox_resultados_protecoes_81O_frequencia
-            // 
-            this.textBox_resultados_protecoes_81O_frequencia.Location = new System.Drawing.Point(886, 187);
-            this.textBox_resultados_protecoes_81O_frequencia.Name = "textBox_resultados_protecoes_81O_frequencia";
-            this.textBox_resultados_protecoes_81O_frequencia.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_81O_frequencia.TabIndex = 46;
-            // 
-            // label_resultados_protecoes_81O_frequencia
-            // 
-            this.label_resultados_protecoes_81O_frequencia.AutoSize = true;
-            this.label_resultados_protecoes_81O_frequencia.Location = new System.Drawing.Point(690, 190);
-            this.label_resultados_protecoes_81O_frequencia.Name = "label_resultados_protecoes_81O_frequencia";
-            this.label_resultados_protecoes_81O_frequencia.Size = new System.Drawing.Size(190, 15);
-            this.label_resultados_protecoes_81O_frequencia.TabIndex = 47;
-            this.label_resultados_protecoes_81O_frequencia.Text = "81O Frequência";
-            // 
-            // label_resultados_protecoes_81O_frequencia_unidade
-            // 
-            this.label_resultados_protecoes_81O_frequencia_unidade.AutoSize = true;
-            this.label_resultados_protecoes_81O_frequencia_unidade.Location = new System.Drawing.Point(982, 190);
-            this.label_resultados_protecoes_81O_frequencia_unidade.Name = "label_resultados_protecoes_81O_frequencia_unidade";
-            this.label_resultados_protecoes_81O_frequencia_unidade.Size = new System.Drawing.Size(21, 15);
-            this.label_resultados_protecoes_81O_frequencia_unidade.TabIndex = 48;
-            this.label_resultados_protecoes_81O_frequencia_unidade.Text = "Hz";
-            // 
-            // label_resultados_protecoes_59
-            // 
-            this.label_resultados_protecoes_59.AutoSize = true;
-            this.label_resultados_protecoes_59.Location = new System.Drawing.Point(377, 192);
-            this.label_resultados_protecoes_59.Name = "label_resultados_protecoes_59";
-            this.label_resultados_protecoes_59.Size = new System.Drawing.Size(21, 15);
-            this.label_resultados_protecoes_59.TabIndex = 49;
-            this.label_resultados_protecoes_59.Text = "59";
-            // 
-            // label_resultados_protecoes_51N
-            // 
-            this.label_resultados_protecoes_51N.AutoSize = true;
-            this.label_resultados_protecoes_51N.Location = new System.Drawing.Point(8, 197);
-            this.label_resultados_protecoes_51N.Name = "label_resultados_protecoes_51N";
-            this.label_resultados_protecoes_51N.Size = new System.Drawing.Size(27, 15);
-            this.label_resultados_protecoes_51N.TabIndex = 50;
-            this.label_resultados_protecoes_51N.Text = "51N";
             // 
             // textBox_resultados_protecoes_27_retardo
             // 
-            this.textBox_resultados_protecoes_27_retardo.Location = new System.Drawing.Point(553, 213);
+            this.textBox_resultados_protecoes_27_retardo.Location = new System.Drawing.Point(87, 41);
             this.textBox_resultados_protecoes_27_retardo.Name = "textBox_resultados_protecoes_27_retardo";
             this.textBox_resultados_protecoes_27_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_27_retardo.TabIndex = 51;
+            this.textBox_resultados_protecoes_27_retardo.TabIndex = 5;
             // 
-            // textBox_resultados_protecoes_81O_retardo
+            // textBox_resultados_protecoes_59_retardo
             // 
-            this.textBox_resultados_protecoes_81O_retardo.Location = new System.Drawing.Point(886, 213);
-            this.textBox_resultados_protecoes_81O_retardo.Name = "textBox_resultados_protecoes_81O_retardo";
-            this.textBox_resultados_protecoes_81O_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_81O_retardo.TabIndex = 52;
+            this.textBox_resultados_protecoes_59_retardo.Location = new System.Drawing.Point(754, 41);
+            this.textBox_resultados_protecoes_59_retardo.Name = "textBox_resultados_protecoes_59_retardo";
+            this.textBox_resultados_protecoes_59_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_59_retardo.TabIndex = 6;
             // 
             // label_resultados_protecoes_27_retardo
             // 
             this.label_resultados_protecoes_27_retardo.AutoSize = true;
-            this.label_resultados_protecoes_27_retardo.Location = new System.Drawing.Point(377, 216);
+            this.label_resultados_protecoes_27_retardo.Location = new System.Drawing.Point(8, 44);
             this.label_resultados_protecoes_27_retardo.Name = "label_resultados_protecoes_27_retardo";
-            this.label_resultados_protecoes_27_retardo.Size = new System.Drawing.Size(170, 15);
-            this.label_resultados_protecoes_27_retardo.TabIndex = 53;
+            this.label_resultados_protecoes_27_retardo.Size = new System.Drawing.Size(73, 15);
+            this.label_resultados_protecoes_27_retardo.TabIndex = 7;
             this.label_resultados_protecoes_27_retardo.Text = "27 Retardo";
             // 
             // label_resultados_protecoes_27_retardo_unidade
             // 
             this.label_resultados_protecoes_27_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_27_retardo_unidade.Location = new System.Drawing.Point(649, 216);
+            this.label_resultados_protecoes_27_retardo_unidade.Location = new System.Drawing.Point(183, 44);
             this.label_resultados_protecoes_27_retardo_unidade.Name = "label_resultados_protecoes_27_retardo_unidade";
             this.label_resultados_protecoes_27_retardo_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_27_retardo_unidade.TabIndex = 54;
+            this.label_resultados_protecoes_27_retardo_unidade.TabIndex = 8;
             this.label_resultados_protecoes_27_retardo_unidade.Text = "s";
             // 
-            // label_resultados_protecoes_81O_retardo
+            // label_resultados_protecoes_59_retardo
             // 
-            this.label_resultados_protecoes_81O_retardo.AutoSize = true;
-            this.label_resultados_protecoes_81O_retardo.Location = new System.Drawing.Point(690, 216);
-            this.label_resultados_protecoes_81O_retardo.Name = "label_resultados_protecoes_81O_retardo";
-            this.label_resultados_protecoes_81O_retardo.Size = new System.Drawing.Size(190, 15);
-            this.label_resultados_protecoes_81O_retardo.TabIndex = 55;
-            this.label_resultados_protecoes_81O_retardo.Text = "81O Retardo";
+            this.label_resultados_protecoes_59_retardo.AutoSize = true;
+            this.label_resultados_protecoes_59_retardo.Location = new System.Drawing.Point(649, 44);
+            this.label_resultados_protecoes_59_retardo.Name = "label_resultados_protecoes_59_retardo";
+            this.label_resultados_protecoes_59_retardo.Size = new System.Drawing.Size(99, 15);
+            this.label_resultados_protecoes_59_retardo.TabIndex = 9;
+            this.label_resultados_protecoes_59_retardo.Text = "59 Retardo";
             // 
-            // label_resultados_protecoes_81O_retardo_unidade
+            // label_resultados_protecoes_59_retardo_unidade
             // 
-            this.label_resultados_protecoes_81O_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_81O_retardo_unidade.Location = new System.Drawing.Point(982, 216);
-            this.label_resultados_protecoes_81O_retardo_unidade.Name = "label_resultados_protecoes_81O_retardo_unidade";
-            this.label_resultados_protecoes_81O_retardo_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_81O_retardo_unidade.TabIndex = 56;
-            this.label_resultados_protecoes_81O_retardo_unidade.Text = "s";
+            this.label_resultados_protecoes_59_retardo_unidade.AutoSize = true;
+            this.label_resultados_protecoes_59_retardo_unidade.Location = new System.Drawing.Point(850, 44);
+            this.label_resultados_protecoes_59_retardo_unidade.Name = "label_resultados_protecoes_59_retardo_unidade";
+            this.label_resultados_protecoes_59_retardo_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_59_retardo_unidade.TabIndex = 10;
+            this.label_resultados_protecoes_59_retardo_unidade.Text = "s";
             // 
-            // textBox_resultados_protecoes_50_ip
+            // textBox_resultados_protecoes_51_tdef_tempo
             // 
-            this.textBox_resultados_protecoes_50_ip.Location = new System.Drawing.Point(197, 218);
-            this.textBox_resultados_protecoes_50_ip.Name = "textBox_resultados_protecoes_50_ip";
-            this.textBox_resultados_protecoes_50_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_50_ip.TabIndex = 57;
+            this.textBox_resultados_protecoes_51_tdef_tempo.Location = new System.Drawing.Point(469, 46);
+            this.textBox_resultados_protecoes_51_tdef_tempo.Name = "textBox_resultados_protecoes_51_tdef_tempo";
+            this.textBox_resultados_protecoes_51_tdef_tempo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_51_tdef_tempo.TabIndex = 11;
             // 
-            // label_resultados_protecoes_50_ip
+            // label91
             // 
-            this.label_resultados_protecoes_50_ip.AutoSize = true;
-            this.label_resultados_protecoes_50_ip.Location = new System.Drawing.Point(8, 221);
-            this.label_resultados_protecoes_50_ip.Name = "label_resultados_protecoes_50_ip";
-            this.label_resultados_protecoes_50_ip.Size = new System.Drawing.Size(183, 15);
-            this.label_resultados_protecoes_50_ip.TabIndex = 58;
-            this.label_resultados_protecoes_50_ip.Text = "50 Ip";
+            this.label91.AutoSize = true;
+            this.label91.Location = new System.Drawing.Point(267, 49);
+            this.label91.Name = "label91";
+            this.label91.Size = new System.Drawing.Size(196, 15);
+            this.label91.TabIndex = 12;
+            this.label91.Text = "51 Tempo Definido Tempo (s)";
             // 
-            // label_resultados_protecoes_50_ip_unidade
+            // label_resultados_protecoes_51_tdef_retardo_unidade
             // 
-            this.label_resultados_protecoes_50_ip_unidade.AutoSize = true;
-            this.label_resultados_protecoes_50_ip_unidade.Location = new System.Drawing.Point(293, 221);
-            this.label_resultados_protecoes_50_ip_unidade.Name = "label_resultados_protecoes_50_ip_unidade";
-            this.label_resultados_protecoes_50_ip_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_50_ip_unidade.TabIndex = 59;
-            this.label_resultados_protecoes_50_ip_unidade.Text = "A";
+            this.label_resultados_protecoes_51_tdef_retardo_unidade.AutoSize = true;
+            this.label_resultados_protecoes_51_tdef_retardo_unidade.Location = new System.Drawing.Point(565, 49);
+            this.label_resultados_protecoes_51_tdef_retardo_unidade.Name = "label_resultados_protecoes_51_tdef_retardo_unidade";
+            this.label_resultados_protecoes_51_tdef_retardo_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_51_tdef_retardo_unidade.TabIndex = 13;
+            this.label_resultados_protecoes_51_tdef_retardo_unidade.Text = "s";
             // 
             // textBox_resultados_protecoes_27_vp
             // 
-            this.textBox_resultados_protecoes_27_vp.Location = new System.Drawing.Point(553, 239);
+            this.textBox_resultados_protecoes_27_vp.Location = new System.Drawing.Point(87, 67);
             this.textBox_resultados_protecoes_27_vp.Name = "textBox_resultados_protecoes_27_vp";
             this.textBox_resultados_protecoes_27_vp.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_27_vp.TabIndex = 60;
+            this.textBox_resultados_protecoes_27_vp.TabIndex = 14;
             // 
-            // textBox_resultados_protecoes_81U_frequencia
+            // textBox_resultados_protecoes_59_vp
             // 
-            this.textBox_resultados_protecoes_81U_frequencia.Location = new System.Drawing.Point(886, 239);
-            this.textBox_resultados_protecoes_81U_frequencia.Name = "textBox_resultados_protecoes_81U_frequencia";
-            this.textBox_resultados_protecoes_81U_frequencia.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_81U_frequencia.TabIndex = 61;
+            this.textBox_resultados_protecoes_59_vp.Location = new System.Drawing.Point(754, 67);
+            this.textBox_resultados_protecoes_59_vp.Name = "textBox_resultados_protecoes_59_vp";
+            this.textBox_resultados_protecoes_59_vp.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_59_vp.TabIndex = 15;
             // 
             // label_resultados_protecoes_27_vp
             // 
             this.label_resultados_protecoes_27_vp.AutoSize = true;
-            this.label_resultados_protecoes_27_vp.Location = new System.Drawing.Point(377, 242);
+            this.label_resultados_protecoes_27_vp.Location = new System.Drawing.Point(8, 70);
             this.label_resultados_protecoes_27_vp.Name = "label_resultados_protecoes_27_vp";
-            this.label_resultados_protecoes_27_vp.Size = new System.Drawing.Size(170, 15);
-            this.label_resultados_protecoes_27_vp.TabIndex = 62;
+            this.label_resultados_protecoes_27_vp.Size = new System.Drawing.Size(73, 15);
+            this.label_resultados_protecoes_27_vp.TabIndex = 16;
             this.label_resultados_protecoes_27_vp.Text = "27 Vp";
             // 
             // label_resultados_protecoes_27_vp_unidade
             // 
             this.label_resultados_protecoes_27_vp_unidade.AutoSize = true;
-            this.label_resultados_protecoes_27_vp_unidade.Location = new System.Drawing.Point(649, 242);
+            this.label_resultados_protecoes_27_vp_unidade.Location = new System.Drawing.Point(183, 70);
             this.label_resultados_protecoes_27_vp_unidade.Name = "label_resultados_protecoes_27_vp_unidade";
             this.label_resultados_protecoes_27_vp_unidade.Size = new System.Drawing.Size(21, 15);
-            this.label_resultados_protecoes_27_vp_unidade.TabIndex = 63;
+            this.label_resultados_protecoes_27_vp_unidade.TabIndex = 17;
             this.label_resultados_protecoes_27_vp_unidade.Text = "kV";
+            // 
+            // label_resultados_protecoes_59_vp
+            // 
+            this.label_resultados_protecoes_59_vp.AutoSize = true;
+            this.label_resultados_protecoes_59_vp.Location = new System.Drawing.Point(649, 70);
+            this.label_resultados_protecoes_59_vp.Name = "label_resultados_protecoes_59_vp";
+            this.label_resultados_protecoes_59_vp.Size = new System.Drawing.Size(99, 15);
+            this.label_resultados_protecoes_59_vp.TabIndex = 18;
+            this.label_resultados_protecoes_59_vp.Text = "59 Vp";
+            // 
+            // label_resultados_protecoes_59_vp_unidade
+            // 
+            this.label_resultados_protecoes_59_vp_unidade.AutoSize = true;
+            this.label_resultados_protecoes_59_vp_unidade.Location = new System.Drawing.Point(850, 70);
+            this.label_resultados_protecoes_59_vp_unidade.Name = "label_resultados_protecoes_59_vp_unidade";
+            this.label_resultados_protecoes_59_vp_unidade.Size = new System.Drawing.Size(21, 15);
+            this.label_resultados_protecoes_59_vp_unidade.TabIndex = 19;
+            this.label_resultados_protecoes_59_vp_unidade.Text = "kV";
+            // 
+            // textBox_resultados_protecoes_51GS_curva
+            // 
+            this.textBox_resultados_protecoes_51GS_curva.Location = new System.Drawing.Point(469, 72);
+            this.textBox_resultados_protecoes_51GS_curva.Name = "textBox_resultados_protecoes_51GS_curva";
+            this.textBox_resultados_protecoes_51GS_curva.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_51GS_curva.TabIndex = 20;
+            // 
+            // label123
+            // 
+            this.label123.AutoSize = true;
+            this.label123.Location = new System.Drawing.Point(267, 75);
+            this.label123.Name = "label123";
+            this.label123.Size = new System.Drawing.Size(196, 15);
+            this.label123.TabIndex = 21;
+            this.label123.Text = "51GS Curva";
+            // 
+            // label_resultados_protecoes_47
+            // 
+            this.label_resultados_protecoes_47.AutoSize = true;
+            this.label_resultados_protecoes_47.Location = new System.Drawing.Point(8, 93);
+            this.label_resultados_protecoes_47.Name = "label_resultados_protecoes_47";
+            this.label_resultados_protecoes_47.Size = new System.Drawing.Size(21, 15);
+            this.label_resultados_protecoes_47.TabIndex = 22;
+            this.label_resultados_protecoes_47.Text = "47";
+            // 
+            // label_resultados_protecoes_79
+            // 
+            this.label_resultados_protecoes_79.AutoSize = true;
+            this.label_resultados_protecoes_79.Location = new System.Drawing.Point(649, 93);
+            this.label_resultados_protecoes_79.Name = "label_resultados_protecoes_79";
+            this.label_resultados_protecoes_79.Size = new System.Drawing.Size(21, 15);
+            this.label_resultados_protecoes_79.TabIndex = 23;
+            this.label_resultados_protecoes_79.Text = "79";
+            // 
+            // textBox_resultados_protecoes_51GS_dt
+            // 
+            this.textBox_resultados_protecoes_51GS_dt.Location = new System.Drawing.Point(469, 98);
+            this.textBox_resultados_protecoes_51GS_dt.Name = "textBox_resultados_protecoes_51GS_dt";
+            this.textBox_resultados_protecoes_51GS_dt.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_51GS_dt.TabIndex = 24;
+            // 
+            // label122
+            // 
+            this.label122.AutoSize = true;
+            this.label122.Location = new System.Drawing.Point(267, 101);
+            this.label122.Name = "label122";
+            this.label122.Size = new System.Drawing.Size(196, 15);
+            this.label122.TabIndex = 25;
+            this.label122.Text = "51GS DT";
+            // 
+            // textBox_resultados_protecoes_47_retardo
+            // 
+            this.textBox_resultados_protecoes_47_retardo.Location = new System.Drawing.Point(87, 114);
+            this.textBox_resultados_protecoes_47_retardo.Name = "textBox_resultados_protecoes_47_retardo";
+            this.textBox_resultados_protecoes_47_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_47_retardo.TabIndex = 26;
+            this.textBox_resultados_protecoes_47_retardo.Visible = false;
+            // 
+            // textBox_resultados_protecoes_79_retardo
+            // 
+            this.textBox_resultados_protecoes_79_retardo.Location = new System.Drawing.Point(754, 114);
+            this.textBox_resultados_protecoes_79_retardo.Name = "textBox_resultados_protecoes_79_retardo";
+            this.textBox_resultados_protecoes_79_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_79_retardo.TabIndex = 27;
+            this.textBox_resultados_protecoes_79_retardo.Visible = false;
+            // 
+            // label_resultados_protecoes_47_retardo
+            // 
+            this.label_resultados_protecoes_47_retardo.AutoSize = true;
+            this.label_resultados_protecoes_47_retardo.Location = new System.Drawing.Point(8, 117);
+            this.label_resultados_protecoes_47_retardo.Name = "label_resultados_protecoes_47_retardo";
+            this.label_resultados_protecoes_47_retardo.Size = new System.Drawing.Size(73, 15);
+            this.label_resultados_protecoes_47_retardo.TabIndex = 28;
+            this.label_resultados_protecoes_47_retardo.Text = "47 Retardo";
+            // 
+            // label_resultados_protecoes_47_retardo_unidade
+            // 
+            this.label_resultados_protecoes_47_retardo_unidade.AutoSize = true;
+            this.label_resultados_protecoes_47_retardo_unidade.Location = new System.Drawing.Point(183, 117);
+            this.label_resultados_protecoes_47_retardo_unidade.Name = "label_resultados_protecoes_47_retardo_unidade";
+            this.label_resultados_protecoes_47_retardo_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_47_retardo_unidade.TabIndex = 29;
+            this.label_resultados_protecoes_47_retardo_unidade.Text = "s";
+            this.label_resultados_protecoes_47_retardo_unidade.Visible = false;
+            // 
+            // label_resultados_protecoes_79_retardo
+            // 
+            this.label_resultados_protecoes_79_retardo.AutoSize = true;
+            this.label_resultados_protecoes_79_retardo.Location = new System.Drawing.Point(649, 117);
+            this.label_resultados_protecoes_79_retardo.Name = "label_resultados_protecoes_79_retardo";
+            this.label_resultados_protecoes_79_retardo.Size = new System.Drawing.Size(99, 15);
+            this.label_resultados_protecoes_79_retardo.TabIndex = 30;
+            this.label_resultados_protecoes_79_retardo.Text = "79 Retardo";
+            // 
+            // label_resultados_protecoes_79_retardo_unidade
+            // 
+            this.label_resultados_protecoes_79_retardo_unidade.AutoSize = true;
+            this.label_resultados_protecoes_79_retardo_unidade.Location = new System.Drawing.Point(850, 117);
+            this.label_resultados_protecoes_79_retardo_unidade.Name = "label_resultados_protecoes_79_retardo_unidade";
+            this.label_resultados_protecoes_79_retardo_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_79_retardo_unidade.TabIndex = 31;
+            this.label_resultados_protecoes_79_retardo_unidade.Text = "s";
+            this.label_resultados_protecoes_79_retardo_unidade.Visible = false;
+            // 
+            // textBox_resultados_protecoes_51GS_ip
+            // 
+            this.textBox_resultados_protecoes_51GS_ip.Location = new System.Drawing.Point(469, 124);
+            this.textBox_resultados_protecoes_51GS_ip.Name = "textBox_resultados_protecoes_51GS_ip";
+            this.textBox_resultados_protecoes_51GS_ip.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_51GS_ip.TabIndex = 32;
+            // 
+            // label125
+            // 
+            this.label125.AutoSize = true;
+            this.label125.Location = new System.Drawing.Point(267, 127);
+            this.label125.Name = "label125";
+            this.label125.Size = new System.Drawing.Size(196, 15);
+            this.label125.TabIndex = 33;
+            this.label125.Text = "51GS Ip (A)";
+            // 
+            // label_resultados_protecoes_50
+            // 
+            this.label_resultados_protecoes_50.AutoSize = true;
+            this.label_resultados_protecoes_50.Location = new System.Drawing.Point(8, 140);
+            this.label_resultados_protecoes_50.Name = "label_resultados_protecoes_50";
+            this.label_resultados_protecoes_50.Size = new System.Drawing.Size(21, 15);
+            this.label_resultados_protecoes_50.TabIndex = 34;
+            this.label_resultados_protecoes_50.Text = "50";
+            // 
+            // label_resultados_protecoes_81
+            // 
+            this.label_resultados_protecoes_81.AutoSize = true;
+            this.label_resultados_protecoes_81.Location = new System.Drawing.Point(649, 140);
+            this.label_resultados_protecoes_81.Name = "label_resultados_protecoes_81";
+            this.label_resultados_protecoes_81.Size = new System.Drawing.Size(21, 15);
+            this.label_resultados_protecoes_81.TabIndex = 35;
+            this.label_resultados_protecoes_81.Text = "81";
+            // 
+            // textBox_resultados_protecoes_51GS_tdef
+            // 
+            this.textBox_resultados_protecoes_51GS_tdef.Location = new System.Drawing.Point(469, 150);
+            this.textBox_resultados_protecoes_51GS_tdef.Name = "textBox_resultados_protecoes_51GS_tdef";
+            this.textBox_resultados_protecoes_51GS_tdef.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_51GS_tdef.TabIndex = 36;
+            // 
+            // label118
+            // 
+            this.label118.AutoSize = true;
+            this.label118.Location = new System.Drawing.Point(267, 153);
+            this.label118.Name = "label118";
+            this.label118.Size = new System.Drawing.Size(196, 15);
+            this.label118.TabIndex = 37;
+            this.label118.Text = "51GS Tempo Definido";
+            // 
+            // textBox_resultados_protecoes_50_ip
+            // 
+            this.textBox_resultados_protecoes_50_ip.Location = new System.Drawing.Point(87, 161);
+            this.textBox_resultados_protecoes_50_ip.Name = "textBox_resultados_protecoes_50_ip";
+            this.textBox_resultados_protecoes_50_ip.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_50_ip.TabIndex = 38;
+            // 
+            // textBox_resultados_protecoes_81O_frequencia
+            // 
+            this.textBox_resultados_protecoes_81O_frequencia.Location = new System.Drawing.Point(754, 161);
+            this.textBox_resultados_protecoes_81O_frequencia.Name = "textBox_resultados_protecoes_81O_frequencia";
+            this.textBox_resultados_protecoes_81O_frequencia.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_81O_frequencia.TabIndex = 39;
+            // 
+            // label_resultados_protecoes_50_ip
+            // 
+            this.label_resultados_protecoes_50_ip.AutoSize = true;
+            this.label_resultados_protecoes_50_ip.Location = new System.Drawing.Point(8, 164);
+            this.label_resultados_protecoes_50_ip.Name = "label_resultados_protecoes_50_ip";
+            this.label_resultados_protecoes_50_ip.Size = new System.Drawing.Size(73, 15);
+            this.label_resultados_protecoes_50_ip.TabIndex = 40;
+            this.label_resultados_protecoes_50_ip.Text = "50 Ip";
+            // 
+            // label_resultados_protecoes_50_ip_unidade
+            // 
+            this.label_resultados_protecoes_50_ip_unidade.AutoSize = true;
+            this.label_resultados_protecoes_50_ip_unidade.Location = new System.Drawing.Point(183, 164);
+            this.label_resultados_protecoes_50_ip_unidade.Name = "label_resultados_protecoes_50_ip_unidade";
+            this.label_resultados_protecoes_50_ip_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_50_ip_unidade.TabIndex = 41;
+            this.label_resultados_protecoes_50_ip_unidade.Text = "A";
+            // 
+            // label_resultados_protecoes_81O_frequencia
+            // 
+            this.label_resultados_protecoes_81O_frequencia.AutoSize = true;
+            this.label_resultados_protecoes_81O_frequencia.Location = new System.Drawing.Point(649, 164);
+            this.label_resultados_protecoes_81O_frequencia.Name = "label_resultados_protecoes_81O_frequencia";
+            this.label_resultados_protecoes_81O_frequencia.Size = new System.Drawing.Size(99, 15);
+            this.label_resultados_protecoes_81O_frequencia.TabIndex = 42;
+            this.label_resultados_protecoes_81O_frequencia.Text = "81O Frequência";
+            // 
+            // label_resultados_protecoes_81O_frequencia_unidade
+            // 
+            this.label_resultados_protecoes_81O_frequencia_unidade.AutoSize = true;
+            this.label_resultados_protecoes_81O_frequencia_unidade.Location = new System.Drawing.Point(850, 164);
+            this.label_resultados_protecoes_81O_frequencia_unidade.Name = "label_resultados_protecoes_81O_frequencia_unidade";
+            this.label_resultados_protecoes_81O_frequencia_unidade.Size = new System.Drawing.Size(21, 15);
+            this.label_resultados_protecoes_81O_frequencia_unidade.TabIndex = 43;
+            this.label_resultados_protecoes_81O_frequencia_unidade.Text = "Hz";
+            // 
+            // textBox_resultados_protecoes_51GS_tdef_tempo
+            // 
+            this.textBox_resultados_protecoes_51GS_tdef_tempo.Location = new System.Drawing.Point(469, 176);
+            this.textBox_resultados_protecoes_51GS_tdef_tempo.Name = "textBox_resultados_protecoes_51GS_tdef_tempo";
+            this.textBox_resultados_protecoes_51GS_tdef_tempo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_51GS_tdef_tempo.TabIndex = 44;
+            // 
+            // label108
+            // 
+            this.label108.AutoSize = true;
+            this.label108.Location = new System.Drawing.Point(267, 179);
+            this.label108.Name = "label108";
+            this.label108.Size = new System.Drawing.Size(196, 15);
+            this.label108.TabIndex = 45;
+            this.label108.Text = "51GS Tempo Definido Tempo (s)";
+            // 
+            // label_resultados_protecoes_50N
+            // 
+            this.label_resultados_protecoes_50N.AutoSize = true;
+            this.label_resultados_protecoes_50N.Location = new System.Drawing.Point(8, 187);
+            this.label_resultados_protecoes_50N.Name = "label_resultados_protecoes_50N";
+            this.label_resultados_protecoes_50N.Size = new System.Drawing.Size(27, 15);
+            this.label_resultados_protecoes_50N.TabIndex = 46;
+            this.label_resultados_protecoes_50N.Text = "50N";
+            // 
+            // textBox_resultados_protecoes_81O_retardo
+            // 
+            this.textBox_resultados_protecoes_81O_retardo.Location = new System.Drawing.Point(754, 187);
+            this.textBox_resultados_protecoes_81O_retardo.Name = "textBox_resultados_protecoes_81O_retardo";
+            this.textBox_resultados_protecoes_81O_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_81O_retardo.TabIndex = 47;
+            // 
+            // label_resultados_protecoes_81O_retardo
+            // 
+            this.label_resultados_protecoes_81O_retardo.AutoSize = true;
+            this.label_resultados_protecoes_81O_retardo.Location = new System.Drawing.Point(649, 190);
+            this.label_resultados_protecoes_81O_retardo.Name = "label_resultados_protecoes_81O_retardo";
+            this.label_resultados_protecoes_81O_retardo.Size = new System.Drawing.Size(99, 15);
+            this.label_resultados_protecoes_81O_retardo.TabIndex = 48;
+            this.label_resultados_protecoes_81O_retardo.Text = "81O Retardo";
+            // 
+            // label_resultados_protecoes_81O_retardo_unidade
+            // 
+            this.label_resultados_protecoes_81O_retardo_unidade.AutoSize = true;
+            this.label_resultados_protecoes_81O_retardo_unidade.Location = new System.Drawing.Point(850, 190);
+            this.label_resultados_protecoes_81O_retardo_unidade.Name = "label_resultados_protecoes_81O_retardo_unidade";
+            this.label_resultados_protecoes_81O_retardo_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_81O_retardo_unidade.TabIndex = 49;
+            this.label_resultados_protecoes_81O_retardo_unidade.Text = "s";
+            // 
+            // label_resultados_protecoes_51N
+            // 
+            this.label_resultados_protecoes_51N.AutoSize = true;
+            this.label_resultados_protecoes_51N.Location = new System.Drawing.Point(267, 202);
+            this.label_resultados_protecoes_51N.Name = "label_resultados_protecoes_51N";
+            this.label_resultados_protecoes_51N.Size = new System.Drawing.Size(27, 15);
+            this.label_resultados_protecoes_51N.TabIndex = 50;
+            this.label_resultados_protecoes_51N.Text = "51N";
+            // 
+            // textBox_resultados_protecoes_50N_ip
+            // 
+            this.textBox_resultados_protecoes_50N_ip.Location = new System.Drawing.Point(87, 208);
+            this.textBox_resultados_protecoes_50N_ip.Name = "textBox_resultados_protecoes_50N_ip";
+            this.textBox_resultados_protecoes_50N_ip.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_50N_ip.TabIndex = 51;
+            // 
+            // label_resultados_protecoes_50N_ip
+            // 
+            this.label_resultados_protecoes_50N_ip.AutoSize = true;
+            this.label_resultados_protecoes_50N_ip.Location = new System.Drawing.Point(8, 211);
+            this.label_resultados_protecoes_50N_ip.Name = "label_resultados_protecoes_50N_ip";
+            this.label_resultados_protecoes_50N_ip.Size = new System.Drawing.Size(73, 15);
+            this.label_resultados_protecoes_50N_ip.TabIndex = 52;
+            this.label_resultados_protecoes_50N_ip.Text = "50N Ip";
+            // 
+            // label_resultados_protecoes_50N_ip_unidade
+            // 
+            this.label_resultados_protecoes_50N_ip_unidade.AutoSize = true;
+            this.label_resultados_protecoes_50N_ip_unidade.Location = new System.Drawing.Point(183, 211);
+            this.label_resultados_protecoes_50N_ip_unidade.Name = "label_resultados_protecoes_50N_ip_unidade";
+            this.label_resultados_protecoes_50N_ip_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_50N_ip_unidade.TabIndex = 53;
+            this.label_resultados_protecoes_50N_ip_unidade.Text = "A";
+            // 
+            // textBox_resultados_protecoes_81U_frequencia
+            // 
+            this.textBox_resultados_protecoes_81U_frequencia.Location = new System.Drawing.Point(754, 213);
+            this.textBox_resultados_protecoes_81U_frequencia.Name = "textBox_resultados_protecoes_81U_frequencia";
+            this.textBox_resultados_protecoes_81U_frequencia.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_81U_frequencia.TabIndex = 54;
             // 
             // label_resultados_protecoes_81U_frequencia
             // 
             this.label_resultados_protecoes_81U_frequencia.AutoSize = true;
-            this.label_resultados_protecoes_81U_frequencia.Location = new System.Drawing.Point(690, 242);
+            this.label_resultados_protecoes_81U_frequencia.Location = new System.Drawing.Point(649, 216);
             this.label_resultados_protecoes_81U_frequencia.Name = "label_resultados_protecoes_81U_frequencia";
-            this.label_resultados_protecoes_81U_frequencia.Size = new System.Drawing.Size(190, 15);
-            this.label_resultados_protecoes_81U_frequencia.TabIndex = 64;
+            this.label_resultados_protecoes_81U_frequencia.Size = new System.Drawing.Size(99, 15);
+            this.label_resultados_protecoes_81U_frequencia.TabIndex = 55;
             this.label_resultados_protecoes_81U_frequencia.Text = "81U Frequência";
             // 
             // label_resultados_protecoes_81U_frequencia_unidade
             // 
             this.label_resultados_protecoes_81U_frequencia_unidade.AutoSize = true;
-            this.label_resultados_protecoes_81U_frequencia_unidade.Location = new System.Drawing.Point(982, 242);
+            this.label_resultados_protecoes_81U_frequencia_unidade.Location = new System.Drawing.Point(850, 216);
             this.label_resultados_protecoes_81U_frequencia_unidade.Name = "label_resultados_protecoes_81U_frequencia_unidade";
             this.label_resultados_protecoes_81U_frequencia_unidade.Size = new System.Drawing.Size(21, 15);
-            this.label_resultados_protecoes_81U_frequencia_unidade.TabIndex = 65;
+            this.label_resultados_protecoes_81U_frequencia_unidade.TabIndex = 56;
             this.label_resultados_protecoes_81U_frequencia_unidade.Text = "Hz";
             // 
-            // label_resultados_protecoes_50
+            // textBox_resultados_protecoes_51N_curva
             // 
-            this.label_resultados_protecoes_50.AutoSize = true;
-            this.label_resultados_protecoes_50.Location = new System.Drawing.Point(8, 244);
-            this.label_resultados_protecoes_50.Name = "label_resultados_protecoes_50";
-            this.label_resultados_protecoes_50.Size = new System.Drawing.Size(21, 15);
-            this.label_resultados_protecoes_50.TabIndex = 66;
-            this.label_resultados_protecoes_50.Text = "50";
+            this.textBox_resultados_protecoes_51N_curva.Location = new System.Drawing.Point(469, 223);
+            this.textBox_resultados_protecoes_51N_curva.Name = "textBox_resultados_protecoes_51N_curva";
+            this.textBox_resultados_protecoes_51N_curva.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_51N_curva.TabIndex = 57;
             // 
-            // textBox_resultados_protecoes_51_ip
+            // label54
             // 
-            this.textBox_resultados_protecoes_51_ip.Location = new System.Drawing.Point(197, 265);
-            this.textBox_resultados_protecoes_51_ip.Name = "textBox_resultados_protecoes_51_ip";
-            this.textBox_resultados_protecoes_51_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_51_ip.TabIndex = 67;
+            this.label54.AutoSize = true;
+            this.label54.Location = new System.Drawing.Point(267, 226);
+            this.label54.Name = "label54";
+            this.label54.Size = new System.Drawing.Size(196, 15);
+            this.label54.TabIndex = 58;
+            this.label54.Text = "51N Curva";
             // 
-            // label_resultados_protecoes_27
+            // label_resultados_protecoes_51
             // 
-            this.label_resultados_protecoes_27.AutoSize = true;
-            this.label_resultados_protecoes_27.Location = new System.Drawing.Point(377, 265);
-            this.label_resultados_protecoes_27.Name = "label_resultados_protecoes_27";
-            this.label_resultados_protecoes_27.Size = new System.Drawing.Size(21, 15);
-            this.label_resultados_protecoes_27.TabIndex = 68;
-            this.label_resultados_protecoes_27.Text = "27";
+            this.label_resultados_protecoes_51.AutoSize = true;
+            this.label_resultados_protecoes_51.Location = new System.Drawing.Point(8, 234);
+            this.label_resultados_protecoes_51.Name = "label_resultados_protecoes_51";
+            this.label_resultados_protecoes_51.Size = new System.Drawing.Size(21, 15);
+            this.label_resultados_protecoes_51.TabIndex = 59;
+            this.label_resultados_protecoes_51.Text = "51";
             // 
             // textBox_resultados_protecoes_81U_retardo
             // 
-            this.textBox_resultados_protecoes_81U_retardo.Location = new System.Drawing.Point(886, 265);
+            this.textBox_resultados_protecoes_81U_retardo.Location = new System.Drawing.Point(754, 239);
             this.textBox_resultados_protecoes_81U_retardo.Name = "textBox_resultados_protecoes_81U_retardo";
             this.textBox_resultados_protecoes_81U_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_81U_retardo.TabIndex = 69;
-            // 
-            // label_resultados_protecoes_51_ip
-            // 
-            this.label_resultados_protecoes_51_ip.AutoSize = true;
-            this.label_resultados_protecoes_51_ip.Location = new System.Drawing.Point(8, 268);
-            this.label_resultados_protecoes_51_ip.Name = "label_resultados_protecoes_51_ip";
-            this.label_resultados_protecoes_51_ip.Size = new System.Drawing.Size(183, 15);
-            this.label_resultados_protecoes_51_ip.TabIndex = 70;
-            this.label_resultados_protecoes_51_ip.Text = "51 Ip";
-            // 
-            // label_resultados_protecoes_51_ip_unidade
-            // 
-            this.label_resultados_protecoes_51_ip_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51_ip_unidade.Location = new System.Drawing.Point(293, 268);
-            this.label_resultados_protecoes_51_ip_unidade.Name = "label_resultados_protecoes_51_ip_unidade";
-            this.label_resultados_protecoes_51_ip_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_51_ip_unidade.TabIndex = 71;
-            this.label_resultados_protecoes_51_ip_unidade.Text = "A";
+            this.textBox_resultados_protecoes_81U_retardo.TabIndex = 60;
             // 
             // label_resultados_protecoes_81U_retardo
             // 
             this.label_resultados_protecoes_81U_retardo.AutoSize = true;
-            this.label_resultados_protecoes_81U_retardo.Location = new System.Drawing.Point(690, 268);
+            this.label_resultados_protecoes_81U_retardo.Location = new System.Drawing.Point(649, 242);
             this.label_resultados_protecoes_81U_retardo.Name = "label_resultados_protecoes_81U_retardo";
-            this.label_resultados_protecoes_81U_retardo.Size = new System.Drawing.Size(190, 15);
-            this.label_resultados_protecoes_81U_retardo.TabIndex = 72;
+            this.label_resultados_protecoes_81U_retardo.Size = new System.Drawing.Size(99, 15);
+            this.label_resultados_protecoes_81U_retardo.TabIndex = 61;
             this.label_resultados_protecoes_81U_retardo.Text = "81U Retardo";
             // 
             // label_resultados_protecoes_81U_retardo_unidade
             // 
             this.label_resultados_protecoes_81U_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_81U_retardo_unidade.Location = new System.Drawing.Point(982, 268);
+            this.label_resultados_protecoes_81U_retardo_unidade.Location = new System.Drawing.Point(850, 242);
             this.label_resultados_protecoes_81U_retardo_unidade.Name = "label_resultados_protecoes_81U_retardo_unidade";
             this.label_resultados_protecoes_81U_retardo_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_81U_retardo_unidade.TabIndex = 73;
+            this.label_resultados_protecoes_81U_retardo_unidade.TabIndex = 62;
             this.label_resultados_protecoes_81U_retardo_unidade.Text = "s";
             // 
-            // textBox_resultados_protecoes_51GS_tdef_tempo
+            // textBox_resultados_protecoes_51N_dt
             // 
-            this.textBox_resultados_protecoes_51GS_tdef_tempo.Location = new System.Drawing.Point(553, 286);
-            this.textBox_resultados_protecoes_51GS_tdef_tempo.Name = "textBox_resultados_protecoes_51GS_tdef_tempo";
-            this.textBox_resultados_protecoes_51GS_tdef_tempo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_51GS_tdef_tempo.TabIndex = 74;
+            this.textBox_resultados_protecoes_51N_dt.Location = new System.Drawing.Point(469, 249);
+            this.textBox_resultados_protecoes_51N_dt.Name = "textBox_resultados_protecoes_51N_dt";
+            this.textBox_resultados_protecoes_51N_dt.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_51N_dt.TabIndex = 63;
             // 
-            // label108
+            // label_resultados_protecoes_51N_dt
             // 
-            this.label108.AutoSize = true;
-            this.label108.Location = new System.Drawing.Point(377, 289);
-            this.label108.Name = "label108";
-            this.label108.Size = new System.Drawing.Size(170, 15);
-            this.label108.TabIndex = 75;
-            this.label108.Text = "51gs Tempo Definido Tempo";
+            this.label_resultados_protecoes_51N_dt.AutoSize = true;
+            this.label_resultados_protecoes_51N_dt.Location = new System.Drawing.Point(267, 252);
+            this.label_resultados_protecoes_51N_dt.Name = "label_resultados_protecoes_51N_dt";
+            this.label_resultados_protecoes_51N_dt.Size = new System.Drawing.Size(196, 15);
+            this.label_resultados_protecoes_51N_dt.TabIndex = 64;
+            this.label_resultados_protecoes_51N_dt.Text = "51N DT";
             // 
-            // label_resultados_protecoes_51
+            // label_resultados_protecoes_51N_dt_unidade
             // 
-            this.label_resultados_protecoes_51.AutoSize = true;
-            this.label_resultados_protecoes_51.Location = new System.Drawing.Point(8, 291);
-            this.label_resultados_protecoes_51.Name = "label_resultados_protecoes_51";
-            this.label_resultados_protecoes_51.Size = new System.Drawing.Size(21, 15);
-            this.label_resultados_protecoes_51.TabIndex = 76;
-            this.label_resultados_protecoes_51.Text = "51";
+            this.label_resultados_protecoes_51N_dt_unidade.AutoSize = true;
+            this.label_resultados_protecoes_51N_dt_unidade.Location = new System.Drawing.Point(565, 252);
+            this.label_resultados_protecoes_51N_dt_unidade.Name = "label_resultados_protecoes_51N_dt_unidade";
+            this.label_resultados_protecoes_51N_dt_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_51N_dt_unidade.TabIndex = 65;
+            this.label_resultados_protecoes_51N_dt_unidade.Text = "";
             // 
-            // label_resultados_protecoes_81
+            // textBox_resultados_protecoes_51_curva
             // 
-            this.label_resultados_protecoes_81.AutoSize = true;
-            this.label_resultados_protecoes_81.Location = new System.Drawing.Point(690, 291);
-            this.label_resultados_protecoes_81.Name = "label_resultados_protecoes_81";
-            this.label_resultados_protecoes_81.Size = new System.Drawing.Size(21, 15);
-            this.label_resultados_protecoes_81.TabIndex = 77;
-            this.label_resultados_protecoes_81.Text = "81";
+            this.textBox_resultados_protecoes_51_curva.Location = new System.Drawing.Point(87, 255);
+            this.textBox_resultados_protecoes_51_curva.Name = "textBox_resultados_protecoes_51_curva";
+            this.textBox_resultados_protecoes_51_curva.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_51_curva.TabIndex = 66;
             // 
-            // label_resultados_protecoes_51_tdef_retardo_unidade
+            // label64
             // 
-            this.label_resultados_protecoes_51_tdef_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51_tdef_retardo_unidade.Location = new System.Drawing.Point(8, 312);
-            this.label_resultados_protecoes_51_tdef_retardo_unidade.Name = "label_resultados_protecoes_51_tdef_retardo_unidade";
-            this.label_resultados_protecoes_51_tdef_retardo_unidade.Size = new System.Drawing.Size(14, 15);
-            this.label_resultados_protecoes_51_tdef_retardo_unidade.TabIndex = 78;
-            this.label_resultados_protecoes_51_tdef_retardo_unidade.Text = "s";
+            this.label64.AutoSize = true;
+            this.label64.Location = new System.Drawing.Point(8, 258);
+            this.label64.Name = "label64";
+            this.label64.Size = new System.Drawing.Size(73, 15);
+            this.label64.TabIndex = 67;
+            this.label64.Text = "51 Curva";
             // 
-            // textBox_resultados_protecoes_51GS_tdef
+            // label_resultados_protecoes_86
             // 
-            this.textBox_resultados_protecoes_51GS_tdef.Location = new System.Drawing.Point(553, 312);
-            this.textBox_resultados_protecoes_51GS_tdef.Name = "textBox_resultados_protecoes_51GS_tdef";
-            this.textBox_resultados_protecoes_51GS_tdef.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_51GS_tdef.TabIndex = 79;
+            this.label_resultados_protecoes_86.AutoSize = true;
+            this.label_resultados_protecoes_86.Location = new System.Drawing.Point(649, 265);
+            this.label_resultados_protecoes_86.Name = "label_resultados_protecoes_86";
+            this.label_resultados_protecoes_86.Size = new System.Drawing.Size(21, 15);
+            this.label_resultados_protecoes_86.TabIndex = 68;
+            this.label_resultados_protecoes_86.Text = "86";
             // 
-            // label118
+            // textBox_resultados_protecoes_51N_ip
             // 
-            this.label118.AutoSize = true;
-            this.label118.Location = new System.Drawing.Point(377, 315);
-            this.label118.Name = "label118";
-            this.label118.Size = new System.Drawing.Size(170, 15);
-            this.label118.TabIndex = 80;
-            this.label118.Text = "51gs Tempo Definido";
+            this.textBox_resultados_protecoes_51N_ip.Location = new System.Drawing.Point(469, 275);
+            this.textBox_resultados_protecoes_51N_ip.Name = "textBox_resultados_protecoes_51N_ip";
+            this.textBox_resultados_protecoes_51N_ip.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_51N_ip.TabIndex = 69;
             // 
-            // textBox_resultados_protecoes_51_tdef_tempo
+            // label_resultados_protecoes_51N_ip
             // 
-            this.textBox_resultados_protecoes_51_tdef_tempo.Location = new System.Drawing.Point(197, 333);
-            this.textBox_resultados_protecoes_51_tdef_tempo.Name = "textBox_resultados_protecoes_51_tdef_tempo";
-            this.textBox_resultados_protecoes_51_tdef_tempo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_51_tdef_tempo.TabIndex = 81;
+            this.label_resultados_protecoes_51N_ip.AutoSize = true;
+            this.label_resultados_protecoes_51N_ip.Location = new System.Drawing.Point(267, 278);
+            this.label_resultados_protecoes_51N_ip.Name = "label_resultados_protecoes_51N_ip";
+            this.label_resultados_protecoes_51N_ip.Size = new System.Drawing.Size(196, 15);
+            this.label_resultados_protecoes_51N_ip.TabIndex = 70;
+            this.label_resultados_protecoes_51N_ip.Text = "51N Ip";
             // 
-            // label91
+            // label_resultados_protecoes_51N_ip_unidade
             // 
-            this.label91.AutoSize = true;
-            this.label91.Location = new System.Drawing.Point(8, 336);
-            this.label91.Name = "label91";
-            this.label91.Size = new System.Drawing.Size(183, 15);
-            this.label91.TabIndex = 82;
-            this.label91.Text = "51 Tempo Definido Tempo (s)";
+            this.label_resultados_protecoes_51N_ip_unidade.AutoSize = true;
+            this.label_resultados_protecoes_51N_ip_unidade.Location = new System.Drawing.Point(565, 278);
+            this.label_resultados_protecoes_51N_ip_unidade.Name = "label_resultados_protecoes_51N_ip_unidade";
+            this.label_resultados_protecoes_51N_ip_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_51N_ip_unidade.TabIndex = 71;
+            this.label_resultados_protecoes_51N_ip_unidade.Text = "A";
             // 
-            // textBox_resultados_protecoes_51GS_dt
+            // textBox_resultados_protecoes_51_dt
             // 
-            this.textBox_resultados_protecoes_51GS_dt.Location = new System.Drawing.Point(553, 338);
-            this.textBox_resultados_protecoes_51GS_dt.Name = "textBox_resultados_protecoes_51GS_dt";
-            this.textBox_resultados_protecoes_51GS_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_51GS_dt.TabIndex = 83;
+            this.textBox_resultados_protecoes_51_dt.Location = new System.Drawing.Point(87, 281);
+            this.textBox_resultados_protecoes_51_dt.Name = "textBox_resultados_protecoes_51_dt";
+            this.textBox_resultados_protecoes_51_dt.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_51_dt.TabIndex = 72;
             // 
-            // label122
+            // label_resultados_protecoes_51_dt
             // 
-            this.label122.AutoSize = true;
-            this.label122.Location = new System.Drawing.Point(377, 341);
-            this.label122.Name = "label122";
-            this.label122.Size = new System.Drawing.Size(170, 15);
-            this.label122.TabIndex = 84;
-            this.label122.Text = "51gs DT";
+            this.label_resultados_protecoes_51_dt.AutoSize = true;
+            this.label_resultados_protecoes_51_dt.Location = new System.Drawing.Point(8, 284);
+            this.label_resultados_protecoes_51_dt.Name = "label_resultados_protecoes_51_dt";
+            this.label_resultados_protecoes_51_dt.Size = new System.Drawing.Size(73, 15);
+            this.label_resultados_protecoes_51_dt.TabIndex = 73;
+            this.label_resultados_protecoes_51_dt.Text = "51 DT";
+            // 
+            // label_resultados_protecoes_51_dt_unidade
+            // 
+            this.label_resultados_protecoes_51_dt_unidade.AutoSize = true;
+            this.label_resultados_protecoes_51_dt_unidade.Location = new System.Drawing.Point(183, 284);
+            this.label_resultados_protecoes_51_dt_unidade.Name = "label_resultados_protecoes_51_dt_unidade";
+            this.label_resultados_protecoes_51_dt_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_51_dt_unidade.TabIndex = 74;
+            this.label_resultados_protecoes_51_dt_unidade.Text = "";
+            // 
+            // label_resultados_protecoes_86_habilita
+            // 
+            this.label_resultados_protecoes_86_habilita.AutoSize = true;
+            this.label_resultados_protecoes_86_habilita.Location = new System.Drawing.Point(649, 286);
+            this.label_resultados_protecoes_86_habilita.Name = "label_resultados_protecoes_86_habilita";
+            this.label_resultados_protecoes_86_habilita.Size = new System.Drawing.Size(86, 15);
+            this.label_resultados_protecoes_86_habilita.TabIndex = 75;
+            this.label_resultados_protecoes_86_habilita.Text = "86 Habilitar";
+            // 
+            // textBox_resultados_protecoes_51N_tdef
+            // 
+            this.textBox_resultados_protecoes_51N_tdef.Location = new System.Drawing.Point(469, 301);
+            this.textBox_resultados_protecoes_51N_tdef.Name = "textBox_resultados_protecoes_51N_tdef";
+            this.textBox_resultados_protecoes_51N_tdef.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_51N_tdef.TabIndex = 76;
+            // 
+            // label_resultados_protecoes_51N_tdef
+            // 
+            this.label_resultados_protecoes_51N_tdef.AutoSize = true;
+            this.label_resultados_protecoes_51N_tdef.Location = new System.Drawing.Point(267, 304);
+            this.label_resultados_protecoes_51N_tdef.Name = "label_resultados_protecoes_51N_tdef";
+            this.label_resultados_protecoes_51N_tdef.Size = new System.Drawing.Size(196, 15);
+            this.label_resultados_protecoes_51N_tdef.TabIndex = 77;
+            this.label_resultados_protecoes_51N_tdef.Text = "51N Tempo Definido";
+            // 
+            // label_resultados_protecoes_51N_tdef_unidade
+            // 
+            this.label_resultados_protecoes_51N_tdef_unidade.AutoSize = true;
+            this.label_resultados_protecoes_51N_tdef_unidade.Location = new System.Drawing.Point(565, 304);
+            this.label_resultados_protecoes_51N_tdef_unidade.Name = "label_resultados_protecoes_51N_tdef_unidade";
+            this.label_resultados_protecoes_51N_tdef_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_51N_tdef_unidade.TabIndex = 78;
+            this.label_resultados_protecoes_51N_tdef_unidade.Text = "";
+            // 
+            // textBox_resultados_protecoes_51_ip
+            // 
+            this.textBox_resultados_protecoes_51_ip.Location = new System.Drawing.Point(87, 307);
+            this.textBox_resultados_protecoes_51_ip.Name = "textBox_resultados_protecoes_51_ip";
+            this.textBox_resultados_protecoes_51_ip.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_51_ip.TabIndex = 79;
+            // 
+            // label_resultados_protecoes_51_ip
+            // 
+            this.label_resultados_protecoes_51_ip.AutoSize = true;
+            this.label_resultados_protecoes_51_ip.Location = new System.Drawing.Point(8, 310);
+            this.label_resultados_protecoes_51_ip.Name = "label_resultados_protecoes_51_ip";
+            this.label_resultados_protecoes_51_ip.Size = new System.Drawing.Size(73, 15);
+            this.label_resultados_protecoes_51_ip.TabIndex = 80;
+            this.label_resultados_protecoes_51_ip.Text = "51 Ip";
+            // 
+            // label_resultados_protecoes_51_ip_unidade
+            // 
+            this.label_resultados_protecoes_51_ip_unidade.AutoSize = true;
+            this.label_resultados_protecoes_51_ip_unidade.Location = new System.Drawing.Point(183, 310);
+            this.label_resultados_protecoes_51_ip_unidade.Name = "label_resultados_protecoes_51_ip_unidade";
+            this.label_resultados_protecoes_51_ip_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_51_ip_unidade.TabIndex = 81;
+            this.label_resultados_protecoes_51_ip_unidade.Text = "A";
+            // 
+            // textBox_resultados_protecoes_51N_tdef_tempo
+            // 
+            this.textBox_resultados_protecoes_51N_tdef_tempo.Location = new System.Drawing.Point(469, 327);
+            this.textBox_resultados_protecoes_51N_tdef_tempo.Name = "textBox_resultados_protecoes_51N_tdef_tempo";
+            this.textBox_resultados_protecoes_51N_tdef_tempo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_51N_tdef_tempo.TabIndex = 82;
+            // 
+            // label12
+            // 
+            this.label12.AutoSize = true;
+            this.label12.Location = new System.Drawing.Point(267, 330);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(196, 15);
+            this.label12.TabIndex = 83;
+            this.label12.Text = "51N Tempo Definido Tempo (s)";
+            // 
+            // label_resultados_protecoes_51N_tdef_retardo_unidade
+            // 
+            this.label_resultados_protecoes_51N_tdef_retardo_unidade.AutoSize = true;
+            this.label_resultados_protecoes_51N_tdef_retardo_unidade.Location = new System.Drawing.Point(565, 330);
+            this.label_resultados_protecoes_51N_tdef_retardo_unidade.Name = "label_resultados_protecoes_51N_tdef_retardo_unidade";
+            this.label_resultados_protecoes_51N_tdef_retardo_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_51N_tdef_retardo_unidade.TabIndex = 84;
+            this.label_resultados_protecoes_51N_tdef_retardo_unidade.Text = "s";
             // 
             // panel21
             // 
             this.panel21.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel21.Location = new System.Drawing.Point(6, 366);
+            this.panel21.Location = new System.Drawing.Point(6, 355);
             this.panel21.Name = "panel21";
-            this.panel21.Size = new System.Drawing.Size(1044, 1);
+            this.panel21.Size = new System.Drawing.Size(869, 1);
             this.panel21.TabIndex = 85;
             // 
             // panel31
             // 
             this.panel31.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel31.Location = new System.Drawing.Point(6, 366);
+            this.panel31.Location = new System.Drawing.Point(6, 355);
             this.panel31.Name = "panel31";
-            this.panel31.Size = new System.Drawing.Size(1044, 1);
+            this.panel31.Size = new System.Drawing.Size(869, 1);
             this.panel31.TabIndex = 86;
             // 
             // panel37
             // 
             this.panel37.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel37.Location = new System.Drawing.Point(6, 366);
+            this.panel37.Location = new System.Drawing.Point(6, 355);
             this.panel37.Name = "panel37";
-            this.panel37.Size = new System.Drawing.Size(1044, 1);
+            this.panel37.Size = new System.Drawing.Size(869, 1);
             this.panel37.TabIndex = 87;
             // 
             // panel36
             // 
             this.panel36.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel36.Location = new System.Drawing.Point(6, 366);
+            this.panel36.Location = new System.Drawing.Point(6, 355);
             this.panel36.Name = "panel36";
-            this.panel36.Size = new System.Drawing.Size(1044, 1);
+            this.panel36.Size = new System.Drawing.Size(869, 1);
             this.panel36.TabIndex = 88;
             // 
             // tabPage_Resultados_Paralelismo
@@ -25750,13 +25805,13 @@ namespace MemoDesc
             this.groupBox_Resultados_TP.Controls.Add(this.label552);
             this.groupBox_Resultados_TP.Location = new System.Drawing.Point(8, 8);
             this.groupBox_Resultados_TP.Name = "groupBox_Resultados_TP";
-            this.groupBox_Resultados_TP.Size = new System.Drawing.Size(252, 80);
+            this.groupBox_Resultados_TP.Size = new System.Drawing.Size(174, 80);
             this.groupBox_Resultados_TP.TabIndex = 0;
             this.groupBox_Resultados_TP.Text = "TP";
             // 
             // textBox_resultados_paralelismo_TP_exatidao
             // 
-            this.textBox_resultados_paralelismo_TP_exatidao.Location = new System.Drawing.Point(152, 20);
+            this.textBox_resultados_paralelismo_TP_exatidao.Location = new System.Drawing.Point(74, 20);
             this.textBox_resultados_paralelismo_TP_exatidao.Name = "textBox_resultados_paralelismo_TP_exatidao";
             this.textBox_resultados_paralelismo_TP_exatidao.Size = new System.Drawing.Size(90, 20);
             this.textBox_resultados_paralelismo_TP_exatidao.TabIndex = 0;
@@ -25766,13 +25821,13 @@ namespace MemoDesc
             this.label551.AutoSize = true;
             this.label551.Location = new System.Drawing.Point(8, 23);
             this.label551.Name = "label551";
-            this.label551.Size = new System.Drawing.Size(138, 15);
+            this.label551.Size = new System.Drawing.Size(60, 15);
             this.label551.TabIndex = 1;
-            this.label551.Text = "Paralelismo Exatidão";
+            this.label551.Text = "Exatidão";
             // 
             // textBox_resultados_paralelismo_TP_relacao
             // 
-            this.textBox_resultados_paralelismo_TP_relacao.Location = new System.Drawing.Point(152, 46);
+            this.textBox_resultados_paralelismo_TP_relacao.Location = new System.Drawing.Point(74, 46);
             this.textBox_resultados_paralelismo_TP_relacao.Name = "textBox_resultados_paralelismo_TP_relacao";
             this.textBox_resultados_paralelismo_TP_relacao.Size = new System.Drawing.Size(90, 20);
             this.textBox_resultados_paralelismo_TP_relacao.TabIndex = 2;
@@ -25782,9 +25837,9 @@ namespace MemoDesc
             this.label552.AutoSize = true;
             this.label552.Location = new System.Drawing.Point(8, 49);
             this.label552.Name = "label552";
-            this.label552.Size = new System.Drawing.Size(138, 15);
+            this.label552.Size = new System.Drawing.Size(60, 15);
             this.label552.TabIndex = 3;
-            this.label552.Text = "Paralelismo Relação";
+            this.label552.Text = "Relação";
             // 
             // groupBox_Geradores
             // 
@@ -25793,15 +25848,15 @@ namespace MemoDesc
             this.groupBox_Geradores.Controls.Add(this.textBox_resultados_paralelismo_geradores_PotenciaTotal);
             this.groupBox_Geradores.Controls.Add(this.label694);
             this.groupBox_Geradores.Controls.Add(this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade);
-            this.groupBox_Geradores.Location = new System.Drawing.Point(268, 8);
+            this.groupBox_Geradores.Location = new System.Drawing.Point(190, 8);
             this.groupBox_Geradores.Name = "groupBox_Geradores";
-            this.groupBox_Geradores.Size = new System.Drawing.Size(363, 80);
+            this.groupBox_Geradores.Size = new System.Drawing.Size(285, 80);
             this.groupBox_Geradores.TabIndex = 1;
             this.groupBox_Geradores.Text = "Geradores";
             // 
             // textBox_resultados_paralelismo_geradores_CorrenteTotal
             // 
-            this.textBox_resultados_paralelismo_geradores_CorrenteTotal.Location = new System.Drawing.Point(230, 20);
+            this.textBox_resultados_paralelismo_geradores_CorrenteTotal.Location = new System.Drawing.Point(152, 20);
             this.textBox_resultados_paralelismo_geradores_CorrenteTotal.Name = "textBox_resultados_paralelismo_geradores_CorrenteTotal";
             this.textBox_resultados_paralelismo_geradores_CorrenteTotal.Size = new System.Drawing.Size(90, 20);
             this.textBox_resultados_paralelismo_geradores_CorrenteTotal.TabIndex = 0;
@@ -25811,13 +25866,13 @@ namespace MemoDesc
             this.label693.AutoSize = true;
             this.label693.Location = new System.Drawing.Point(8, 23);
             this.label693.Name = "label693";
-            this.label693.Size = new System.Drawing.Size(216, 15);
+            this.label693.Size = new System.Drawing.Size(138, 15);
             this.label693.TabIndex = 1;
-            this.label693.Text = "Paralelismo Corrente total (A)";
+            this.label693.Text = "Corrente total (A)";
             // 
             // textBox_resultados_paralelismo_geradores_PotenciaTotal
             // 
-            this.textBox_resultados_paralelismo_geradores_PotenciaTotal.Location = new System.Drawing.Point(230, 46);
+            this.textBox_resultados_paralelismo_geradores_PotenciaTotal.Location = new System.Drawing.Point(152, 46);
             this.textBox_resultados_paralelismo_geradores_PotenciaTotal.Name = "textBox_resultados_paralelismo_geradores_PotenciaTotal";
             this.textBox_resultados_paralelismo_geradores_PotenciaTotal.Size = new System.Drawing.Size(90, 20);
             this.textBox_resultados_paralelismo_geradores_PotenciaTotal.TabIndex = 2;
@@ -25827,14 +25882,14 @@ namespace MemoDesc
             this.label694.AutoSize = true;
             this.label694.Location = new System.Drawing.Point(8, 49);
             this.label694.Name = "label694";
-            this.label694.Size = new System.Drawing.Size(216, 15);
+            this.label694.Size = new System.Drawing.Size(138, 15);
             this.label694.TabIndex = 3;
-            this.label694.Text = "Paralelismo Potência total (kVA)";
+            this.label694.Text = "Potência total (kVA)";
             // 
             // label_resultados_paralelismo_geradores_PotenciaTotal_unidade
             // 
             this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade.AutoSize = true;
-            this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade.Location = new System.Drawing.Point(326, 49);
+            this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade.Location = new System.Drawing.Point(248, 49);
             this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade.Name = "label_resultados_paralelismo_geradores_PotenciaTotal_unidade";
             this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade.Size = new System.Drawing.Size(27, 15);
             this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade.TabIndex = 4;
@@ -25842,178 +25897,178 @@ namespace MemoDesc
             // 
             // groupBox_Resultados_Paralelismo_Protecoes
             // 
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_2_frequencia);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_2_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_27_1_vp);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label632);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label613);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label645);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_2_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_2_wp);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_27_2_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label633);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label614);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label648);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_2_frequencia);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_1_frequencia);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_27_2_vp);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label636);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label554);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label650);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_2_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_1_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_2_direcao);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label637);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label555);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label641);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_59N_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_1_frequencia);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_1_direcao);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label627);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label558);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label640);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_59N_vp);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_1_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_25_frequencia);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label629);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label560);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label684);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_direcao);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_78_BLV);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_25_tensao);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label564);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label687);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_1_dir);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label630);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_50V);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_25_angulo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label567);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_59N_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_direcao);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label690);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_direcao);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_59_2_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label571);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label675);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_1_dir);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label617);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_59_2_vp);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51Q_tdef);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label573);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label676);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_direcao);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_1_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51Q_dt);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label575);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label680);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_2_dir);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label618);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_1_wp);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51Q_curva);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label578);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label681);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_direcao);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51Q_ip);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label682);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_2_dir);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label619);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label579);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label658);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_59_1_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label620);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label627);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_2_dt);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_dt);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_dt_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_25_frequencia);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_59N_vp);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label684);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label629);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_2_ip);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_ip);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_ip_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_25_tensao);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label687);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_1_curva);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_2_tdef);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label612);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_tdef);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_27_1_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label643);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_1_dir);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label617);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label579);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_27_1_vp);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label645);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_direcao);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67V);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label652);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_27_2_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label648);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_1_dt);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_dt);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_dt_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_78_angulo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label568);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_27_2_vp);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label650);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_1_ip);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_ip);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_ip_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_78_BLV);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label564);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_27_3_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label785);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_1_tdef);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_tdef);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_1_frequencia);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label554);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_27_3_vp);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label522);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label610);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_1_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label555);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_1_direcao);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label640);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_2_frequencia);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label632);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_1_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label575);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_2_curva);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label655);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_2_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label633);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_1_wp);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label578);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_2_dir);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label619);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label668);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_2_direcao);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label641);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_direcao);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label667);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_2_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label613);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_2_dt);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_dt);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_dt_unidade);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label659);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_59_1_vp);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label621);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label662);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_2_wp);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label614);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_2_ip);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_ip);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_ip_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label658);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_50Q_ip);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label49);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_2_tdef);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_tdef);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_1_frequencia);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label558);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_50V);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label567);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label577);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_1_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label560);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51Q_curva);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label681);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_2_frequencia);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label636);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51Q_dt);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_1_curva);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label680);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label611);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_2_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label637);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51Q_ip);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_1_dir);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label682);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label630);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label783);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51Q_tdef);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_direcao);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label676);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_3_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_1_dt);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label784);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_dt);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label675);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_1_ip);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label672);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_ip);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51V);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label653);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_1_tdef);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label671);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_tdef);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_59_1_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label620);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label663);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label628);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_2_tdef);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_tdef);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_1_tdef);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label667);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_tdef);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_2_dt);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_dt);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_dt_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label668);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_59_1_vp);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label621);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label662);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_59_2_retardo);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label571);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_2_curva);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label654);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label610);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label671);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_2_dt);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_dt);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_dt_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_1_tdef);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_tdef);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label672);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_2_curva);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label655);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_1_dt);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_dt);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_78_angulo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label568);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_2_ip);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_ip);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_ip_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_1_curva);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label611);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_50Q_ip);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label49);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_1_dt);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_dt);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_dt_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label783);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_2_ip);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_ip);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2_ip_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_1_curva);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label612);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_3_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label784);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_1_ip);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_ip);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_27_3_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label785);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67V);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label652);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_27_3_vp);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label522);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51V);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label653);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_1_ip);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_ip);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_1_ip_unidade);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_27_1_retardo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label643);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67_2);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_59_2_vp);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label573);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_2_dir);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label618);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.panel45);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.panel46);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.panel47);
@@ -26024,1473 +26079,1473 @@ namespace MemoDesc
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.panel52);
             this.groupBox_Resultados_Paralelismo_Protecoes.Location = new System.Drawing.Point(8, 96);
             this.groupBox_Resultados_Paralelismo_Protecoes.Name = "groupBox_Resultados_Paralelismo_Protecoes";
-            this.groupBox_Resultados_Paralelismo_Protecoes.Size = new System.Drawing.Size(1152, 768);
+            this.groupBox_Resultados_Paralelismo_Protecoes.Size = new System.Drawing.Size(1108, 747);
             this.groupBox_Resultados_Paralelismo_Protecoes.TabIndex = 2;
             this.groupBox_Resultados_Paralelismo_Protecoes.Text = "Ajustes das proteções de paralelismo";
             this.groupBox_Resultados_Paralelismo_Protecoes.Visible = false;
             // 
-            // textBox_resultados_protecoes_paralelismo_81O_2_frequencia
+            // textBox_resultados_protecoes_paralelismo_25_angulo
             // 
-            this.textBox_resultados_protecoes_paralelismo_81O_2_frequencia.Location = new System.Drawing.Point(217, 20);
-            this.textBox_resultados_protecoes_paralelismo_81O_2_frequencia.Name = "textBox_resultados_protecoes_paralelismo_81O_2_frequencia";
-            this.textBox_resultados_protecoes_paralelismo_81O_2_frequencia.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81O_2_frequencia.TabIndex = 0;
-            // 
-            // textBox_resultados_protecoes_paralelismo_32_2_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_32_2_retardo.Location = new System.Drawing.Point(606, 20);
-            this.textBox_resultados_protecoes_paralelismo_32_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_32_2_retardo";
-            this.textBox_resultados_protecoes_paralelismo_32_2_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_32_2_retardo.TabIndex = 1;
-            // 
-            // textBox_resultados_protecoes_paralelismo_27_1_vp
-            // 
-            this.textBox_resultados_protecoes_paralelismo_27_1_vp.Location = new System.Drawing.Point(982, 20);
-            this.textBox_resultados_protecoes_paralelismo_27_1_vp.Name = "textBox_resultados_protecoes_paralelismo_27_1_vp";
-            this.textBox_resultados_protecoes_paralelismo_27_1_vp.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_27_1_vp.TabIndex = 2;
-            // 
-            // label632
-            // 
-            this.label632.AutoSize = true;
-            this.label632.Location = new System.Drawing.Point(8, 23);
-            this.label632.Name = "label632";
-            this.label632.Size = new System.Drawing.Size(203, 15);
-            this.label632.TabIndex = 3;
-            this.label632.Text = "81o 2 Frequência (Hz)";
-            // 
-            // label613
-            // 
-            this.label613.AutoSize = true;
-            this.label613.Location = new System.Drawing.Point(397, 23);
-            this.label613.Name = "label613";
-            this.label613.Size = new System.Drawing.Size(203, 15);
-            this.label613.TabIndex = 4;
-            this.label613.Text = "32 2 Retardo (s)";
-            // 
-            // label645
-            // 
-            this.label645.AutoSize = true;
-            this.label645.Location = new System.Drawing.Point(786, 23);
-            this.label645.Name = "label645";
-            this.label645.Size = new System.Drawing.Size(190, 15);
-            this.label645.TabIndex = 5;
-            this.label645.Text = "27 1 Vp (kV)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_81O_2_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81O_2_retardo.Location = new System.Drawing.Point(217, 46);
-            this.textBox_resultados_protecoes_paralelismo_81O_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_81O_2_retardo";
-            this.textBox_resultados_protecoes_paralelismo_81O_2_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81O_2_retardo.TabIndex = 6;
-            // 
-            // textBox_resultados_protecoes_paralelismo_32_2_wp
-            // 
-            this.textBox_resultados_protecoes_paralelismo_32_2_wp.Location = new System.Drawing.Point(606, 46);
-            this.textBox_resultados_protecoes_paralelismo_32_2_wp.Name = "textBox_resultados_protecoes_paralelismo_32_2_wp";
-            this.textBox_resultados_protecoes_paralelismo_32_2_wp.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_32_2_wp.TabIndex = 7;
-            // 
-            // textBox_resultados_protecoes_paralelismo_27_2_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_27_2_retardo.Location = new System.Drawing.Point(982, 46);
-            this.textBox_resultados_protecoes_paralelismo_27_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_27_2_retardo";
-            this.textBox_resultados_protecoes_paralelismo_27_2_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_27_2_retardo.TabIndex = 8;
-            // 
-            // label633
-            // 
-            this.label633.AutoSize = true;
-            this.label633.Location = new System.Drawing.Point(8, 49);
-            this.label633.Name = "label633";
-            this.label633.Size = new System.Drawing.Size(203, 15);
-            this.label633.TabIndex = 9;
-            this.label633.Text = "81o 2 Retardo (s)";
-            // 
-            // label614
-            // 
-            this.label614.AutoSize = true;
-            this.label614.Location = new System.Drawing.Point(397, 49);
-            this.label614.Name = "label614";
-            this.label614.Size = new System.Drawing.Size(203, 15);
-            this.label614.TabIndex = 10;
-            this.label614.Text = "32 2 Potência (pu)";
-            // 
-            // label648
-            // 
-            this.label648.AutoSize = true;
-            this.label648.Location = new System.Drawing.Point(786, 49);
-            this.label648.Name = "label648";
-            this.label648.Size = new System.Drawing.Size(190, 15);
-            this.label648.TabIndex = 11;
-            this.label648.Text = "27 2 Retardo (s)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_81U_2_frequencia
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81U_2_frequencia.Location = new System.Drawing.Point(217, 72);
-            this.textBox_resultados_protecoes_paralelismo_81U_2_frequencia.Name = "textBox_resultados_protecoes_paralelismo_81U_2_frequencia";
-            this.textBox_resultados_protecoes_paralelismo_81U_2_frequencia.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81U_2_frequencia.TabIndex = 12;
-            // 
-            // textBox_resultados_protecoes_paralelismo_81O_1_frequencia
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81O_1_frequencia.Location = new System.Drawing.Point(606, 72);
-            this.textBox_resultados_protecoes_paralelismo_81O_1_frequencia.Name = "textBox_resultados_protecoes_paralelismo_81O_1_frequencia";
-            this.textBox_resultados_protecoes_paralelismo_81O_1_frequencia.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81O_1_frequencia.TabIndex = 13;
-            // 
-            // textBox_resultados_protecoes_paralelismo_27_2_vp
-            // 
-            this.textBox_resultados_protecoes_paralelismo_27_2_vp.Location = new System.Drawing.Point(982, 72);
-            this.textBox_resultados_protecoes_paralelismo_27_2_vp.Name = "textBox_resultados_protecoes_paralelismo_27_2_vp";
-            this.textBox_resultados_protecoes_paralelismo_27_2_vp.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_27_2_vp.TabIndex = 14;
-            // 
-            // label636
-            // 
-            this.label636.AutoSize = true;
-            this.label636.Location = new System.Drawing.Point(8, 75);
-            this.label636.Name = "label636";
-            this.label636.Size = new System.Drawing.Size(203, 15);
-            this.label636.TabIndex = 15;
-            this.label636.Text = "81u 2 Frequência (Hz)";
-            // 
-            // label554
-            // 
-            this.label554.AutoSize = true;
-            this.label554.Location = new System.Drawing.Point(397, 75);
-            this.label554.Name = "label554";
-            this.label554.Size = new System.Drawing.Size(203, 15);
-            this.label554.TabIndex = 16;
-            this.label554.Text = "81o 1 Frequência (Hz)";
-            // 
-            // label650
-            // 
-            this.label650.AutoSize = true;
-            this.label650.Location = new System.Drawing.Point(786, 75);
-            this.label650.Name = "label650";
-            this.label650.Size = new System.Drawing.Size(190, 15);
-            this.label650.TabIndex = 17;
-            this.label650.Text = "27 2 Vp (kV)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_81U_2_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81U_2_retardo.Location = new System.Drawing.Point(217, 98);
-            this.textBox_resultados_protecoes_paralelismo_81U_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_81U_2_retardo";
-            this.textBox_resultados_protecoes_paralelismo_81U_2_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81U_2_retardo.TabIndex = 18;
-            // 
-            // textBox_resultados_protecoes_paralelismo_81O_1_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81O_1_retardo.Location = new System.Drawing.Point(606, 98);
-            this.textBox_resultados_protecoes_paralelismo_81O_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_81O_1_retardo";
-            this.textBox_resultados_protecoes_paralelismo_81O_1_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81O_1_retardo.TabIndex = 19;
-            // 
-            // textBox_resultados_protecoes_paralelismo_32_2_direcao
-            // 
-            this.textBox_resultados_protecoes_paralelismo_32_2_direcao.Location = new System.Drawing.Point(982, 98);
-            this.textBox_resultados_protecoes_paralelismo_32_2_direcao.Name = "textBox_resultados_protecoes_paralelismo_32_2_direcao";
-            this.textBox_resultados_protecoes_paralelismo_32_2_direcao.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_paralelismo_32_2_direcao.TabIndex = 20;
-            // 
-            // label637
-            // 
-            this.label637.AutoSize = true;
-            this.label637.Location = new System.Drawing.Point(8, 101);
-            this.label637.Name = "label637";
-            this.label637.Size = new System.Drawing.Size(203, 15);
-            this.label637.TabIndex = 21;
-            this.label637.Text = "81u 2 Retardo (s)";
-            // 
-            // label555
-            // 
-            this.label555.AutoSize = true;
-            this.label555.Location = new System.Drawing.Point(397, 101);
-            this.label555.Name = "label555";
-            this.label555.Size = new System.Drawing.Size(203, 15);
-            this.label555.TabIndex = 22;
-            this.label555.Text = "81o 1 Retardo (s)";
-            // 
-            // label641
-            // 
-            this.label641.AutoSize = true;
-            this.label641.Location = new System.Drawing.Point(786, 101);
-            this.label641.Name = "label641";
-            this.label641.Size = new System.Drawing.Size(190, 15);
-            this.label641.TabIndex = 23;
-            this.label641.Text = "32 2 Direção";
+            this.textBox_resultados_protecoes_paralelismo_25_angulo.Location = new System.Drawing.Point(204, 20);
+            this.textBox_resultados_protecoes_paralelismo_25_angulo.Name = "textBox_resultados_protecoes_paralelismo_25_angulo";
+            this.textBox_resultados_protecoes_paralelismo_25_angulo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_25_angulo.TabIndex = 0;
             // 
             // textBox_resultados_protecoes_paralelismo_59N_retardo
             // 
-            this.textBox_resultados_protecoes_paralelismo_59N_retardo.Location = new System.Drawing.Point(217, 124);
+            this.textBox_resultados_protecoes_paralelismo_59N_retardo.Location = new System.Drawing.Point(593, 20);
             this.textBox_resultados_protecoes_paralelismo_59N_retardo.Name = "textBox_resultados_protecoes_paralelismo_59N_retardo";
             this.textBox_resultados_protecoes_paralelismo_59N_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_59N_retardo.TabIndex = 24;
-            // 
-            // textBox_resultados_protecoes_paralelismo_81U_1_frequencia
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81U_1_frequencia.Location = new System.Drawing.Point(606, 124);
-            this.textBox_resultados_protecoes_paralelismo_81U_1_frequencia.Name = "textBox_resultados_protecoes_paralelismo_81U_1_frequencia";
-            this.textBox_resultados_protecoes_paralelismo_81U_1_frequencia.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81U_1_frequencia.TabIndex = 25;
-            // 
-            // textBox_resultados_protecoes_paralelismo_32_1_direcao
-            // 
-            this.textBox_resultados_protecoes_paralelismo_32_1_direcao.Location = new System.Drawing.Point(982, 124);
-            this.textBox_resultados_protecoes_paralelismo_32_1_direcao.Name = "textBox_resultados_protecoes_paralelismo_32_1_direcao";
-            this.textBox_resultados_protecoes_paralelismo_32_1_direcao.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_paralelismo_32_1_direcao.TabIndex = 26;
-            // 
-            // label627
-            // 
-            this.label627.AutoSize = true;
-            this.label627.Location = new System.Drawing.Point(8, 127);
-            this.label627.Name = "label627";
-            this.label627.Size = new System.Drawing.Size(203, 15);
-            this.label627.TabIndex = 27;
-            this.label627.Text = "59n Retardo (s)";
-            // 
-            // label558
-            // 
-            this.label558.AutoSize = true;
-            this.label558.Location = new System.Drawing.Point(397, 127);
-            this.label558.Name = "label558";
-            this.label558.Size = new System.Drawing.Size(203, 15);
-            this.label558.TabIndex = 28;
-            this.label558.Text = "81u 1 Frequência (Hz)";
-            // 
-            // label640
-            // 
-            this.label640.AutoSize = true;
-            this.label640.Location = new System.Drawing.Point(786, 127);
-            this.label640.Name = "label640";
-            this.label640.Size = new System.Drawing.Size(190, 15);
-            this.label640.TabIndex = 29;
-            this.label640.Text = "32 1 Direção";
-            // 
-            // textBox_resultados_protecoes_paralelismo_59N_vp
-            // 
-            this.textBox_resultados_protecoes_paralelismo_59N_vp.Location = new System.Drawing.Point(217, 150);
-            this.textBox_resultados_protecoes_paralelismo_59N_vp.Name = "textBox_resultados_protecoes_paralelismo_59N_vp";
-            this.textBox_resultados_protecoes_paralelismo_59N_vp.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_59N_vp.TabIndex = 30;
-            // 
-            // textBox_resultados_protecoes_paralelismo_81U_1_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81U_1_retardo.Location = new System.Drawing.Point(606, 150);
-            this.textBox_resultados_protecoes_paralelismo_81U_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_81U_1_retardo";
-            this.textBox_resultados_protecoes_paralelismo_81U_1_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81U_1_retardo.TabIndex = 31;
-            // 
-            // textBox_resultados_protecoes_paralelismo_25_frequencia
-            // 
-            this.textBox_resultados_protecoes_paralelismo_25_frequencia.Location = new System.Drawing.Point(982, 150);
-            this.textBox_resultados_protecoes_paralelismo_25_frequencia.Name = "textBox_resultados_protecoes_paralelismo_25_frequencia";
-            this.textBox_resultados_protecoes_paralelismo_25_frequencia.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_25_frequencia.TabIndex = 32;
-            // 
-            // label629
-            // 
-            this.label629.AutoSize = true;
-            this.label629.Location = new System.Drawing.Point(8, 153);
-            this.label629.Name = "label629";
-            this.label629.Size = new System.Drawing.Size(203, 15);
-            this.label629.TabIndex = 33;
-            this.label629.Text = "59n Vp (kV)";
-            // 
-            // label560
-            // 
-            this.label560.AutoSize = true;
-            this.label560.Location = new System.Drawing.Point(397, 153);
-            this.label560.Name = "label560";
-            this.label560.Size = new System.Drawing.Size(203, 15);
-            this.label560.TabIndex = 34;
-            this.label560.Text = "81u 1 Retardo (s)";
-            // 
-            // label684
-            // 
-            this.label684.AutoSize = true;
-            this.label684.Location = new System.Drawing.Point(786, 153);
-            this.label684.Name = "label684";
-            this.label684.Size = new System.Drawing.Size(190, 15);
-            this.label684.TabIndex = 35;
-            this.label684.Text = "25 Frequência (Hz)";
+            this.textBox_resultados_protecoes_paralelismo_59N_retardo.TabIndex = 1;
             // 
             // label_resultados_protecoes_paralelismo_67N_2_direcao
             // 
             this.label_resultados_protecoes_paralelismo_67N_2_direcao.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_2_direcao.Location = new System.Drawing.Point(8, 176);
+            this.label_resultados_protecoes_paralelismo_67N_2_direcao.Location = new System.Drawing.Point(773, 20);
             this.label_resultados_protecoes_paralelismo_67N_2_direcao.Name = "label_resultados_protecoes_paralelismo_67N_2_direcao";
             this.label_resultados_protecoes_paralelismo_67N_2_direcao.Size = new System.Drawing.Size(92, 15);
-            this.label_resultados_protecoes_paralelismo_67N_2_direcao.TabIndex = 36;
+            this.label_resultados_protecoes_paralelismo_67N_2_direcao.TabIndex = 2;
             this.label_resultados_protecoes_paralelismo_67N_2_direcao.Text = "67N 2 Direção";
-            // 
-            // textBox_resultados_protecoes_paralelismo_78_BLV
-            // 
-            this.textBox_resultados_protecoes_paralelismo_78_BLV.Location = new System.Drawing.Point(606, 176);
-            this.textBox_resultados_protecoes_paralelismo_78_BLV.Name = "textBox_resultados_protecoes_paralelismo_78_BLV";
-            this.textBox_resultados_protecoes_paralelismo_78_BLV.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_78_BLV.TabIndex = 37;
-            // 
-            // textBox_resultados_protecoes_paralelismo_25_tensao
-            // 
-            this.textBox_resultados_protecoes_paralelismo_25_tensao.Location = new System.Drawing.Point(982, 176);
-            this.textBox_resultados_protecoes_paralelismo_25_tensao.Name = "textBox_resultados_protecoes_paralelismo_25_tensao";
-            this.textBox_resultados_protecoes_paralelismo_25_tensao.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_25_tensao.TabIndex = 38;
-            // 
-            // label564
-            // 
-            this.label564.AutoSize = true;
-            this.label564.Location = new System.Drawing.Point(397, 179);
-            this.label564.Name = "label564";
-            this.label564.Size = new System.Drawing.Size(203, 15);
-            this.label564.TabIndex = 39;
-            this.label564.Text = "78 BLV (kV)";
-            // 
-            // label687
-            // 
-            this.label687.AutoSize = true;
-            this.label687.Location = new System.Drawing.Point(786, 179);
-            this.label687.Name = "label687";
-            this.label687.Size = new System.Drawing.Size(190, 15);
-            this.label687.TabIndex = 40;
-            this.label687.Text = "25 Tensão (kV)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67N_1_dir
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67N_1_dir.Location = new System.Drawing.Point(217, 197);
-            this.textBox_resultados_protecoes_paralelismo_67N_1_dir.Name = "textBox_resultados_protecoes_paralelismo_67N_1_dir";
-            this.textBox_resultados_protecoes_paralelismo_67N_1_dir.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_paralelismo_67N_1_dir.TabIndex = 41;
-            // 
-            // label630
-            // 
-            this.label630.AutoSize = true;
-            this.label630.Location = new System.Drawing.Point(8, 200);
-            this.label630.Name = "label630";
-            this.label630.Size = new System.Drawing.Size(203, 15);
-            this.label630.TabIndex = 42;
-            this.label630.Text = "67n 1 Direção";
-            // 
-            // textBox_resultados_protecoes_paralelismo_50V
-            // 
-            this.textBox_resultados_protecoes_paralelismo_50V.Location = new System.Drawing.Point(606, 202);
-            this.textBox_resultados_protecoes_paralelismo_50V.Name = "textBox_resultados_protecoes_paralelismo_50V";
-            this.textBox_resultados_protecoes_paralelismo_50V.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_50V.TabIndex = 43;
-            // 
-            // textBox_resultados_protecoes_paralelismo_25_angulo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_25_angulo.Location = new System.Drawing.Point(982, 202);
-            this.textBox_resultados_protecoes_paralelismo_25_angulo.Name = "textBox_resultados_protecoes_paralelismo_25_angulo";
-            this.textBox_resultados_protecoes_paralelismo_25_angulo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_25_angulo.TabIndex = 44;
-            // 
-            // label567
-            // 
-            this.label567.AutoSize = true;
-            this.label567.Location = new System.Drawing.Point(397, 205);
-            this.label567.Name = "label567";
-            this.label567.Size = new System.Drawing.Size(203, 15);
-            this.label567.TabIndex = 45;
-            this.label567.Text = "50v";
             // 
             // label690
             // 
             this.label690.AutoSize = true;
-            this.label690.Location = new System.Drawing.Point(786, 205);
+            this.label690.Location = new System.Drawing.Point(8, 23);
             this.label690.Name = "label690";
             this.label690.Size = new System.Drawing.Size(190, 15);
-            this.label690.TabIndex = 46;
+            this.label690.TabIndex = 3;
             this.label690.Text = "25 Ângulo (°)";
             // 
-            // label_resultados_protecoes_paralelismo_67_1_direcao
-            // 
-            this.label_resultados_protecoes_paralelismo_67_1_direcao.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_1_direcao.Location = new System.Drawing.Point(8, 223);
-            this.label_resultados_protecoes_paralelismo_67_1_direcao.Name = "label_resultados_protecoes_paralelismo_67_1_direcao";
-            this.label_resultados_protecoes_paralelismo_67_1_direcao.Size = new System.Drawing.Size(86, 15);
-            this.label_resultados_protecoes_paralelismo_67_1_direcao.TabIndex = 47;
-            this.label_resultados_protecoes_paralelismo_67_1_direcao.Text = "67 1 Direção";
-            // 
-            // textBox_resultados_protecoes_paralelismo_59_2_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_59_2_retardo.Location = new System.Drawing.Point(606, 228);
-            this.textBox_resultados_protecoes_paralelismo_59_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_59_2_retardo";
-            this.textBox_resultados_protecoes_paralelismo_59_2_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_59_2_retardo.TabIndex = 48;
-            // 
-            // textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo.Location = new System.Drawing.Point(982, 228);
-            this.textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo.Name = "textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo";
-            this.textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo.TabIndex = 49;
-            // 
-            // label571
-            // 
-            this.label571.AutoSize = true;
-            this.label571.Location = new System.Drawing.Point(397, 231);
-            this.label571.Name = "label571";
-            this.label571.Size = new System.Drawing.Size(203, 15);
-            this.label571.TabIndex = 50;
-            this.label571.Text = "59 2 Retardo (s)";
-            // 
-            // label675
-            // 
-            this.label675.AutoSize = true;
-            this.label675.Location = new System.Drawing.Point(786, 231);
-            this.label675.Name = "label675";
-            this.label675.Size = new System.Drawing.Size(190, 15);
-            this.label675.TabIndex = 51;
-            this.label675.Text = "51q Tempo Definido Tempo (s)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67_1_dir
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67_1_dir.Location = new System.Drawing.Point(217, 244);
-            this.textBox_resultados_protecoes_paralelismo_67_1_dir.Name = "textBox_resultados_protecoes_paralelismo_67_1_dir";
-            this.textBox_resultados_protecoes_paralelismo_67_1_dir.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_paralelismo_67_1_dir.TabIndex = 52;
-            // 
-            // label617
-            // 
-            this.label617.AutoSize = true;
-            this.label617.Location = new System.Drawing.Point(8, 247);
-            this.label617.Name = "label617";
-            this.label617.Size = new System.Drawing.Size(203, 15);
-            this.label617.TabIndex = 53;
-            this.label617.Text = "67 1 Direção";
-            // 
-            // textBox_resultados_protecoes_paralelismo_59_2_vp
-            // 
-            this.textBox_resultados_protecoes_paralelismo_59_2_vp.Location = new System.Drawing.Point(606, 254);
-            this.textBox_resultados_protecoes_paralelismo_59_2_vp.Name = "textBox_resultados_protecoes_paralelismo_59_2_vp";
-            this.textBox_resultados_protecoes_paralelismo_59_2_vp.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_59_2_vp.TabIndex = 54;
-            // 
-            // textBox_resultados_protecoes_paralelismo_51Q_tdef
-            // 
-            this.textBox_resultados_protecoes_paralelismo_51Q_tdef.Location = new System.Drawing.Point(982, 254);
-            this.textBox_resultados_protecoes_paralelismo_51Q_tdef.Name = "textBox_resultados_protecoes_paralelismo_51Q_tdef";
-            this.textBox_resultados_protecoes_paralelismo_51Q_tdef.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_51Q_tdef.TabIndex = 55;
-            // 
-            // label573
-            // 
-            this.label573.AutoSize = true;
-            this.label573.Location = new System.Drawing.Point(397, 257);
-            this.label573.Name = "label573";
-            this.label573.Size = new System.Drawing.Size(203, 15);
-            this.label573.TabIndex = 56;
-            this.label573.Text = "59 2 Vp (kV)";
-            // 
-            // label676
-            // 
-            this.label676.AutoSize = true;
-            this.label676.Location = new System.Drawing.Point(786, 257);
-            this.label676.Name = "label676";
-            this.label676.Size = new System.Drawing.Size(190, 15);
-            this.label676.TabIndex = 57;
-            this.label676.Text = "51q Tempo Definido";
-            // 
-            // label_resultados_protecoes_paralelismo_67N_1_direcao
-            // 
-            this.label_resultados_protecoes_paralelismo_67N_1_direcao.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_1_direcao.Location = new System.Drawing.Point(8, 270);
-            this.label_resultados_protecoes_paralelismo_67N_1_direcao.Name = "label_resultados_protecoes_paralelismo_67N_1_direcao";
-            this.label_resultados_protecoes_paralelismo_67N_1_direcao.Size = new System.Drawing.Size(92, 15);
-            this.label_resultados_protecoes_paralelismo_67N_1_direcao.TabIndex = 58;
-            this.label_resultados_protecoes_paralelismo_67N_1_direcao.Text = "67N 1 Direção";
-            // 
-            // textBox_resultados_protecoes_paralelismo_32_1_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_32_1_retardo.Location = new System.Drawing.Point(606, 280);
-            this.textBox_resultados_protecoes_paralelismo_32_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_32_1_retardo";
-            this.textBox_resultados_protecoes_paralelismo_32_1_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_32_1_retardo.TabIndex = 59;
-            // 
-            // textBox_resultados_protecoes_paralelismo_51Q_dt
-            // 
-            this.textBox_resultados_protecoes_paralelismo_51Q_dt.Location = new System.Drawing.Point(982, 280);
-            this.textBox_resultados_protecoes_paralelismo_51Q_dt.Name = "textBox_resultados_protecoes_paralelismo_51Q_dt";
-            this.textBox_resultados_protecoes_paralelismo_51Q_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_51Q_dt.TabIndex = 60;
-            // 
-            // label575
-            // 
-            this.label575.AutoSize = true;
-            this.label575.Location = new System.Drawing.Point(397, 283);
-            this.label575.Name = "label575";
-            this.label575.Size = new System.Drawing.Size(203, 15);
-            this.label575.TabIndex = 61;
-            this.label575.Text = "32 1 Retardo (s)";
-            // 
-            // label680
-            // 
-            this.label680.AutoSize = true;
-            this.label680.Location = new System.Drawing.Point(786, 283);
-            this.label680.Name = "label680";
-            this.label680.Size = new System.Drawing.Size(190, 15);
-            this.label680.TabIndex = 62;
-            this.label680.Text = "51q DT";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67N_2_dir
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67N_2_dir.Location = new System.Drawing.Point(217, 291);
-            this.textBox_resultados_protecoes_paralelismo_67N_2_dir.Name = "textBox_resultados_protecoes_paralelismo_67N_2_dir";
-            this.textBox_resultados_protecoes_paralelismo_67N_2_dir.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_paralelismo_67N_2_dir.TabIndex = 63;
-            // 
-            // label618
-            // 
-            this.label618.AutoSize = true;
-            this.label618.Location = new System.Drawing.Point(8, 294);
-            this.label618.Name = "label618";
-            this.label618.Size = new System.Drawing.Size(203, 15);
-            this.label618.TabIndex = 64;
-            this.label618.Text = "67n 2 Direção";
-            // 
-            // textBox_resultados_protecoes_paralelismo_32_1_wp
-            // 
-            this.textBox_resultados_protecoes_paralelismo_32_1_wp.Location = new System.Drawing.Point(606, 306);
-            this.textBox_resultados_protecoes_paralelismo_32_1_wp.Name = "textBox_resultados_protecoes_paralelismo_32_1_wp";
-            this.textBox_resultados_protecoes_paralelismo_32_1_wp.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_32_1_wp.TabIndex = 65;
-            // 
-            // textBox_resultados_protecoes_paralelismo_51Q_curva
-            // 
-            this.textBox_resultados_protecoes_paralelismo_51Q_curva.Location = new System.Drawing.Point(982, 306);
-            this.textBox_resultados_protecoes_paralelismo_51Q_curva.Name = "textBox_resultados_protecoes_paralelismo_51Q_curva";
-            this.textBox_resultados_protecoes_paralelismo_51Q_curva.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_paralelismo_51Q_curva.TabIndex = 66;
-            // 
-            // label578
-            // 
-            this.label578.AutoSize = true;
-            this.label578.Location = new System.Drawing.Point(397, 309);
-            this.label578.Name = "label578";
-            this.label578.Size = new System.Drawing.Size(203, 15);
-            this.label578.TabIndex = 67;
-            this.label578.Text = "32 1 Potência (pu)";
-            // 
-            // label681
-            // 
-            this.label681.AutoSize = true;
-            this.label681.Location = new System.Drawing.Point(786, 309);
-            this.label681.Name = "label681";
-            this.label681.Size = new System.Drawing.Size(190, 15);
-            this.label681.TabIndex = 68;
-            this.label681.Text = "51q Curva";
-            // 
-            // label_resultados_protecoes_paralelismo_67_2_direcao
-            // 
-            this.label_resultados_protecoes_paralelismo_67_2_direcao.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_2_direcao.Location = new System.Drawing.Point(8, 317);
-            this.label_resultados_protecoes_paralelismo_67_2_direcao.Name = "label_resultados_protecoes_paralelismo_67_2_direcao";
-            this.label_resultados_protecoes_paralelismo_67_2_direcao.Size = new System.Drawing.Size(86, 15);
-            this.label_resultados_protecoes_paralelismo_67_2_direcao.TabIndex = 69;
-            this.label_resultados_protecoes_paralelismo_67_2_direcao.Text = "67 2 Direção";
-            // 
-            // label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade
-            // 
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade.Location = new System.Drawing.Point(397, 332);
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade.Name = "label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade";
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade.Size = new System.Drawing.Size(14, 15);
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade.TabIndex = 70;
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade.Text = "s";
-            // 
-            // textBox_resultados_protecoes_paralelismo_51Q_ip
-            // 
-            this.textBox_resultados_protecoes_paralelismo_51Q_ip.Location = new System.Drawing.Point(982, 332);
-            this.textBox_resultados_protecoes_paralelismo_51Q_ip.Name = "textBox_resultados_protecoes_paralelismo_51Q_ip";
-            this.textBox_resultados_protecoes_paralelismo_51Q_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_51Q_ip.TabIndex = 71;
-            // 
-            // label682
-            // 
-            this.label682.AutoSize = true;
-            this.label682.Location = new System.Drawing.Point(786, 335);
-            this.label682.Name = "label682";
-            this.label682.Size = new System.Drawing.Size(190, 15);
-            this.label682.TabIndex = 72;
-            this.label682.Text = "51q Ip (A)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67_2_dir
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67_2_dir.Location = new System.Drawing.Point(217, 338);
-            this.textBox_resultados_protecoes_paralelismo_67_2_dir.Name = "textBox_resultados_protecoes_paralelismo_67_2_dir";
-            this.textBox_resultados_protecoes_paralelismo_67_2_dir.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_paralelismo_67_2_dir.TabIndex = 73;
-            // 
-            // label619
-            // 
-            this.label619.AutoSize = true;
-            this.label619.Location = new System.Drawing.Point(8, 341);
-            this.label619.Name = "label619";
-            this.label619.Size = new System.Drawing.Size(203, 15);
-            this.label619.TabIndex = 74;
-            this.label619.Text = "67 2 Direção";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo.Location = new System.Drawing.Point(606, 353);
-            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo.Name = "textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo";
-            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo.TabIndex = 75;
-            // 
-            // label579
-            // 
-            this.label579.AutoSize = true;
-            this.label579.Location = new System.Drawing.Point(397, 356);
-            this.label579.Name = "label579";
-            this.label579.Size = new System.Drawing.Size(203, 15);
-            this.label579.TabIndex = 76;
-            this.label579.Text = "67n 2 Tempo Definido Tempo (s)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao.Location = new System.Drawing.Point(982, 358);
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao.Name = "textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao";
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao.TabIndex = 77;
-            // 
-            // label658
-            // 
-            this.label658.AutoSize = true;
-            this.label658.Location = new System.Drawing.Point(786, 361);
-            this.label658.Name = "label658";
-            this.label658.Size = new System.Drawing.Size(190, 15);
-            this.label658.TabIndex = 78;
-            this.label658.Text = "81o ROCOF 2 Variação (Hz/s)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_59_1_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_59_1_retardo.Location = new System.Drawing.Point(217, 364);
-            this.textBox_resultados_protecoes_paralelismo_59_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_59_1_retardo";
-            this.textBox_resultados_protecoes_paralelismo_59_1_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_59_1_retardo.TabIndex = 79;
-            // 
-            // label620
-            // 
-            this.label620.AutoSize = true;
-            this.label620.Location = new System.Drawing.Point(8, 367);
-            this.label620.Name = "label620";
-            this.label620.Size = new System.Drawing.Size(203, 15);
-            this.label620.TabIndex = 80;
-            this.label620.Text = "59 1 Retardo (s)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67N_2_tdef
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef.Location = new System.Drawing.Point(606, 379);
-            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef.Name = "textBox_resultados_protecoes_paralelismo_67N_2_tdef";
-            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef.TabIndex = 81;
-            // 
-            // label_resultados_protecoes_paralelismo_67N_2_tdef
-            // 
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef.Location = new System.Drawing.Point(397, 382);
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef.Name = "label_resultados_protecoes_paralelismo_67N_2_tdef";
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef.Size = new System.Drawing.Size(203, 15);
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef.TabIndex = 82;
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef.Text = "67N 2 Tempo Definido";
-            // 
-            // label_resultados_protecoes_paralelismo_67N_2_tdef_unidade
-            // 
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.Location = new System.Drawing.Point(702, 382);
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.Name = "label_resultados_protecoes_paralelismo_67N_2_tdef_unidade";
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.TabIndex = 83;
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.Text = "";
-            // 
-            // textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo.Location = new System.Drawing.Point(982, 384);
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo";
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo.TabIndex = 84;
-            // 
-            // label659
-            // 
-            this.label659.AutoSize = true;
-            this.label659.Location = new System.Drawing.Point(786, 387);
-            this.label659.Name = "label659";
-            this.label659.Size = new System.Drawing.Size(190, 15);
-            this.label659.TabIndex = 85;
-            this.label659.Text = "81o ROCOF 2 Retardo (s)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_59_1_vp
-            // 
-            this.textBox_resultados_protecoes_paralelismo_59_1_vp.Location = new System.Drawing.Point(217, 390);
-            this.textBox_resultados_protecoes_paralelismo_59_1_vp.Name = "textBox_resultados_protecoes_paralelismo_59_1_vp";
-            this.textBox_resultados_protecoes_paralelismo_59_1_vp.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_59_1_vp.TabIndex = 86;
-            // 
-            // label621
-            // 
-            this.label621.AutoSize = true;
-            this.label621.Location = new System.Drawing.Point(8, 393);
-            this.label621.Name = "label621";
-            this.label621.Size = new System.Drawing.Size(203, 15);
-            this.label621.TabIndex = 87;
-            this.label621.Text = "59 1 Vp (kV)";
-            // 
-            // label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade
-            // 
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade.Location = new System.Drawing.Point(397, 405);
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade.Name = "label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade";
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade.Size = new System.Drawing.Size(14, 15);
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade.TabIndex = 88;
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade.Text = "s";
-            // 
-            // textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao.Location = new System.Drawing.Point(982, 410);
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao.Name = "textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao";
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao.TabIndex = 89;
-            // 
-            // label662
-            // 
-            this.label662.AutoSize = true;
-            this.label662.Location = new System.Drawing.Point(786, 413);
-            this.label662.Name = "label662";
-            this.label662.Size = new System.Drawing.Size(190, 15);
-            this.label662.TabIndex = 90;
-            this.label662.Text = "81u ROCOF 2 Variação (Hz/s)";
-            // 
-            // label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade
-            // 
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade.Location = new System.Drawing.Point(8, 416);
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade.Name = "label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade";
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade.Size = new System.Drawing.Size(14, 15);
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade.TabIndex = 91;
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade.Text = "s";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo.Location = new System.Drawing.Point(606, 426);
-            this.textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo.Name = "textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo";
-            this.textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo.TabIndex = 92;
-            // 
-            // label577
-            // 
-            this.label577.AutoSize = true;
-            this.label577.Location = new System.Drawing.Point(397, 429);
-            this.label577.Name = "label577";
-            this.label577.Size = new System.Drawing.Size(203, 15);
-            this.label577.TabIndex = 93;
-            this.label577.Text = "67 2 Tempo Definido Tempo (s)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo.Location = new System.Drawing.Point(982, 436);
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo";
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo.TabIndex = 94;
-            // 
-            // textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo.Location = new System.Drawing.Point(217, 437);
-            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo.Name = "textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo";
-            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo.TabIndex = 95;
-            // 
-            // label663
-            // 
-            this.label663.AutoSize = true;
-            this.label663.Location = new System.Drawing.Point(786, 439);
-            this.label663.Name = "label663";
-            this.label663.Size = new System.Drawing.Size(190, 15);
-            this.label663.TabIndex = 96;
-            this.label663.Text = "81u ROCOF 2 Retardo (s)";
-            // 
-            // label628
-            // 
-            this.label628.AutoSize = true;
-            this.label628.Location = new System.Drawing.Point(8, 440);
-            this.label628.Name = "label628";
-            this.label628.Size = new System.Drawing.Size(203, 15);
-            this.label628.TabIndex = 97;
-            this.label628.Text = "67n 1 Tempo Definido Tempo (s)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67_2_tdef
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67_2_tdef.Location = new System.Drawing.Point(606, 452);
-            this.textBox_resultados_protecoes_paralelismo_67_2_tdef.Name = "textBox_resultados_protecoes_paralelismo_67_2_tdef";
-            this.textBox_resultados_protecoes_paralelismo_67_2_tdef.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67_2_tdef.TabIndex = 98;
-            // 
-            // label_resultados_protecoes_paralelismo_67_2_tdef
-            // 
-            this.label_resultados_protecoes_paralelismo_67_2_tdef.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_2_tdef.Location = new System.Drawing.Point(397, 455);
-            this.label_resultados_protecoes_paralelismo_67_2_tdef.Name = "label_resultados_protecoes_paralelismo_67_2_tdef";
-            this.label_resultados_protecoes_paralelismo_67_2_tdef.Size = new System.Drawing.Size(203, 15);
-            this.label_resultados_protecoes_paralelismo_67_2_tdef.TabIndex = 99;
-            this.label_resultados_protecoes_paralelismo_67_2_tdef.Text = "67 2 Tempo Definido";
-            // 
-            // label_resultados_protecoes_paralelismo_67_2_tdef_unidade
-            // 
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.Location = new System.Drawing.Point(702, 455);
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.Name = "label_resultados_protecoes_paralelismo_67_2_tdef_unidade";
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.TabIndex = 100;
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.Text = "";
-            // 
-            // textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao.Location = new System.Drawing.Point(982, 462);
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao.Name = "textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao";
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao.TabIndex = 101;
-            // 
-            // textBox_resultados_protecoes_paralelismo_67N_1_tdef
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef.Location = new System.Drawing.Point(217, 463);
-            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef.Name = "textBox_resultados_protecoes_paralelismo_67N_1_tdef";
-            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef.TabIndex = 102;
-            // 
-            // label667
-            // 
-            this.label667.AutoSize = true;
-            this.label667.Location = new System.Drawing.Point(786, 465);
-            this.label667.Name = "label667";
-            this.label667.Size = new System.Drawing.Size(190, 15);
-            this.label667.TabIndex = 103;
-            this.label667.Text = "81o ROCOF 1 Variação (Hz/s)";
-            // 
-            // label_resultados_protecoes_paralelismo_67N_1_tdef
-            // 
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef.Location = new System.Drawing.Point(8, 466);
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef.Name = "label_resultados_protecoes_paralelismo_67N_1_tdef";
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef.Size = new System.Drawing.Size(203, 15);
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef.TabIndex = 104;
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef.Text = "67N 1 Tempo Definido";
-            // 
-            // label_resultados_protecoes_paralelismo_67N_1_tdef_unidade
-            // 
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.Location = new System.Drawing.Point(313, 466);
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.Name = "label_resultados_protecoes_paralelismo_67N_1_tdef_unidade";
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.TabIndex = 105;
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.Text = "";
+            // label627
+            // 
+            this.label627.AutoSize = true;
+            this.label627.Location = new System.Drawing.Point(384, 23);
+            this.label627.Name = "label627";
+            this.label627.Size = new System.Drawing.Size(203, 15);
+            this.label627.TabIndex = 4;
+            this.label627.Text = "59N Retardo (s)";
             // 
             // textBox_resultados_protecoes_paralelismo_67N_2_dt
             // 
-            this.textBox_resultados_protecoes_paralelismo_67N_2_dt.Location = new System.Drawing.Point(606, 478);
+            this.textBox_resultados_protecoes_paralelismo_67N_2_dt.Location = new System.Drawing.Point(982, 41);
             this.textBox_resultados_protecoes_paralelismo_67N_2_dt.Name = "textBox_resultados_protecoes_paralelismo_67N_2_dt";
             this.textBox_resultados_protecoes_paralelismo_67N_2_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67N_2_dt.TabIndex = 106;
+            this.textBox_resultados_protecoes_paralelismo_67N_2_dt.TabIndex = 5;
             // 
             // label_resultados_protecoes_paralelismo_67N_2_dt
             // 
             this.label_resultados_protecoes_paralelismo_67N_2_dt.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_2_dt.Location = new System.Drawing.Point(397, 481);
+            this.label_resultados_protecoes_paralelismo_67N_2_dt.Location = new System.Drawing.Point(773, 44);
             this.label_resultados_protecoes_paralelismo_67N_2_dt.Name = "label_resultados_protecoes_paralelismo_67N_2_dt";
             this.label_resultados_protecoes_paralelismo_67N_2_dt.Size = new System.Drawing.Size(203, 15);
-            this.label_resultados_protecoes_paralelismo_67N_2_dt.TabIndex = 107;
+            this.label_resultados_protecoes_paralelismo_67N_2_dt.TabIndex = 6;
             this.label_resultados_protecoes_paralelismo_67N_2_dt.Text = "67N 2 DT";
             // 
             // label_resultados_protecoes_paralelismo_67N_2_dt_unidade
             // 
             this.label_resultados_protecoes_paralelismo_67N_2_dt_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_2_dt_unidade.Location = new System.Drawing.Point(702, 481);
+            this.label_resultados_protecoes_paralelismo_67N_2_dt_unidade.Location = new System.Drawing.Point(1078, 44);
             this.label_resultados_protecoes_paralelismo_67N_2_dt_unidade.Name = "label_resultados_protecoes_paralelismo_67N_2_dt_unidade";
             this.label_resultados_protecoes_paralelismo_67N_2_dt_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_paralelismo_67N_2_dt_unidade.TabIndex = 108;
+            this.label_resultados_protecoes_paralelismo_67N_2_dt_unidade.TabIndex = 7;
             this.label_resultados_protecoes_paralelismo_67N_2_dt_unidade.Text = "";
             // 
-            // textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo
+            // textBox_resultados_protecoes_paralelismo_25_frequencia
             // 
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo.Location = new System.Drawing.Point(982, 488);
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo";
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo.TabIndex = 109;
+            this.textBox_resultados_protecoes_paralelismo_25_frequencia.Location = new System.Drawing.Point(204, 46);
+            this.textBox_resultados_protecoes_paralelismo_25_frequencia.Name = "textBox_resultados_protecoes_paralelismo_25_frequencia";
+            this.textBox_resultados_protecoes_paralelismo_25_frequencia.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_25_frequencia.TabIndex = 8;
             // 
-            // label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade
+            // textBox_resultados_protecoes_paralelismo_59N_vp
             // 
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade.Location = new System.Drawing.Point(8, 489);
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade.Name = "label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade";
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade.Size = new System.Drawing.Size(14, 15);
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade.TabIndex = 110;
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade.Text = "s";
+            this.textBox_resultados_protecoes_paralelismo_59N_vp.Location = new System.Drawing.Point(593, 46);
+            this.textBox_resultados_protecoes_paralelismo_59N_vp.Name = "textBox_resultados_protecoes_paralelismo_59N_vp";
+            this.textBox_resultados_protecoes_paralelismo_59N_vp.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_59N_vp.TabIndex = 9;
             // 
-            // label668
+            // label684
             // 
-            this.label668.AutoSize = true;
-            this.label668.Location = new System.Drawing.Point(786, 491);
-            this.label668.Name = "label668";
-            this.label668.Size = new System.Drawing.Size(190, 15);
-            this.label668.TabIndex = 111;
-            this.label668.Text = "81o ROCOF 1 Retardo (s)";
+            this.label684.AutoSize = true;
+            this.label684.Location = new System.Drawing.Point(8, 49);
+            this.label684.Name = "label684";
+            this.label684.Size = new System.Drawing.Size(190, 15);
+            this.label684.TabIndex = 10;
+            this.label684.Text = "25 Frequência (Hz)";
             // 
-            // textBox_resultados_protecoes_paralelismo_67N_2_curva
+            // label629
             // 
-            this.textBox_resultados_protecoes_paralelismo_67N_2_curva.Location = new System.Drawing.Point(606, 504);
-            this.textBox_resultados_protecoes_paralelismo_67N_2_curva.Name = "textBox_resultados_protecoes_paralelismo_67N_2_curva";
-            this.textBox_resultados_protecoes_paralelismo_67N_2_curva.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_paralelismo_67N_2_curva.TabIndex = 112;
-            // 
-            // label654
-            // 
-            this.label654.AutoSize = true;
-            this.label654.Location = new System.Drawing.Point(397, 507);
-            this.label654.Name = "label654";
-            this.label654.Size = new System.Drawing.Size(203, 15);
-            this.label654.TabIndex = 113;
-            this.label654.Text = "67n 2 Curva";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo.Location = new System.Drawing.Point(217, 510);
-            this.textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo.Name = "textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo";
-            this.textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo.TabIndex = 114;
-            // 
-            // label610
-            // 
-            this.label610.AutoSize = true;
-            this.label610.Location = new System.Drawing.Point(8, 513);
-            this.label610.Name = "label610";
-            this.label610.Size = new System.Drawing.Size(203, 15);
-            this.label610.TabIndex = 115;
-            this.label610.Text = "67 1 Tempo Definido Tempo (s)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao.Location = new System.Drawing.Point(982, 514);
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao.Name = "textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao";
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao.TabIndex = 116;
-            // 
-            // label671
-            // 
-            this.label671.AutoSize = true;
-            this.label671.Location = new System.Drawing.Point(786, 517);
-            this.label671.Name = "label671";
-            this.label671.Size = new System.Drawing.Size(190, 15);
-            this.label671.TabIndex = 117;
-            this.label671.Text = "81u ROCOF 1 Variação (Hz/s)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67_2_dt
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67_2_dt.Location = new System.Drawing.Point(606, 530);
-            this.textBox_resultados_protecoes_paralelismo_67_2_dt.Name = "textBox_resultados_protecoes_paralelismo_67_2_dt";
-            this.textBox_resultados_protecoes_paralelismo_67_2_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67_2_dt.TabIndex = 118;
-            // 
-            // label_resultados_protecoes_paralelismo_67_2_dt
-            // 
-            this.label_resultados_protecoes_paralelismo_67_2_dt.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_2_dt.Location = new System.Drawing.Point(397, 533);
-            this.label_resultados_protecoes_paralelismo_67_2_dt.Name = "label_resultados_protecoes_paralelismo_67_2_dt";
-            this.label_resultados_protecoes_paralelismo_67_2_dt.Size = new System.Drawing.Size(203, 15);
-            this.label_resultados_protecoes_paralelismo_67_2_dt.TabIndex = 119;
-            this.label_resultados_protecoes_paralelismo_67_2_dt.Text = "67 2 DT";
-            // 
-            // label_resultados_protecoes_paralelismo_67_2_dt_unidade
-            // 
-            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade.Location = new System.Drawing.Point(702, 533);
-            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade.Name = "label_resultados_protecoes_paralelismo_67_2_dt_unidade";
-            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade.TabIndex = 120;
-            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade.Text = "";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67_1_tdef
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67_1_tdef.Location = new System.Drawing.Point(217, 536);
-            this.textBox_resultados_protecoes_paralelismo_67_1_tdef.Name = "textBox_resultados_protecoes_paralelismo_67_1_tdef";
-            this.textBox_resultados_protecoes_paralelismo_67_1_tdef.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67_1_tdef.TabIndex = 121;
-            // 
-            // label_resultados_protecoes_paralelismo_67_1_tdef
-            // 
-            this.label_resultados_protecoes_paralelismo_67_1_tdef.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_1_tdef.Location = new System.Drawing.Point(8, 539);
-            this.label_resultados_protecoes_paralelismo_67_1_tdef.Name = "label_resultados_protecoes_paralelismo_67_1_tdef";
-            this.label_resultados_protecoes_paralelismo_67_1_tdef.Size = new System.Drawing.Size(203, 15);
-            this.label_resultados_protecoes_paralelismo_67_1_tdef.TabIndex = 122;
-            this.label_resultados_protecoes_paralelismo_67_1_tdef.Text = "67 1 Tempo Definido";
-            // 
-            // label_resultados_protecoes_paralelismo_67_1_tdef_unidade
-            // 
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.Location = new System.Drawing.Point(313, 539);
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.Name = "label_resultados_protecoes_paralelismo_67_1_tdef_unidade";
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.TabIndex = 123;
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.Text = "";
-            // 
-            // textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo.Location = new System.Drawing.Point(982, 540);
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo";
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo.TabIndex = 124;
-            // 
-            // label672
-            // 
-            this.label672.AutoSize = true;
-            this.label672.Location = new System.Drawing.Point(786, 543);
-            this.label672.Name = "label672";
-            this.label672.Size = new System.Drawing.Size(190, 15);
-            this.label672.TabIndex = 125;
-            this.label672.Text = "81u ROCOF 1 Retardo (s)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67_2_curva
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67_2_curva.Location = new System.Drawing.Point(606, 556);
-            this.textBox_resultados_protecoes_paralelismo_67_2_curva.Name = "textBox_resultados_protecoes_paralelismo_67_2_curva";
-            this.textBox_resultados_protecoes_paralelismo_67_2_curva.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_paralelismo_67_2_curva.TabIndex = 126;
-            // 
-            // label655
-            // 
-            this.label655.AutoSize = true;
-            this.label655.Location = new System.Drawing.Point(397, 559);
-            this.label655.Name = "label655";
-            this.label655.Size = new System.Drawing.Size(203, 15);
-            this.label655.TabIndex = 127;
-            this.label655.Text = "67 2 Curva";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67N_1_dt
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67N_1_dt.Location = new System.Drawing.Point(217, 562);
-            this.textBox_resultados_protecoes_paralelismo_67N_1_dt.Name = "textBox_resultados_protecoes_paralelismo_67N_1_dt";
-            this.textBox_resultados_protecoes_paralelismo_67N_1_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67N_1_dt.TabIndex = 128;
-            // 
-            // label_resultados_protecoes_paralelismo_67N_1_dt
-            // 
-            this.label_resultados_protecoes_paralelismo_67N_1_dt.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_1_dt.Location = new System.Drawing.Point(8, 565);
-            this.label_resultados_protecoes_paralelismo_67N_1_dt.Name = "label_resultados_protecoes_paralelismo_67N_1_dt";
-            this.label_resultados_protecoes_paralelismo_67N_1_dt.Size = new System.Drawing.Size(203, 15);
-            this.label_resultados_protecoes_paralelismo_67N_1_dt.TabIndex = 129;
-            this.label_resultados_protecoes_paralelismo_67N_1_dt.Text = "67N 1 DT";
-            // 
-            // label_resultados_protecoes_paralelismo_67N_1_dt_unidade
-            // 
-            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade.Location = new System.Drawing.Point(313, 565);
-            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade.Name = "label_resultados_protecoes_paralelismo_67N_1_dt_unidade";
-            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade.TabIndex = 130;
-            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade.Text = "";
-            // 
-            // textBox_resultados_protecoes_paralelismo_78_angulo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_78_angulo.Location = new System.Drawing.Point(982, 566);
-            this.textBox_resultados_protecoes_paralelismo_78_angulo.Name = "textBox_resultados_protecoes_paralelismo_78_angulo";
-            this.textBox_resultados_protecoes_paralelismo_78_angulo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_78_angulo.TabIndex = 131;
-            // 
-            // label568
-            // 
-            this.label568.AutoSize = true;
-            this.label568.Location = new System.Drawing.Point(786, 569);
-            this.label568.Name = "label568";
-            this.label568.Size = new System.Drawing.Size(190, 15);
-            this.label568.TabIndex = 132;
-            this.label568.Text = "78 Ângulo (°)";
+            this.label629.AutoSize = true;
+            this.label629.Location = new System.Drawing.Point(384, 49);
+            this.label629.Name = "label629";
+            this.label629.Size = new System.Drawing.Size(203, 15);
+            this.label629.TabIndex = 11;
+            this.label629.Text = "59N Vp (kV)";
             // 
             // textBox_resultados_protecoes_paralelismo_67N_2_ip
             // 
-            this.textBox_resultados_protecoes_paralelismo_67N_2_ip.Location = new System.Drawing.Point(606, 582);
+            this.textBox_resultados_protecoes_paralelismo_67N_2_ip.Location = new System.Drawing.Point(982, 67);
             this.textBox_resultados_protecoes_paralelismo_67N_2_ip.Name = "textBox_resultados_protecoes_paralelismo_67N_2_ip";
             this.textBox_resultados_protecoes_paralelismo_67N_2_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67N_2_ip.TabIndex = 133;
+            this.textBox_resultados_protecoes_paralelismo_67N_2_ip.TabIndex = 12;
             // 
             // label_resultados_protecoes_paralelismo_67N_2_ip
             // 
             this.label_resultados_protecoes_paralelismo_67N_2_ip.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_2_ip.Location = new System.Drawing.Point(397, 585);
+            this.label_resultados_protecoes_paralelismo_67N_2_ip.Location = new System.Drawing.Point(773, 70);
             this.label_resultados_protecoes_paralelismo_67N_2_ip.Name = "label_resultados_protecoes_paralelismo_67N_2_ip";
             this.label_resultados_protecoes_paralelismo_67N_2_ip.Size = new System.Drawing.Size(203, 15);
-            this.label_resultados_protecoes_paralelismo_67N_2_ip.TabIndex = 134;
+            this.label_resultados_protecoes_paralelismo_67N_2_ip.TabIndex = 13;
             this.label_resultados_protecoes_paralelismo_67N_2_ip.Text = "67N 2 Ip";
             // 
             // label_resultados_protecoes_paralelismo_67N_2_ip_unidade
             // 
             this.label_resultados_protecoes_paralelismo_67N_2_ip_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_2_ip_unidade.Location = new System.Drawing.Point(702, 585);
+            this.label_resultados_protecoes_paralelismo_67N_2_ip_unidade.Location = new System.Drawing.Point(1078, 70);
             this.label_resultados_protecoes_paralelismo_67N_2_ip_unidade.Name = "label_resultados_protecoes_paralelismo_67N_2_ip_unidade";
             this.label_resultados_protecoes_paralelismo_67N_2_ip_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_paralelismo_67N_2_ip_unidade.TabIndex = 135;
+            this.label_resultados_protecoes_paralelismo_67N_2_ip_unidade.TabIndex = 14;
             this.label_resultados_protecoes_paralelismo_67N_2_ip_unidade.Text = "A";
             // 
-            // textBox_resultados_protecoes_paralelismo_67N_1_curva
+            // textBox_resultados_protecoes_paralelismo_25_tensao
             // 
-            this.textBox_resultados_protecoes_paralelismo_67N_1_curva.Location = new System.Drawing.Point(217, 588);
-            this.textBox_resultados_protecoes_paralelismo_67N_1_curva.Name = "textBox_resultados_protecoes_paralelismo_67N_1_curva";
-            this.textBox_resultados_protecoes_paralelismo_67N_1_curva.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_paralelismo_67N_1_curva.TabIndex = 136;
+            this.textBox_resultados_protecoes_paralelismo_25_tensao.Location = new System.Drawing.Point(204, 72);
+            this.textBox_resultados_protecoes_paralelismo_25_tensao.Name = "textBox_resultados_protecoes_paralelismo_25_tensao";
+            this.textBox_resultados_protecoes_paralelismo_25_tensao.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_25_tensao.TabIndex = 15;
             // 
-            // label611
+            // label_resultados_protecoes_paralelismo_67_1
             // 
-            this.label611.AutoSize = true;
-            this.label611.Location = new System.Drawing.Point(8, 591);
-            this.label611.Name = "label611";
-            this.label611.Size = new System.Drawing.Size(203, 15);
-            this.label611.TabIndex = 137;
-            this.label611.Text = "67n 1 Curva";
+            this.label_resultados_protecoes_paralelismo_67_1.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67_1.Location = new System.Drawing.Point(384, 72);
+            this.label_resultados_protecoes_paralelismo_67_1.Name = "label_resultados_protecoes_paralelismo_67_1";
+            this.label_resultados_protecoes_paralelismo_67_1.Size = new System.Drawing.Size(34, 15);
+            this.label_resultados_protecoes_paralelismo_67_1.TabIndex = 16;
+            this.label_resultados_protecoes_paralelismo_67_1.Text = "67 1";
             // 
-            // textBox_resultados_protecoes_paralelismo_50Q_ip
+            // label687
             // 
-            this.textBox_resultados_protecoes_paralelismo_50Q_ip.Location = new System.Drawing.Point(982, 592);
-            this.textBox_resultados_protecoes_paralelismo_50Q_ip.Name = "textBox_resultados_protecoes_paralelismo_50Q_ip";
-            this.textBox_resultados_protecoes_paralelismo_50Q_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_50Q_ip.TabIndex = 138;
+            this.label687.AutoSize = true;
+            this.label687.Location = new System.Drawing.Point(8, 75);
+            this.label687.Name = "label687";
+            this.label687.Size = new System.Drawing.Size(190, 15);
+            this.label687.TabIndex = 17;
+            this.label687.Text = "25 Tensão (kV)";
             // 
-            // label49
+            // textBox_resultados_protecoes_paralelismo_67_1_curva
             // 
-            this.label49.AutoSize = true;
-            this.label49.Location = new System.Drawing.Point(786, 595);
-            this.label49.Name = "label49";
-            this.label49.Size = new System.Drawing.Size(190, 15);
-            this.label49.TabIndex = 139;
-            this.label49.Text = "50q Ip (A)";
+            this.textBox_resultados_protecoes_paralelismo_67_1_curva.Location = new System.Drawing.Point(593, 93);
+            this.textBox_resultados_protecoes_paralelismo_67_1_curva.Name = "textBox_resultados_protecoes_paralelismo_67_1_curva";
+            this.textBox_resultados_protecoes_paralelismo_67_1_curva.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_paralelismo_67_1_curva.TabIndex = 18;
             // 
-            // label_resultados_protecoes_paralelismo_67N_1
+            // textBox_resultados_protecoes_paralelismo_67N_2_tdef
             // 
-            this.label_resultados_protecoes_paralelismo_67N_1.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_1.Location = new System.Drawing.Point(397, 608);
-            this.label_resultados_protecoes_paralelismo_67N_1.Name = "label_resultados_protecoes_paralelismo_67N_1";
-            this.label_resultados_protecoes_paralelismo_67N_1.Size = new System.Drawing.Size(40, 15);
-            this.label_resultados_protecoes_paralelismo_67N_1.TabIndex = 140;
-            this.label_resultados_protecoes_paralelismo_67N_1.Text = "67N 1";
+            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef.Location = new System.Drawing.Point(982, 93);
+            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef.Name = "textBox_resultados_protecoes_paralelismo_67N_2_tdef";
+            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef.TabIndex = 19;
+            // 
+            // label612
+            // 
+            this.label612.AutoSize = true;
+            this.label612.Location = new System.Drawing.Point(384, 96);
+            this.label612.Name = "label612";
+            this.label612.Size = new System.Drawing.Size(203, 15);
+            this.label612.TabIndex = 20;
+            this.label612.Text = "67 1 Curva";
+            // 
+            // label_resultados_protecoes_paralelismo_67N_2_tdef
+            // 
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef.Location = new System.Drawing.Point(773, 96);
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef.Name = "label_resultados_protecoes_paralelismo_67N_2_tdef";
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef.Size = new System.Drawing.Size(203, 15);
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef.TabIndex = 21;
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef.Text = "67N 2 Tempo Definido";
+            // 
+            // label_resultados_protecoes_paralelismo_67N_2_tdef_unidade
+            // 
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.Location = new System.Drawing.Point(1078, 96);
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.Name = "label_resultados_protecoes_paralelismo_67N_2_tdef_unidade";
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.TabIndex = 22;
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.Text = "";
+            // 
+            // textBox_resultados_protecoes_paralelismo_27_1_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_27_1_retardo.Location = new System.Drawing.Point(204, 98);
+            this.textBox_resultados_protecoes_paralelismo_27_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_27_1_retardo";
+            this.textBox_resultados_protecoes_paralelismo_27_1_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_27_1_retardo.TabIndex = 23;
+            // 
+            // label643
+            // 
+            this.label643.AutoSize = true;
+            this.label643.Location = new System.Drawing.Point(8, 101);
+            this.label643.Name = "label643";
+            this.label643.Size = new System.Drawing.Size(190, 15);
+            this.label643.TabIndex = 24;
+            this.label643.Text = "27 1 Retardo (s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_67_1_dir
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67_1_dir.Location = new System.Drawing.Point(593, 119);
+            this.textBox_resultados_protecoes_paralelismo_67_1_dir.Name = "textBox_resultados_protecoes_paralelismo_67_1_dir";
+            this.textBox_resultados_protecoes_paralelismo_67_1_dir.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_paralelismo_67_1_dir.TabIndex = 25;
+            // 
+            // textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo.Location = new System.Drawing.Point(982, 119);
+            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo.Name = "textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo";
+            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo.TabIndex = 26;
+            // 
+            // label617
+            // 
+            this.label617.AutoSize = true;
+            this.label617.Location = new System.Drawing.Point(384, 122);
+            this.label617.Name = "label617";
+            this.label617.Size = new System.Drawing.Size(203, 15);
+            this.label617.TabIndex = 27;
+            this.label617.Text = "67 1 Direção";
+            // 
+            // label579
+            // 
+            this.label579.AutoSize = true;
+            this.label579.Location = new System.Drawing.Point(773, 122);
+            this.label579.Name = "label579";
+            this.label579.Size = new System.Drawing.Size(203, 15);
+            this.label579.TabIndex = 28;
+            this.label579.Text = "67N 2 Tempo Definido Tempo (s)";
+            // 
+            // label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade
+            // 
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade.Location = new System.Drawing.Point(1078, 122);
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade.Name = "label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade";
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade.TabIndex = 29;
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade.Text = "s";
+            // 
+            // textBox_resultados_protecoes_paralelismo_27_1_vp
+            // 
+            this.textBox_resultados_protecoes_paralelismo_27_1_vp.Location = new System.Drawing.Point(204, 124);
+            this.textBox_resultados_protecoes_paralelismo_27_1_vp.Name = "textBox_resultados_protecoes_paralelismo_27_1_vp";
+            this.textBox_resultados_protecoes_paralelismo_27_1_vp.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_27_1_vp.TabIndex = 30;
+            // 
+            // label645
+            // 
+            this.label645.AutoSize = true;
+            this.label645.Location = new System.Drawing.Point(8, 127);
+            this.label645.Name = "label645";
+            this.label645.Size = new System.Drawing.Size(190, 15);
+            this.label645.TabIndex = 31;
+            this.label645.Text = "27 1 Vp (kV)";
+            // 
+            // label_resultados_protecoes_paralelismo_67_1_direcao
+            // 
+            this.label_resultados_protecoes_paralelismo_67_1_direcao.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67_1_direcao.Location = new System.Drawing.Point(384, 145);
+            this.label_resultados_protecoes_paralelismo_67_1_direcao.Name = "label_resultados_protecoes_paralelismo_67_1_direcao";
+            this.label_resultados_protecoes_paralelismo_67_1_direcao.Size = new System.Drawing.Size(86, 15);
+            this.label_resultados_protecoes_paralelismo_67_1_direcao.TabIndex = 32;
+            this.label_resultados_protecoes_paralelismo_67_1_direcao.Text = "67 1 Direção";
+            // 
+            // textBox_resultados_protecoes_paralelismo_67V
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67V.Location = new System.Drawing.Point(982, 145);
+            this.textBox_resultados_protecoes_paralelismo_67V.Name = "textBox_resultados_protecoes_paralelismo_67V";
+            this.textBox_resultados_protecoes_paralelismo_67V.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_67V.TabIndex = 33;
+            // 
+            // label652
+            // 
+            this.label652.AutoSize = true;
+            this.label652.Location = new System.Drawing.Point(773, 148);
+            this.label652.Name = "label652";
+            this.label652.Size = new System.Drawing.Size(203, 15);
+            this.label652.TabIndex = 34;
+            this.label652.Text = "67V";
+            // 
+            // textBox_resultados_protecoes_paralelismo_27_2_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_27_2_retardo.Location = new System.Drawing.Point(204, 150);
+            this.textBox_resultados_protecoes_paralelismo_27_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_27_2_retardo";
+            this.textBox_resultados_protecoes_paralelismo_27_2_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_27_2_retardo.TabIndex = 35;
+            // 
+            // label648
+            // 
+            this.label648.AutoSize = true;
+            this.label648.Location = new System.Drawing.Point(8, 153);
+            this.label648.Name = "label648";
+            this.label648.Size = new System.Drawing.Size(190, 15);
+            this.label648.TabIndex = 36;
+            this.label648.Text = "27 2 Retardo (s)";
             // 
             // textBox_resultados_protecoes_paralelismo_67_1_dt
             // 
-            this.textBox_resultados_protecoes_paralelismo_67_1_dt.Location = new System.Drawing.Point(217, 614);
+            this.textBox_resultados_protecoes_paralelismo_67_1_dt.Location = new System.Drawing.Point(593, 166);
             this.textBox_resultados_protecoes_paralelismo_67_1_dt.Name = "textBox_resultados_protecoes_paralelismo_67_1_dt";
             this.textBox_resultados_protecoes_paralelismo_67_1_dt.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67_1_dt.TabIndex = 141;
+            this.textBox_resultados_protecoes_paralelismo_67_1_dt.TabIndex = 37;
             // 
             // label_resultados_protecoes_paralelismo_67_1_dt
             // 
             this.label_resultados_protecoes_paralelismo_67_1_dt.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_1_dt.Location = new System.Drawing.Point(8, 617);
+            this.label_resultados_protecoes_paralelismo_67_1_dt.Location = new System.Drawing.Point(384, 169);
             this.label_resultados_protecoes_paralelismo_67_1_dt.Name = "label_resultados_protecoes_paralelismo_67_1_dt";
             this.label_resultados_protecoes_paralelismo_67_1_dt.Size = new System.Drawing.Size(203, 15);
-            this.label_resultados_protecoes_paralelismo_67_1_dt.TabIndex = 142;
+            this.label_resultados_protecoes_paralelismo_67_1_dt.TabIndex = 38;
             this.label_resultados_protecoes_paralelismo_67_1_dt.Text = "67 1 DT";
             // 
             // label_resultados_protecoes_paralelismo_67_1_dt_unidade
             // 
             this.label_resultados_protecoes_paralelismo_67_1_dt_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_1_dt_unidade.Location = new System.Drawing.Point(313, 617);
+            this.label_resultados_protecoes_paralelismo_67_1_dt_unidade.Location = new System.Drawing.Point(689, 169);
             this.label_resultados_protecoes_paralelismo_67_1_dt_unidade.Name = "label_resultados_protecoes_paralelismo_67_1_dt_unidade";
             this.label_resultados_protecoes_paralelismo_67_1_dt_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_paralelismo_67_1_dt_unidade.TabIndex = 143;
+            this.label_resultados_protecoes_paralelismo_67_1_dt_unidade.TabIndex = 39;
             this.label_resultados_protecoes_paralelismo_67_1_dt_unidade.Text = "";
             // 
-            // textBox_resultados_protecoes_paralelismo_81U_3_frequencia
+            // textBox_resultados_protecoes_paralelismo_78_angulo
             // 
-            this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia.Location = new System.Drawing.Point(982, 618);
-            this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia.Name = "textBox_resultados_protecoes_paralelismo_81U_3_frequencia";
-            this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia.TabIndex = 144;
+            this.textBox_resultados_protecoes_paralelismo_78_angulo.Location = new System.Drawing.Point(982, 171);
+            this.textBox_resultados_protecoes_paralelismo_78_angulo.Name = "textBox_resultados_protecoes_paralelismo_78_angulo";
+            this.textBox_resultados_protecoes_paralelismo_78_angulo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_78_angulo.TabIndex = 40;
             // 
-            // label783
+            // label568
             // 
-            this.label783.AutoSize = true;
-            this.label783.Location = new System.Drawing.Point(786, 621);
-            this.label783.Name = "label783";
-            this.label783.Size = new System.Drawing.Size(190, 15);
-            this.label783.TabIndex = 145;
-            this.label783.Text = "81u 3 Frequência (Hz)";
+            this.label568.AutoSize = true;
+            this.label568.Location = new System.Drawing.Point(773, 174);
+            this.label568.Name = "label568";
+            this.label568.Size = new System.Drawing.Size(203, 15);
+            this.label568.TabIndex = 41;
+            this.label568.Text = "78 Ângulo (°)";
             // 
-            // textBox_resultados_protecoes_paralelismo_67_2_ip
+            // textBox_resultados_protecoes_paralelismo_27_2_vp
             // 
-            this.textBox_resultados_protecoes_paralelismo_67_2_ip.Location = new System.Drawing.Point(606, 629);
-            this.textBox_resultados_protecoes_paralelismo_67_2_ip.Name = "textBox_resultados_protecoes_paralelismo_67_2_ip";
-            this.textBox_resultados_protecoes_paralelismo_67_2_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67_2_ip.TabIndex = 146;
+            this.textBox_resultados_protecoes_paralelismo_27_2_vp.Location = new System.Drawing.Point(204, 176);
+            this.textBox_resultados_protecoes_paralelismo_27_2_vp.Name = "textBox_resultados_protecoes_paralelismo_27_2_vp";
+            this.textBox_resultados_protecoes_paralelismo_27_2_vp.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_27_2_vp.TabIndex = 42;
             // 
-            // label_resultados_protecoes_paralelismo_67_2_ip
+            // label650
             // 
-            this.label_resultados_protecoes_paralelismo_67_2_ip.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_2_ip.Location = new System.Drawing.Point(397, 632);
-            this.label_resultados_protecoes_paralelismo_67_2_ip.Name = "label_resultados_protecoes_paralelismo_67_2_ip";
-            this.label_resultados_protecoes_paralelismo_67_2_ip.Size = new System.Drawing.Size(203, 15);
-            this.label_resultados_protecoes_paralelismo_67_2_ip.TabIndex = 147;
-            this.label_resultados_protecoes_paralelismo_67_2_ip.Text = "67 2 Ip";
-            // 
-            // label_resultados_protecoes_paralelismo_67_2_ip_unidade
-            // 
-            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade.Location = new System.Drawing.Point(702, 632);
-            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade.Name = "label_resultados_protecoes_paralelismo_67_2_ip_unidade";
-            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade.TabIndex = 148;
-            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade.Text = "A";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67_1_curva
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67_1_curva.Location = new System.Drawing.Point(217, 640);
-            this.textBox_resultados_protecoes_paralelismo_67_1_curva.Name = "textBox_resultados_protecoes_paralelismo_67_1_curva";
-            this.textBox_resultados_protecoes_paralelismo_67_1_curva.Size = new System.Drawing.Size(160, 20);
-            this.textBox_resultados_protecoes_paralelismo_67_1_curva.TabIndex = 149;
-            // 
-            // label612
-            // 
-            this.label612.AutoSize = true;
-            this.label612.Location = new System.Drawing.Point(8, 643);
-            this.label612.Name = "label612";
-            this.label612.Size = new System.Drawing.Size(203, 15);
-            this.label612.TabIndex = 150;
-            this.label612.Text = "67 1 Curva";
-            // 
-            // textBox_resultados_protecoes_paralelismo_81U_3_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_81U_3_retardo.Location = new System.Drawing.Point(982, 644);
-            this.textBox_resultados_protecoes_paralelismo_81U_3_retardo.Name = "textBox_resultados_protecoes_paralelismo_81U_3_retardo";
-            this.textBox_resultados_protecoes_paralelismo_81U_3_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_81U_3_retardo.TabIndex = 151;
-            // 
-            // label784
-            // 
-            this.label784.AutoSize = true;
-            this.label784.Location = new System.Drawing.Point(786, 647);
-            this.label784.Name = "label784";
-            this.label784.Size = new System.Drawing.Size(190, 15);
-            this.label784.TabIndex = 152;
-            this.label784.Text = "81u 3 Retardo (s)";
-            // 
-            // label_resultados_protecoes_paralelismo_67_1
-            // 
-            this.label_resultados_protecoes_paralelismo_67_1.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_1.Location = new System.Drawing.Point(397, 655);
-            this.label_resultados_protecoes_paralelismo_67_1.Name = "label_resultados_protecoes_paralelismo_67_1";
-            this.label_resultados_protecoes_paralelismo_67_1.Size = new System.Drawing.Size(34, 15);
-            this.label_resultados_protecoes_paralelismo_67_1.TabIndex = 153;
-            this.label_resultados_protecoes_paralelismo_67_1.Text = "67 1";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67N_1_ip
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67N_1_ip.Location = new System.Drawing.Point(217, 666);
-            this.textBox_resultados_protecoes_paralelismo_67N_1_ip.Name = "textBox_resultados_protecoes_paralelismo_67N_1_ip";
-            this.textBox_resultados_protecoes_paralelismo_67N_1_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67N_1_ip.TabIndex = 154;
-            // 
-            // label_resultados_protecoes_paralelismo_67N_1_ip
-            // 
-            this.label_resultados_protecoes_paralelismo_67N_1_ip.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_1_ip.Location = new System.Drawing.Point(8, 669);
-            this.label_resultados_protecoes_paralelismo_67N_1_ip.Name = "label_resultados_protecoes_paralelismo_67N_1_ip";
-            this.label_resultados_protecoes_paralelismo_67N_1_ip.Size = new System.Drawing.Size(203, 15);
-            this.label_resultados_protecoes_paralelismo_67N_1_ip.TabIndex = 155;
-            this.label_resultados_protecoes_paralelismo_67N_1_ip.Text = "67N 1 Ip";
-            // 
-            // label_resultados_protecoes_paralelismo_67N_1_ip_unidade
-            // 
-            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade.Location = new System.Drawing.Point(313, 669);
-            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade.Name = "label_resultados_protecoes_paralelismo_67N_1_ip_unidade";
-            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade.TabIndex = 156;
-            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade.Text = "A";
-            // 
-            // textBox_resultados_protecoes_paralelismo_27_3_retardo
-            // 
-            this.textBox_resultados_protecoes_paralelismo_27_3_retardo.Location = new System.Drawing.Point(982, 670);
-            this.textBox_resultados_protecoes_paralelismo_27_3_retardo.Name = "textBox_resultados_protecoes_paralelismo_27_3_retardo";
-            this.textBox_resultados_protecoes_paralelismo_27_3_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_27_3_retardo.TabIndex = 157;
-            // 
-            // label785
-            // 
-            this.label785.AutoSize = true;
-            this.label785.Location = new System.Drawing.Point(786, 673);
-            this.label785.Name = "label785";
-            this.label785.Size = new System.Drawing.Size(190, 15);
-            this.label785.TabIndex = 158;
-            this.label785.Text = "27 3 Retardo (s)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_67V
-            // 
-            this.textBox_resultados_protecoes_paralelismo_67V.Location = new System.Drawing.Point(606, 676);
-            this.textBox_resultados_protecoes_paralelismo_67V.Name = "textBox_resultados_protecoes_paralelismo_67V";
-            this.textBox_resultados_protecoes_paralelismo_67V.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67V.TabIndex = 159;
-            // 
-            // label652
-            // 
-            this.label652.AutoSize = true;
-            this.label652.Location = new System.Drawing.Point(397, 679);
-            this.label652.Name = "label652";
-            this.label652.Size = new System.Drawing.Size(203, 15);
-            this.label652.TabIndex = 160;
-            this.label652.Text = "67v";
-            // 
-            // label_resultados_protecoes_paralelismo_67N_2
-            // 
-            this.label_resultados_protecoes_paralelismo_67N_2.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_2.Location = new System.Drawing.Point(8, 692);
-            this.label_resultados_protecoes_paralelismo_67N_2.Name = "label_resultados_protecoes_paralelismo_67N_2";
-            this.label_resultados_protecoes_paralelismo_67N_2.Size = new System.Drawing.Size(40, 15);
-            this.label_resultados_protecoes_paralelismo_67N_2.TabIndex = 161;
-            this.label_resultados_protecoes_paralelismo_67N_2.Text = "67N 2";
-            // 
-            // textBox_resultados_protecoes_paralelismo_27_3_vp
-            // 
-            this.textBox_resultados_protecoes_paralelismo_27_3_vp.Location = new System.Drawing.Point(982, 696);
-            this.textBox_resultados_protecoes_paralelismo_27_3_vp.Name = "textBox_resultados_protecoes_paralelismo_27_3_vp";
-            this.textBox_resultados_protecoes_paralelismo_27_3_vp.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_27_3_vp.TabIndex = 162;
-            // 
-            // label522
-            // 
-            this.label522.AutoSize = true;
-            this.label522.Location = new System.Drawing.Point(786, 699);
-            this.label522.Name = "label522";
-            this.label522.Size = new System.Drawing.Size(190, 15);
-            this.label522.TabIndex = 163;
-            this.label522.Text = "27 3 Vp (kV)";
-            // 
-            // textBox_resultados_protecoes_paralelismo_51V
-            // 
-            this.textBox_resultados_protecoes_paralelismo_51V.Location = new System.Drawing.Point(606, 702);
-            this.textBox_resultados_protecoes_paralelismo_51V.Name = "textBox_resultados_protecoes_paralelismo_51V";
-            this.textBox_resultados_protecoes_paralelismo_51V.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_51V.TabIndex = 164;
-            // 
-            // label653
-            // 
-            this.label653.AutoSize = true;
-            this.label653.Location = new System.Drawing.Point(397, 705);
-            this.label653.Name = "label653";
-            this.label653.Size = new System.Drawing.Size(203, 15);
-            this.label653.TabIndex = 165;
-            this.label653.Text = "51v";
+            this.label650.AutoSize = true;
+            this.label650.Location = new System.Drawing.Point(8, 179);
+            this.label650.Name = "label650";
+            this.label650.Size = new System.Drawing.Size(190, 15);
+            this.label650.TabIndex = 43;
+            this.label650.Text = "27 2 Vp (kV)";
             // 
             // textBox_resultados_protecoes_paralelismo_67_1_ip
             // 
-            this.textBox_resultados_protecoes_paralelismo_67_1_ip.Location = new System.Drawing.Point(217, 713);
+            this.textBox_resultados_protecoes_paralelismo_67_1_ip.Location = new System.Drawing.Point(593, 192);
             this.textBox_resultados_protecoes_paralelismo_67_1_ip.Name = "textBox_resultados_protecoes_paralelismo_67_1_ip";
             this.textBox_resultados_protecoes_paralelismo_67_1_ip.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_67_1_ip.TabIndex = 166;
+            this.textBox_resultados_protecoes_paralelismo_67_1_ip.TabIndex = 44;
             // 
             // label_resultados_protecoes_paralelismo_67_1_ip
             // 
             this.label_resultados_protecoes_paralelismo_67_1_ip.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_1_ip.Location = new System.Drawing.Point(8, 716);
+            this.label_resultados_protecoes_paralelismo_67_1_ip.Location = new System.Drawing.Point(384, 195);
             this.label_resultados_protecoes_paralelismo_67_1_ip.Name = "label_resultados_protecoes_paralelismo_67_1_ip";
             this.label_resultados_protecoes_paralelismo_67_1_ip.Size = new System.Drawing.Size(203, 15);
-            this.label_resultados_protecoes_paralelismo_67_1_ip.TabIndex = 167;
+            this.label_resultados_protecoes_paralelismo_67_1_ip.TabIndex = 45;
             this.label_resultados_protecoes_paralelismo_67_1_ip.Text = "67 1 Ip";
             // 
             // label_resultados_protecoes_paralelismo_67_1_ip_unidade
             // 
             this.label_resultados_protecoes_paralelismo_67_1_ip_unidade.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_1_ip_unidade.Location = new System.Drawing.Point(313, 716);
+            this.label_resultados_protecoes_paralelismo_67_1_ip_unidade.Location = new System.Drawing.Point(689, 195);
             this.label_resultados_protecoes_paralelismo_67_1_ip_unidade.Name = "label_resultados_protecoes_paralelismo_67_1_ip_unidade";
             this.label_resultados_protecoes_paralelismo_67_1_ip_unidade.Size = new System.Drawing.Size(20, 15);
-            this.label_resultados_protecoes_paralelismo_67_1_ip_unidade.TabIndex = 168;
+            this.label_resultados_protecoes_paralelismo_67_1_ip_unidade.TabIndex = 46;
             this.label_resultados_protecoes_paralelismo_67_1_ip_unidade.Text = "A";
             // 
-            // textBox_resultados_protecoes_paralelismo_27_1_retardo
+            // textBox_resultados_protecoes_paralelismo_78_BLV
             // 
-            this.textBox_resultados_protecoes_paralelismo_27_1_retardo.Location = new System.Drawing.Point(606, 728);
-            this.textBox_resultados_protecoes_paralelismo_27_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_27_1_retardo";
-            this.textBox_resultados_protecoes_paralelismo_27_1_retardo.Size = new System.Drawing.Size(90, 20);
-            this.textBox_resultados_protecoes_paralelismo_27_1_retardo.TabIndex = 169;
+            this.textBox_resultados_protecoes_paralelismo_78_BLV.Location = new System.Drawing.Point(982, 197);
+            this.textBox_resultados_protecoes_paralelismo_78_BLV.Name = "textBox_resultados_protecoes_paralelismo_78_BLV";
+            this.textBox_resultados_protecoes_paralelismo_78_BLV.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_78_BLV.TabIndex = 47;
             // 
-            // label643
+            // label564
             // 
-            this.label643.AutoSize = true;
-            this.label643.Location = new System.Drawing.Point(397, 731);
-            this.label643.Name = "label643";
-            this.label643.Size = new System.Drawing.Size(203, 15);
-            this.label643.TabIndex = 170;
-            this.label643.Text = "27 1 Retardo (s)";
+            this.label564.AutoSize = true;
+            this.label564.Location = new System.Drawing.Point(773, 200);
+            this.label564.Name = "label564";
+            this.label564.Size = new System.Drawing.Size(203, 15);
+            this.label564.TabIndex = 48;
+            this.label564.Text = "78 BLV (kV)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_27_3_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_27_3_retardo.Location = new System.Drawing.Point(204, 202);
+            this.textBox_resultados_protecoes_paralelismo_27_3_retardo.Name = "textBox_resultados_protecoes_paralelismo_27_3_retardo";
+            this.textBox_resultados_protecoes_paralelismo_27_3_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_27_3_retardo.TabIndex = 49;
+            // 
+            // label785
+            // 
+            this.label785.AutoSize = true;
+            this.label785.Location = new System.Drawing.Point(8, 205);
+            this.label785.Name = "label785";
+            this.label785.Size = new System.Drawing.Size(190, 15);
+            this.label785.TabIndex = 50;
+            this.label785.Text = "27 3 Retardo (s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_67_1_tdef
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67_1_tdef.Location = new System.Drawing.Point(593, 218);
+            this.textBox_resultados_protecoes_paralelismo_67_1_tdef.Name = "textBox_resultados_protecoes_paralelismo_67_1_tdef";
+            this.textBox_resultados_protecoes_paralelismo_67_1_tdef.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_67_1_tdef.TabIndex = 51;
+            // 
+            // label_resultados_protecoes_paralelismo_67_1_tdef
+            // 
+            this.label_resultados_protecoes_paralelismo_67_1_tdef.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67_1_tdef.Location = new System.Drawing.Point(384, 221);
+            this.label_resultados_protecoes_paralelismo_67_1_tdef.Name = "label_resultados_protecoes_paralelismo_67_1_tdef";
+            this.label_resultados_protecoes_paralelismo_67_1_tdef.Size = new System.Drawing.Size(203, 15);
+            this.label_resultados_protecoes_paralelismo_67_1_tdef.TabIndex = 52;
+            this.label_resultados_protecoes_paralelismo_67_1_tdef.Text = "67 1 Tempo Definido";
+            // 
+            // label_resultados_protecoes_paralelismo_67_1_tdef_unidade
+            // 
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.Location = new System.Drawing.Point(689, 221);
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.Name = "label_resultados_protecoes_paralelismo_67_1_tdef_unidade";
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.TabIndex = 53;
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.Text = "";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81O_1_frequencia
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81O_1_frequencia.Location = new System.Drawing.Point(982, 223);
+            this.textBox_resultados_protecoes_paralelismo_81O_1_frequencia.Name = "textBox_resultados_protecoes_paralelismo_81O_1_frequencia";
+            this.textBox_resultados_protecoes_paralelismo_81O_1_frequencia.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81O_1_frequencia.TabIndex = 54;
+            // 
+            // label554
+            // 
+            this.label554.AutoSize = true;
+            this.label554.Location = new System.Drawing.Point(773, 226);
+            this.label554.Name = "label554";
+            this.label554.Size = new System.Drawing.Size(203, 15);
+            this.label554.TabIndex = 55;
+            this.label554.Text = "81O 1 Frequência (Hz)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_27_3_vp
+            // 
+            this.textBox_resultados_protecoes_paralelismo_27_3_vp.Location = new System.Drawing.Point(204, 228);
+            this.textBox_resultados_protecoes_paralelismo_27_3_vp.Name = "textBox_resultados_protecoes_paralelismo_27_3_vp";
+            this.textBox_resultados_protecoes_paralelismo_27_3_vp.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_27_3_vp.TabIndex = 56;
+            // 
+            // label522
+            // 
+            this.label522.AutoSize = true;
+            this.label522.Location = new System.Drawing.Point(8, 231);
+            this.label522.Name = "label522";
+            this.label522.Size = new System.Drawing.Size(190, 15);
+            this.label522.TabIndex = 57;
+            this.label522.Text = "27 3 Vp (kV)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo.Location = new System.Drawing.Point(593, 244);
+            this.textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo.Name = "textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo";
+            this.textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_67_1_tdef_tempo.TabIndex = 58;
+            // 
+            // label610
+            // 
+            this.label610.AutoSize = true;
+            this.label610.Location = new System.Drawing.Point(384, 247);
+            this.label610.Name = "label610";
+            this.label610.Size = new System.Drawing.Size(203, 15);
+            this.label610.TabIndex = 59;
+            this.label610.Text = "67 1 Tempo Definido Tempo (s)";
+            // 
+            // label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade
+            // 
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade.Location = new System.Drawing.Point(689, 247);
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade.Name = "label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade";
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade.TabIndex = 60;
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_retardo_unidade.Text = "s";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81O_1_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81O_1_retardo.Location = new System.Drawing.Point(982, 249);
+            this.textBox_resultados_protecoes_paralelismo_81O_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_81O_1_retardo";
+            this.textBox_resultados_protecoes_paralelismo_81O_1_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81O_1_retardo.TabIndex = 61;
+            // 
+            // label555
+            // 
+            this.label555.AutoSize = true;
+            this.label555.Location = new System.Drawing.Point(773, 252);
+            this.label555.Name = "label555";
+            this.label555.Size = new System.Drawing.Size(203, 15);
+            this.label555.TabIndex = 62;
+            this.label555.Text = "81O 1 Retardo (s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_32_1_direcao
+            // 
+            this.textBox_resultados_protecoes_paralelismo_32_1_direcao.Location = new System.Drawing.Point(204, 254);
+            this.textBox_resultados_protecoes_paralelismo_32_1_direcao.Name = "textBox_resultados_protecoes_paralelismo_32_1_direcao";
+            this.textBox_resultados_protecoes_paralelismo_32_1_direcao.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_paralelismo_32_1_direcao.TabIndex = 63;
+            // 
+            // label640
+            // 
+            this.label640.AutoSize = true;
+            this.label640.Location = new System.Drawing.Point(8, 257);
+            this.label640.Name = "label640";
+            this.label640.Size = new System.Drawing.Size(190, 15);
+            this.label640.TabIndex = 64;
+            this.label640.Text = "32 1 Direção";
             // 
             // label_resultados_protecoes_paralelismo_67_2
             // 
             this.label_resultados_protecoes_paralelismo_67_2.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_2.Location = new System.Drawing.Point(8, 739);
+            this.label_resultados_protecoes_paralelismo_67_2.Location = new System.Drawing.Point(384, 270);
             this.label_resultados_protecoes_paralelismo_67_2.Name = "label_resultados_protecoes_paralelismo_67_2";
             this.label_resultados_protecoes_paralelismo_67_2.Size = new System.Drawing.Size(34, 15);
-            this.label_resultados_protecoes_paralelismo_67_2.TabIndex = 171;
+            this.label_resultados_protecoes_paralelismo_67_2.TabIndex = 65;
             this.label_resultados_protecoes_paralelismo_67_2.Text = "67 2";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81O_2_frequencia
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81O_2_frequencia.Location = new System.Drawing.Point(982, 275);
+            this.textBox_resultados_protecoes_paralelismo_81O_2_frequencia.Name = "textBox_resultados_protecoes_paralelismo_81O_2_frequencia";
+            this.textBox_resultados_protecoes_paralelismo_81O_2_frequencia.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81O_2_frequencia.TabIndex = 66;
+            // 
+            // label632
+            // 
+            this.label632.AutoSize = true;
+            this.label632.Location = new System.Drawing.Point(773, 278);
+            this.label632.Name = "label632";
+            this.label632.Size = new System.Drawing.Size(203, 15);
+            this.label632.TabIndex = 67;
+            this.label632.Text = "81O 2 Frequência (Hz)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_32_1_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_32_1_retardo.Location = new System.Drawing.Point(204, 280);
+            this.textBox_resultados_protecoes_paralelismo_32_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_32_1_retardo";
+            this.textBox_resultados_protecoes_paralelismo_32_1_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_32_1_retardo.TabIndex = 68;
+            // 
+            // label575
+            // 
+            this.label575.AutoSize = true;
+            this.label575.Location = new System.Drawing.Point(8, 283);
+            this.label575.Name = "label575";
+            this.label575.Size = new System.Drawing.Size(190, 15);
+            this.label575.TabIndex = 69;
+            this.label575.Text = "32 1 Retardo (s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_67_2_curva
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67_2_curva.Location = new System.Drawing.Point(593, 291);
+            this.textBox_resultados_protecoes_paralelismo_67_2_curva.Name = "textBox_resultados_protecoes_paralelismo_67_2_curva";
+            this.textBox_resultados_protecoes_paralelismo_67_2_curva.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_paralelismo_67_2_curva.TabIndex = 70;
+            // 
+            // label655
+            // 
+            this.label655.AutoSize = true;
+            this.label655.Location = new System.Drawing.Point(384, 294);
+            this.label655.Name = "label655";
+            this.label655.Size = new System.Drawing.Size(203, 15);
+            this.label655.TabIndex = 71;
+            this.label655.Text = "67 2 Curva";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81O_2_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81O_2_retardo.Location = new System.Drawing.Point(982, 301);
+            this.textBox_resultados_protecoes_paralelismo_81O_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_81O_2_retardo";
+            this.textBox_resultados_protecoes_paralelismo_81O_2_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81O_2_retardo.TabIndex = 72;
+            // 
+            // label633
+            // 
+            this.label633.AutoSize = true;
+            this.label633.Location = new System.Drawing.Point(773, 304);
+            this.label633.Name = "label633";
+            this.label633.Size = new System.Drawing.Size(203, 15);
+            this.label633.TabIndex = 73;
+            this.label633.Text = "81O 2 Retardo (s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_32_1_wp
+            // 
+            this.textBox_resultados_protecoes_paralelismo_32_1_wp.Location = new System.Drawing.Point(204, 306);
+            this.textBox_resultados_protecoes_paralelismo_32_1_wp.Name = "textBox_resultados_protecoes_paralelismo_32_1_wp";
+            this.textBox_resultados_protecoes_paralelismo_32_1_wp.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_32_1_wp.TabIndex = 74;
+            // 
+            // label578
+            // 
+            this.label578.AutoSize = true;
+            this.label578.Location = new System.Drawing.Point(8, 309);
+            this.label578.Name = "label578";
+            this.label578.Size = new System.Drawing.Size(190, 15);
+            this.label578.TabIndex = 75;
+            this.label578.Text = "32 1 Potência (pu)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_67_2_dir
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67_2_dir.Location = new System.Drawing.Point(593, 317);
+            this.textBox_resultados_protecoes_paralelismo_67_2_dir.Name = "textBox_resultados_protecoes_paralelismo_67_2_dir";
+            this.textBox_resultados_protecoes_paralelismo_67_2_dir.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_paralelismo_67_2_dir.TabIndex = 76;
+            // 
+            // label619
+            // 
+            this.label619.AutoSize = true;
+            this.label619.Location = new System.Drawing.Point(384, 320);
+            this.label619.Name = "label619";
+            this.label619.Size = new System.Drawing.Size(203, 15);
+            this.label619.TabIndex = 77;
+            this.label619.Text = "67 2 Direção";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo.Location = new System.Drawing.Point(982, 327);
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo";
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo.TabIndex = 78;
+            // 
+            // label668
+            // 
+            this.label668.AutoSize = true;
+            this.label668.Location = new System.Drawing.Point(773, 330);
+            this.label668.Name = "label668";
+            this.label668.Size = new System.Drawing.Size(203, 15);
+            this.label668.TabIndex = 79;
+            this.label668.Text = "81O ROCOF 1 Retardo (s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_32_2_direcao
+            // 
+            this.textBox_resultados_protecoes_paralelismo_32_2_direcao.Location = new System.Drawing.Point(204, 332);
+            this.textBox_resultados_protecoes_paralelismo_32_2_direcao.Name = "textBox_resultados_protecoes_paralelismo_32_2_direcao";
+            this.textBox_resultados_protecoes_paralelismo_32_2_direcao.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_paralelismo_32_2_direcao.TabIndex = 80;
+            // 
+            // label641
+            // 
+            this.label641.AutoSize = true;
+            this.label641.Location = new System.Drawing.Point(8, 335);
+            this.label641.Name = "label641";
+            this.label641.Size = new System.Drawing.Size(190, 15);
+            this.label641.TabIndex = 81;
+            this.label641.Text = "32 2 Direção";
+            // 
+            // label_resultados_protecoes_paralelismo_67_2_direcao
+            // 
+            this.label_resultados_protecoes_paralelismo_67_2_direcao.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67_2_direcao.Location = new System.Drawing.Point(384, 343);
+            this.label_resultados_protecoes_paralelismo_67_2_direcao.Name = "label_resultados_protecoes_paralelismo_67_2_direcao";
+            this.label_resultados_protecoes_paralelismo_67_2_direcao.Size = new System.Drawing.Size(86, 15);
+            this.label_resultados_protecoes_paralelismo_67_2_direcao.TabIndex = 82;
+            this.label_resultados_protecoes_paralelismo_67_2_direcao.Text = "67 2 Direção";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao.Location = new System.Drawing.Point(982, 353);
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao.Name = "textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao";
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_variacao.TabIndex = 83;
+            // 
+            // label667
+            // 
+            this.label667.AutoSize = true;
+            this.label667.Location = new System.Drawing.Point(773, 356);
+            this.label667.Name = "label667";
+            this.label667.Size = new System.Drawing.Size(203, 15);
+            this.label667.TabIndex = 84;
+            this.label667.Text = "81O ROCOF 1 Variação (Hz/s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_32_2_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_32_2_retardo.Location = new System.Drawing.Point(204, 358);
+            this.textBox_resultados_protecoes_paralelismo_32_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_32_2_retardo";
+            this.textBox_resultados_protecoes_paralelismo_32_2_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_32_2_retardo.TabIndex = 85;
+            // 
+            // label613
+            // 
+            this.label613.AutoSize = true;
+            this.label613.Location = new System.Drawing.Point(8, 361);
+            this.label613.Name = "label613";
+            this.label613.Size = new System.Drawing.Size(190, 15);
+            this.label613.TabIndex = 86;
+            this.label613.Text = "32 2 Retardo (s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_67_2_dt
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67_2_dt.Location = new System.Drawing.Point(593, 364);
+            this.textBox_resultados_protecoes_paralelismo_67_2_dt.Name = "textBox_resultados_protecoes_paralelismo_67_2_dt";
+            this.textBox_resultados_protecoes_paralelismo_67_2_dt.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_67_2_dt.TabIndex = 87;
+            // 
+            // label_resultados_protecoes_paralelismo_67_2_dt
+            // 
+            this.label_resultados_protecoes_paralelismo_67_2_dt.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67_2_dt.Location = new System.Drawing.Point(384, 367);
+            this.label_resultados_protecoes_paralelismo_67_2_dt.Name = "label_resultados_protecoes_paralelismo_67_2_dt";
+            this.label_resultados_protecoes_paralelismo_67_2_dt.Size = new System.Drawing.Size(203, 15);
+            this.label_resultados_protecoes_paralelismo_67_2_dt.TabIndex = 88;
+            this.label_resultados_protecoes_paralelismo_67_2_dt.Text = "67 2 DT";
+            // 
+            // label_resultados_protecoes_paralelismo_67_2_dt_unidade
+            // 
+            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade.Location = new System.Drawing.Point(689, 367);
+            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade.Name = "label_resultados_protecoes_paralelismo_67_2_dt_unidade";
+            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade.TabIndex = 89;
+            this.label_resultados_protecoes_paralelismo_67_2_dt_unidade.Text = "";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo.Location = new System.Drawing.Point(982, 379);
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo";
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_retardo.TabIndex = 90;
+            // 
+            // label659
+            // 
+            this.label659.AutoSize = true;
+            this.label659.Location = new System.Drawing.Point(773, 382);
+            this.label659.Name = "label659";
+            this.label659.Size = new System.Drawing.Size(203, 15);
+            this.label659.TabIndex = 91;
+            this.label659.Text = "81O ROCOF 2 Retardo (s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_32_2_wp
+            // 
+            this.textBox_resultados_protecoes_paralelismo_32_2_wp.Location = new System.Drawing.Point(204, 384);
+            this.textBox_resultados_protecoes_paralelismo_32_2_wp.Name = "textBox_resultados_protecoes_paralelismo_32_2_wp";
+            this.textBox_resultados_protecoes_paralelismo_32_2_wp.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_32_2_wp.TabIndex = 92;
+            // 
+            // label614
+            // 
+            this.label614.AutoSize = true;
+            this.label614.Location = new System.Drawing.Point(8, 387);
+            this.label614.Name = "label614";
+            this.label614.Size = new System.Drawing.Size(190, 15);
+            this.label614.TabIndex = 93;
+            this.label614.Text = "32 2 Potência (pu)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_67_2_ip
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67_2_ip.Location = new System.Drawing.Point(593, 390);
+            this.textBox_resultados_protecoes_paralelismo_67_2_ip.Name = "textBox_resultados_protecoes_paralelismo_67_2_ip";
+            this.textBox_resultados_protecoes_paralelismo_67_2_ip.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_67_2_ip.TabIndex = 94;
+            // 
+            // label_resultados_protecoes_paralelismo_67_2_ip
+            // 
+            this.label_resultados_protecoes_paralelismo_67_2_ip.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67_2_ip.Location = new System.Drawing.Point(384, 393);
+            this.label_resultados_protecoes_paralelismo_67_2_ip.Name = "label_resultados_protecoes_paralelismo_67_2_ip";
+            this.label_resultados_protecoes_paralelismo_67_2_ip.Size = new System.Drawing.Size(203, 15);
+            this.label_resultados_protecoes_paralelismo_67_2_ip.TabIndex = 95;
+            this.label_resultados_protecoes_paralelismo_67_2_ip.Text = "67 2 Ip";
+            // 
+            // label_resultados_protecoes_paralelismo_67_2_ip_unidade
+            // 
+            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade.Location = new System.Drawing.Point(689, 393);
+            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade.Name = "label_resultados_protecoes_paralelismo_67_2_ip_unidade";
+            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade.TabIndex = 96;
+            this.label_resultados_protecoes_paralelismo_67_2_ip_unidade.Text = "A";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao.Location = new System.Drawing.Point(982, 405);
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao.Name = "textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao";
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_2_variacao.TabIndex = 97;
+            // 
+            // label658
+            // 
+            this.label658.AutoSize = true;
+            this.label658.Location = new System.Drawing.Point(773, 408);
+            this.label658.Name = "label658";
+            this.label658.Size = new System.Drawing.Size(203, 15);
+            this.label658.TabIndex = 98;
+            this.label658.Text = "81O ROCOF 2 Variação (Hz/s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_50Q_ip
+            // 
+            this.textBox_resultados_protecoes_paralelismo_50Q_ip.Location = new System.Drawing.Point(204, 410);
+            this.textBox_resultados_protecoes_paralelismo_50Q_ip.Name = "textBox_resultados_protecoes_paralelismo_50Q_ip";
+            this.textBox_resultados_protecoes_paralelismo_50Q_ip.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_50Q_ip.TabIndex = 99;
+            // 
+            // label49
+            // 
+            this.label49.AutoSize = true;
+            this.label49.Location = new System.Drawing.Point(8, 413);
+            this.label49.Name = "label49";
+            this.label49.Size = new System.Drawing.Size(190, 15);
+            this.label49.TabIndex = 100;
+            this.label49.Text = "50Q Ip (A)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_67_2_tdef
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67_2_tdef.Location = new System.Drawing.Point(593, 416);
+            this.textBox_resultados_protecoes_paralelismo_67_2_tdef.Name = "textBox_resultados_protecoes_paralelismo_67_2_tdef";
+            this.textBox_resultados_protecoes_paralelismo_67_2_tdef.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_67_2_tdef.TabIndex = 101;
+            // 
+            // label_resultados_protecoes_paralelismo_67_2_tdef
+            // 
+            this.label_resultados_protecoes_paralelismo_67_2_tdef.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67_2_tdef.Location = new System.Drawing.Point(384, 419);
+            this.label_resultados_protecoes_paralelismo_67_2_tdef.Name = "label_resultados_protecoes_paralelismo_67_2_tdef";
+            this.label_resultados_protecoes_paralelismo_67_2_tdef.Size = new System.Drawing.Size(203, 15);
+            this.label_resultados_protecoes_paralelismo_67_2_tdef.TabIndex = 102;
+            this.label_resultados_protecoes_paralelismo_67_2_tdef.Text = "67 2 Tempo Definido";
+            // 
+            // label_resultados_protecoes_paralelismo_67_2_tdef_unidade
+            // 
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.Location = new System.Drawing.Point(689, 419);
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.Name = "label_resultados_protecoes_paralelismo_67_2_tdef_unidade";
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.TabIndex = 103;
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.Text = "";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81U_1_frequencia
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81U_1_frequencia.Location = new System.Drawing.Point(982, 431);
+            this.textBox_resultados_protecoes_paralelismo_81U_1_frequencia.Name = "textBox_resultados_protecoes_paralelismo_81U_1_frequencia";
+            this.textBox_resultados_protecoes_paralelismo_81U_1_frequencia.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81U_1_frequencia.TabIndex = 104;
+            // 
+            // label558
+            // 
+            this.label558.AutoSize = true;
+            this.label558.Location = new System.Drawing.Point(773, 434);
+            this.label558.Name = "label558";
+            this.label558.Size = new System.Drawing.Size(203, 15);
+            this.label558.TabIndex = 105;
+            this.label558.Text = "81U 1 Frequência (Hz)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_50V
+            // 
+            this.textBox_resultados_protecoes_paralelismo_50V.Location = new System.Drawing.Point(204, 436);
+            this.textBox_resultados_protecoes_paralelismo_50V.Name = "textBox_resultados_protecoes_paralelismo_50V";
+            this.textBox_resultados_protecoes_paralelismo_50V.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_50V.TabIndex = 106;
+            // 
+            // label567
+            // 
+            this.label567.AutoSize = true;
+            this.label567.Location = new System.Drawing.Point(8, 439);
+            this.label567.Name = "label567";
+            this.label567.Size = new System.Drawing.Size(190, 15);
+            this.label567.TabIndex = 107;
+            this.label567.Text = "50V";
+            // 
+            // textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo.Location = new System.Drawing.Point(593, 442);
+            this.textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo.Name = "textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo";
+            this.textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo.TabIndex = 108;
+            // 
+            // label577
+            // 
+            this.label577.AutoSize = true;
+            this.label577.Location = new System.Drawing.Point(384, 445);
+            this.label577.Name = "label577";
+            this.label577.Size = new System.Drawing.Size(203, 15);
+            this.label577.TabIndex = 109;
+            this.label577.Text = "67 2 Tempo Definido Tempo (s)";
+            // 
+            // label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade
+            // 
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade.Location = new System.Drawing.Point(689, 445);
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade.Name = "label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade";
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade.TabIndex = 110;
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_retardo_unidade.Text = "s";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81U_1_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81U_1_retardo.Location = new System.Drawing.Point(982, 457);
+            this.textBox_resultados_protecoes_paralelismo_81U_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_81U_1_retardo";
+            this.textBox_resultados_protecoes_paralelismo_81U_1_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81U_1_retardo.TabIndex = 111;
+            // 
+            // label560
+            // 
+            this.label560.AutoSize = true;
+            this.label560.Location = new System.Drawing.Point(773, 460);
+            this.label560.Name = "label560";
+            this.label560.Size = new System.Drawing.Size(203, 15);
+            this.label560.TabIndex = 112;
+            this.label560.Text = "81U 1 Retardo (s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_51Q_curva
+            // 
+            this.textBox_resultados_protecoes_paralelismo_51Q_curva.Location = new System.Drawing.Point(204, 462);
+            this.textBox_resultados_protecoes_paralelismo_51Q_curva.Name = "textBox_resultados_protecoes_paralelismo_51Q_curva";
+            this.textBox_resultados_protecoes_paralelismo_51Q_curva.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_paralelismo_51Q_curva.TabIndex = 113;
+            // 
+            // label681
+            // 
+            this.label681.AutoSize = true;
+            this.label681.Location = new System.Drawing.Point(8, 465);
+            this.label681.Name = "label681";
+            this.label681.Size = new System.Drawing.Size(190, 15);
+            this.label681.TabIndex = 114;
+            this.label681.Text = "51Q Curva";
+            // 
+            // label_resultados_protecoes_paralelismo_67N_1
+            // 
+            this.label_resultados_protecoes_paralelismo_67N_1.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67N_1.Location = new System.Drawing.Point(384, 468);
+            this.label_resultados_protecoes_paralelismo_67N_1.Name = "label_resultados_protecoes_paralelismo_67N_1";
+            this.label_resultados_protecoes_paralelismo_67N_1.Size = new System.Drawing.Size(40, 15);
+            this.label_resultados_protecoes_paralelismo_67N_1.TabIndex = 115;
+            this.label_resultados_protecoes_paralelismo_67N_1.Text = "67N 1";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81U_2_frequencia
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81U_2_frequencia.Location = new System.Drawing.Point(982, 483);
+            this.textBox_resultados_protecoes_paralelismo_81U_2_frequencia.Name = "textBox_resultados_protecoes_paralelismo_81U_2_frequencia";
+            this.textBox_resultados_protecoes_paralelismo_81U_2_frequencia.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81U_2_frequencia.TabIndex = 116;
+            // 
+            // label636
+            // 
+            this.label636.AutoSize = true;
+            this.label636.Location = new System.Drawing.Point(773, 486);
+            this.label636.Name = "label636";
+            this.label636.Size = new System.Drawing.Size(203, 15);
+            this.label636.TabIndex = 117;
+            this.label636.Text = "81U 2 Frequência (Hz)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_51Q_dt
+            // 
+            this.textBox_resultados_protecoes_paralelismo_51Q_dt.Location = new System.Drawing.Point(204, 488);
+            this.textBox_resultados_protecoes_paralelismo_51Q_dt.Name = "textBox_resultados_protecoes_paralelismo_51Q_dt";
+            this.textBox_resultados_protecoes_paralelismo_51Q_dt.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_51Q_dt.TabIndex = 118;
+            // 
+            // textBox_resultados_protecoes_paralelismo_67N_1_curva
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67N_1_curva.Location = new System.Drawing.Point(593, 489);
+            this.textBox_resultados_protecoes_paralelismo_67N_1_curva.Name = "textBox_resultados_protecoes_paralelismo_67N_1_curva";
+            this.textBox_resultados_protecoes_paralelismo_67N_1_curva.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_paralelismo_67N_1_curva.TabIndex = 119;
+            // 
+            // label680
+            // 
+            this.label680.AutoSize = true;
+            this.label680.Location = new System.Drawing.Point(8, 491);
+            this.label680.Name = "label680";
+            this.label680.Size = new System.Drawing.Size(190, 15);
+            this.label680.TabIndex = 120;
+            this.label680.Text = "51Q DT";
+            // 
+            // label611
+            // 
+            this.label611.AutoSize = true;
+            this.label611.Location = new System.Drawing.Point(384, 492);
+            this.label611.Name = "label611";
+            this.label611.Size = new System.Drawing.Size(203, 15);
+            this.label611.TabIndex = 121;
+            this.label611.Text = "67N 1 Curva";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81U_2_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81U_2_retardo.Location = new System.Drawing.Point(982, 509);
+            this.textBox_resultados_protecoes_paralelismo_81U_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_81U_2_retardo";
+            this.textBox_resultados_protecoes_paralelismo_81U_2_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81U_2_retardo.TabIndex = 122;
+            // 
+            // label637
+            // 
+            this.label637.AutoSize = true;
+            this.label637.Location = new System.Drawing.Point(773, 512);
+            this.label637.Name = "label637";
+            this.label637.Size = new System.Drawing.Size(203, 15);
+            this.label637.TabIndex = 123;
+            this.label637.Text = "81U 2 Retardo (s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_51Q_ip
+            // 
+            this.textBox_resultados_protecoes_paralelismo_51Q_ip.Location = new System.Drawing.Point(204, 514);
+            this.textBox_resultados_protecoes_paralelismo_51Q_ip.Name = "textBox_resultados_protecoes_paralelismo_51Q_ip";
+            this.textBox_resultados_protecoes_paralelismo_51Q_ip.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_51Q_ip.TabIndex = 124;
+            // 
+            // textBox_resultados_protecoes_paralelismo_67N_1_dir
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67N_1_dir.Location = new System.Drawing.Point(593, 515);
+            this.textBox_resultados_protecoes_paralelismo_67N_1_dir.Name = "textBox_resultados_protecoes_paralelismo_67N_1_dir";
+            this.textBox_resultados_protecoes_paralelismo_67N_1_dir.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_paralelismo_67N_1_dir.TabIndex = 125;
+            // 
+            // label682
+            // 
+            this.label682.AutoSize = true;
+            this.label682.Location = new System.Drawing.Point(8, 517);
+            this.label682.Name = "label682";
+            this.label682.Size = new System.Drawing.Size(190, 15);
+            this.label682.TabIndex = 126;
+            this.label682.Text = "51Q Ip (A)";
+            // 
+            // label630
+            // 
+            this.label630.AutoSize = true;
+            this.label630.Location = new System.Drawing.Point(384, 518);
+            this.label630.Name = "label630";
+            this.label630.Size = new System.Drawing.Size(203, 15);
+            this.label630.TabIndex = 127;
+            this.label630.Text = "67N 1 Direção";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81U_3_frequencia
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia.Location = new System.Drawing.Point(982, 535);
+            this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia.Name = "textBox_resultados_protecoes_paralelismo_81U_3_frequencia";
+            this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia.TabIndex = 128;
+            // 
+            // label783
+            // 
+            this.label783.AutoSize = true;
+            this.label783.Location = new System.Drawing.Point(773, 538);
+            this.label783.Name = "label783";
+            this.label783.Size = new System.Drawing.Size(203, 15);
+            this.label783.TabIndex = 129;
+            this.label783.Text = "81U 3 Frequência (Hz)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_51Q_tdef
+            // 
+            this.textBox_resultados_protecoes_paralelismo_51Q_tdef.Location = new System.Drawing.Point(204, 540);
+            this.textBox_resultados_protecoes_paralelismo_51Q_tdef.Name = "textBox_resultados_protecoes_paralelismo_51Q_tdef";
+            this.textBox_resultados_protecoes_paralelismo_51Q_tdef.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_51Q_tdef.TabIndex = 130;
+            // 
+            // label_resultados_protecoes_paralelismo_67N_1_direcao
+            // 
+            this.label_resultados_protecoes_paralelismo_67N_1_direcao.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67N_1_direcao.Location = new System.Drawing.Point(384, 541);
+            this.label_resultados_protecoes_paralelismo_67N_1_direcao.Name = "label_resultados_protecoes_paralelismo_67N_1_direcao";
+            this.label_resultados_protecoes_paralelismo_67N_1_direcao.Size = new System.Drawing.Size(92, 15);
+            this.label_resultados_protecoes_paralelismo_67N_1_direcao.TabIndex = 131;
+            this.label_resultados_protecoes_paralelismo_67N_1_direcao.Text = "67N 1 Direção";
+            // 
+            // label676
+            // 
+            this.label676.AutoSize = true;
+            this.label676.Location = new System.Drawing.Point(8, 543);
+            this.label676.Name = "label676";
+            this.label676.Size = new System.Drawing.Size(190, 15);
+            this.label676.TabIndex = 132;
+            this.label676.Text = "51Q Tempo Definido";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81U_3_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81U_3_retardo.Location = new System.Drawing.Point(982, 561);
+            this.textBox_resultados_protecoes_paralelismo_81U_3_retardo.Name = "textBox_resultados_protecoes_paralelismo_81U_3_retardo";
+            this.textBox_resultados_protecoes_paralelismo_81U_3_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81U_3_retardo.TabIndex = 133;
+            // 
+            // textBox_resultados_protecoes_paralelismo_67N_1_dt
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67N_1_dt.Location = new System.Drawing.Point(593, 562);
+            this.textBox_resultados_protecoes_paralelismo_67N_1_dt.Name = "textBox_resultados_protecoes_paralelismo_67N_1_dt";
+            this.textBox_resultados_protecoes_paralelismo_67N_1_dt.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_67N_1_dt.TabIndex = 134;
+            // 
+            // label784
+            // 
+            this.label784.AutoSize = true;
+            this.label784.Location = new System.Drawing.Point(773, 564);
+            this.label784.Name = "label784";
+            this.label784.Size = new System.Drawing.Size(203, 15);
+            this.label784.TabIndex = 135;
+            this.label784.Text = "81U 3 Retardo (s)";
+            // 
+            // label_resultados_protecoes_paralelismo_67N_1_dt
+            // 
+            this.label_resultados_protecoes_paralelismo_67N_1_dt.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67N_1_dt.Location = new System.Drawing.Point(384, 565);
+            this.label_resultados_protecoes_paralelismo_67N_1_dt.Name = "label_resultados_protecoes_paralelismo_67N_1_dt";
+            this.label_resultados_protecoes_paralelismo_67N_1_dt.Size = new System.Drawing.Size(203, 15);
+            this.label_resultados_protecoes_paralelismo_67N_1_dt.TabIndex = 136;
+            this.label_resultados_protecoes_paralelismo_67N_1_dt.Text = "67N 1 DT";
+            // 
+            // label_resultados_protecoes_paralelismo_67N_1_dt_unidade
+            // 
+            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade.Location = new System.Drawing.Point(689, 565);
+            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade.Name = "label_resultados_protecoes_paralelismo_67N_1_dt_unidade";
+            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade.TabIndex = 137;
+            this.label_resultados_protecoes_paralelismo_67N_1_dt_unidade.Text = "";
+            // 
+            // textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo.Location = new System.Drawing.Point(204, 566);
+            this.textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo.Name = "textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo";
+            this.textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_51Q_tdef_tempo.TabIndex = 138;
+            // 
+            // label675
+            // 
+            this.label675.AutoSize = true;
+            this.label675.Location = new System.Drawing.Point(8, 569);
+            this.label675.Name = "label675";
+            this.label675.Size = new System.Drawing.Size(190, 15);
+            this.label675.TabIndex = 139;
+            this.label675.Text = "51Q Tempo Definido Tempo (s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo.Location = new System.Drawing.Point(982, 587);
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo";
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_retardo.TabIndex = 140;
+            // 
+            // textBox_resultados_protecoes_paralelismo_67N_1_ip
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67N_1_ip.Location = new System.Drawing.Point(593, 588);
+            this.textBox_resultados_protecoes_paralelismo_67N_1_ip.Name = "textBox_resultados_protecoes_paralelismo_67N_1_ip";
+            this.textBox_resultados_protecoes_paralelismo_67N_1_ip.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_67N_1_ip.TabIndex = 141;
+            // 
+            // label672
+            // 
+            this.label672.AutoSize = true;
+            this.label672.Location = new System.Drawing.Point(773, 590);
+            this.label672.Name = "label672";
+            this.label672.Size = new System.Drawing.Size(203, 15);
+            this.label672.TabIndex = 142;
+            this.label672.Text = "81U ROCOF 1 Retardo (s)";
+            // 
+            // label_resultados_protecoes_paralelismo_67N_1_ip
+            // 
+            this.label_resultados_protecoes_paralelismo_67N_1_ip.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67N_1_ip.Location = new System.Drawing.Point(384, 591);
+            this.label_resultados_protecoes_paralelismo_67N_1_ip.Name = "label_resultados_protecoes_paralelismo_67N_1_ip";
+            this.label_resultados_protecoes_paralelismo_67N_1_ip.Size = new System.Drawing.Size(203, 15);
+            this.label_resultados_protecoes_paralelismo_67N_1_ip.TabIndex = 143;
+            this.label_resultados_protecoes_paralelismo_67N_1_ip.Text = "67N 1 Ip";
+            // 
+            // label_resultados_protecoes_paralelismo_67N_1_ip_unidade
+            // 
+            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade.Location = new System.Drawing.Point(689, 591);
+            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade.Name = "label_resultados_protecoes_paralelismo_67N_1_ip_unidade";
+            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade.TabIndex = 144;
+            this.label_resultados_protecoes_paralelismo_67N_1_ip_unidade.Text = "A";
+            // 
+            // textBox_resultados_protecoes_paralelismo_51V
+            // 
+            this.textBox_resultados_protecoes_paralelismo_51V.Location = new System.Drawing.Point(204, 592);
+            this.textBox_resultados_protecoes_paralelismo_51V.Name = "textBox_resultados_protecoes_paralelismo_51V";
+            this.textBox_resultados_protecoes_paralelismo_51V.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_51V.TabIndex = 145;
+            // 
+            // label653
+            // 
+            this.label653.AutoSize = true;
+            this.label653.Location = new System.Drawing.Point(8, 595);
+            this.label653.Name = "label653";
+            this.label653.Size = new System.Drawing.Size(190, 15);
+            this.label653.TabIndex = 146;
+            this.label653.Text = "51V";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao.Location = new System.Drawing.Point(982, 613);
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao.Name = "textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao";
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao.TabIndex = 147;
+            // 
+            // textBox_resultados_protecoes_paralelismo_67N_1_tdef
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef.Location = new System.Drawing.Point(593, 614);
+            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef.Name = "textBox_resultados_protecoes_paralelismo_67N_1_tdef";
+            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef.TabIndex = 148;
+            // 
+            // label671
+            // 
+            this.label671.AutoSize = true;
+            this.label671.Location = new System.Drawing.Point(773, 616);
+            this.label671.Name = "label671";
+            this.label671.Size = new System.Drawing.Size(203, 15);
+            this.label671.TabIndex = 149;
+            this.label671.Text = "81U ROCOF 1 Variação (Hz/s)";
+            // 
+            // label_resultados_protecoes_paralelismo_67N_1_tdef
+            // 
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef.Location = new System.Drawing.Point(384, 617);
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef.Name = "label_resultados_protecoes_paralelismo_67N_1_tdef";
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef.Size = new System.Drawing.Size(203, 15);
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef.TabIndex = 150;
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef.Text = "67N 1 Tempo Definido";
+            // 
+            // label_resultados_protecoes_paralelismo_67N_1_tdef_unidade
+            // 
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.Location = new System.Drawing.Point(689, 617);
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.Name = "label_resultados_protecoes_paralelismo_67N_1_tdef_unidade";
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.TabIndex = 151;
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.Text = "";
+            // 
+            // textBox_resultados_protecoes_paralelismo_59_1_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_59_1_retardo.Location = new System.Drawing.Point(204, 618);
+            this.textBox_resultados_protecoes_paralelismo_59_1_retardo.Name = "textBox_resultados_protecoes_paralelismo_59_1_retardo";
+            this.textBox_resultados_protecoes_paralelismo_59_1_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_59_1_retardo.TabIndex = 152;
+            // 
+            // label620
+            // 
+            this.label620.AutoSize = true;
+            this.label620.Location = new System.Drawing.Point(8, 621);
+            this.label620.Name = "label620";
+            this.label620.Size = new System.Drawing.Size(190, 15);
+            this.label620.TabIndex = 153;
+            this.label620.Text = "59 1 Retardo (s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo.Location = new System.Drawing.Point(982, 639);
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo";
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_retardo.TabIndex = 154;
+            // 
+            // textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo.Location = new System.Drawing.Point(593, 640);
+            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo.Name = "textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo";
+            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_67N_1_tdef_tempo.TabIndex = 155;
+            // 
+            // label663
+            // 
+            this.label663.AutoSize = true;
+            this.label663.Location = new System.Drawing.Point(773, 642);
+            this.label663.Name = "label663";
+            this.label663.Size = new System.Drawing.Size(203, 15);
+            this.label663.TabIndex = 156;
+            this.label663.Text = "81U ROCOF 2 Retardo (s)";
+            // 
+            // label628
+            // 
+            this.label628.AutoSize = true;
+            this.label628.Location = new System.Drawing.Point(384, 643);
+            this.label628.Name = "label628";
+            this.label628.Size = new System.Drawing.Size(203, 15);
+            this.label628.TabIndex = 157;
+            this.label628.Text = "67N 1 Tempo Definido Tempo (s)";
+            // 
+            // label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade
+            // 
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade.Location = new System.Drawing.Point(689, 643);
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade.Name = "label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade";
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade.Size = new System.Drawing.Size(20, 15);
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade.TabIndex = 158;
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_retardo_unidade.Text = "s";
+            // 
+            // textBox_resultados_protecoes_paralelismo_59_1_vp
+            // 
+            this.textBox_resultados_protecoes_paralelismo_59_1_vp.Location = new System.Drawing.Point(204, 644);
+            this.textBox_resultados_protecoes_paralelismo_59_1_vp.Name = "textBox_resultados_protecoes_paralelismo_59_1_vp";
+            this.textBox_resultados_protecoes_paralelismo_59_1_vp.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_59_1_vp.TabIndex = 159;
+            // 
+            // label621
+            // 
+            this.label621.AutoSize = true;
+            this.label621.Location = new System.Drawing.Point(8, 647);
+            this.label621.Name = "label621";
+            this.label621.Size = new System.Drawing.Size(190, 15);
+            this.label621.TabIndex = 160;
+            this.label621.Text = "59 1 Vp (kV)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao
+            // 
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao.Location = new System.Drawing.Point(982, 665);
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao.Name = "textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao";
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_81U_ROCOF_2_variacao.TabIndex = 161;
+            // 
+            // label_resultados_protecoes_paralelismo_67N_2
+            // 
+            this.label_resultados_protecoes_paralelismo_67N_2.AutoSize = true;
+            this.label_resultados_protecoes_paralelismo_67N_2.Location = new System.Drawing.Point(384, 666);
+            this.label_resultados_protecoes_paralelismo_67N_2.Name = "label_resultados_protecoes_paralelismo_67N_2";
+            this.label_resultados_protecoes_paralelismo_67N_2.Size = new System.Drawing.Size(40, 15);
+            this.label_resultados_protecoes_paralelismo_67N_2.TabIndex = 162;
+            this.label_resultados_protecoes_paralelismo_67N_2.Text = "67N 2";
+            // 
+            // label662
+            // 
+            this.label662.AutoSize = true;
+            this.label662.Location = new System.Drawing.Point(773, 668);
+            this.label662.Name = "label662";
+            this.label662.Size = new System.Drawing.Size(203, 15);
+            this.label662.TabIndex = 163;
+            this.label662.Text = "81U ROCOF 2 Variação (Hz/s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_59_2_retardo
+            // 
+            this.textBox_resultados_protecoes_paralelismo_59_2_retardo.Location = new System.Drawing.Point(204, 670);
+            this.textBox_resultados_protecoes_paralelismo_59_2_retardo.Name = "textBox_resultados_protecoes_paralelismo_59_2_retardo";
+            this.textBox_resultados_protecoes_paralelismo_59_2_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_59_2_retardo.TabIndex = 164;
+            // 
+            // label571
+            // 
+            this.label571.AutoSize = true;
+            this.label571.Location = new System.Drawing.Point(8, 673);
+            this.label571.Name = "label571";
+            this.label571.Size = new System.Drawing.Size(190, 15);
+            this.label571.TabIndex = 165;
+            this.label571.Text = "59 2 Retardo (s)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_67N_2_curva
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67N_2_curva.Location = new System.Drawing.Point(593, 687);
+            this.textBox_resultados_protecoes_paralelismo_67N_2_curva.Name = "textBox_resultados_protecoes_paralelismo_67N_2_curva";
+            this.textBox_resultados_protecoes_paralelismo_67N_2_curva.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_paralelismo_67N_2_curva.TabIndex = 166;
+            // 
+            // label654
+            // 
+            this.label654.AutoSize = true;
+            this.label654.Location = new System.Drawing.Point(384, 690);
+            this.label654.Name = "label654";
+            this.label654.Size = new System.Drawing.Size(203, 15);
+            this.label654.TabIndex = 167;
+            this.label654.Text = "67N 2 Curva";
+            // 
+            // textBox_resultados_protecoes_paralelismo_59_2_vp
+            // 
+            this.textBox_resultados_protecoes_paralelismo_59_2_vp.Location = new System.Drawing.Point(204, 696);
+            this.textBox_resultados_protecoes_paralelismo_59_2_vp.Name = "textBox_resultados_protecoes_paralelismo_59_2_vp";
+            this.textBox_resultados_protecoes_paralelismo_59_2_vp.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_paralelismo_59_2_vp.TabIndex = 168;
+            // 
+            // label573
+            // 
+            this.label573.AutoSize = true;
+            this.label573.Location = new System.Drawing.Point(8, 699);
+            this.label573.Name = "label573";
+            this.label573.Size = new System.Drawing.Size(190, 15);
+            this.label573.TabIndex = 169;
+            this.label573.Text = "59 2 Vp (kV)";
+            // 
+            // textBox_resultados_protecoes_paralelismo_67N_2_dir
+            // 
+            this.textBox_resultados_protecoes_paralelismo_67N_2_dir.Location = new System.Drawing.Point(593, 713);
+            this.textBox_resultados_protecoes_paralelismo_67N_2_dir.Name = "textBox_resultados_protecoes_paralelismo_67N_2_dir";
+            this.textBox_resultados_protecoes_paralelismo_67N_2_dir.Size = new System.Drawing.Size(160, 20);
+            this.textBox_resultados_protecoes_paralelismo_67N_2_dir.TabIndex = 170;
+            // 
+            // label618
+            // 
+            this.label618.AutoSize = true;
+            this.label618.Location = new System.Drawing.Point(384, 716);
+            this.label618.Name = "label618";
+            this.label618.Size = new System.Drawing.Size(203, 15);
+            this.label618.TabIndex = 171;
+            this.label618.Text = "67N 2 Direção";
             // 
             // panel45
             // 
             this.panel45.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel45.Location = new System.Drawing.Point(6, 762);
+            this.panel45.Location = new System.Drawing.Point(6, 741);
             this.panel45.Name = "panel45";
-            this.panel45.Size = new System.Drawing.Size(1140, 1);
+            this.panel45.Size = new System.Drawing.Size(1096, 1);
             this.panel45.TabIndex = 172;
             // 
             // panel46
             // 
             this.panel46.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel46.Location = new System.Drawing.Point(6, 762);
+            this.panel46.Location = new System.Drawing.Point(6, 741);
             this.panel46.Name = "panel46";
-            this.panel46.Size = new System.Drawing.Size(1140, 1);
+            this.panel46.Size = new System.Drawing.Size(1096, 1);
             this.panel46.TabIndex = 173;
             // 
             // panel47
             // 
             this.panel47.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel47.Location = new System.Drawing.Point(6, 762);
+            this.panel47.Location = new System.Drawing.Point(6, 741);
             this.panel47.Name = "panel47";
-            this.panel47.Size = new System.Drawing.Size(1140, 1);
+            this.panel47.Size = new System.Drawing.Size(1096, 1);
             this.panel47.TabIndex = 174;
             // 
             // panel48
             // 
             this.panel48.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel48.Location = new System.Drawing.Point(6, 762);
+            this.panel48.Location = new System.Drawing.Point(6, 741);
             this.panel48.Name = "panel48";
-            this.panel48.Size = new System.Drawing.Size(1140, 1);
+            this.panel48.Size = new System.Drawing.Size(1096, 1);
             this.panel48.TabIndex = 175;
             // 
             // panel51
             // 
             this.panel51.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel51.Location = new System.Drawing.Point(6, 762);
+            this.panel51.Location = new System.Drawing.Point(6, 741);
             this.panel51.Name = "panel51";
-            this.panel51.Size = new System.Drawing.Size(1140, 1);
+            this.panel51.Size = new System.Drawing.Size(1096, 1);
             this.panel51.TabIndex = 176;
             // 
             // panel50
             // 
             this.panel50.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel50.Location = new System.Drawing.Point(6, 762);
+            this.panel50.Location = new System.Drawing.Point(6, 741);
             this.panel50.Name = "panel50";
-            this.panel50.Size = new System.Drawing.Size(1140, 1);
+            this.panel50.Size = new System.Drawing.Size(1096, 1);
             this.panel50.TabIndex = 177;
             // 
             // panel49
             // 
             this.panel49.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel49.Location = new System.Drawing.Point(6, 762);
+            this.panel49.Location = new System.Drawing.Point(6, 741);
             this.panel49.Name = "panel49";
-            this.panel49.Size = new System.Drawing.Size(1140, 1);
+            this.panel49.Size = new System.Drawing.Size(1096, 1);
             this.panel49.TabIndex = 178;
             // 
             // panel52
             // 
             this.panel52.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel52.Location = new System.Drawing.Point(6, 762);
+            this.panel52.Location = new System.Drawing.Point(6, 741);
             this.panel52.Name = "panel52";
-            this.panel52.Size = new System.Drawing.Size(1140, 1);
+            this.panel52.Size = new System.Drawing.Size(1096, 1);
             this.panel52.TabIndex = 179;
             // 
             // tabPage_diagrama
@@ -27547,8 +27602,8 @@ namespace MemoDesc
             this.groupBox_diagrama.Controls.Add(this.radioButton_diagrama_imagem_outra);
             this.groupBox_diagrama.Controls.Add(this.textBox_diagrama_imagem_outra);
             this.groupBox_diagrama.Controls.Add(this.label76);
-            this.groupBox_diagrama.Controls.Add(this.pictureBox_diagrama_02);
             this.groupBox_diagrama.Controls.Add(this.pictureBox_diagrama_01);
+            this.groupBox_diagrama.Controls.Add(this.pictureBox_diagrama_02);
             this.groupBox_diagrama.Controls.Add(this.button_diagrama_imagem_outra);
             this.groupBox_diagrama.Controls.Add(this.button_diagrama_imagem_outra_preview);
             this.groupBox_diagrama.Controls.Add(this.button_diagrama_imagem_outra_apagar);
@@ -27609,27 +27664,27 @@ namespace MemoDesc
             this.label76.TabIndex = 4;
             this.label76.Text = "Imagem Outra";
             // 
-            // pictureBox_diagrama_02
-            // 
-            this.pictureBox_diagrama_02.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox_diagrama_02.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBox_diagrama_02.Location = new System.Drawing.Point(8, 72);
-            this.pictureBox_diagrama_02.Name = "pictureBox_diagrama_02";
-            this.pictureBox_diagrama_02.Size = new System.Drawing.Size(180, 135);
-            this.pictureBox_diagrama_02.TabIndex = 5;
-            this.pictureBox_diagrama_02.Click += new System.EventHandler(this.pictureBox_diagrama_02_Click);
-            this.pictureBox_diagrama_02.DoubleClick += new System.EventHandler(this.pictureBox_diagrama_02_DoubleClick);
-            // 
             // pictureBox_diagrama_01
             // 
             this.pictureBox_diagrama_01.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox_diagrama_01.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBox_diagrama_01.Location = new System.Drawing.Point(8, 213);
+            this.pictureBox_diagrama_01.Location = new System.Drawing.Point(8, 72);
             this.pictureBox_diagrama_01.Name = "pictureBox_diagrama_01";
             this.pictureBox_diagrama_01.Size = new System.Drawing.Size(180, 135);
-            this.pictureBox_diagrama_01.TabIndex = 6;
+            this.pictureBox_diagrama_01.TabIndex = 5;
             this.pictureBox_diagrama_01.Click += new System.EventHandler(this.pictureBox_diagrama_01_Click);
             this.pictureBox_diagrama_01.DoubleClick += new System.EventHandler(this.pictureBox_diagrama_01_DoubleClick);
+            // 
+            // pictureBox_diagrama_02
+            // 
+            this.pictureBox_diagrama_02.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox_diagrama_02.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox_diagrama_02.Location = new System.Drawing.Point(8, 213);
+            this.pictureBox_diagrama_02.Name = "pictureBox_diagrama_02";
+            this.pictureBox_diagrama_02.Size = new System.Drawing.Size(180, 135);
+            this.pictureBox_diagrama_02.TabIndex = 6;
+            this.pictureBox_diagrama_02.Click += new System.EventHandler(this.pictureBox_diagrama_02_Click);
+            this.pictureBox_diagrama_02.DoubleClick += new System.EventHandler(this.pictureBox_diagrama_02_DoubleClick);
             // 
             // button_diagrama_imagem_outra
             // 
@@ -27668,10 +27723,10 @@ namespace MemoDesc
             this.groupBox_diagrama_unifilar.Controls.Add(this.radioButton_diagrama_unifilar_imagem_outra);
             this.groupBox_diagrama_unifilar.Controls.Add(this.textBox_diagrama_unifilar_imagem_outra);
             this.groupBox_diagrama_unifilar.Controls.Add(this.label344);
+            this.groupBox_diagrama_unifilar.Controls.Add(this.pictureBox_diagrama_unifilar_01);
+            this.groupBox_diagrama_unifilar.Controls.Add(this.pictureBox_diagrama_unifilar_02);
             this.groupBox_diagrama_unifilar.Controls.Add(this.button_diagrama_unifilar_imagem_outra_preview);
             this.groupBox_diagrama_unifilar.Controls.Add(this.button_diagrama_unifilar_imagem_outra);
-            this.groupBox_diagrama_unifilar.Controls.Add(this.pictureBox_diagrama_unifilar_02);
-            this.groupBox_diagrama_unifilar.Controls.Add(this.pictureBox_diagrama_unifilar_01);
             this.groupBox_diagrama_unifilar.Controls.Add(this.button_diagrama_unifilar_imagem_outra_apagar);
             this.groupBox_diagrama_unifilar.Location = new System.Drawing.Point(456, 18);
             this.groupBox_diagrama_unifilar.Name = "groupBox_diagrama_unifilar";
@@ -27729,47 +27784,47 @@ namespace MemoDesc
             this.label344.TabIndex = 4;
             this.label344.Text = "Imagem Outra";
             // 
+            // pictureBox_diagrama_unifilar_01
+            // 
+            this.pictureBox_diagrama_unifilar_01.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox_diagrama_unifilar_01.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox_diagrama_unifilar_01.Location = new System.Drawing.Point(8, 72);
+            this.pictureBox_diagrama_unifilar_01.Name = "pictureBox_diagrama_unifilar_01";
+            this.pictureBox_diagrama_unifilar_01.Size = new System.Drawing.Size(180, 135);
+            this.pictureBox_diagrama_unifilar_01.TabIndex = 5;
+            this.pictureBox_diagrama_unifilar_01.Click += new System.EventHandler(this.pictureBox_diagrama_unifilar_01_Click);
+            this.pictureBox_diagrama_unifilar_01.DoubleClick += new System.EventHandler(this.pictureBox_diagrama_unifilar_01_DoubleClick);
+            // 
+            // pictureBox_diagrama_unifilar_02
+            // 
+            this.pictureBox_diagrama_unifilar_02.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox_diagrama_unifilar_02.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox_diagrama_unifilar_02.Location = new System.Drawing.Point(8, 213);
+            this.pictureBox_diagrama_unifilar_02.Name = "pictureBox_diagrama_unifilar_02";
+            this.pictureBox_diagrama_unifilar_02.Size = new System.Drawing.Size(180, 135);
+            this.pictureBox_diagrama_unifilar_02.TabIndex = 6;
+            this.pictureBox_diagrama_unifilar_02.Click += new System.EventHandler(this.pictureBox_diagrama_unifilar_02_Click);
+            this.pictureBox_diagrama_unifilar_02.DoubleClick += new System.EventHandler(this.pictureBox_diagrama_unifilar_02_DoubleClick);
+            // 
             // button_diagrama_unifilar_imagem_outra_preview
             // 
-            this.button_diagrama_unifilar_imagem_outra_preview.Location = new System.Drawing.Point(8, 72);
+            this.button_diagrama_unifilar_imagem_outra_preview.Location = new System.Drawing.Point(8, 354);
             this.button_diagrama_unifilar_imagem_outra_preview.Name = "button_diagrama_unifilar_imagem_outra_preview";
             this.button_diagrama_unifilar_imagem_outra_preview.Size = new System.Drawing.Size(85, 24);
-            this.button_diagrama_unifilar_imagem_outra_preview.TabIndex = 5;
+            this.button_diagrama_unifilar_imagem_outra_preview.TabIndex = 7;
             this.button_diagrama_unifilar_imagem_outra_preview.Text = "Visualizar";
             this.button_diagrama_unifilar_imagem_outra_preview.UseVisualStyleBackColor = true;
             this.button_diagrama_unifilar_imagem_outra_preview.Click += new System.EventHandler(this.button_diagrama_unifilar_imagem_outra_preview_Click);
             // 
             // button_diagrama_unifilar_imagem_outra
             // 
-            this.button_diagrama_unifilar_imagem_outra.Location = new System.Drawing.Point(101, 72);
+            this.button_diagrama_unifilar_imagem_outra.Location = new System.Drawing.Point(101, 354);
             this.button_diagrama_unifilar_imagem_outra.Name = "button_diagrama_unifilar_imagem_outra";
             this.button_diagrama_unifilar_imagem_outra.Size = new System.Drawing.Size(80, 24);
-            this.button_diagrama_unifilar_imagem_outra.TabIndex = 6;
+            this.button_diagrama_unifilar_imagem_outra.TabIndex = 8;
             this.button_diagrama_unifilar_imagem_outra.Text = "Buscar...";
             this.button_diagrama_unifilar_imagem_outra.UseVisualStyleBackColor = true;
             this.button_diagrama_unifilar_imagem_outra.Click += new System.EventHandler(this.button_diagrama_unifilar_imagem_outra_Click);
-            // 
-            // pictureBox_diagrama_unifilar_02
-            // 
-            this.pictureBox_diagrama_unifilar_02.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox_diagrama_unifilar_02.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBox_diagrama_unifilar_02.Location = new System.Drawing.Point(8, 102);
-            this.pictureBox_diagrama_unifilar_02.Name = "pictureBox_diagrama_unifilar_02";
-            this.pictureBox_diagrama_unifilar_02.Size = new System.Drawing.Size(180, 135);
-            this.pictureBox_diagrama_unifilar_02.TabIndex = 7;
-            this.pictureBox_diagrama_unifilar_02.Click += new System.EventHandler(this.pictureBox_diagrama_unifilar_02_Click);
-            this.pictureBox_diagrama_unifilar_02.DoubleClick += new System.EventHandler(this.pictureBox_diagrama_unifilar_02_DoubleClick);
-            // 
-            // pictureBox_diagrama_unifilar_01
-            // 
-            this.pictureBox_diagrama_unifilar_01.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox_diagrama_unifilar_01.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBox_diagrama_unifilar_01.Location = new System.Drawing.Point(8, 243);
-            this.pictureBox_diagrama_unifilar_01.Name = "pictureBox_diagrama_unifilar_01";
-            this.pictureBox_diagrama_unifilar_01.Size = new System.Drawing.Size(180, 135);
-            this.pictureBox_diagrama_unifilar_01.TabIndex = 8;
-            this.pictureBox_diagrama_unifilar_01.Click += new System.EventHandler(this.pictureBox_diagrama_unifilar_01_Click);
-            this.pictureBox_diagrama_unifilar_01.DoubleClick += new System.EventHandler(this.pictureBox_diagrama_unifilar_01_DoubleClick);
             // 
             // button_diagrama_unifilar_imagem_outra_apagar
             // 
@@ -28887,114 +28942,114 @@ namespace MemoDesc
             this.radioButton2.Text = "Não exibir";
             this.radioButton2.UseVisualStyleBackColor = true;
             // 
-            // Tempo
-            // 
-            this.Tempo.HeaderText = "Tempo (s)";
-            this.Tempo.Name = "Tempo";
-            // 
             // Corrente
             // 
-            this.Corrente.HeaderText = "Corrente (A)";
+            this.Corrente.HeaderText = "Corrente (x Ip)";
             this.Corrente.Name = "Corrente";
+            // 
+            // Tempo
+            // 
+            this.Tempo.HeaderText = "Tempo (x DT)";
+            this.Tempo.Name = "Tempo";
             // 
             // dataGridViewTextBoxColumn1
             // 
-            this.dataGridViewTextBoxColumn1.HeaderText = "Tempo (s)";
+            this.dataGridViewTextBoxColumn1.HeaderText = "Corrente (x Ip)";
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
             // 
             // dataGridViewTextBoxColumn2
             // 
-            this.dataGridViewTextBoxColumn2.HeaderText = "Corrente (A)";
+            this.dataGridViewTextBoxColumn2.HeaderText = "Tempo (x DT)";
             this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
             // 
             // dataGridViewTextBoxColumn3
             // 
-            this.dataGridViewTextBoxColumn3.HeaderText = "Tempo (s)";
+            this.dataGridViewTextBoxColumn3.HeaderText = "Corrente (x Ip)";
             this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
             // 
             // dataGridViewTextBoxColumn4
             // 
-            this.dataGridViewTextBoxColumn4.HeaderText = "Corrente (A)";
+            this.dataGridViewTextBoxColumn4.HeaderText = "Tempo (x DT)";
             this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
             // 
             // dataGridViewTextBoxColumn7
             // 
-            this.dataGridViewTextBoxColumn7.HeaderText = "Tempo (s)";
+            this.dataGridViewTextBoxColumn7.HeaderText = "Corrente (x Ip)";
             this.dataGridViewTextBoxColumn7.Name = "dataGridViewTextBoxColumn7";
             // 
             // dataGridViewTextBoxColumn8
             // 
-            this.dataGridViewTextBoxColumn8.HeaderText = "Corrente (A)";
+            this.dataGridViewTextBoxColumn8.HeaderText = "Tempo (x DT)";
             this.dataGridViewTextBoxColumn8.Name = "dataGridViewTextBoxColumn8";
             // 
             // dataGridViewTextBoxColumn9
             // 
-            this.dataGridViewTextBoxColumn9.HeaderText = "Tempo (s)";
+            this.dataGridViewTextBoxColumn9.HeaderText = "Corrente (x Ip)";
             this.dataGridViewTextBoxColumn9.Name = "dataGridViewTextBoxColumn9";
             // 
             // dataGridViewTextBoxColumn10
             // 
-            this.dataGridViewTextBoxColumn10.HeaderText = "Corrente (A)";
+            this.dataGridViewTextBoxColumn10.HeaderText = "Tempo (x DT)";
             this.dataGridViewTextBoxColumn10.Name = "dataGridViewTextBoxColumn10";
             // 
             // dataGridViewTextBoxColumn6
             // 
-            this.dataGridViewTextBoxColumn6.HeaderText = "Tempo (s)";
+            this.dataGridViewTextBoxColumn6.HeaderText = "Corrente (x Ip)";
             this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
             // 
             // dataGridViewTextBoxColumn5
             // 
-            this.dataGridViewTextBoxColumn5.HeaderText = "Corrente (A)";
+            this.dataGridViewTextBoxColumn5.HeaderText = "Tempo (x DT)";
             this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
             // 
             // dataGridViewTextBoxColumn11
             // 
-            this.dataGridViewTextBoxColumn11.HeaderText = "Tempo (s)";
+            this.dataGridViewTextBoxColumn11.HeaderText = "Corrente (x Ip)";
             this.dataGridViewTextBoxColumn11.Name = "dataGridViewTextBoxColumn11";
             // 
             // dataGridViewTextBoxColumn12
             // 
-            this.dataGridViewTextBoxColumn12.HeaderText = "Corrente (A)";
+            this.dataGridViewTextBoxColumn12.HeaderText = "Tempo (x DT)";
             this.dataGridViewTextBoxColumn12.Name = "dataGridViewTextBoxColumn12";
             // 
             // dataGridViewTextBoxColumn17
             // 
-            this.dataGridViewTextBoxColumn17.HeaderText = "Tempo (s)";
+            this.dataGridViewTextBoxColumn17.HeaderText = "Corrente (x Ip)";
             this.dataGridViewTextBoxColumn17.Name = "dataGridViewTextBoxColumn17";
             // 
             // dataGridViewTextBoxColumn18
             // 
-            this.dataGridViewTextBoxColumn18.HeaderText = "Corrente (A)";
+            this.dataGridViewTextBoxColumn18.HeaderText = "Tempo (x DT)";
             this.dataGridViewTextBoxColumn18.Name = "dataGridViewTextBoxColumn18";
             // 
             // dataGridViewTextBoxColumn13
             // 
-            this.dataGridViewTextBoxColumn13.HeaderText = "Tempo (s)";
+            this.dataGridViewTextBoxColumn13.HeaderText = "Corrente (x Ip)";
             this.dataGridViewTextBoxColumn13.Name = "dataGridViewTextBoxColumn13";
             // 
             // dataGridViewTextBoxColumn14
             // 
-            this.dataGridViewTextBoxColumn14.HeaderText = "Corrente (A)";
+            this.dataGridViewTextBoxColumn14.HeaderText = "Tempo (x DT)";
             this.dataGridViewTextBoxColumn14.Name = "dataGridViewTextBoxColumn14";
             // 
             // dataGridViewTextBoxColumn15
             // 
-            this.dataGridViewTextBoxColumn15.HeaderText = "Tempo (s)";
+            this.dataGridViewTextBoxColumn15.HeaderText = "Corrente (x Ip)";
             this.dataGridViewTextBoxColumn15.Name = "dataGridViewTextBoxColumn15";
             // 
             // dataGridViewTextBoxColumn16
             // 
-            this.dataGridViewTextBoxColumn16.HeaderText = "Corrente (A)";
+            this.dataGridViewTextBoxColumn16.HeaderText = "Tempo (x DT)";
             this.dataGridViewTextBoxColumn16.Name = "dataGridViewTextBoxColumn16";
             // 
             // dataGridViewTextBoxColumn19
             // 
-            this.dataGridViewTextBoxColumn19.HeaderText = "Tempo (s)";
+            this.dataGridViewTextBoxColumn19.HeaderText = "Corrente (x Ip)";
             this.dataGridViewTextBoxColumn19.Name = "dataGridViewTextBoxColumn19";
             // 
             // dataGridViewTextBoxColumn20
             // 
-            this.dataGridViewTextBoxColumn20.HeaderText = "Corrente (A)";
+            this.dataGridViewTextBoxColumn20.HeaderText = "Tempo (x DT)";
             this.dataGridViewTextBoxColumn20.Name = "dataGridViewTextBoxColumn20";
             // 
             // timer_progressbar
@@ -29053,8 +29108,8 @@ namespace MemoDesc
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_rele_51gs_tabela_curvas)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_rele_51N_tabela_curvas)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_rele_51_tabela_curvas)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_entrada_tabela_curvas_terra)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_entrada_tabela_curvas_neutro)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_entrada_tabela_curvas_terra)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_entrada_tabela_curvas_fase)).EndInit();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
@@ -29370,28 +29425,28 @@ namespace MemoDesc
             this.panel_tabpage_paralelismo.PerformLayout();
             this.tabPage_paralelismo.ResumeLayout(false);
             this.tabPage_paralelismo.PerformLayout();
-            this.groupBox_rele_81.ResumeLayout(false);
-            this.groupBox_rele_81.PerformLayout();
+            this.groupBox_rele_50N.ResumeLayout(false);
+            this.groupBox_rele_50N.PerformLayout();
+            this.groupBox_rele_50.ResumeLayout(false);
+            this.groupBox_rele_50.PerformLayout();
             this.groupBox_rele_79.ResumeLayout(false);
             this.groupBox_rele_79.PerformLayout();
             this.groupBox_rele_47.ResumeLayout(false);
             this.groupBox_rele_47.PerformLayout();
             this.groupBox_rele_59.ResumeLayout(false);
             this.groupBox_rele_59.PerformLayout();
+            this.groupBox_rele_81.ResumeLayout(false);
+            this.groupBox_rele_81.PerformLayout();
             this.groupBox_rele_27.ResumeLayout(false);
             this.groupBox_rele_27.PerformLayout();
             this.panel_rele_51gs_param_curva.ResumeLayout(false);
             this.panel_rele_51gs_param_curva.PerformLayout();
             this.groupBox_rele_51gs.ResumeLayout(false);
             this.groupBox_rele_51gs.PerformLayout();
-            this.groupBox_rele_50N.ResumeLayout(false);
-            this.groupBox_rele_50N.PerformLayout();
             this.panel_rele_51N_param_curva.ResumeLayout(false);
             this.panel_rele_51N_param_curva.PerformLayout();
             this.groupBox_rele_51N.ResumeLayout(false);
             this.groupBox_rele_51N.PerformLayout();
-            this.groupBox_rele_50.ResumeLayout(false);
-            this.groupBox_rele_50.PerformLayout();
             this.panel_rele_51_param_curva.ResumeLayout(false);
             this.panel_rele_51_param_curva.PerformLayout();
             this.groupBox_rele_51.ResumeLayout(false);
@@ -29408,10 +29463,6 @@ namespace MemoDesc
             this.groupBox_dados_rele.PerformLayout();
             this.tabPage_rele.ResumeLayout(false);
             this.tabPage_rele.PerformLayout();
-            this.panel_fornecimento_51gs_param_curva.ResumeLayout(false);
-            this.panel_fornecimento_51gs_param_curva.PerformLayout();
-            this.groupBox_fornecimento_51gs.ResumeLayout(false);
-            this.groupBox_fornecimento_51gs.PerformLayout();
             this.groupBox_fornecimento_50N.ResumeLayout(false);
             this.groupBox_fornecimento_50N.PerformLayout();
             this.panel_fornecimento_51N_param_curva.ResumeLayout(false);
@@ -29420,6 +29471,10 @@ namespace MemoDesc
             this.groupBox_fornecimento_51N.PerformLayout();
             this.groupBox_fornecimento_50.ResumeLayout(false);
             this.groupBox_fornecimento_50.PerformLayout();
+            this.panel_fornecimento_51gs_param_curva.ResumeLayout(false);
+            this.panel_fornecimento_51gs_param_curva.PerformLayout();
+            this.groupBox_fornecimento_51gs.ResumeLayout(false);
+            this.groupBox_fornecimento_51gs.PerformLayout();
             this.panel_fornecimento_51_param_curva.ResumeLayout(false);
             this.panel_fornecimento_51_param_curva.PerformLayout();
             this.groupBox_fornecimento_51.ResumeLayout(false);
