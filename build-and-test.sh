@@ -9,6 +9,6 @@ dotnet build "$top/stubs/Servidores/Servidores.csproj" -c Release -nologo -v q
 work=$(mktemp -d)
 mkdir -p "$work/programdata"
 cd "$work"
-LANG=pt_BR.UTF-8 ProgramData="$work/programdata" xvfb-run -a mono \
+HOME="$work" LANG=pt_BR.UTF-8 ProgramData="$work/programdata" xvfb-run -a mono \
   ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
   "$top/tests/MemoDesc.Tests/bin/Release/net48/MemoDesc.Tests.dll" -noappdomain -parallel none

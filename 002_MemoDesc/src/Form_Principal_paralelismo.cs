@@ -8,6 +8,15 @@ namespace MemoDesc
 {
 	public partial class Form_principal : System.Windows.Forms.Form
 	{
+		/// <summary>
+		/// Choosing the kind of paralleling unlocks or locks the generator and protection groups at
+		/// once and recalculates.
+		/// </summary>
+		private void radioButton_Paralelismo_Geral_CheckedChanged(System.Object sender, System.EventArgs e)
+		{
+			verifica_selecao_paralelismo();
+			if (tabControl.Visible && criar_novo_projeto == false) { calcula_tudo(); atualiza_textboxes(); }
+		}
 
 		/// <summary>
 		/// Normalises the 51V entry when focus leaves. An empty box becomes "0". Any number is

@@ -33,7 +33,7 @@ namespace MemoDesc
 
         private void button2_Click(object sender, EventArgs e)
         {
-            Form.ActiveForm.Close();
+            this.Close();
         }
         private void Form_cabecalho_Load(object sender, EventArgs e)
         {
@@ -243,9 +243,9 @@ namespace MemoDesc
                 swArq.WriteLine("# fim texto");
                 swArq.Close();
             }
-            // This closes whichever form is active, which is this dialog while it has focus, since
-            // it is TopMost and the user has just clicked in it.
-            Form.ActiveForm.Close();
+            // This dialog, not Form.ActiveForm: with no window manager (Xvfb) there is no active
+            // form and the click would end the program.
+            this.Close();
         }
 
         /// <summary>

@@ -115,7 +115,9 @@ namespace MemoDesc
             // these three must stay consistent with where button_logo_Click copied the file.
             if (this.textBox_logo.Text != string.Empty)
             {
-                Logo.ImageLocation = this.pasta_memodesc_temp + this.nome_projeto_tmdx + "/" + textBox_logo.Text;
+                // ImageLocation is read as a URI, where the temp folder's "C:/" would stand for a
+                // drive even where it is a relative folder (Linux), so the full path is given.
+                Logo.ImageLocation = System.IO.Path.GetFullPath(this.pasta_memodesc_temp + this.nome_projeto_tmdx + "/" + textBox_logo.Text);
                 
                 this.button_logo_apagar.Enabled = true;
             }
@@ -412,6 +414,8 @@ namespace MemoDesc
                         (control as TextBox).Clear();
                     else if (control is MaskedTextBox)
                         (control as MaskedTextBox).Clear();
+                    else if (control is RichTextBox)
+                        (control as RichTextBox).Clear();
                     else if (control is CheckBox)
                         (control as CheckBox).Checked = false;
                     else if (control is ComboBox)

@@ -84,6 +84,9 @@ namespace MemoDesc {
 
 							//trata arquivo
 							//limpa pasta antiga
+							// A project saved in this session has its folder but no copy of the
+							// file here, so the copy is cleared only when there is one.
+							if (File.Exists(pasta_memodesc_temp + file_name)) {
 							FileInfo fileinfo_tmd = new FileInfo(pasta_memodesc_temp + file_name);
 							bool readonly_tmd = fileinfo_tmd.IsReadOnly;
 							// File.Delete fails on a read-only file, so the flag is cleared before
@@ -92,6 +95,7 @@ namespace MemoDesc {
 								fileinfo_tmd.IsReadOnly = false;
 							}
 							File.Delete(pasta_memodesc_temp + file_name);
+							}
 
 							//cria pasta nova
 							File.Copy(arquivo, pasta_memodesc_temp + file_name);

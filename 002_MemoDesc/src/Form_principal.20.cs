@@ -38,8 +38,7 @@ namespace MemoDesc
             using (StreamReader file = System.IO.File.OpenText(abrir))
             {
             // Only FormatException is caught here. An out-of-range SelectedIndex throws
-            // ArgumentOutOfRangeException, and a missing observacoes.txt throws
-            // FileNotFoundException; neither is handled by this try.
+            // ArgumentOutOfRangeException, which this try does not handle.
             try
             {
 
@@ -1410,6 +1409,9 @@ namespace MemoDesc
                         comboBox_trafo_ponto_ansi.SelectedIndex = Convert.ToInt16(file.ReadLine());
                         checkBox_Observacoes_acrescentar.Checked = Convert.ToBoolean(file.ReadLine());
 
+                        // A .tmd opened by itself has no notes file beside it; the notes box then
+                        // keeps its text, as on a read error below.
+                        if (System.IO.File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/observacoes.txt"))
                         using (System.IO.StreamReader obs = System.IO.File.OpenText(pasta_memodesc_temp + nome_projeto_tmdx + "/observacoes.txt"))
                         {
                             // A read error on the notes file is swallowed. The notes box simply
@@ -3003,7 +3005,7 @@ namespace MemoDesc
                 }
                 else
                 {
-                    if (textBox_logo.Text != "") { Logo.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_logo.Text; }
+                    if (textBox_logo.Text != "") { Logo.ImageLocation = System.IO.Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_logo.Text); }
                     else
                     {
                         Logo.ImageLocation = null;

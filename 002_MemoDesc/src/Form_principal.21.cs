@@ -261,6 +261,8 @@ namespace MemoDesc
         //seleciona a tab
         private void tabControl_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            // novo_projeto selects the first tab after clearing the chart limit boxes and before refilling them
+            if (criar_novo_projeto) return;
             // The axis limits are reapplied on every tab change, before any tab-specific work, so
             // the coordination tab always redraws with the current limits.
             ajusta_limites_coordenogramas();
@@ -498,6 +500,7 @@ namespace MemoDesc
                 {
                     label_coord_50_inst.Enabled = true;
                     label_coord_50.Enabled = true;
+                    comboBox_coord_50_ip.Enabled = true;
                     //preenche o valor alterado
                     if (checkBox_rele_50_corrente_alterar.Checked)
                     {
@@ -571,6 +574,7 @@ namespace MemoDesc
                 {
                     label_coord_50N_inst.Enabled = true;
                     label_coord_50N.Enabled = true;
+                    comboBox_coord_50N_ip.Enabled = true;
                     //preenche o valor alterado
                     if (checkBox_rele_50N_corrente_alterar.Checked)
                     {

@@ -420,6 +420,9 @@ namespace MemoDesc
         {
             //LITERAIS
             this.comboBox_elo_fusivel_tipo.Items.Clear();
+            // The coordination chart's fuse box lists the same types, in the same order, since
+            // the two boxes copy each other's SelectedIndex.
+            this.comboBox_coordenograma_elo_fusivel.Items.Clear();
 
             #region SQLite
             using (SQLiteConnection dBConnection = new SQLiteConnection("Data Source=" + program_files_folder + path_elos))
@@ -436,6 +439,7 @@ namespace MemoDesc
                     while (reader.Read())
                     {
                         comboBox_elo_fusivel_tipo.Items.Add((string)reader["Name"]);
+                        comboBox_coordenograma_elo_fusivel.Items.Add((string)reader["Name"]);
                     }
                 }
             }

@@ -341,7 +341,8 @@ namespace MemoDesc
 			// selected. Otherwise the entered values are used as they stand, and
 			// calcula_icc_maximo always runs.
 			if(radioButton_icc_impedancia.Checked){ calcula_icc_impedancias();}
-			calcula_icc_maximo();
+			// An Icc box left as "somente números" must not stop the study.
+			try { calcula_icc_maximo(); } catch(FormatException) {}
 			tc_alimentador(); relacao_tc_calc();
 			exatidao_tc_calc(); minimos_maximos_corrente();
 			minimos_maximos_tensoes(); relacao_tp_calc();

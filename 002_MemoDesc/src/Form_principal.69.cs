@@ -679,13 +679,14 @@ namespace MemoDesc
         {
             // ImageLocation makes the box load the file from the project temp folder, built from
             // the same path rule as deletion.
-            pictureBox_diagrama_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_diagrama_imagem_outra.Text;
+            // Full path, as ImageLocation reads a URI where "C:/" stands for a drive.
+            pictureBox_diagrama_preview.ImageLocation = System.IO.Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_diagrama_imagem_outra.Text);
             pictureBox_diagrama_preview.BringToFront();
             pictureBox_diagrama_preview.Visible = true;
         }
         private void button_diagrama_unifilar_imagem_outra_preview_Click(object sender, EventArgs e)
         {
-            pictureBox_diagrama_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_diagrama_unifilar_imagem_outra.Text;
+            pictureBox_diagrama_preview.ImageLocation = System.IO.Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_diagrama_unifilar_imagem_outra.Text);
             pictureBox_diagrama_preview.BringToFront();
             pictureBox_diagrama_preview.Visible = true;
         }
@@ -744,7 +745,7 @@ namespace MemoDesc
         private void button_anexos_preview_01_Click(object sender, EventArgs e)
         {
             // The attachment preview uses its own box, with the same project-folder path rule.
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_anexos_caminho_01.Text;
+            pictureBox_anexos_preview.ImageLocation = System.IO.Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + "/" + textBox_anexos_caminho_01.Text);
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }

@@ -27,7 +27,7 @@ namespace MemoDesc
         {
             // The text box holds only the bare file name, so the preview is read from the copy in
             // the project temp folder, not from the original location.
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_02.Text;
+            pictureBox_anexos_preview.ImageLocation = System.IO.Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_02.Text);
             // The single preview box is shared by all slots. It must be brought to the front or it
             // can open behind the slot controls. Clicking it hides it again.
             pictureBox_anexos_preview.BringToFront();
@@ -95,7 +95,7 @@ namespace MemoDesc
 
         private void button_anexos_preview_03_Click(object sender, EventArgs e)
         {
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_03.Text;
+            pictureBox_anexos_preview.ImageLocation = System.IO.Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_03.Text);
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }
@@ -153,7 +153,7 @@ namespace MemoDesc
 
         private void button_anexos_preview_04_Click(object sender, EventArgs e)
         {
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_04.Text;
+            pictureBox_anexos_preview.ImageLocation = System.IO.Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_04.Text);
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }
@@ -211,7 +211,7 @@ namespace MemoDesc
 
         private void button_anexos_preview_05_Click(object sender, EventArgs e)
         {
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_05.Text;
+            pictureBox_anexos_preview.ImageLocation = System.IO.Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_05.Text);
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }
@@ -270,7 +270,7 @@ namespace MemoDesc
 
         private void button_anexos_preview_06_Click(object sender, EventArgs e)
         {
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_06.Text;
+            pictureBox_anexos_preview.ImageLocation = System.IO.Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_06.Text);
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }
@@ -329,7 +329,7 @@ namespace MemoDesc
 
         private void button_anexos_preview_07_Click(object sender, EventArgs e)
         {
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_07.Text;
+            pictureBox_anexos_preview.ImageLocation = System.IO.Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_07.Text);
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }
@@ -387,7 +387,7 @@ namespace MemoDesc
 
         private void button_anexos_preview_08_Click(object sender, EventArgs e)
         {
-            pictureBox_anexos_preview.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_08.Text;
+            pictureBox_anexos_preview.ImageLocation = System.IO.Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_anexos_caminho_08.Text);
             pictureBox_anexos_preview.BringToFront();
             pictureBox_anexos_preview.Visible = true;
         }

@@ -49,7 +49,8 @@ namespace MemoDesc
             section.PageSetup.StartingNumber = 1;
 
             // Cabeçalho            
-            if (System.IO.File.Exists(pasta_memodesc_temp + file_name))
+            // The file Form_cabecalho writes, in an unsaved or just saved project too.
+            if (System.IO.File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/header/header.dll"))
             {
                 try
                 {

@@ -240,7 +240,7 @@ namespace MemoDesc
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            Form.ActiveForm.Close();
+            this.Close();
         }
 
         /// <summary>

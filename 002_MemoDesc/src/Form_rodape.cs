@@ -29,9 +29,8 @@ namespace MemoDesc
 
         private void button2_Click(object sender, EventArgs e)
         {
-            // ActiveForm is the application's currently active form. This dialog is TopMost, so
-            // closing it returns without saving anything.
-            ActiveForm.Close();
+            // Closing returns without saving anything.
+            this.Close();
         }
 
         private void Form_rodape_Load(object sender, EventArgs e)
@@ -66,7 +65,7 @@ namespace MemoDesc
             }
 
             // Closes the dialog only after the using block has flushed and closed the file.
-            ActiveForm.Close();
+            this.Close();
         }
 
         private void button_titulo_Click(object sender, EventArgs e)

@@ -9,7 +9,7 @@
 //       --smtp   mail server stand-in on 127.0.0.1:PORTA that always refuses (554 at greeting),
 //                see ServidorSmtp.cs; PORTA 0 picks a free port (the line "SMTP 127.0.0.1:N" tells it)
 //       --pasta  folder whose files the web stand-in serves (none given: every file is 404)
-//       --versao version the version list announces (default 1.0.0, the program's own version,
+//       --versao version the version list announces (default 2.12.76, the program's own version,
 //                so no update is offered)
 //     Prints "HTTP http://127.0.0.1:N/", "SMTP 127.0.0.1:N", then "pronto" when listening; one line per
 //     request after that. Runs until killed.
@@ -39,7 +39,7 @@ namespace Servidores
                 }
 
                 int? http = null, smtp = null;
-                string pasta = null, versao = "1.0.0";
+                string pasta = null, versao = "2.12.76";
                 for (int i = 0; i < args.Length; i++)
                 {
                     string valor = i + 1 < args.Length ? args[i + 1] : null;

@@ -98,6 +98,153 @@ namespace MemoDesc.Tests
             }
         }
 
+        /// <summary>
+        /// Makes a new empty folder the working folder and returns it. The program keeps its temp
+        /// project folders under the relative path C:/EvreRen/Temp/, and the xunit runner starts
+        /// the tests in the test assembly's folder, so a test that saves or opens projects calls
+        /// this first to start from no leftovers.
+        /// </summary>
+        public static string Nova_pasta_de_trabalho()
+        {
+            string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "memodesc_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(pasta);
+            Environment.CurrentDirectory = pasta;
+            return pasta;
+        }
+
+        /// <summary>Paths the next file dialogs (Open/Save) receive, in order; null cancels one.</summary>
+        static readonly Queue<string> arquivos = new Queue<string>();
+
+        static Timer escolhedor;
+
+        static Janela()
+        {
+            Responder_dialogos_sempre();
+        }
+
+        /// <summary>
+        /// Answers the next file dialog the code shows as a user would: types the path into its
+        /// file name box and presses Open/Save, or presses Cancel when the path is null. A dialog
+        /// with no answer left is cancelled.
+        /// </summary>
+        public static void Escolher_arquivo(string caminho)
+        {
+            arquivos.Enqueue(caminho);
+            Responder_dialogos_sempre();
+        }
+
+        /// <summary>
+        /// Starts answering file dialogs (from the first use of Janela on), so a dialog no test
+        /// expected, e.g. the Save that closing a project asks for when answered Yes, is cancelled
+        /// instead of blocking the run.
+        /// </summary>
+        static void Responder_dialogos_sempre()
+        {
+            if (escolhedor == null)
+            {
+                escolhedor = new Timer { Interval = 50 };
+                escolhedor.Tick += (s, e) => Responder_dialogos_de_arquivo();
+                escolhedor.Start();
+            }
+        }
+
+        static void Responder_dialogos_de_arquivo()
+        {
+            foreach (Form f in ToList(Application.OpenForms))
+            {
+                // Mono's FileDialog shows a form of this type; its file name box is the only plain
+                // ComboBox that takes typing.
+                if (f.GetType().Name != "DialogForm" || !f.Visible)
+                    continue;
+                ComboBox nome = null;
+                foreach (Control c in f.Controls)
+                    if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                        nome = (ComboBox)c;
+                string caminho = arquivos.Count > 0 ? arquivos.Dequeue() : null;
+                if (caminho != null && nome != null)
+                {
+                    nome.Text = caminho;
+                    ((Button)f.AcceptButton).PerformClick();
+                }
+                else
+                    ((Button)f.CancelButton).PerformClick();
+            }
+        }
+
+        /// <summary>
+        /// Keeps the values under HKCU\chave as they are now; disposing puts them back (or removes
+        /// the key when it did not exist), so a test that writes the registry leaves it as found.
+        /// </summary>
+        public static IDisposable Guardar_registro(string chave)
+        {
+            var valores = new Dictionary<string, object>();
+            bool existia;
+            using (Microsoft.Win32.RegistryKey k = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(chave))
+            {
+                existia = k != null;
+                if (existia)
+                    foreach (string n in k.GetValueNames())
+                        valores[n] = k.GetValue(n);
+            }
+            return new Restaurar(() =>
+            {
+                if (!existia)
+                {
+                    Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(chave, false);
+                    return;
+                }
+                using (Microsoft.Win32.RegistryKey k = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(chave))
+                {
+                    foreach (string n in k.GetValueNames())
+                        if (!valores.ContainsKey(n))
+                            k.DeleteValue(n);
+                    foreach (var v in valores)
+                        k.SetValue(v.Key, v.Value);
+                }
+            });
+        }
+
+        sealed class Restaurar : IDisposable
+        {
+            readonly Action acao;
+            public Restaurar(Action acao) { this.acao = acao; }
+            public void Dispose() { acao(); }
+        }
+
+        /// <summary>
+        /// Puts the shipped reles.db and elos.db (copied beside the tests) into the program's data
+        /// folder, as the program's first run does from its own folder (under the test runner the
+        /// program looks for them beside xunit.console instead). Call before Abrir.
+        /// </summary>
+        public static void Copiar_bancos()
+        {
+            string origem = System.IO.Path.GetDirectoryName(typeof(Janela).Assembly.Location);
+            string destino = System.IO.Path.Combine(Environment.GetEnvironmentVariable("ProgramData") ?? "", "Treineinsite") + "/Gartevan Tools/";
+            System.IO.Directory.CreateDirectory(destino);
+            foreach (string nome in new[] { "reles.db", "elos.db" })
+                System.IO.File.Copy(System.IO.Path.Combine(origem, nome), destino + nome, true);
+        }
+
+        /// <summary>Pumps the message loop until condicao holds or segundos pass; returns condicao.</summary>
+        public static bool Esperar(Func<bool> condicao, int segundos = 20)
+        {
+            DateTime fim = DateTime.Now.AddSeconds(segundos);
+            while (!condicao() && DateTime.Now < fim)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condicao();
+        }
+
+        /// <summary>Closes a window answering No to what closing asks (e.g. whether to save the project).</summary>
+        public static void Fechar(Form janela)
+        {
+            Responder_sim = false;
+            janela.Close();
+            Application.DoEvents();
+        }
+
         /// <summary>Runs the handler wired to an event of a control (e.g. "Click", "Leave"), as a user action would.</summary>
         public static void Disparar(Control controle, string evento)
         {

@@ -1,0 +1,159 @@
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MemoDesc.Tests
+{
+    public class ProjetoTests
+    {
+        static void Clicar(Form_principal janela, string item)
+        {
+            Janela.Campo<ToolStripItem>(janela, item).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Fills fields on several tabs: a text, a combo, a check and a transformer field.</summary>
+        static void Preencher(Form_principal janela)
+        {
+            Janela.Campo<TextBox>(janela, "textBox_titulo").Text = "Obra teste";
+            Janela.Campo<TextBox>(janela, "textBox_trafo_potencia_nonimal_01").Text = "500";
+            Janela.Campo<TextBox>(janela, "textBox_concessionaria").Text = "Concessionária X";
+            Janela.Campo<ComboBox>(janela, "comboBox_fornecimento_51_curva_tipo").SelectedIndex = 2;
+            Janela.Campo<CheckBox>(janela, "checkBox_tp_raiz_de_tres_primario").Checked = true;
+            // The legends are the last lines of the project file.
+            Janela.Campo<TextBox>(janela, "textBox_coord_config_legenda_1").Text = "Legenda X";
+        }
+
+        static void Conferir(Form_principal janela)
+        {
+            Assert.Equal("Obra teste", Janela.Campo<TextBox>(janela, "textBox_titulo").Text);
+            Assert.Equal("500", Janela.Campo<TextBox>(janela, "textBox_trafo_potencia_nonimal_01").Text);
+            Assert.Equal("Concessionária X", Janela.Campo<TextBox>(janela, "textBox_concessionaria").Text);
+            Assert.Equal(2, Janela.Campo<ComboBox>(janela, "comboBox_fornecimento_51_curva_tipo").SelectedIndex);
+            Assert.True(Janela.Campo<CheckBox>(janela, "checkBox_tp_raiz_de_tres_primario").Checked);
+            Assert.Equal("Legenda X", Janela.Campo<TextBox>(janela, "textBox_coord_config_legenda_1").Text);
+            Assert.Equal("MemoDesc - Obra teste", janela.Text);
+        }
+
+        [Fact]
+        public void Save_new_and_open_through_the_toolbar_keep_the_project_and_closing_clears_the_temp_folder()
+        {
+            Janela.Copiar_bancos();
+            string pasta = Janela.Nova_pasta_de_trabalho();
+            string tmdx = Path.Combine(pasta, "obra.tmdx");
+            Form_principal janela = Janela.Abrir();
+            try
+            {
+                Clicar(janela, "StripButton_novo");
+                Preencher(janela);
+
+                Janela.Escolher_arquivo(tmdx);
+                Clicar(janela, "StripButton_salvar");
+
+                using (ZipArchive zip = ZipFile.OpenRead(tmdx))
+                {
+                    var nomes = zip.Entries.Select(e => e.FullName).ToList();
+                    Assert.Contains("projeto_memodesc.tmd", nomes);
+                    Assert.Contains("observacoes.txt", nomes);
+                }
+
+                Clicar(janela, "StripButton_novo");
+                Assert.Equal("", Janela.Campo<TextBox>(janela, "textBox_titulo").Text);
+                Assert.NotEqual("500", Janela.Campo<TextBox>(janela, "textBox_trafo_potencia_nonimal_01").Text);
+
+                Janela.Escolher_arquivo(tmdx);
+                Clicar(janela, "StripButton_abrir");
+                Conferir(janela);
+            }
+            finally
+            {
+                // Closing asks whether to save; answered No, the temp folders go.
+                Janela.Fechar(janela);
+            }
+            Assert.False(Directory.Exists(Path.Combine(pasta, "C:/EvreRen/Temp")));
+        }
+
+        [Fact]
+        public void Menu_items_take_the_code_paths_for_a_cancelled_dialog_and_an_empty_title()
+        {
+            Janela.Copiar_bancos();
+            string pasta = Janela.Nova_pasta_de_trabalho();
+            Form_principal janela = Janela.Abrir();
+            try
+            {
+                TextBox titulo = Janela.Campo<TextBox>(janela, "textBox_titulo");
+                Clicar(janela, "novoDocumento");
+                Preencher(janela);
+
+                // Cancelled Save: nothing written, the project keeps its unsaved folder.
+                Janela.Escolher_arquivo(null);
+                Clicar(janela, "salvarDocumento");
+                Assert.Empty(Directory.GetFiles(pasta));
+                Assert.Equal("novo projeto", Janela.Campo<string>(janela, "nome_projeto_tmdx"));
+
+                // An empty title offers no file name; the name typed in the dialog is used.
+                titulo.Text = "";
+                string tmdx = Path.Combine(pasta, "sem titulo.tmdx");
+                Janela.Escolher_arquivo(tmdx);
+                Clicar(janela, "salvarDocumento");
+                Assert.True(File.Exists(tmdx));
+                Assert.Equal("MemoDesc - ", janela.Text);
+
+                // Cancelled Open leaves the form as it was.
+                titulo.Text = "Outro";
+                Janela.Escolher_arquivo(null);
+                Clicar(janela, "abrirDocumento");
+                Assert.Equal("Outro", titulo.Text);
+
+                Janela.Escolher_arquivo(tmdx);
+                Clicar(janela, "abrirDocumento");
+                Assert.Equal("", titulo.Text);
+                Assert.Equal("Legenda X", Janela.Campo<TextBox>(janela, "textBox_coord_config_legenda_1").Text);
+            }
+            finally
+            {
+                Janela.Fechar(janela);
+            }
+        }
+
+        [Fact]
+        public void File_given_on_the_command_line_opens_at_start_and_a_bare_tmd_opens_too()
+        {
+            Janela.Copiar_bancos();
+            string tmdx = Path.Combine(Janela.Nova_pasta_de_trabalho(), "obra.tmdx");
+            Form_principal primeira = Janela.Abrir();
+            try
+            {
+                Clicar(primeira, "StripButton_novo");
+                Preencher(primeira);
+                Janela.Escolher_arquivo(tmdx);
+                Clicar(primeira, "StripButton_salvar");
+            }
+            finally
+            {
+                Janela.Fechar(primeira);
+            }
+
+            Form_principal janela = Janela.Abrir(tmdx);
+            try
+            {
+                Conferir(janela);
+
+                // The project file alone (.tmd), without the archive's other files.
+                string tmd = Path.Combine(Path.GetDirectoryName(tmdx), "obra antiga.tmd");
+                using (ZipArchive zip = ZipFile.OpenRead(tmdx))
+                    zip.GetEntry("projeto_memodesc.tmd").ExtractToFile(tmd);
+                Clicar(janela, "StripButton_novo");
+                Janela.Escolher_arquivo(tmd);
+                Clicar(janela, "StripButton_abrir");
+                Conferir(janela);
+            }
+            finally
+            {
+                Janela.Fechar(janela);
+            }
+        }
+    }
+}
