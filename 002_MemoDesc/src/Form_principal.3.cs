@@ -562,8 +562,10 @@ namespace MemoDesc
 
                 // The flag is raised before calculating so the report opens only if it is still
                 // true and no calculation set erro_relatorio; both flags are reset after the log
-                // is written, so each run starts clean.
+                // is written. The relay tab's range checks also set erro_relatorio outside a run,
+                // so it is cleared here too and each run starts clean.
                 verifica_erro_relatorio = true;
+                erro_relatorio = false;
                 // The date and time parts are not zero-padded, so 9:05:03 is logged as "9:5:3".
                 log_relatorio = log_relatorio + DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year + " - " + DateTime.Now.Hour + ":" + DateTime.Now.Minute + ":" + DateTime.Now.Second + " = Processo de emissão de relatório iniciado" + "\n";
                 calcula_tudo();

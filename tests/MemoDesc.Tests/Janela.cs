@@ -245,6 +245,31 @@ namespace MemoDesc.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// While the returned object lives, each window of type T the code shows (a ShowDialog
+        /// that would wait for a person) gets acao run on it as a user would act there, then is
+        /// closed, so the job that showed it goes on. An exception in acao is added to Mensagens.
+        /// </summary>
+        public static IDisposable Ao_abrir<T>(Action<T> acao) where T : Form
+        {
+            var vistos = new List<Form>();
+            var vigia = new Timer { Interval = 50 };
+            vigia.Tick += (s, e) =>
+            {
+                foreach (Form f in ToList(Application.OpenForms))
+                {
+                    if (!(f is T) || !f.Visible || vistos.Contains(f))
+                        continue;
+                    vistos.Add(f);
+                    try { acao((T)f); }
+                    catch (Exception erro) { Mensagens.Add("Ao_abrir " + typeof(T).Name + ": " + erro); }
+                    finally { f.Close(); }
+                }
+            };
+            vigia.Start();
+            return new Restaurar(() => { vigia.Stop(); vigia.Dispose(); });
+        }
+
         /// <summary>Runs the handler wired to an event of a control (e.g. "Click", "Leave"), as a user action would.</summary>
         public static void Disparar(Control controle, string evento)
         {

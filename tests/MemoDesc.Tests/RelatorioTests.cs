@@ -1,0 +1,281 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
+using Xunit;
+
+namespace MemoDesc.Tests
+{
+    /// <summary>
+    /// "Gerar relatório" from the toolbar, to the report window (Form_relatorio) and its saves.
+    /// The study is the one of CalculoTests: 13.8 kV, 2000 kW, fp 0.92, Icc 5000 A, transformers
+    /// of 1000 and 750 kVA, relay Exemplo A / Modelo A1 / 5 A with 51 1.20 x demand current (91.06 A)
+    /// DT 0.10, 50 1.10 x inrush, 51N 0.30 x 51, 50N 0.20 x 50; RTC 50. The report's text is
+    /// read from its RTF, which MigraDoc writes from the same document as the PDF.
+    /// </summary>
+    public class RelatorioTests
+    {
+        public RelatorioTests()
+        {
+            // As Program.Main: PDFsharp finds no fonts by itself here.
+            if (PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver == null)
+                PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
+        }
+
+        static void Digitar(Form_principal j, string caixa, string texto)
+        {
+            TextBox t = Janela.Campo<TextBox>(j, caixa);
+            t.Text = texto;
+            Janela.Disparar(t, "Leave");
+        }
+
+        static void Escolher(Form_principal j, string combo, object item)
+        {
+            ComboBox c = Janela.Campo<ComboBox>(j, combo);
+            c.SelectedIndex = item is int ? (int)item : c.Items.IndexOf(item);
+            Application.DoEvents();
+        }
+
+        static void Marcar(Form_principal j, string caixa)
+        {
+            Janela.Campo<CheckBox>(j, caixa).Checked = true;
+            Application.DoEvents();
+        }
+
+        static void Aba(Form_principal j, int indice)
+        {
+            Janela.Campo<TabControl>(j, "tabControl").SelectedIndex = indice;
+            Application.DoEvents();
+        }
+
+        static void Gerar_relatorio(Form_principal j)
+        {
+            // From the first tab, as a user does after filling the project in.
+            Aba(j, 0);
+            Janela.Campo<ToolStripItem>(j, "StripButton_relatorio").PerformClick();
+            Application.DoEvents();
+        }
+
+        static Form_principal Estudo()
+        {
+            Janela.Copiar_bancos();
+            Janela.Nova_pasta_de_trabalho();
+            Form_principal j = Janela.Abrir();
+            Janela.Campo<ToolStripItem>(j, "StripButton_novo").PerformClick();
+            Application.DoEvents();
+            Digitar(j, "textBox_titulo", "Obra do relatorio");
+            Digitar(j, "textBox_ascessante_empresa", "Empresa Teste Ltda");
+
+            Aba(j, 1);
+            Digitar(j, "textBox_concessionaria", "Concessionaria Teste");
+            Digitar(j, "textBox_fornecimento_demanda_contratada", "2000");
+            Escolher(j, "comboBox_fornecimento_demanda_contratada_unidade", "kW");
+            Digitar(j, "textBox_fornecimento_tensao_nominal", "13,8");
+            Digitar(j, "textBox_fornecimento_taxa_variacao", "5");
+            Digitar(j, "textBox_fornecimento_fator_potencia", "0,92");
+            foreach (string caixa in new[] { "checkBox_icc_simetrico", "checkBox_icc_trifasico", "checkBox_icc_bifasico", "checkBox_icc_f_t", "checkBox_icc_f_t_min" })
+                Marcar(j, caixa);
+            Digitar(j, "textBox_icc_trifasico_simetrico", "5000");
+            Digitar(j, "textBox_icc_bifasico_simetrico", "4330");
+            Digitar(j, "textBox_icc_f_t_simetrico", "3500");
+            Digitar(j, "textBox_icc_f_t_min_simetrico", "400");
+            Escolher(j, "comboBox_trafo_qtd", "2");
+            Escolher(j, "comboBox_trafo_ponto_ansi", 0);
+            Digitar(j, "textBox_trafo_potencia_nonimal_01", "1000");
+            Digitar(j, "textBox_trafo_potencia_nonimal_02", "750");
+            Marcar(j, "checkBox_elo_fusivel_possui");
+            Escolher(j, "comboBox_elo_fusivel_tipo", "65K");
+            Digitar(j, "textBox_tc_bitola_fio", "2,5");
+            Digitar(j, "textBox_tc_distancia_fio", "20");
+            Marcar(j, "checkBox_fornecimento_protecoes_51_curva");
+            Digitar(j, "textBox_fornecimento_51_curva_corrente", "300");
+            Digitar(j, "textBox_fornecimento_51_curva_dt", "0,3");
+            Escolher(j, "comboBox_fornecimento_51_curva_tipo", 0);
+            Marcar(j, "checkBox_fornecimento_protecoes_50_TempoDefinido");
+            Digitar(j, "textBox_fornecimento_50_corrente", "2000");
+            Marcar(j, "checkBox_fornecimento_protecoes_51N_curva");
+            Digitar(j, "textBox_fornecimento_51N_curva_corrente", "40");
+            Digitar(j, "textBox_fornecimento_51N_curva_dt", "0,2");
+            Escolher(j, "comboBox_fornecimento_51N_curva_tipo", 0);
+            Marcar(j, "checkBox_fornecimento_protecoes_50N_TempoDefinido");
+            Digitar(j, "textBox_fornecimento_50N_corrente", "400");
+
+            Aba(j, 2);
+            Escolher(j, "comboBox_rele_fabricante", "Exemplo A");
+            Escolher(j, "comboBox_rele_modelo", "Modelo A1");
+            Escolher(j, "comboBox_rele_corrente_nominal", "5");
+            foreach (string caixa in new[] { "checkBox_rele_protecoes_51_curva", "checkBox_rele_protecoes_50_TempoDefinido", "checkBox_rele_protecoes_51N_curva", "checkBox_rele_protecoes_50N_TempoDefinido" })
+                Marcar(j, caixa);
+            Escolher(j, "comboBox_rele_51_curva_origem", 0);
+            Escolher(j, "comboBox_rele_51_curva_ajuste", "1,20");
+            Digitar(j, "textBox_rele_51_curva_dt", "0,1");
+            Escolher(j, "comboBox_rele_51_curva_tipo", 0);
+            Escolher(j, "comboBox_rele_50_ajuste", "1,10");
+            Escolher(j, "comboBox_rele_51N_curva_origem", 0);
+            Escolher(j, "comboBox_rele_51N_curva_ajuste", "0,30");
+            Digitar(j, "textBox_rele_51N_curva_dt", "0,1");
+            Escolher(j, "comboBox_rele_51N_curva_tipo", 0);
+            Escolher(j, "comboBox_rele_50N_ajuste", "0,20");
+            return j;
+        }
+
+        /// <summary>Image objects on the pages of a PDF: the charts of the annexes.</summary>
+        static int Imagens(string arquivo)
+        {
+            int n = 0;
+            using (PdfDocument pdf = PdfReader.Open(arquivo, PdfDocumentOpenMode.Import))
+                foreach (PdfPage pagina in pdf.Pages)
+                {
+                    PdfDictionary objetos = pagina.Elements.GetDictionary("/Resources")?.Elements.GetDictionary("/XObject");
+                    if (objetos != null)
+                        foreach (string nome in objetos.Elements.Keys)
+                            if (objetos.Elements.GetDictionary(nome)?.Elements.GetName("/Subtype") == "/Image")
+                                n++;
+                }
+            return n;
+        }
+
+        [Fact]
+        public void Report_holds_the_typed_values_settings_header_and_chart_and_its_window_saves_the_pdf_and_the_rtf()
+        {
+            Form_principal j = Estudo();
+            string pasta = Environment.CurrentDirectory;
+            try
+            {
+                // Header through Relatório > Cabeçalho..., applied.
+                Janela.Campo<ToolStripItem>(j, "StripButton_cabecalho").PerformClick();
+                Application.DoEvents();
+                Form_cabecalho cabecalho = (Form_cabecalho)Application.OpenForms["Form_cabecalho"];
+                Janela.Campo<RichTextBox>(cabecalho, "richTextBox_lado_esq").Text = "Cabecalho do teste";
+                Janela.Disparar(Janela.Campo<Button>(cabecalho, "button1"), "Click");
+                Assert.True(cabecalho.IsDisposed);
+
+                string pdf = Path.Combine(pasta, "salvo.pdf");
+                string rtf = Path.Combine(pasta, "salvo.rtf");
+                using (Janela.Ao_abrir<Form_relatorio>(f =>
+                {
+                    Janela.Escolher_arquivo(pdf);
+                    Janela.Campo<ToolStripItem>(f, "toolStripButton_Salvar_PDF").PerformClick();
+                    Janela.Campo<ToolStripComboBox>(f, "toolStripComboBox_export_RTF").SelectedItem = "Memorial Descritivo";
+                    Janela.Escolher_arquivo(rtf);
+                    Janela.Campo<ToolStripItem>(f, "Button_export_DOC").PerformClick();
+                }))
+                    Gerar_relatorio(j);
+
+                Assert.DoesNotContain(Janela.Mensagens, m => m.StartsWith("Falha") || m.StartsWith("Ao_abrir"));
+                // The chart of the single-chart annex and its legend.
+                Assert.Equal(2, Imagens(pdf));
+                string texto = File.ReadAllText(rtf);
+                Assert.Contains("Obra do relatorio", texto);
+                Assert.Contains("Empresa Teste Ltda", texto);
+                Assert.Contains("Concessionaria Teste", texto);
+                Assert.Contains("Cabecalho do teste", texto);
+                // Chapter 7: criterion and pickup; chapter 9: the settings table.
+                Assert.Contains("1,20 x In Demanda (91,06 A)", texto);
+                Assert.Contains("0,30 x pickup da ANSI 51 (109,27 A)", texto);
+                Assert.Contains("Curva IEC - Normalmente Inversa (NI); DT 0,10\\cell", texto);
+                Assert.Contains("806,32 A\\cell", texto);
+            }
+            finally { Janela.Fechar(j); }
+        }
+
+        [Fact]
+        public void With_paralleling_the_report_adds_the_directional_settings_and_their_charts()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                Aba(j, 3);
+                Janela.Campo<RadioButton>(j, "radioButton_Paralelismo_Geral_ParalelismoPermanente").Checked = true;
+                Application.DoEvents();
+                Marcar(j, "checkBox_Paralelismo_Gerador_Sincrono");
+                Escolher(j, "comboBox_Paralelismo_DadosGerador_Sincrono_quantidade", "2");
+                Digitar(j, "textBox_Paralelismo_DadosGerador_Sincrono_TensaoNominal", "13,8");
+                for (int g = 1; g <= 2; g++)
+                {
+                    Escolher(j, "comboBox_Paralelismo_DadosGerador_Sincrono_Potencia_" + g, "kVA");
+                    Digitar(j, "textBox_Paralelismo_DadosGerador_Sincrono_Potencia_" + g, "500");
+                    Digitar(j, "textBox_Paralelismo_DadosGerador_Sincrono_FatorPotencia_" + g, "0,8");
+                }
+                Marcar(j, "checkBox_Paralelismo_ANSI_32_1");
+                Escolher(j, "comboBox_ANSI_32_1_calculo_origem", "Demanda Contratada");
+                Escolher(j, "comboBox_ANSI_32_1_wp", "0,10");
+                Digitar(j, "textBox_ANSI_32_1_retardo", "2");
+                Marcar(j, "checkBox_Paralelismo_ANSI_67_2_curva");
+                Escolher(j, "comboBox_ANSI_67_2_curva_calculo_origem", "Nominal Total dos Geradores");
+                Escolher(j, "comboBox_Paralelismo_ANSI_67_2_ip", "1,00");
+                Escolher(j, "comboBox_Paralelismo_ANSI_67_2_curva", 0);
+                Digitar(j, "textBox_Paralelismo_ANSI_67_2_dt", "0,2");
+                Digitar(j, "textBox_Paralelismo_ANSI_67_2_amt", "45");
+                // Phase and neutral charts, consumption and generation, each on its own page.
+                Janela.Campo<ToolStripComboBox>(j, "StripComboBox_graficos_relatorio").SelectedIndex = 3;
+
+                string texto = null;
+                int imagens = 0;
+                // The window deletes the report folder when it closes, so it is read while open.
+                using (Janela.Ao_abrir<Form_relatorio>(f =>
+                {
+                    string rel = Path.Combine(Environment.CurrentDirectory, "C:/EvreRen/Temp/rel/");
+                    texto = File.ReadAllText(rel + "MemoDesc.rtf");
+                    imagens = Imagens(rel + "Memorial Descritivo.pdf");
+                }))
+                    Gerar_relatorio(j);
+
+                Assert.DoesNotContain(Janela.Mensagens, m => m.StartsWith("Falha") || m.StartsWith("Ao_abrir"));
+                // 2000 kW x 0.10 for 2 s; 2 x 500 kVA / (13.8 kV x 1.73) = 41.89 A, 0.84 A at RTC 50.
+                Assert.Contains("Tempo definido: 2,00 s", texto);
+                Assert.Contains("200,000 kW\\cell", texto);
+                Assert.Contains("SOBRECORRENTE DIRECIONAL DE FASE (ANSI 67)", texto);
+                Assert.Contains("41,89 A\\cell", texto);
+                Assert.Contains("0,84 A\\cell", texto);
+                // 4 current charts with their legends, the power chart, the 67 and 32 diagrams.
+                Assert.Equal(11, imagens);
+            }
+            finally { Janela.Fechar(j); }
+        }
+
+        [Fact]
+        public void A_relay_setting_out_of_range_and_corrected_before_the_report_does_not_fail_it()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                // 0.20 x 109.27 A = 21.85 A is below the relay's 25 A: the relay tab warns.
+                Aba(j, 2);
+                Escolher(j, "comboBox_rele_51N_curva_ajuste", "0,20");
+                Escolher(j, "comboBox_rele_51N_curva_ajuste", "0,30");
+                bool aberto = false;
+
+                using (Janela.Ao_abrir<Form_relatorio>(f => aberto = true))
+                    Gerar_relatorio(j);
+
+                Assert.True(aberto);
+            }
+            finally { Janela.Fechar(j); }
+        }
+
+        [Fact]
+        public void An_empty_required_field_fails_the_report_with_the_codes_message_and_opens_no_window()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                // The dial of the 51 erased, then the toolbar button, which takes no focus, so the
+                // box's Leave (that writes "0" into an empty box) does not run.
+                Aba(j, 2);
+                Janela.Campo<TextBox>(j, "textBox_rele_51_curva_dt").Text = "";
+                bool aberto = false;
+                Janela.Mensagens.Clear();
+
+                using (Janela.Ao_abrir<Form_relatorio>(f => aberto = true))
+                    Gerar_relatorio(j);
+
+                Assert.False(aberto);
+                Assert.Contains(Janela.Mensagens, m => m.StartsWith("Falha no relatório"));
+                Assert.False(File.Exists("C:/EvreRen/Temp/rel/Memorial Descritivo.pdf"));
+            }
+            finally { Janela.Fechar(j); }
+        }
+    }
+}
