@@ -4,7 +4,7 @@ namespace remove
     {
         static void Main(string[] args)
         {
-            string keyPath = @"SOFTWARE\Evreren\Gartevan Tools\MemoDesc";
+            string keyPath = @"SOFTWARE\Evreren\Treine Tools\MemoDesc";
             string programData = System.Environment.GetEnvironmentVariable("ProgramData");
             try
             {

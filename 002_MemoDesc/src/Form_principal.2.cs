@@ -204,6 +204,7 @@ namespace MemoDesc
             }
             catch
             {
+                demo_mode = true;
                 return "";
             }
         }

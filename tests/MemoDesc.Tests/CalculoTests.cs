@@ -286,7 +286,8 @@ namespace MemoDesc.Tests
                 Aba(j, 5);
 
                 Assert.Equal("10B400", Janela.Campo<TextBox>(j, "textBox_tc_exatidao").Text);
-                Assert.Equal("10B400", Janela.Campo<TextBox>(j, "textBox_resultado_exatidao_tc").Text);
+                // Demo mode (no activation record) blanks the results tab's copy.
+                Assert.Equal("", Janela.Campo<TextBox>(j, "textBox_resultado_exatidao_tc").Text);
             }
             finally { Fechar(j); }
         }

@@ -16,18 +16,24 @@ namespace MemoDesc.Tests
         static readonly string Chave = (string)typeof(Form_ativacao).GetField("PATH", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
 
         [Fact]
-        public void Start_with_the_key_refused_reaches_the_main_window_without_the_key_timer()
+        public void Start_with_the_key_refused_and_no_activation_record_runs_in_demo_mode()
         {
-            Form_principal janela = Janela.Abrir();
-            try
+            using (Janela.Guardar_registro(Chave))
             {
-                Assert.True(janela.Visible);
-                Assert.False(Janela.Campo<bool>(janela, "neokey_inserido"));
-                Assert.False(Janela.Campo<Timer>(janela, "timer_neokey").Enabled);
-            }
-            finally
-            {
-                Janela.Fechar(janela);
+                Registry.CurrentUser.DeleteSubKeyTree(Chave, false);
+                Form_principal janela = Janela.Abrir();
+                try
+                {
+                    Assert.True(janela.Visible);
+                    Assert.False(Janela.Campo<bool>(janela, "neokey_inserido"));
+                    Assert.False(Janela.Campo<Timer>(janela, "timer_neokey").Enabled);
+                    Assert.True(Janela.Campo<bool>(janela, "demo_mode"));
+                    Assert.True(Janela.Campo<ToolStripItem>(janela, "toolStrip_ajuda_ativacao").Available);
+                }
+                finally
+                {
+                    Janela.Fechar(janela);
+                }
             }
         }
 

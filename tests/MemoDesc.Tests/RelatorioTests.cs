@@ -171,11 +171,15 @@ namespace MemoDesc.Tests
                 Assert.Contains("Empresa Teste Ltda", texto);
                 Assert.Contains("Concessionaria Teste", texto);
                 Assert.Contains("Cabecalho do teste", texto);
-                // Chapter 7: criterion and pickup; chapter 9: the settings table.
-                Assert.Contains("1,20 x In Demanda (91,06 A)", texto);
-                Assert.Contains("0,30 x pickup da ANSI 51 (109,27 A)", texto);
-                Assert.Contains("Curva IEC - Normalmente Inversa (NI); DT 0,10\\cell", texto);
-                Assert.Contains("806,32 A\\cell", texto);
+                // With no activation record the program runs in demo mode: chapters 7 and 9 carry
+                // their headings without the settings, and every page the demo footer. The settings
+                // stay on the relay tab.
+                Assert.Contains("7 - AJUSTES DE PROTE", texto);
+                Assert.Contains("9 - TABELA DE AJUSTE", texto);
+                Assert.DoesNotContain("1,20 x In Demanda", texto);
+                Assert.Contains("software MemoDesc em vers", texto);
+                Assert.Equal("109,27", Janela.Campo<TextBox>(j, "textBox_rele_51_curva_corrente").Text);
+                Assert.Equal("806,32", Janela.Campo<TextBox>(j, "textBox_rele_50_corrente").Text);
             }
             finally { Janela.Fechar(j); }
         }
@@ -223,12 +227,13 @@ namespace MemoDesc.Tests
                     Gerar_relatorio(j);
 
                 Assert.DoesNotContain(Janela.Mensagens, m => m.StartsWith("Falha") || m.StartsWith("Ao_abrir"));
-                // 2000 kW x 0.10 for 2 s; 2 x 500 kVA / (13.8 kV x 1.73) = 41.89 A, 0.84 A at RTC 50.
-                Assert.Contains("Tempo definido: 2,00 s", texto);
-                Assert.Contains("200,000 kW\\cell", texto);
+                // Demo mode: chapter 7 names the directional protections without their settings;
+                // 2000 kW x 0.10 and 2 x 500 kVA / (13.8 kV x 1.73) = 41.89 A stay on the tab.
+                Assert.Contains("DIRECIONAL DE POT", texto);
                 Assert.Contains("SOBRECORRENTE DIRECIONAL DE FASE (ANSI 67)", texto);
-                Assert.Contains("41,89 A\\cell", texto);
-                Assert.Contains("0,84 A\\cell", texto);
+                Assert.DoesNotContain("Tempo definido: 2,00 s", texto);
+                Assert.Equal("200,000", Janela.Campo<TextBox>(j, "textBox_ANSI_32_1_wp").Text);
+                Assert.Equal("41,89", Janela.Campo<TextBox>(j, "textBox_Paralelismo_ANSI_67_2_ip").Text);
                 // 4 current charts with their legends, the power chart, the 67 and 32 diagrams.
                 Assert.Equal(11, imagens);
             }

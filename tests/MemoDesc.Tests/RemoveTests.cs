@@ -15,7 +15,7 @@ namespace MemoDesc.Tests
             string dataFolder = Path.Combine(programData, "Treineinsite");
             Directory.CreateDirectory(Path.Combine(dataFolder, "Ferramentas"));
             File.WriteAllText(Path.Combine(dataFolder, "Ferramentas", "x.txt"), "x");
-            const string keyPath = @"SOFTWARE\Evreren\Gartevan Tools\MemoDesc";
+            const string keyPath = @"SOFTWARE\Evreren\Treine Tools\MemoDesc";
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(keyPath))
                 key.SetValue("Ativacao", "valor");
 
