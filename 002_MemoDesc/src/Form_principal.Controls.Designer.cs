@@ -2188,7 +2188,6 @@ namespace MemoDesc
             this.label643 = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_paralelismo_67_1_dir = new System.Windows.Forms.TextBox();
             this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo = new System.Windows.Forms.TextBox();
-            this.label617 = new System.Windows.Forms.Label();
             this.label579 = new System.Windows.Forms.Label();
             this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_paralelismo_27_1_vp = new System.Windows.Forms.TextBox();
@@ -2238,7 +2237,6 @@ namespace MemoDesc
             this.textBox_resultados_protecoes_paralelismo_32_1_wp = new System.Windows.Forms.TextBox();
             this.label578 = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_paralelismo_67_2_dir = new System.Windows.Forms.TextBox();
-            this.label619 = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo = new System.Windows.Forms.TextBox();
             this.label668 = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_paralelismo_32_2_direcao = new System.Windows.Forms.TextBox();
@@ -2288,7 +2286,6 @@ namespace MemoDesc
             this.textBox_resultados_protecoes_paralelismo_51Q_ip = new System.Windows.Forms.TextBox();
             this.textBox_resultados_protecoes_paralelismo_67N_1_dir = new System.Windows.Forms.TextBox();
             this.label682 = new System.Windows.Forms.Label();
-            this.label630 = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia = new System.Windows.Forms.TextBox();
             this.label783 = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_paralelismo_51Q_tdef = new System.Windows.Forms.TextBox();
@@ -2332,7 +2329,6 @@ namespace MemoDesc
             this.textBox_resultados_protecoes_paralelismo_59_2_vp = new System.Windows.Forms.TextBox();
             this.label573 = new System.Windows.Forms.Label();
             this.textBox_resultados_protecoes_paralelismo_67N_2_dir = new System.Windows.Forms.TextBox();
-            this.label618 = new System.Windows.Forms.Label();
             this.panel45 = new System.Windows.Forms.Panel();
             this.panel46 = new System.Windows.Forms.Panel();
             this.panel47 = new System.Windows.Forms.Panel();
@@ -25034,7 +25030,7 @@ namespace MemoDesc
             this.groupBox_resultados_protecoes.Controls.Add(this.panel36);
             this.groupBox_resultados_protecoes.Location = new System.Drawing.Point(8, 196);
             this.groupBox_resultados_protecoes.Name = "groupBox_resultados_protecoes";
-            this.groupBox_resultados_protecoes.Size = new System.Drawing.Size(881, 361);
+            this.groupBox_resultados_protecoes.Size = new System.Drawing.Size(881, 411);
             this.groupBox_resultados_protecoes.TabIndex = 5;
             this.groupBox_resultados_protecoes.Text = "Ajustes das proteções";
             // 
@@ -25338,7 +25334,7 @@ namespace MemoDesc
             // label_resultados_protecoes_81
             // 
             this.label_resultados_protecoes_81.AutoSize = true;
-            this.label_resultados_protecoes_81.Location = new System.Drawing.Point(649, 140);
+            this.label_resultados_protecoes_81.Location = new System.Drawing.Point(8, 199);
             this.label_resultados_protecoes_81.Name = "label_resultados_protecoes_81";
             this.label_resultados_protecoes_81.Size = new System.Drawing.Size(21, 15);
             this.label_resultados_protecoes_81.TabIndex = 35;
@@ -25369,9 +25365,9 @@ namespace MemoDesc
             // 
             // textBox_resultados_protecoes_81O_frequencia
             // 
-            this.textBox_resultados_protecoes_81O_frequencia.Location = new System.Drawing.Point(754, 161);
+            this.textBox_resultados_protecoes_81O_frequencia.Location = new System.Drawing.Point(389, 220);
             this.textBox_resultados_protecoes_81O_frequencia.Name = "textBox_resultados_protecoes_81O_frequencia";
-            this.textBox_resultados_protecoes_81O_frequencia.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_81O_frequencia.Size = new System.Drawing.Size(44, 20);
             this.textBox_resultados_protecoes_81O_frequencia.TabIndex = 39;
             // 
             // label_resultados_protecoes_50_ip
@@ -25395,16 +25391,16 @@ namespace MemoDesc
             // label_resultados_protecoes_81O_frequencia
             // 
             this.label_resultados_protecoes_81O_frequencia.AutoSize = true;
-            this.label_resultados_protecoes_81O_frequencia.Location = new System.Drawing.Point(649, 164);
+            this.label_resultados_protecoes_81O_frequencia.Location = new System.Drawing.Point(331, 223);
             this.label_resultados_protecoes_81O_frequencia.Name = "label_resultados_protecoes_81O_frequencia";
             this.label_resultados_protecoes_81O_frequencia.Size = new System.Drawing.Size(99, 15);
             this.label_resultados_protecoes_81O_frequencia.TabIndex = 42;
-            this.label_resultados_protecoes_81O_frequencia.Text = "81O Frequência";
+            this.label_resultados_protecoes_81O_frequencia.Text = "81O";
             // 
             // label_resultados_protecoes_81O_frequencia_unidade
             // 
             this.label_resultados_protecoes_81O_frequencia_unidade.AutoSize = true;
-            this.label_resultados_protecoes_81O_frequencia_unidade.Location = new System.Drawing.Point(850, 164);
+            this.label_resultados_protecoes_81O_frequencia_unidade.Location = new System.Drawing.Point(435, 223);
             this.label_resultados_protecoes_81O_frequencia_unidade.Name = "label_resultados_protecoes_81O_frequencia_unidade";
             this.label_resultados_protecoes_81O_frequencia_unidade.Size = new System.Drawing.Size(21, 15);
             this.label_resultados_protecoes_81O_frequencia_unidade.TabIndex = 43;
@@ -25429,7 +25425,7 @@ namespace MemoDesc
             // label_resultados_protecoes_50N
             // 
             this.label_resultados_protecoes_50N.AutoSize = true;
-            this.label_resultados_protecoes_50N.Location = new System.Drawing.Point(8, 187);
+            this.label_resultados_protecoes_50N.Location = new System.Drawing.Point(8, 250);
             this.label_resultados_protecoes_50N.Name = "label_resultados_protecoes_50N";
             this.label_resultados_protecoes_50N.Size = new System.Drawing.Size(27, 15);
             this.label_resultados_protecoes_50N.TabIndex = 46;
@@ -25437,24 +25433,24 @@ namespace MemoDesc
             // 
             // textBox_resultados_protecoes_81O_retardo
             // 
-            this.textBox_resultados_protecoes_81O_retardo.Location = new System.Drawing.Point(754, 187);
+            this.textBox_resultados_protecoes_81O_retardo.Location = new System.Drawing.Point(515, 220);
             this.textBox_resultados_protecoes_81O_retardo.Name = "textBox_resultados_protecoes_81O_retardo";
-            this.textBox_resultados_protecoes_81O_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_81O_retardo.Size = new System.Drawing.Size(44, 20);
             this.textBox_resultados_protecoes_81O_retardo.TabIndex = 47;
             // 
             // label_resultados_protecoes_81O_retardo
             // 
             this.label_resultados_protecoes_81O_retardo.AutoSize = true;
-            this.label_resultados_protecoes_81O_retardo.Location = new System.Drawing.Point(649, 190);
+            this.label_resultados_protecoes_81O_retardo.Location = new System.Drawing.Point(462, 223);
             this.label_resultados_protecoes_81O_retardo.Name = "label_resultados_protecoes_81O_retardo";
             this.label_resultados_protecoes_81O_retardo.Size = new System.Drawing.Size(99, 15);
             this.label_resultados_protecoes_81O_retardo.TabIndex = 48;
-            this.label_resultados_protecoes_81O_retardo.Text = "81O Retardo";
+            this.label_resultados_protecoes_81O_retardo.Text = "Retardo";
             // 
             // label_resultados_protecoes_81O_retardo_unidade
             // 
             this.label_resultados_protecoes_81O_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_81O_retardo_unidade.Location = new System.Drawing.Point(850, 190);
+            this.label_resultados_protecoes_81O_retardo_unidade.Location = new System.Drawing.Point(561, 223);
             this.label_resultados_protecoes_81O_retardo_unidade.Name = "label_resultados_protecoes_81O_retardo_unidade";
             this.label_resultados_protecoes_81O_retardo_unidade.Size = new System.Drawing.Size(20, 15);
             this.label_resultados_protecoes_81O_retardo_unidade.TabIndex = 49;
@@ -25463,7 +25459,7 @@ namespace MemoDesc
             // label_resultados_protecoes_51N
             // 
             this.label_resultados_protecoes_51N.AutoSize = true;
-            this.label_resultados_protecoes_51N.Location = new System.Drawing.Point(267, 202);
+            this.label_resultados_protecoes_51N.Location = new System.Drawing.Point(267, 250);
             this.label_resultados_protecoes_51N.Name = "label_resultados_protecoes_51N";
             this.label_resultados_protecoes_51N.Size = new System.Drawing.Size(27, 15);
             this.label_resultados_protecoes_51N.TabIndex = 50;
@@ -25471,7 +25467,7 @@ namespace MemoDesc
             // 
             // textBox_resultados_protecoes_50N_ip
             // 
-            this.textBox_resultados_protecoes_50N_ip.Location = new System.Drawing.Point(87, 208);
+            this.textBox_resultados_protecoes_50N_ip.Location = new System.Drawing.Point(87, 271);
             this.textBox_resultados_protecoes_50N_ip.Name = "textBox_resultados_protecoes_50N_ip";
             this.textBox_resultados_protecoes_50N_ip.Size = new System.Drawing.Size(90, 20);
             this.textBox_resultados_protecoes_50N_ip.TabIndex = 51;
@@ -25479,7 +25475,7 @@ namespace MemoDesc
             // label_resultados_protecoes_50N_ip
             // 
             this.label_resultados_protecoes_50N_ip.AutoSize = true;
-            this.label_resultados_protecoes_50N_ip.Location = new System.Drawing.Point(8, 211);
+            this.label_resultados_protecoes_50N_ip.Location = new System.Drawing.Point(8, 274);
             this.label_resultados_protecoes_50N_ip.Name = "label_resultados_protecoes_50N_ip";
             this.label_resultados_protecoes_50N_ip.Size = new System.Drawing.Size(73, 15);
             this.label_resultados_protecoes_50N_ip.TabIndex = 52;
@@ -25488,7 +25484,7 @@ namespace MemoDesc
             // label_resultados_protecoes_50N_ip_unidade
             // 
             this.label_resultados_protecoes_50N_ip_unidade.AutoSize = true;
-            this.label_resultados_protecoes_50N_ip_unidade.Location = new System.Drawing.Point(183, 211);
+            this.label_resultados_protecoes_50N_ip_unidade.Location = new System.Drawing.Point(183, 274);
             this.label_resultados_protecoes_50N_ip_unidade.Name = "label_resultados_protecoes_50N_ip_unidade";
             this.label_resultados_protecoes_50N_ip_unidade.Size = new System.Drawing.Size(20, 15);
             this.label_resultados_protecoes_50N_ip_unidade.TabIndex = 53;
@@ -25496,24 +25492,24 @@ namespace MemoDesc
             // 
             // textBox_resultados_protecoes_81U_frequencia
             // 
-            this.textBox_resultados_protecoes_81U_frequencia.Location = new System.Drawing.Point(754, 213);
+            this.textBox_resultados_protecoes_81U_frequencia.Location = new System.Drawing.Point(66, 220);
             this.textBox_resultados_protecoes_81U_frequencia.Name = "textBox_resultados_protecoes_81U_frequencia";
-            this.textBox_resultados_protecoes_81U_frequencia.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_81U_frequencia.Size = new System.Drawing.Size(44, 20);
             this.textBox_resultados_protecoes_81U_frequencia.TabIndex = 54;
             // 
             // label_resultados_protecoes_81U_frequencia
             // 
             this.label_resultados_protecoes_81U_frequencia.AutoSize = true;
-            this.label_resultados_protecoes_81U_frequencia.Location = new System.Drawing.Point(649, 216);
+            this.label_resultados_protecoes_81U_frequencia.Location = new System.Drawing.Point(8, 223);
             this.label_resultados_protecoes_81U_frequencia.Name = "label_resultados_protecoes_81U_frequencia";
             this.label_resultados_protecoes_81U_frequencia.Size = new System.Drawing.Size(99, 15);
             this.label_resultados_protecoes_81U_frequencia.TabIndex = 55;
-            this.label_resultados_protecoes_81U_frequencia.Text = "81U Frequência";
+            this.label_resultados_protecoes_81U_frequencia.Text = "81U";
             // 
             // label_resultados_protecoes_81U_frequencia_unidade
             // 
             this.label_resultados_protecoes_81U_frequencia_unidade.AutoSize = true;
-            this.label_resultados_protecoes_81U_frequencia_unidade.Location = new System.Drawing.Point(850, 216);
+            this.label_resultados_protecoes_81U_frequencia_unidade.Location = new System.Drawing.Point(112, 223);
             this.label_resultados_protecoes_81U_frequencia_unidade.Name = "label_resultados_protecoes_81U_frequencia_unidade";
             this.label_resultados_protecoes_81U_frequencia_unidade.Size = new System.Drawing.Size(21, 15);
             this.label_resultados_protecoes_81U_frequencia_unidade.TabIndex = 56;
@@ -25521,7 +25517,7 @@ namespace MemoDesc
             // 
             // textBox_resultados_protecoes_51N_curva
             // 
-            this.textBox_resultados_protecoes_51N_curva.Location = new System.Drawing.Point(469, 223);
+            this.textBox_resultados_protecoes_51N_curva.Location = new System.Drawing.Point(469, 271);
             this.textBox_resultados_protecoes_51N_curva.Name = "textBox_resultados_protecoes_51N_curva";
             this.textBox_resultados_protecoes_51N_curva.Size = new System.Drawing.Size(160, 20);
             this.textBox_resultados_protecoes_51N_curva.TabIndex = 57;
@@ -25529,7 +25525,7 @@ namespace MemoDesc
             // label54
             // 
             this.label54.AutoSize = true;
-            this.label54.Location = new System.Drawing.Point(267, 226);
+            this.label54.Location = new System.Drawing.Point(267, 274);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(196, 15);
             this.label54.TabIndex = 58;
@@ -25538,7 +25534,7 @@ namespace MemoDesc
             // label_resultados_protecoes_51
             // 
             this.label_resultados_protecoes_51.AutoSize = true;
-            this.label_resultados_protecoes_51.Location = new System.Drawing.Point(8, 234);
+            this.label_resultados_protecoes_51.Location = new System.Drawing.Point(8, 297);
             this.label_resultados_protecoes_51.Name = "label_resultados_protecoes_51";
             this.label_resultados_protecoes_51.Size = new System.Drawing.Size(21, 15);
             this.label_resultados_protecoes_51.TabIndex = 59;
@@ -25546,24 +25542,24 @@ namespace MemoDesc
             // 
             // textBox_resultados_protecoes_81U_retardo
             // 
-            this.textBox_resultados_protecoes_81U_retardo.Location = new System.Drawing.Point(754, 239);
+            this.textBox_resultados_protecoes_81U_retardo.Location = new System.Drawing.Point(192, 220);
             this.textBox_resultados_protecoes_81U_retardo.Name = "textBox_resultados_protecoes_81U_retardo";
-            this.textBox_resultados_protecoes_81U_retardo.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_protecoes_81U_retardo.Size = new System.Drawing.Size(44, 20);
             this.textBox_resultados_protecoes_81U_retardo.TabIndex = 60;
             // 
             // label_resultados_protecoes_81U_retardo
             // 
             this.label_resultados_protecoes_81U_retardo.AutoSize = true;
-            this.label_resultados_protecoes_81U_retardo.Location = new System.Drawing.Point(649, 242);
+            this.label_resultados_protecoes_81U_retardo.Location = new System.Drawing.Point(139, 223);
             this.label_resultados_protecoes_81U_retardo.Name = "label_resultados_protecoes_81U_retardo";
             this.label_resultados_protecoes_81U_retardo.Size = new System.Drawing.Size(99, 15);
             this.label_resultados_protecoes_81U_retardo.TabIndex = 61;
-            this.label_resultados_protecoes_81U_retardo.Text = "81U Retardo";
+            this.label_resultados_protecoes_81U_retardo.Text = "Retardo";
             // 
             // label_resultados_protecoes_81U_retardo_unidade
             // 
             this.label_resultados_protecoes_81U_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_81U_retardo_unidade.Location = new System.Drawing.Point(850, 242);
+            this.label_resultados_protecoes_81U_retardo_unidade.Location = new System.Drawing.Point(238, 223);
             this.label_resultados_protecoes_81U_retardo_unidade.Name = "label_resultados_protecoes_81U_retardo_unidade";
             this.label_resultados_protecoes_81U_retardo_unidade.Size = new System.Drawing.Size(20, 15);
             this.label_resultados_protecoes_81U_retardo_unidade.TabIndex = 62;
@@ -25571,7 +25567,7 @@ namespace MemoDesc
             // 
             // textBox_resultados_protecoes_51N_dt
             // 
-            this.textBox_resultados_protecoes_51N_dt.Location = new System.Drawing.Point(469, 249);
+            this.textBox_resultados_protecoes_51N_dt.Location = new System.Drawing.Point(469, 297);
             this.textBox_resultados_protecoes_51N_dt.Name = "textBox_resultados_protecoes_51N_dt";
             this.textBox_resultados_protecoes_51N_dt.Size = new System.Drawing.Size(90, 20);
             this.textBox_resultados_protecoes_51N_dt.TabIndex = 63;
@@ -25579,7 +25575,7 @@ namespace MemoDesc
             // label_resultados_protecoes_51N_dt
             // 
             this.label_resultados_protecoes_51N_dt.AutoSize = true;
-            this.label_resultados_protecoes_51N_dt.Location = new System.Drawing.Point(267, 252);
+            this.label_resultados_protecoes_51N_dt.Location = new System.Drawing.Point(267, 300);
             this.label_resultados_protecoes_51N_dt.Name = "label_resultados_protecoes_51N_dt";
             this.label_resultados_protecoes_51N_dt.Size = new System.Drawing.Size(196, 15);
             this.label_resultados_protecoes_51N_dt.TabIndex = 64;
@@ -25588,7 +25584,7 @@ namespace MemoDesc
             // label_resultados_protecoes_51N_dt_unidade
             // 
             this.label_resultados_protecoes_51N_dt_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51N_dt_unidade.Location = new System.Drawing.Point(565, 252);
+            this.label_resultados_protecoes_51N_dt_unidade.Location = new System.Drawing.Point(565, 300);
             this.label_resultados_protecoes_51N_dt_unidade.Name = "label_resultados_protecoes_51N_dt_unidade";
             this.label_resultados_protecoes_51N_dt_unidade.Size = new System.Drawing.Size(20, 15);
             this.label_resultados_protecoes_51N_dt_unidade.TabIndex = 65;
@@ -25596,7 +25592,7 @@ namespace MemoDesc
             // 
             // textBox_resultados_protecoes_51_curva
             // 
-            this.textBox_resultados_protecoes_51_curva.Location = new System.Drawing.Point(87, 255);
+            this.textBox_resultados_protecoes_51_curva.Location = new System.Drawing.Point(87, 318);
             this.textBox_resultados_protecoes_51_curva.Name = "textBox_resultados_protecoes_51_curva";
             this.textBox_resultados_protecoes_51_curva.Size = new System.Drawing.Size(160, 20);
             this.textBox_resultados_protecoes_51_curva.TabIndex = 66;
@@ -25604,7 +25600,7 @@ namespace MemoDesc
             // label64
             // 
             this.label64.AutoSize = true;
-            this.label64.Location = new System.Drawing.Point(8, 258);
+            this.label64.Location = new System.Drawing.Point(8, 321);
             this.label64.Name = "label64";
             this.label64.Size = new System.Drawing.Size(73, 15);
             this.label64.TabIndex = 67;
@@ -25613,7 +25609,7 @@ namespace MemoDesc
             // label_resultados_protecoes_86
             // 
             this.label_resultados_protecoes_86.AutoSize = true;
-            this.label_resultados_protecoes_86.Location = new System.Drawing.Point(649, 265);
+            this.label_resultados_protecoes_86.Location = new System.Drawing.Point(649, 140);
             this.label_resultados_protecoes_86.Name = "label_resultados_protecoes_86";
             this.label_resultados_protecoes_86.Size = new System.Drawing.Size(21, 15);
             this.label_resultados_protecoes_86.TabIndex = 68;
@@ -25621,7 +25617,7 @@ namespace MemoDesc
             // 
             // textBox_resultados_protecoes_51N_ip
             // 
-            this.textBox_resultados_protecoes_51N_ip.Location = new System.Drawing.Point(469, 275);
+            this.textBox_resultados_protecoes_51N_ip.Location = new System.Drawing.Point(469, 323);
             this.textBox_resultados_protecoes_51N_ip.Name = "textBox_resultados_protecoes_51N_ip";
             this.textBox_resultados_protecoes_51N_ip.Size = new System.Drawing.Size(90, 20);
             this.textBox_resultados_protecoes_51N_ip.TabIndex = 69;
@@ -25629,7 +25625,7 @@ namespace MemoDesc
             // label_resultados_protecoes_51N_ip
             // 
             this.label_resultados_protecoes_51N_ip.AutoSize = true;
-            this.label_resultados_protecoes_51N_ip.Location = new System.Drawing.Point(267, 278);
+            this.label_resultados_protecoes_51N_ip.Location = new System.Drawing.Point(267, 326);
             this.label_resultados_protecoes_51N_ip.Name = "label_resultados_protecoes_51N_ip";
             this.label_resultados_protecoes_51N_ip.Size = new System.Drawing.Size(196, 15);
             this.label_resultados_protecoes_51N_ip.TabIndex = 70;
@@ -25638,7 +25634,7 @@ namespace MemoDesc
             // label_resultados_protecoes_51N_ip_unidade
             // 
             this.label_resultados_protecoes_51N_ip_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51N_ip_unidade.Location = new System.Drawing.Point(565, 278);
+            this.label_resultados_protecoes_51N_ip_unidade.Location = new System.Drawing.Point(565, 326);
             this.label_resultados_protecoes_51N_ip_unidade.Name = "label_resultados_protecoes_51N_ip_unidade";
             this.label_resultados_protecoes_51N_ip_unidade.Size = new System.Drawing.Size(20, 15);
             this.label_resultados_protecoes_51N_ip_unidade.TabIndex = 71;
@@ -25646,7 +25642,7 @@ namespace MemoDesc
             // 
             // textBox_resultados_protecoes_51_dt
             // 
-            this.textBox_resultados_protecoes_51_dt.Location = new System.Drawing.Point(87, 281);
+            this.textBox_resultados_protecoes_51_dt.Location = new System.Drawing.Point(87, 344);
             this.textBox_resultados_protecoes_51_dt.Name = "textBox_resultados_protecoes_51_dt";
             this.textBox_resultados_protecoes_51_dt.Size = new System.Drawing.Size(90, 20);
             this.textBox_resultados_protecoes_51_dt.TabIndex = 72;
@@ -25654,7 +25650,7 @@ namespace MemoDesc
             // label_resultados_protecoes_51_dt
             // 
             this.label_resultados_protecoes_51_dt.AutoSize = true;
-            this.label_resultados_protecoes_51_dt.Location = new System.Drawing.Point(8, 284);
+            this.label_resultados_protecoes_51_dt.Location = new System.Drawing.Point(8, 347);
             this.label_resultados_protecoes_51_dt.Name = "label_resultados_protecoes_51_dt";
             this.label_resultados_protecoes_51_dt.Size = new System.Drawing.Size(73, 15);
             this.label_resultados_protecoes_51_dt.TabIndex = 73;
@@ -25663,7 +25659,7 @@ namespace MemoDesc
             // label_resultados_protecoes_51_dt_unidade
             // 
             this.label_resultados_protecoes_51_dt_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51_dt_unidade.Location = new System.Drawing.Point(183, 284);
+            this.label_resultados_protecoes_51_dt_unidade.Location = new System.Drawing.Point(183, 347);
             this.label_resultados_protecoes_51_dt_unidade.Name = "label_resultados_protecoes_51_dt_unidade";
             this.label_resultados_protecoes_51_dt_unidade.Size = new System.Drawing.Size(20, 15);
             this.label_resultados_protecoes_51_dt_unidade.TabIndex = 74;
@@ -25672,7 +25668,7 @@ namespace MemoDesc
             // label_resultados_protecoes_86_habilita
             // 
             this.label_resultados_protecoes_86_habilita.AutoSize = true;
-            this.label_resultados_protecoes_86_habilita.Location = new System.Drawing.Point(649, 286);
+            this.label_resultados_protecoes_86_habilita.Location = new System.Drawing.Point(649, 161);
             this.label_resultados_protecoes_86_habilita.Name = "label_resultados_protecoes_86_habilita";
             this.label_resultados_protecoes_86_habilita.Size = new System.Drawing.Size(86, 15);
             this.label_resultados_protecoes_86_habilita.TabIndex = 75;
@@ -25680,7 +25676,7 @@ namespace MemoDesc
             // 
             // textBox_resultados_protecoes_51N_tdef
             // 
-            this.textBox_resultados_protecoes_51N_tdef.Location = new System.Drawing.Point(469, 301);
+            this.textBox_resultados_protecoes_51N_tdef.Location = new System.Drawing.Point(469, 349);
             this.textBox_resultados_protecoes_51N_tdef.Name = "textBox_resultados_protecoes_51N_tdef";
             this.textBox_resultados_protecoes_51N_tdef.Size = new System.Drawing.Size(90, 20);
             this.textBox_resultados_protecoes_51N_tdef.TabIndex = 76;
@@ -25688,7 +25684,7 @@ namespace MemoDesc
             // label_resultados_protecoes_51N_tdef
             // 
             this.label_resultados_protecoes_51N_tdef.AutoSize = true;
-            this.label_resultados_protecoes_51N_tdef.Location = new System.Drawing.Point(267, 304);
+            this.label_resultados_protecoes_51N_tdef.Location = new System.Drawing.Point(267, 352);
             this.label_resultados_protecoes_51N_tdef.Name = "label_resultados_protecoes_51N_tdef";
             this.label_resultados_protecoes_51N_tdef.Size = new System.Drawing.Size(196, 15);
             this.label_resultados_protecoes_51N_tdef.TabIndex = 77;
@@ -25697,7 +25693,7 @@ namespace MemoDesc
             // label_resultados_protecoes_51N_tdef_unidade
             // 
             this.label_resultados_protecoes_51N_tdef_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51N_tdef_unidade.Location = new System.Drawing.Point(565, 304);
+            this.label_resultados_protecoes_51N_tdef_unidade.Location = new System.Drawing.Point(565, 352);
             this.label_resultados_protecoes_51N_tdef_unidade.Name = "label_resultados_protecoes_51N_tdef_unidade";
             this.label_resultados_protecoes_51N_tdef_unidade.Size = new System.Drawing.Size(20, 15);
             this.label_resultados_protecoes_51N_tdef_unidade.TabIndex = 78;
@@ -25705,7 +25701,7 @@ namespace MemoDesc
             // 
             // textBox_resultados_protecoes_51_ip
             // 
-            this.textBox_resultados_protecoes_51_ip.Location = new System.Drawing.Point(87, 307);
+            this.textBox_resultados_protecoes_51_ip.Location = new System.Drawing.Point(87, 370);
             this.textBox_resultados_protecoes_51_ip.Name = "textBox_resultados_protecoes_51_ip";
             this.textBox_resultados_protecoes_51_ip.Size = new System.Drawing.Size(90, 20);
             this.textBox_resultados_protecoes_51_ip.TabIndex = 79;
@@ -25713,7 +25709,7 @@ namespace MemoDesc
             // label_resultados_protecoes_51_ip
             // 
             this.label_resultados_protecoes_51_ip.AutoSize = true;
-            this.label_resultados_protecoes_51_ip.Location = new System.Drawing.Point(8, 310);
+            this.label_resultados_protecoes_51_ip.Location = new System.Drawing.Point(8, 373);
             this.label_resultados_protecoes_51_ip.Name = "label_resultados_protecoes_51_ip";
             this.label_resultados_protecoes_51_ip.Size = new System.Drawing.Size(73, 15);
             this.label_resultados_protecoes_51_ip.TabIndex = 80;
@@ -25722,7 +25718,7 @@ namespace MemoDesc
             // label_resultados_protecoes_51_ip_unidade
             // 
             this.label_resultados_protecoes_51_ip_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51_ip_unidade.Location = new System.Drawing.Point(183, 310);
+            this.label_resultados_protecoes_51_ip_unidade.Location = new System.Drawing.Point(183, 373);
             this.label_resultados_protecoes_51_ip_unidade.Name = "label_resultados_protecoes_51_ip_unidade";
             this.label_resultados_protecoes_51_ip_unidade.Size = new System.Drawing.Size(20, 15);
             this.label_resultados_protecoes_51_ip_unidade.TabIndex = 81;
@@ -25730,7 +25726,7 @@ namespace MemoDesc
             // 
             // textBox_resultados_protecoes_51N_tdef_tempo
             // 
-            this.textBox_resultados_protecoes_51N_tdef_tempo.Location = new System.Drawing.Point(469, 327);
+            this.textBox_resultados_protecoes_51N_tdef_tempo.Location = new System.Drawing.Point(469, 375);
             this.textBox_resultados_protecoes_51N_tdef_tempo.Name = "textBox_resultados_protecoes_51N_tdef_tempo";
             this.textBox_resultados_protecoes_51N_tdef_tempo.Size = new System.Drawing.Size(90, 20);
             this.textBox_resultados_protecoes_51N_tdef_tempo.TabIndex = 82;
@@ -25738,7 +25734,7 @@ namespace MemoDesc
             // label12
             // 
             this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(267, 330);
+            this.label12.Location = new System.Drawing.Point(267, 378);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(196, 15);
             this.label12.TabIndex = 83;
@@ -25747,7 +25743,7 @@ namespace MemoDesc
             // label_resultados_protecoes_51N_tdef_retardo_unidade
             // 
             this.label_resultados_protecoes_51N_tdef_retardo_unidade.AutoSize = true;
-            this.label_resultados_protecoes_51N_tdef_retardo_unidade.Location = new System.Drawing.Point(565, 330);
+            this.label_resultados_protecoes_51N_tdef_retardo_unidade.Location = new System.Drawing.Point(565, 378);
             this.label_resultados_protecoes_51N_tdef_retardo_unidade.Name = "label_resultados_protecoes_51N_tdef_retardo_unidade";
             this.label_resultados_protecoes_51N_tdef_retardo_unidade.Size = new System.Drawing.Size(20, 15);
             this.label_resultados_protecoes_51N_tdef_retardo_unidade.TabIndex = 84;
@@ -25756,7 +25752,7 @@ namespace MemoDesc
             // panel21
             // 
             this.panel21.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel21.Location = new System.Drawing.Point(6, 355);
+            this.panel21.Location = new System.Drawing.Point(6, 405);
             this.panel21.Name = "panel21";
             this.panel21.Size = new System.Drawing.Size(869, 1);
             this.panel21.TabIndex = 85;
@@ -25764,7 +25760,7 @@ namespace MemoDesc
             // panel31
             // 
             this.panel31.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel31.Location = new System.Drawing.Point(6, 355);
+            this.panel31.Location = new System.Drawing.Point(6, 405);
             this.panel31.Name = "panel31";
             this.panel31.Size = new System.Drawing.Size(869, 1);
             this.panel31.TabIndex = 86;
@@ -25772,7 +25768,7 @@ namespace MemoDesc
             // panel37
             // 
             this.panel37.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel37.Location = new System.Drawing.Point(6, 355);
+            this.panel37.Location = new System.Drawing.Point(6, 405);
             this.panel37.Name = "panel37";
             this.panel37.Size = new System.Drawing.Size(869, 1);
             this.panel37.TabIndex = 87;
@@ -25780,7 +25776,7 @@ namespace MemoDesc
             // panel36
             // 
             this.panel36.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel36.Location = new System.Drawing.Point(6, 355);
+            this.panel36.Location = new System.Drawing.Point(6, 405);
             this.panel36.Name = "panel36";
             this.panel36.Size = new System.Drawing.Size(869, 1);
             this.panel36.TabIndex = 88;
@@ -25850,7 +25846,7 @@ namespace MemoDesc
             this.groupBox_Geradores.Controls.Add(this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade);
             this.groupBox_Geradores.Location = new System.Drawing.Point(190, 8);
             this.groupBox_Geradores.Name = "groupBox_Geradores";
-            this.groupBox_Geradores.Size = new System.Drawing.Size(285, 80);
+            this.groupBox_Geradores.Size = new System.Drawing.Size(395, 80);
             this.groupBox_Geradores.TabIndex = 1;
             this.groupBox_Geradores.Text = "Geradores";
             // 
@@ -25874,7 +25870,7 @@ namespace MemoDesc
             // 
             this.textBox_resultados_paralelismo_geradores_PotenciaTotal.Location = new System.Drawing.Point(152, 46);
             this.textBox_resultados_paralelismo_geradores_PotenciaTotal.Name = "textBox_resultados_paralelismo_geradores_PotenciaTotal";
-            this.textBox_resultados_paralelismo_geradores_PotenciaTotal.Size = new System.Drawing.Size(90, 20);
+            this.textBox_resultados_paralelismo_geradores_PotenciaTotal.Size = new System.Drawing.Size(200, 20);
             this.textBox_resultados_paralelismo_geradores_PotenciaTotal.TabIndex = 2;
             // 
             // label694
@@ -25884,12 +25880,12 @@ namespace MemoDesc
             this.label694.Name = "label694";
             this.label694.Size = new System.Drawing.Size(138, 15);
             this.label694.TabIndex = 3;
-            this.label694.Text = "Potência total (kVA)";
+            this.label694.Text = "Potência total";
             // 
             // label_resultados_paralelismo_geradores_PotenciaTotal_unidade
             // 
             this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade.AutoSize = true;
-            this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade.Location = new System.Drawing.Point(248, 49);
+            this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade.Location = new System.Drawing.Point(358, 49);
             this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade.Name = "label_resultados_paralelismo_geradores_PotenciaTotal_unidade";
             this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade.Size = new System.Drawing.Size(27, 15);
             this.label_resultados_paralelismo_geradores_PotenciaTotal_unidade.TabIndex = 4;
@@ -25924,7 +25920,6 @@ namespace MemoDesc
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label643);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_1_dir);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label617);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label579);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label_resultados_protecoes_paralelismo_67N_2_tdef_retardo_unidade);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_27_1_vp);
@@ -25974,7 +25969,6 @@ namespace MemoDesc
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_1_wp);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label578);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67_2_dir);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label619);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label668);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_32_2_direcao);
@@ -26024,7 +26018,6 @@ namespace MemoDesc
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51Q_ip);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_1_dir);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label682);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label630);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label783);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_51Q_tdef);
@@ -26068,7 +26061,6 @@ namespace MemoDesc
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_59_2_vp);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label573);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.textBox_resultados_protecoes_paralelismo_67N_2_dir);
-            this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.label618);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.panel45);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.panel46);
             this.groupBox_Resultados_Paralelismo_Protecoes.Controls.Add(this.panel47);
@@ -26101,7 +26093,7 @@ namespace MemoDesc
             // label_resultados_protecoes_paralelismo_67N_2_direcao
             // 
             this.label_resultados_protecoes_paralelismo_67N_2_direcao.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_2_direcao.Location = new System.Drawing.Point(773, 20);
+            this.label_resultados_protecoes_paralelismo_67N_2_direcao.Location = new System.Drawing.Point(384, 716);
             this.label_resultados_protecoes_paralelismo_67N_2_direcao.Name = "label_resultados_protecoes_paralelismo_67N_2_direcao";
             this.label_resultados_protecoes_paralelismo_67N_2_direcao.Size = new System.Drawing.Size(92, 15);
             this.label_resultados_protecoes_paralelismo_67N_2_direcao.TabIndex = 2;
@@ -26230,7 +26222,7 @@ namespace MemoDesc
             this.label687.Name = "label687";
             this.label687.Size = new System.Drawing.Size(190, 15);
             this.label687.TabIndex = 17;
-            this.label687.Text = "25 Tensão (kV)";
+            this.label687.Text = "25 Tensão (V)";
             // 
             // textBox_resultados_protecoes_paralelismo_67_1_curva
             // 
@@ -26271,7 +26263,7 @@ namespace MemoDesc
             this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.Name = "label_resultados_protecoes_paralelismo_67N_2_tdef_unidade";
             this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.Size = new System.Drawing.Size(20, 15);
             this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.TabIndex = 22;
-            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.Text = "";
+            this.label_resultados_protecoes_paralelismo_67N_2_tdef_unidade.Text = "A";
             // 
             // textBox_resultados_protecoes_paralelismo_27_1_retardo
             // 
@@ -26302,15 +26294,6 @@ namespace MemoDesc
             this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo.Name = "textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo";
             this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo.Size = new System.Drawing.Size(90, 20);
             this.textBox_resultados_protecoes_paralelismo_67N_2_tdef_tempo.TabIndex = 26;
-            // 
-            // label617
-            // 
-            this.label617.AutoSize = true;
-            this.label617.Location = new System.Drawing.Point(384, 122);
-            this.label617.Name = "label617";
-            this.label617.Size = new System.Drawing.Size(203, 15);
-            this.label617.TabIndex = 27;
-            this.label617.Text = "67 1 Direção";
             // 
             // label579
             // 
@@ -26349,7 +26332,7 @@ namespace MemoDesc
             // label_resultados_protecoes_paralelismo_67_1_direcao
             // 
             this.label_resultados_protecoes_paralelismo_67_1_direcao.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_1_direcao.Location = new System.Drawing.Point(384, 145);
+            this.label_resultados_protecoes_paralelismo_67_1_direcao.Location = new System.Drawing.Point(384, 122);
             this.label_resultados_protecoes_paralelismo_67_1_direcao.Name = "label_resultados_protecoes_paralelismo_67_1_direcao";
             this.label_resultados_protecoes_paralelismo_67_1_direcao.Size = new System.Drawing.Size(86, 15);
             this.label_resultados_protecoes_paralelismo_67_1_direcao.TabIndex = 32;
@@ -26369,7 +26352,7 @@ namespace MemoDesc
             this.label652.Name = "label652";
             this.label652.Size = new System.Drawing.Size(203, 15);
             this.label652.TabIndex = 34;
-            this.label652.Text = "67V";
+            this.label652.Text = "67V Tensão (kV)";
             // 
             // textBox_resultados_protecoes_paralelismo_27_2_retardo
             // 
@@ -26524,7 +26507,7 @@ namespace MemoDesc
             this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.Name = "label_resultados_protecoes_paralelismo_67_1_tdef_unidade";
             this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.Size = new System.Drawing.Size(20, 15);
             this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.TabIndex = 53;
-            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.Text = "";
+            this.label_resultados_protecoes_paralelismo_67_1_tdef_unidade.Text = "A";
             // 
             // textBox_resultados_protecoes_paralelismo_81O_1_frequencia
             // 
@@ -26702,7 +26685,7 @@ namespace MemoDesc
             this.label578.Name = "label578";
             this.label578.Size = new System.Drawing.Size(190, 15);
             this.label578.TabIndex = 75;
-            this.label578.Text = "32 1 Potência (pu)";
+            this.label578.Text = "32 1 Potência (kW)";
             // 
             // textBox_resultados_protecoes_paralelismo_67_2_dir
             // 
@@ -26710,15 +26693,6 @@ namespace MemoDesc
             this.textBox_resultados_protecoes_paralelismo_67_2_dir.Name = "textBox_resultados_protecoes_paralelismo_67_2_dir";
             this.textBox_resultados_protecoes_paralelismo_67_2_dir.Size = new System.Drawing.Size(160, 20);
             this.textBox_resultados_protecoes_paralelismo_67_2_dir.TabIndex = 76;
-            // 
-            // label619
-            // 
-            this.label619.AutoSize = true;
-            this.label619.Location = new System.Drawing.Point(384, 320);
-            this.label619.Name = "label619";
-            this.label619.Size = new System.Drawing.Size(203, 15);
-            this.label619.TabIndex = 77;
-            this.label619.Text = "67 2 Direção";
             // 
             // textBox_resultados_protecoes_paralelismo_81O_ROCOF_1_retardo
             // 
@@ -26755,7 +26729,7 @@ namespace MemoDesc
             // label_resultados_protecoes_paralelismo_67_2_direcao
             // 
             this.label_resultados_protecoes_paralelismo_67_2_direcao.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67_2_direcao.Location = new System.Drawing.Point(384, 343);
+            this.label_resultados_protecoes_paralelismo_67_2_direcao.Location = new System.Drawing.Point(384, 320);
             this.label_resultados_protecoes_paralelismo_67_2_direcao.Name = "label_resultados_protecoes_paralelismo_67_2_direcao";
             this.label_resultados_protecoes_paralelismo_67_2_direcao.Size = new System.Drawing.Size(86, 15);
             this.label_resultados_protecoes_paralelismo_67_2_direcao.TabIndex = 82;
@@ -26848,7 +26822,7 @@ namespace MemoDesc
             this.label614.Name = "label614";
             this.label614.Size = new System.Drawing.Size(190, 15);
             this.label614.TabIndex = 93;
-            this.label614.Text = "32 2 Potência (pu)";
+            this.label614.Text = "32 2 Potência (kW)";
             // 
             // textBox_resultados_protecoes_paralelismo_67_2_ip
             // 
@@ -26930,7 +26904,7 @@ namespace MemoDesc
             this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.Name = "label_resultados_protecoes_paralelismo_67_2_tdef_unidade";
             this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.Size = new System.Drawing.Size(20, 15);
             this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.TabIndex = 103;
-            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.Text = "";
+            this.label_resultados_protecoes_paralelismo_67_2_tdef_unidade.Text = "A";
             // 
             // textBox_resultados_protecoes_paralelismo_81U_1_frequencia
             // 
@@ -26962,7 +26936,7 @@ namespace MemoDesc
             this.label567.Name = "label567";
             this.label567.Size = new System.Drawing.Size(190, 15);
             this.label567.TabIndex = 107;
-            this.label567.Text = "50V";
+            this.label567.Text = "50V Tensão (kV)";
             // 
             // textBox_resultados_protecoes_paralelismo_67_2_tdef_tempo
             // 
@@ -27117,15 +27091,6 @@ namespace MemoDesc
             this.label682.TabIndex = 126;
             this.label682.Text = "51Q Ip (A)";
             // 
-            // label630
-            // 
-            this.label630.AutoSize = true;
-            this.label630.Location = new System.Drawing.Point(384, 518);
-            this.label630.Name = "label630";
-            this.label630.Size = new System.Drawing.Size(203, 15);
-            this.label630.TabIndex = 127;
-            this.label630.Text = "67N 1 Direção";
-            // 
             // textBox_resultados_protecoes_paralelismo_81U_3_frequencia
             // 
             this.textBox_resultados_protecoes_paralelismo_81U_3_frequencia.Location = new System.Drawing.Point(982, 535);
@@ -27152,7 +27117,7 @@ namespace MemoDesc
             // label_resultados_protecoes_paralelismo_67N_1_direcao
             // 
             this.label_resultados_protecoes_paralelismo_67N_1_direcao.AutoSize = true;
-            this.label_resultados_protecoes_paralelismo_67N_1_direcao.Location = new System.Drawing.Point(384, 541);
+            this.label_resultados_protecoes_paralelismo_67N_1_direcao.Location = new System.Drawing.Point(384, 518);
             this.label_resultados_protecoes_paralelismo_67N_1_direcao.Name = "label_resultados_protecoes_paralelismo_67N_1_direcao";
             this.label_resultados_protecoes_paralelismo_67N_1_direcao.Size = new System.Drawing.Size(92, 15);
             this.label_resultados_protecoes_paralelismo_67N_1_direcao.TabIndex = 131;
@@ -27165,7 +27130,7 @@ namespace MemoDesc
             this.label676.Name = "label676";
             this.label676.Size = new System.Drawing.Size(190, 15);
             this.label676.TabIndex = 132;
-            this.label676.Text = "51Q Tempo Definido";
+            this.label676.Text = "51Q Tempo Definido (A)";
             // 
             // textBox_resultados_protecoes_paralelismo_81U_3_retardo
             // 
@@ -27279,7 +27244,7 @@ namespace MemoDesc
             this.label653.Name = "label653";
             this.label653.Size = new System.Drawing.Size(190, 15);
             this.label653.TabIndex = 146;
-            this.label653.Text = "51V";
+            this.label653.Text = "51V Tensão (kV)";
             // 
             // textBox_resultados_protecoes_paralelismo_81U_ROCOF_1_variacao
             // 
@@ -27320,7 +27285,7 @@ namespace MemoDesc
             this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.Name = "label_resultados_protecoes_paralelismo_67N_1_tdef_unidade";
             this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.Size = new System.Drawing.Size(20, 15);
             this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.TabIndex = 151;
-            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.Text = "";
+            this.label_resultados_protecoes_paralelismo_67N_1_tdef_unidade.Text = "A";
             // 
             // textBox_resultados_protecoes_paralelismo_59_1_retardo
             // 
@@ -27474,15 +27439,6 @@ namespace MemoDesc
             this.textBox_resultados_protecoes_paralelismo_67N_2_dir.Name = "textBox_resultados_protecoes_paralelismo_67N_2_dir";
             this.textBox_resultados_protecoes_paralelismo_67N_2_dir.Size = new System.Drawing.Size(160, 20);
             this.textBox_resultados_protecoes_paralelismo_67N_2_dir.TabIndex = 170;
-            // 
-            // label618
-            // 
-            this.label618.AutoSize = true;
-            this.label618.Location = new System.Drawing.Point(384, 716);
-            this.label618.Name = "label618";
-            this.label618.Size = new System.Drawing.Size(203, 15);
-            this.label618.TabIndex = 171;
-            this.label618.Text = "67N 2 Direção";
             // 
             // panel45
             // 
