@@ -22191,7 +22191,6 @@ namespace MemoDesc
             series5.Color = System.Drawing.Color.Red;
             series5.BorderWidth = 2;
             series5.Legend = "Legend1";
-            series5.LegendText = "1 - Concessionária - Relé de Fase";
             series5.Name = "1 - Concessionária - Relé de Fase";
             this.chart_coordenograma_correntes.Series.Add(series5);
             series6.ChartArea = "ChartArea1";
@@ -22199,7 +22198,6 @@ namespace MemoDesc
             series6.Color = System.Drawing.Color.Blue;
             series6.BorderWidth = 2;
             series6.Legend = "Legend1";
-            series6.LegendText = "2 - Concessionária - Relé de Neutro";
             series6.Name = "2 - Concessionária - Relé de Neutro";
             this.chart_coordenograma_correntes.Series.Add(series6);
             series7.ChartArea = "ChartArea1";
@@ -22207,7 +22205,6 @@ namespace MemoDesc
             series7.Color = System.Drawing.Color.Green;
             series7.BorderWidth = 2;
             series7.Legend = "Legend1";
-            series7.LegendText = "3 - Concessionária - Relé de GS";
             series7.Name = "3 - Concessionária - Relé de GS";
             this.chart_coordenograma_correntes.Series.Add(series7);
             series8.ChartArea = "ChartArea1";
@@ -22215,7 +22212,6 @@ namespace MemoDesc
             series8.Color = System.Drawing.Color.DarkOrange;
             series8.BorderWidth = 2;
             series8.Legend = "Legend1";
-            series8.LegendText = "4 - Cabine Primária - Relé de Fase";
             series8.Name = "4 - Cabine Primária - Relé de Fase";
             this.chart_coordenograma_correntes.Series.Add(series8);
             series9.ChartArea = "ChartArea1";
@@ -22223,7 +22219,6 @@ namespace MemoDesc
             series9.Color = System.Drawing.Color.Purple;
             series9.BorderWidth = 2;
             series9.Legend = "Legend1";
-            series9.LegendText = "5 - Cabine Primária - Relé de Neutro";
             series9.Name = "5 - Cabine Primária - Relé de Neutro";
             this.chart_coordenograma_correntes.Series.Add(series9);
             series10.ChartArea = "ChartArea1";
@@ -22231,7 +22226,6 @@ namespace MemoDesc
             series10.Color = System.Drawing.Color.Brown;
             series10.BorderWidth = 2;
             series10.Legend = "Legend1";
-            series10.LegendText = "6 - Cabine Primária - Relé de GS";
             series10.Name = "6 - Cabine Primária - Relé de GS";
             this.chart_coordenograma_correntes.Series.Add(series10);
             series11.ChartArea = "ChartArea1";
@@ -22239,15 +22233,15 @@ namespace MemoDesc
             series11.Color = System.Drawing.Color.DarkCyan;
             series11.BorderWidth = 2;
             series11.Legend = "Legend1";
-            series11.LegendText = "7 - Cabine Primária - In";
             series11.Name = "7 - Cabine Primária - In";
             this.chart_coordenograma_correntes.Series.Add(series11);
             series12.ChartArea = "ChartArea1";
-            series12.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
+            series12.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Point;
             series12.Color = System.Drawing.Color.Magenta;
             series12.BorderWidth = 2;
+            series12.MarkerStyle = System.Windows.Forms.DataVisualization.Charting.MarkerStyle.Cross;
+            series12.MarkerSize = 8;
             series12.Legend = "Legend1";
-            series12.LegendText = "8 - Cabine Primária - InRush";
             series12.Name = "8 - Cabine Primária - InRush";
             this.chart_coordenograma_correntes.Series.Add(series12);
             series13.ChartArea = "ChartArea1";
@@ -22255,7 +22249,6 @@ namespace MemoDesc
             series13.Color = System.Drawing.Color.Black;
             series13.BorderWidth = 2;
             series13.Legend = "Legend1";
-            series13.LegendText = "9 - ICC Máximo";
             series13.Name = "9 - ICC Máximo";
             this.chart_coordenograma_correntes.Series.Add(series13);
             series14.ChartArea = "ChartArea1";
@@ -22263,7 +22256,6 @@ namespace MemoDesc
             series14.Color = System.Drawing.Color.Olive;
             series14.BorderWidth = 2;
             series14.Legend = "Legend1";
-            series14.LegendText = "10 - Cabine Primária - Dir. Fase";
             series14.Name = "10 - Cabine Primária - Dir. Fase";
             this.chart_coordenograma_correntes.Series.Add(series14);
             series15.ChartArea = "ChartArea1";
@@ -22271,7 +22263,6 @@ namespace MemoDesc
             series15.Color = System.Drawing.Color.Navy;
             series15.BorderWidth = 2;
             series15.Legend = "Legend1";
-            series15.LegendText = "11 - Cabine Primária - Dir. Neutro";
             series15.Name = "11 - Cabine Primária - Dir. Neutro";
             this.chart_coordenograma_correntes.Series.Add(series15);
             series16.ChartArea = "ChartArea1";
@@ -22279,7 +22270,6 @@ namespace MemoDesc
             series16.Color = System.Drawing.Color.Teal;
             series16.BorderWidth = 2;
             series16.Legend = "Legend1";
-            series16.LegendText = "12 - Cabine Primária - In Geração";
             series16.Name = "12 - Cabine Primária - In Geração";
             this.chart_coordenograma_correntes.Series.Add(series16);
             series17.ChartArea = "ChartArea1";
@@ -22287,7 +22277,6 @@ namespace MemoDesc
             series17.Color = System.Drawing.Color.Crimson;
             series17.BorderWidth = 2;
             series17.Legend = "Legend1";
-            series17.LegendText = "13 - Maior Motor";
             series17.Name = "13 - Maior Motor";
             this.chart_coordenograma_correntes.Series.Add(series17);
             series18.ChartArea = "ChartArea1";
@@ -22295,7 +22284,6 @@ namespace MemoDesc
             series18.Color = System.Drawing.Color.DarkGoldenrod;
             series18.BorderWidth = 2;
             series18.Legend = "Legend1";
-            series18.LegendText = "14 - ICC Mínimo";
             series18.Name = "14 - ICC Mínimo";
             this.chart_coordenograma_correntes.Series.Add(series18);
             series19.ChartArea = "ChartArea1";
