@@ -347,6 +347,31 @@ namespace MemoDesc.Tests
         }
 
         [Fact]
+        public void Every_fuse_link_is_drawn_from_its_48_rows_with_none_parked_at_the_corner()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                Aba(j, 4);
+                Janela.Disparar(Janela.Campo<Button>(j, "button_coordenograma_exibir_ajustes"), "Click");
+                Chart grafico = Grafico(j, "chart_coordenograma_correntes");
+
+                // The code draws 48 rows per link and puts a row it lacks at (0,01 A; 0,01 s).
+                for (int i = 0; i < Janela.Campo<ComboBox>(j, "comboBox_coordenograma_elo_fusivel").Items.Count; i++)
+                {
+                    Escolher(j, "comboBox_coordenograma_elo_fusivel", i);
+                    foreach (string curva in new[] { "coord_ansi_elo_fusivel_min", "coord_ansi_elo_fusivel_max" })
+                    {
+                        Series elo = grafico.Series[Janela.Campo<int>(j, curva)];
+                        Assert.Equal(48, elo.Points.Count);
+                        Assert.DoesNotContain(elo.Points, p => p.XValue == 0.01 && p.YValues[0] == 0.01);
+                    }
+                }
+            }
+            finally { Fechar(j); }
+        }
+
+        [Fact]
         public void Chart_settings_panel_sets_the_50_of_the_relay_and_redraws()
         {
             Form_principal j = Estudo();
