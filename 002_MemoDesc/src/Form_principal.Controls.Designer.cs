@@ -20385,7 +20385,7 @@ namespace MemoDesc
             // chart_Paralelismo_50V_51V_67V
             // 
             chartArea1.AxisX.Title = "Tensão (% Vn)";
-            chartArea1.AxisY.Title = "Multiplicador da corrente";
+            chartArea1.AxisY.Title = "Partida (% do ajuste)";
             chartArea1.Name = "ChartArea1";
             this.chart_Paralelismo_50V_51V_67V.ChartAreas.Add(chartArea1);
             legend1.Name = "Legend1";

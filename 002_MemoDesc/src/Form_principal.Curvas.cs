@@ -4,7 +4,8 @@ namespace MemoDesc
 {
     /// <summary>
     /// Time-current curve tables read by every curve selector (51, 51N, 51GS, 67, 67N, 51Q and
-    /// the coordination chart) and the list of base-current origins of the paralleling boxes.
+    /// the coordination chart), the list of base-current origins of the paralleling boxes and the
+    /// 50V/51V/67V voltage-restraint curve.
     /// </summary>
     public partial class Form_principal : Form
     {
@@ -152,6 +153,20 @@ namespace MemoDesc
             "Demanda Contratada de Injeção",
             "Nominal Total dos Geradores",
             "Inrush dos Transformadores",
+        };
+
+        // Voltage-restraint curve of the paralleling 50V/51V/67V, plotted with row 0 as X and row
+        // 1 ("Pextron") or row 2 ("Linear") as Y, 12 points each:
+        //   row 0: voltage in % of nominal;
+        //   row 1: the maker's curve. No published table of its points was found, so the row is
+        //          left at zero rather than invented;
+        //   row 2: linear restraint, the pick-up in % of its setting: equal to the voltage %
+        //          between 25 % and 100 %, 25 % below, 100 % above.
+        private readonly double[,] tab_50v = new double[,]
+        {
+            {  0, 10, 25, 40, 50, 60, 70, 80, 90, 100, 110, 120 },
+            {  0,  0,  0,  0,  0,  0,  0,  0,  0,   0,   0,   0 },
+            { 25, 25, 25, 40, 50, 60, 70, 80, 90, 100, 100, 100 },
         };
 
         // Tabulated recloser curves (Kyle/Cooper numbering), rows of

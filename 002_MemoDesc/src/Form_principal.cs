@@ -3566,7 +3566,6 @@ namespace MemoDesc
         private double[,] tab_motor = new double[qtd_pontos_coordenograma_motor, 2];
         private double[,] tab_concessionaria_elo_fusivel_min = new double[48, 2];
         private double[,] tab_concessionaria_elo_fusivel_max = new double[48, 2];
-        private double[,] tab_50v = new double[3, 12];
         private double[,] tab_constant_kyle_temp = new double[40, 2];
 
         // Folders: the temporary work folders are the ones Form_cabecalho and Form_relatorio use.

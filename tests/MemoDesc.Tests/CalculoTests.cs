@@ -516,6 +516,26 @@ namespace MemoDesc.Tests
         }
 
         [Fact]
+        public void Linear_voltage_restraint_curve_follows_the_voltage_clamped_to_25_and_100_percent()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                Paralelismo(j);
+                Janela.Campo<RadioButton>(j, "radioButton_Paralelismo_ANSI_50V_51V_67V_curva_linear").Checked = true;
+                Application.DoEvents();
+
+                Series curva = Grafico(j, "chart_Paralelismo_50V_51V_67V").Series[0];
+                Assert.Equal(12, curva.Points.Count);
+                Assert.Contains(curva.Points, p => p.XValue < 25);
+                Assert.Contains(curva.Points, p => p.XValue > 100);
+                foreach (DataPoint p in curva.Points)
+                    Assert.Equal(Math.Min(100, Math.Max(25, p.XValue)), p.YValues[0]);
+            }
+            finally { Fechar(j); }
+        }
+
+        [Fact]
         public void Directional_diagram_draws_the_typed_maximum_torque_angle()
         {
             Form_principal j = Estudo();
