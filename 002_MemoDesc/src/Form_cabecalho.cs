@@ -823,7 +823,7 @@ namespace MemoDesc
         private void textBox_esquerdo_imagem_nome_TextChanged(object sender, EventArgs e)
         {
             if (textBox_esquerdo_imagem_nome.Text != "")
-                pictureBox_esquerdo.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_esquerdo_imagem_nome.Text;
+                pictureBox_esquerdo.ImageLocation = Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_esquerdo_imagem_nome.Text);
             else
                 pictureBox_esquerdo.Image = null;
         }
@@ -903,7 +903,7 @@ namespace MemoDesc
         private void textBox_centro_imagem_nome_TextChanged(object sender, EventArgs e)
         {
             if (textBox_centro_imagem_nome.Text != "")
-                pictureBox_centro.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_centro_imagem_nome.Text;
+                pictureBox_centro.ImageLocation = Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_centro_imagem_nome.Text);
             else
                 pictureBox_centro.Image = null;
         }
@@ -983,7 +983,7 @@ namespace MemoDesc
         private void textBox_direito_imagem_nome_TextChanged(object sender, EventArgs e)
         {
             if (textBox_direito_imagem_nome.Text != "")
-                pictureBox_direito.ImageLocation = pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_direito_imagem_nome.Text;
+                pictureBox_direito.ImageLocation = Path.GetFullPath(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_direito_imagem_nome.Text);
             else
                 pictureBox_direito.Image = null;
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
@@ -97,12 +98,36 @@ namespace MemoDesc
 
             // MemoDesc.pdf, then each annex cover and content in the order anexos() wrote them.
             // Files older than MemoDesc.pdf are left from an earlier run and are not joined.
+            // anexos() leaves a PDF attachment or diagram in the project folder: its pages follow
+            // its cover.
+            Dictionary<string, string> anexos_pdf = new Dictionary<string, string>
+            {
+                { "capa_anexo_diagrama_funcional.pdf", radioButton_diagrama_imagem_01.Checked || radioButton_diagrama_imagem_02.Checked ? "" : textBox_diagrama_imagem_outra.Text },
+                { "capa_anexo_diagrama_unifilar.pdf", radioButton_diagrama_unifilar_imagem_01.Checked || radioButton_diagrama_unifilar_imagem_02.Checked ? "" : textBox_diagrama_unifilar_imagem_outra.Text },
+                { "capa_anexo_01.pdf", textBox_anexos_caminho_01.Text },
+                { "capa_anexo_02.pdf", textBox_anexos_caminho_02.Text },
+                { "capa_anexo_03.pdf", textBox_anexos_caminho_03.Text },
+                { "capa_anexo_04.pdf", textBox_anexos_caminho_04.Text },
+                { "capa_anexo_05.pdf", textBox_anexos_caminho_05.Text },
+                { "capa_anexo_06.pdf", textBox_anexos_caminho_06.Text },
+                { "capa_anexo_07.pdf", textBox_anexos_caminho_07.Text },
+                { "capa_anexo_08.pdf", textBox_anexos_caminho_08.Text },
+            };
             PdfDocument memorial = new PdfDocument();
             foreach (string arquivo in Directory.GetFiles(pasta_memodesc_temp_rel, "*.pdf").Where(a => File.GetLastWriteTimeUtc(a) >= File.GetLastWriteTimeUtc(pasta_memodesc_temp_rel + "MemoDesc.pdf")).OrderBy(File.GetLastWriteTimeUtc))
             {
-                foreach (PdfPage pagina in PdfReader.Open(arquivo, PdfDocumentOpenMode.Import).Pages)
+                List<string> partes = new List<string> { arquivo };
+                string anexo;
+                if (anexos_pdf.TryGetValue(Path.GetFileName(arquivo), out anexo) && anexo.EndsWith(".pdf"))
                 {
-                    memorial.AddPage(pagina);
+                    partes.Add(pasta_memodesc_temp + nome_projeto_tmdx + "/" + anexo);
+                }
+                foreach (string parte in partes)
+                {
+                    foreach (PdfPage pagina in PdfReader.Open(parte, PdfDocumentOpenMode.Import).Pages)
+                    {
+                        memorial.AddPage(pagina);
+                    }
                 }
             }
             memorial.Save(pasta_memodesc_temp_rel + "Memorial Descritivo.pdf");

@@ -47,7 +47,7 @@ namespace MemoDesc
 
         private void Form_relatorio_Load(object sender, EventArgs e)
         {
-            webBrowser1.Navigate("file://" + pasta_memodesc_temp + "Memorial Descritivo.pdf");
+            webBrowser1.Navigate("file://" + Path.GetFullPath(pasta_memodesc_temp + "Memorial Descritivo.pdf"));
             // Each chart entry is added only when its temp RTF file exists. The label text must
             // match the strings compared in Button_export_DOC_Click exactly, accents included, or
             // the export copies nothing.

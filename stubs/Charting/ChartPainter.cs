@@ -426,12 +426,27 @@ namespace System.Windows.Forms.DataVisualization.Charting
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
             List<LegendBox> boxes = Layout(chart, g, bounds);
+            bool anyArea = false;
             foreach (ChartArea area in chart.ChartAreas)
             {
                 if (area.Visible)
                 {
                     DrawArea(chart, g, area);
+                    anyArea = true;
                 }
+            }
+            if (!anyArea && boxes.Count > 0)
+            {
+                // With no chart area shown, the legends alone are scaled up to fill the picture.
+                RectangleF all = boxes[0].Rect;
+                foreach (LegendBox box in boxes)
+                {
+                    all = RectangleF.Union(all, box.Rect);
+                }
+                float scale = Math.Min((bounds.Width - 8) / all.Width, (bounds.Height - 8) / all.Height);
+                g.TranslateTransform(bounds.X + (bounds.Width - all.Width * scale) / 2, bounds.Y + (bounds.Height - all.Height * scale) / 2);
+                g.ScaleTransform(scale, scale);
+                g.TranslateTransform(-all.X, -all.Y);
             }
             foreach (LegendBox box in boxes)
             {

@@ -240,6 +240,53 @@ namespace MemoDesc.Tests
             finally { Janela.Fechar(j); }
         }
 
+        /// <summary>A PDF of the given number of pages, each the given width in points.</summary>
+        static string Pdf(string nome, int paginas, double largura)
+        {
+            string caminho = Path.Combine(Environment.CurrentDirectory, nome);
+            using (PdfDocument pdf = new PdfDocument())
+            {
+                for (int i = 0; i < paginas; i++)
+                    pdf.AddPage().Width = PdfSharp.Drawing.XUnit.FromPoint(largura);
+                pdf.Save(caminho);
+            }
+            return caminho;
+        }
+
+        [Fact]
+        public void A_pdf_diagram_and_a_pdf_attachment_are_joined_each_right_after_its_cover()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                Marcar(j, "checkBox_diagrama_funcional_acrescentar");
+                Janela.Escolher_arquivo(Pdf("diagrama.pdf", 1, 300));
+                Janela.Disparar(Janela.Campo<Button>(j, "button_diagrama_imagem_outra"), "Click");
+                Marcar(j, "checkBox_anexos_01");
+                Janela.Escolher_arquivo(Pdf("planta.pdf", 2, 200));
+                Janela.Disparar(Janela.Campo<Button>(j, "button_anexos_buscar_01"), "Click");
+                double[] larguras = null;
+
+                using (Janela.Ao_abrir<Form_relatorio>(f =>
+                {
+                    using (PdfDocument pdf = PdfReader.Open("C:/EvreRen/Temp/rel/Memorial Descritivo.pdf", PdfDocumentOpenMode.Import))
+                    {
+                        larguras = new double[5];
+                        for (int i = 0; i < 5; i++)
+                            larguras[i] = Math.Round(pdf.Pages[pdf.PageCount - 5 + i].Width.Point);
+                    }
+                }))
+                    Gerar_relatorio(j);
+
+                // Diagram cover, the diagram, attachment cover, the attachment's 2 pages.
+                Assert.NotEqual(300, larguras[0]);
+                Assert.Equal(300, larguras[1]);
+                Assert.NotEqual(200, larguras[2]);
+                Assert.Equal(new double[] { 200, 200 }, new[] { larguras[3], larguras[4] });
+            }
+            finally { Janela.Fechar(j); }
+        }
+
         [Fact]
         public void A_relay_setting_out_of_range_and_corrected_before_the_report_does_not_fail_it()
         {
