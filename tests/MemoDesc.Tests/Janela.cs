@@ -148,6 +148,8 @@ namespace MemoDesc.Tests
             }
         }
 
+        static readonly Dictionary<Form, DateTime> aberto_em = new Dictionary<Form, DateTime>();
+
         static void Responder_dialogos_de_arquivo()
         {
             foreach (Form f in ToList(Application.OpenForms))
@@ -156,6 +158,14 @@ namespace MemoDesc.Tests
                 // ComboBox that takes typing.
                 if (f.GetType().Name != "DialogForm" || !f.Visible)
                     continue;
+                // Mono's file view makes thumbnails of the folder's images on a thread that waits
+                // on the window while holding the lock its closing waits for: a dialog closed in
+                // that moment never returns. It is answered once it has stood for half a second.
+                if (!aberto_em.ContainsKey(f))
+                    aberto_em[f] = DateTime.Now;
+                if (DateTime.Now - aberto_em[f] < TimeSpan.FromMilliseconds(500))
+                    continue;
+                aberto_em.Remove(f);
                 ComboBox nome = null;
                 foreach (Control c in f.Controls)
                     if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
