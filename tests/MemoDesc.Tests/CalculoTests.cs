@@ -65,7 +65,7 @@ namespace MemoDesc.Tests
         }
 
         /// <summary>Starts the program, presses Novo and types the study described above.</summary>
-        static Form_principal Estudo()
+        internal static Form_principal Estudo()
         {
             Janela.Copiar_bancos();
             Form_principal j = Janela.Abrir();
@@ -132,7 +132,7 @@ namespace MemoDesc.Tests
         }
 
         /// <summary>Permanent paralleling with two synchronous generators of 500 kVA.</summary>
-        static void Paralelismo(Form_principal j)
+        internal static void Paralelismo(Form_principal j)
         {
             Aba(j, 3);
             Janela.Campo<RadioButton>(j, "radioButton_Paralelismo_Geral_ParalelismoPermanente").Checked = true;

@@ -57,66 +57,16 @@ namespace MemoDesc.Tests
             Application.DoEvents();
         }
 
+        /// <summary>The study of CalculoTests, in a new working folder, with a title, a company and a utility name.</summary>
         static Form_principal Estudo()
         {
-            Janela.Copiar_bancos();
             Janela.Nova_pasta_de_trabalho();
-            Form_principal j = Janela.Abrir();
-            Janela.Campo<ToolStripItem>(j, "StripButton_novo").PerformClick();
-            Application.DoEvents();
+            Form_principal j = CalculoTests.Estudo();
+            Aba(j, 0);
             Digitar(j, "textBox_titulo", "Obra do relatorio");
             Digitar(j, "textBox_ascessante_empresa", "Empresa Teste Ltda");
-
             Aba(j, 1);
             Digitar(j, "textBox_concessionaria", "Concessionaria Teste");
-            Digitar(j, "textBox_fornecimento_demanda_contratada", "2000");
-            Escolher(j, "comboBox_fornecimento_demanda_contratada_unidade", "kW");
-            Digitar(j, "textBox_fornecimento_tensao_nominal", "13,8");
-            Digitar(j, "textBox_fornecimento_taxa_variacao", "5");
-            Digitar(j, "textBox_fornecimento_fator_potencia", "0,92");
-            foreach (string caixa in new[] { "checkBox_icc_simetrico", "checkBox_icc_trifasico", "checkBox_icc_bifasico", "checkBox_icc_f_t", "checkBox_icc_f_t_min" })
-                Marcar(j, caixa);
-            Digitar(j, "textBox_icc_trifasico_simetrico", "5000");
-            Digitar(j, "textBox_icc_bifasico_simetrico", "4330");
-            Digitar(j, "textBox_icc_f_t_simetrico", "3500");
-            Digitar(j, "textBox_icc_f_t_min_simetrico", "400");
-            Escolher(j, "comboBox_trafo_qtd", "2");
-            Escolher(j, "comboBox_trafo_ponto_ansi", 0);
-            Digitar(j, "textBox_trafo_potencia_nonimal_01", "1000");
-            Digitar(j, "textBox_trafo_potencia_nonimal_02", "750");
-            Marcar(j, "checkBox_elo_fusivel_possui");
-            Escolher(j, "comboBox_elo_fusivel_tipo", "65K");
-            Digitar(j, "textBox_tc_bitola_fio", "2,5");
-            Digitar(j, "textBox_tc_distancia_fio", "20");
-            Marcar(j, "checkBox_fornecimento_protecoes_51_curva");
-            Digitar(j, "textBox_fornecimento_51_curva_corrente", "300");
-            Digitar(j, "textBox_fornecimento_51_curva_dt", "0,3");
-            Escolher(j, "comboBox_fornecimento_51_curva_tipo", 0);
-            Marcar(j, "checkBox_fornecimento_protecoes_50_TempoDefinido");
-            Digitar(j, "textBox_fornecimento_50_corrente", "2000");
-            Marcar(j, "checkBox_fornecimento_protecoes_51N_curva");
-            Digitar(j, "textBox_fornecimento_51N_curva_corrente", "40");
-            Digitar(j, "textBox_fornecimento_51N_curva_dt", "0,2");
-            Escolher(j, "comboBox_fornecimento_51N_curva_tipo", 0);
-            Marcar(j, "checkBox_fornecimento_protecoes_50N_TempoDefinido");
-            Digitar(j, "textBox_fornecimento_50N_corrente", "400");
-
-            Aba(j, 2);
-            Escolher(j, "comboBox_rele_fabricante", "Exemplo A");
-            Escolher(j, "comboBox_rele_modelo", "Modelo A1");
-            Escolher(j, "comboBox_rele_corrente_nominal", "5");
-            foreach (string caixa in new[] { "checkBox_rele_protecoes_51_curva", "checkBox_rele_protecoes_50_TempoDefinido", "checkBox_rele_protecoes_51N_curva", "checkBox_rele_protecoes_50N_TempoDefinido" })
-                Marcar(j, caixa);
-            Escolher(j, "comboBox_rele_51_curva_origem", 0);
-            Escolher(j, "comboBox_rele_51_curva_ajuste", "1,20");
-            Digitar(j, "textBox_rele_51_curva_dt", "0,1");
-            Escolher(j, "comboBox_rele_51_curva_tipo", 0);
-            Escolher(j, "comboBox_rele_50_ajuste", "1,10");
-            Escolher(j, "comboBox_rele_51N_curva_origem", 0);
-            Escolher(j, "comboBox_rele_51N_curva_ajuste", "0,30");
-            Digitar(j, "textBox_rele_51N_curva_dt", "0,1");
-            Escolher(j, "comboBox_rele_51N_curva_tipo", 0);
-            Escolher(j, "comboBox_rele_50N_ajuste", "0,20");
             return j;
         }
 
@@ -190,18 +140,7 @@ namespace MemoDesc.Tests
             Form_principal j = Estudo();
             try
             {
-                Aba(j, 3);
-                Janela.Campo<RadioButton>(j, "radioButton_Paralelismo_Geral_ParalelismoPermanente").Checked = true;
-                Application.DoEvents();
-                Marcar(j, "checkBox_Paralelismo_Gerador_Sincrono");
-                Escolher(j, "comboBox_Paralelismo_DadosGerador_Sincrono_quantidade", "2");
-                Digitar(j, "textBox_Paralelismo_DadosGerador_Sincrono_TensaoNominal", "13,8");
-                for (int g = 1; g <= 2; g++)
-                {
-                    Escolher(j, "comboBox_Paralelismo_DadosGerador_Sincrono_Potencia_" + g, "kVA");
-                    Digitar(j, "textBox_Paralelismo_DadosGerador_Sincrono_Potencia_" + g, "500");
-                    Digitar(j, "textBox_Paralelismo_DadosGerador_Sincrono_FatorPotencia_" + g, "0,8");
-                }
+                CalculoTests.Paralelismo(j);
                 Marcar(j, "checkBox_Paralelismo_ANSI_32_1");
                 Escolher(j, "comboBox_ANSI_32_1_calculo_origem", "Demanda Contratada");
                 Escolher(j, "comboBox_ANSI_32_1_wp", "0,10");
