@@ -74,6 +74,7 @@ namespace MemoDesc
                     // Loads the file from disk. A missing file or a file that is not a valid image
                     // throws here, which stops the report instead of leaving a blank image.
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
                     // Fixed width and height so every coordination chart fills the same area of
                     // the page. The legend images further down get no size and keep their native
                     // dimensions.
@@ -87,6 +88,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
                 }
                 else
                 {
@@ -97,6 +99,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
@@ -106,6 +109,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
 
                     // The generation chart is a separate sub-item, so the counter advances between
                     // the consumption and generation headings.
@@ -119,6 +123,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
@@ -128,6 +133,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
                 }           
                 
 
@@ -152,6 +158,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
@@ -161,6 +168,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
 
                     // Breaks before each new heading so every chart starts at the top of a page.
                     document.LastSection.AddPageBreak();
@@ -173,6 +181,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
@@ -182,6 +191,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
 
                     
                 }
@@ -195,6 +205,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
@@ -204,6 +215,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
 
                     document.LastSection.AddPageBreak();
 
@@ -215,6 +227,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
@@ -224,6 +237,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
 
 
                     document.LastSection.AddPageBreak();
@@ -236,6 +250,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
@@ -248,6 +263,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
                 }
@@ -274,6 +290,7 @@ namespace MemoDesc
                 image = document.LastSection.AddImage((String)arquivo);
                 image.Left = ShapePosition.Center;
                 tt = System.Drawing.Image.FromFile(arquivo);
+                tt.Dispose();
                 image.Width = "16.25cm";
                 image.Height = "23.2cm";
             }
@@ -295,6 +312,7 @@ namespace MemoDesc
                 image = document.LastSection.AddImage((String)arquivo);
                 image.Left = ShapePosition.Center;
                 tt = System.Drawing.Image.FromFile(arquivo);
+                tt.Dispose();
                 image.Width = "16.25cm";
                 image.Height = "23.2cm";
             }
@@ -320,6 +338,7 @@ namespace MemoDesc
                     image = document.LastSection.AddImage((String)arquivo);
                     image.Left = ShapePosition.Center;
                     tt = System.Drawing.Image.FromFile(arquivo);
+                    tt.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
                 }
@@ -372,6 +391,7 @@ namespace MemoDesc
                         image = document.LastSection.AddImage((String)arquivo);
                         image.Left = ShapePosition.Center;
                         tt = System.Drawing.Image.FromFile(arquivo);
+                        tt.Dispose();
                         // Trip-region pictures are smaller (15 x 7.48 cm), so two fit on one page
                         // under their captions.
                         image.Width = "15cm";
@@ -401,6 +421,7 @@ namespace MemoDesc
                         image = document.LastSection.AddImage((String)arquivo);
                         image.Left = ShapePosition.Center;
                         tt = System.Drawing.Image.FromFile(arquivo);
+                        tt.Dispose();
                         image.Width = "15cm";
                         image.Height = "7.48cm";
                     }
@@ -468,6 +489,7 @@ namespace MemoDesc
                         image = document.LastSection.AddImage((String)arquivo);
                         image.Left = ShapePosition.Center;
                         tt = System.Drawing.Image.FromFile(arquivo);
+                        tt.Dispose();
                         image.Width = "15cm";
                         image.Height = "7.48cm";
                     }
@@ -493,6 +515,7 @@ namespace MemoDesc
                         image = document.LastSection.AddImage((String)arquivo);
                         image.Left = ShapePosition.Center;
                         tt = System.Drawing.Image.FromFile(arquivo);
+                        tt.Dispose();
                         image.Width = "15cm";
                         image.Height = "7.48cm";
                     }
@@ -540,6 +563,7 @@ namespace MemoDesc
                         image = document.LastSection.AddImage((String)arquivo);
                         image.Left = ShapePosition.Center;
                         tt = System.Drawing.Image.FromFile(arquivo);
+                        tt.Dispose();
                         image.Width = "15cm";
                         image.Height = "7.48cm";
                     }
@@ -566,6 +590,7 @@ namespace MemoDesc
                         image = document.LastSection.AddImage((String)arquivo);
                         image.Left = ShapePosition.Center;
                         tt = System.Drawing.Image.FromFile(arquivo);
+                        tt.Dispose();
                         image.Width = "15cm";
                         image.Height = "7.48cm";
                     }

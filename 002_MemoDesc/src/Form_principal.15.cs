@@ -556,6 +556,7 @@ namespace MemoDesc
             // Image.FromFile makes the file's existence and format fail here with an exception,
             // before any rendering. The loaded bitmap is not used for sizing.
             System.Drawing.Image imagem = System.Drawing.Image.FromFile(images);
+            imagem.Dispose();
 
             // Only the width is fixed, so the height scales with the image's aspect ratio.
             if (this.radioButton_relatorio_orientacao_coordenogramas_horizontal.Checked == true)
@@ -579,6 +580,7 @@ namespace MemoDesc
                 MigraDoc.DocumentObjectModel.Shapes.Image image2 = section.AddImage(legenda);
                 image2.Left = ShapePosition.Center;
                 System.Drawing.Image imagem2 = System.Drawing.Image.FromFile(legenda);
+                imagem2.Dispose();
 
                 if (this.radioButton_relatorio_orientacao_coordenogramas_horizontal.Checked == true)
                 {
@@ -658,6 +660,7 @@ namespace MemoDesc
                     image.Height = "16.25cm";
                 }
             }
+            imagem.Dispose();
 
             PdfDocumentRenderer pdfRenderer = new PdfDocumentRenderer();
             pdfRenderer.Document = document;

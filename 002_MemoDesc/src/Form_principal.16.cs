@@ -64,6 +64,7 @@ namespace MemoDesc
                     image.Height = "16.25cm";// retrato
                 }
             }
+            imagem_quadro_resumo_05.Dispose();
             // legenda do diagrama
             paragraph = document.LastSection.AddParagraph();
             // These empty paragraphs only add vertical space between the diagram and the legend.
