@@ -32,21 +32,6 @@ namespace MemoDesc
 				{
 					if (saveFileDialog.FileName != "")
 					{
-						// ZipFile.CreateFromDirectory throws if the destination file already
-						// exists. Any existing file at the chosen path is therefore removed first.
-						// The old file is gone from here on, so a failure later in the save leaves
-						// nothing at that path.
-						if (File.Exists(saveFileDialog.FileName))
-						{
-							FileInfo fileInfo = new FileInfo(saveFileDialog.FileName);
-							// File.Delete fails on a read-only file, so the attribute is cleared
-							// before deleting.
-							if (fileInfo.IsReadOnly)
-							{
-								fileInfo.IsReadOnly = false;
-							}
-							File.Delete(saveFileDialog.FileName);
-						}
 						// file_name starts as the full path chosen in the dialog. The loop below
 						// reduces it to the bare file name.
 						this.file_name = saveFileDialog.FileName;
@@ -76,12 +61,13 @@ namespace MemoDesc
 							num = this.file_name.IndexOf(".tmdx");
 							// Removes the 5 characters of ".tmdx". For example, "obra.tmdx" gives
 							// "obra".
-							this.nome_projeto_tmdx = this.file_name.Remove(num, 5);
+							string novo_nome_projeto = this.file_name.Remove(num, 5);
 							// Directory.Move throws if a folder with the new name already exists
 							// in the temp location. That exception also ends up in the catch
 							// block. This runs before any file is written, because the config file
 							// path below depends on the new folder name.
-							Directory.Move(this.pasta_memodesc_temp + "novo projeto", this.pasta_memodesc_temp + this.nome_projeto_tmdx);
+							Directory.Move(this.pasta_memodesc_temp + "novo projeto", this.pasta_memodesc_temp + novo_nome_projeto);
+							this.nome_projeto_tmdx = novo_nome_projeto;
 						}
 
 						// The config file lives inside the folder that is zipped later, so it
@@ -1998,9 +1984,22 @@ namespace MemoDesc
 					}
 					// This runs after both writers have been disposed, so the archive holds
 					// complete files. The archive holds every file in the project temp folder, not
-					// only the two written here. The destination was cleared earlier, because this
-					// call throws if the file already exists.
-					System.IO.Compression.ZipFile.CreateFromDirectory(this.pasta_memodesc_temp + this.nome_projeto_tmdx, saveFileDialog.FileName);
+					// only the two written here. The archive is built in a temporary file first, so
+					// an existing file at the chosen path stays intact until the archive is complete.
+					string arquivo_temporario = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+					System.IO.Compression.ZipFile.CreateFromDirectory(this.pasta_memodesc_temp + this.nome_projeto_tmdx, arquivo_temporario);
+					if (File.Exists(saveFileDialog.FileName))
+					{
+						FileInfo fileInfo = new FileInfo(saveFileDialog.FileName);
+						// Overwriting fails on a read-only file, so the attribute is cleared
+						// before copying.
+						if (fileInfo.IsReadOnly)
+						{
+							fileInfo.IsReadOnly = false;
+						}
+					}
+					File.Copy(arquivo_temporario, saveFileDialog.FileName, true);
+					File.Delete(arquivo_temporario);
 					// The window title shows the project title, not the file name.
 					this.Text = this.nome_software + " - " + this.textBox_titulo.Text;
 					// This final step covers creating the archive.
