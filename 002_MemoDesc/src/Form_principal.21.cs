@@ -374,6 +374,8 @@ namespace MemoDesc
 
         private void ajusta_limites_coordenogramas()
         {
+            try
+            {
             tempo_maximo_coordenograma = Convert.ToDouble(textBox_Coordenograma_Config_Correntes_Y_maximo.Text);
 
             // Only ChartAreas[0] of each chart is set. Every chart is expected to have at least
@@ -397,6 +399,11 @@ namespace MemoDesc
             chart_coordenograma_potencia.ChartAreas[0].AxisX.Maximum = Convert.ToDouble(textBox_Coordenograma_Config_Potencia_X_maximo.Text);
             chart_coordenograma_potencia.ChartAreas[0].AxisY.Minimum = Convert.ToDouble(textBox_Coordenograma_Config_Potencia_Y_minimo.Text);
             chart_coordenograma_potencia.ChartAreas[0].AxisY.Maximum = Convert.ToDouble(textBox_Coordenograma_Config_Potencia_Y_maximo.Text);
+            }
+            catch (FormatException)
+            {
+                // A limit box that is empty or not numeric leaves the remaining limits as they are.
+            }
 
             // The settings are recalculated after the limits change, because
             // tempo_maximo_coordenograma, taken from the current Y maximum, feeds the calculation.
