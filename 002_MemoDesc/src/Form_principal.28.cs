@@ -557,7 +557,7 @@ namespace MemoDesc
                 // again on the same handler; tc_exatidao_check blocks the confirmation dialog from
                 // reopening while this call is still running, and tc_exatidao_repeticao marks that
                 // the next event comes from restoring the previous choice, not from the user.
-                if (!tc_exatidao_check && !tc_exatidao_repeticao)
+                if (!tc_exatidao_check && !tc_exatidao_repeticao && ((RadioButton)sender).Checked)
                 {
                     tc_exatidao_check = true;
                     // Confirmação se realmente o usuario quer alterar o valor
@@ -622,8 +622,8 @@ namespace MemoDesc
                         // Restoring the old choice unchecks the button the user just picked and
                         // checks the stored one, and each change raises this handler again. The
                         // flag is set before the restore so the first of those re-raised events
-                        // sees it and skips the dialog; the else branch clears it for the next
-                        // round.
+                        // sees it and skips the dialog; it is cleared once the restore has
+                        // finished, for the next round.
                         if (!tc_exatidao_repeticao)
                         {
                             tc_exatidao_repeticao = true;
@@ -665,6 +665,7 @@ namespace MemoDesc
                     // Cleared only after the dialog and any restore have finished, so events
                     // raised during them skip the confirmation.
                     tc_exatidao_check = false;
+                    tc_exatidao_repeticao = false;
                 }
             }
             else
