@@ -118,6 +118,7 @@ namespace MemoDesc {
                 checkBox_rele_protecoes_59_TempoDefinido.Enabled = true;
                 checkBox_rele_protecoes_47_TempoDefinido.Enabled = true;
                 checkBox_rele_protecoes_79_TempoDefinido.Enabled = true;
+                checkBox_rele_protecoes_81_TempoDefinido.Enabled = true;
                 checkBox_rele_protecoes_86.Enabled = true;
             }
             else {
