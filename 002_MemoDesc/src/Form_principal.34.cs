@@ -309,6 +309,7 @@ namespace MemoDesc
         }
         private void checkBox_rele_protecoes_79_TempoDefinido_CheckedChanged(object sender, EventArgs e)
         {
+            exibe_TP_e_rele_de_tensao();
             if (checkBox_rele_protecoes_79_TempoDefinido.Checked == true)
             {
                 groupBox_rele_79.Visible = true;
