@@ -650,10 +650,12 @@ namespace MemoDesc
                 else if (origem == 1)
                 {
                     comboBox_Paralelismo_ANSI_67_1_tdef_calculo_origem.SelectedIndex = 4;
-                    // Index 0 means no step is chosen, so the pickup comes from the text copied on
-                    // the next line and not from the list.
-                    comboBox_Paralelismo_ANSI_67_1_tdef.SelectedIndex = 0;
+                    // Index 0 means no step is chosen, so the pickup comes from the copied text.
+                    // The index passes through -1 before the copy, so that selecting 0 afterwards
+                    // always makes its handler convert it.
+                    comboBox_Paralelismo_ANSI_67_1_tdef.SelectedIndex = -1;
                     textBox_Paralelismo_ANSI_67_1_tdef.Text = textBox_rele_51_TempoDefinido_corrente.Text;
+                    comboBox_Paralelismo_ANSI_67_1_tdef.SelectedIndex = 0;
                     textBox_Paralelismo_ANSI_67_1_tdef_retardo.Text = textBox_rele_51_TempoDefinido_dt.Text;
                     comboBox_Paralelismo_ANSI_67_1_direcao_tdef.SelectedIndex = 1;
                 }

@@ -442,16 +442,15 @@ namespace MemoDesc
                 }
 
                 // 50N is instantaneous, so the delay is written as "0". The pickup is taken from
-                // the comboBox_rele_50_ajuste index plus 1, because index 0 of this combo is
+                // the comboBox_rele_50N_ajuste index plus 1, because index 0 of this combo is
                 // manual entry. That means both lists must hold the same preset values in the same
-                // order. A -1 index on the 50 combo maps to 0, which is manual. Note that the 50
-                // combo is read here, not the 50N combo.
+                // order. A -1 index on the 50N combo maps to 0, which is manual.
                 if (var == 2 || var == 0)
                 {
                     // Setting SelectedIndex fires its handler, which recalculates. The pickup and
                     // delay are written after this, so the later handlers see the copied values.
                     comboBox_Paralelismo_ANSI_67N_1_tdef_calculo_origem.SelectedIndex = 4; // estado manual de preencimento do ajuste rele 51
-                    comboBox_Paralelismo_ANSI_67N_1_tdef.SelectedIndex = comboBox_rele_50_ajuste.SelectedIndex + 1;
+                    comboBox_Paralelismo_ANSI_67N_1_tdef.SelectedIndex = comboBox_rele_50N_ajuste.SelectedIndex + 1;
                     textBox_Paralelismo_ANSI_67N_1_tdef_retardo.Text = "0";
                     // Index 1 of the direction combo is forward. Through the handler at 526 this
                     // also sets the curve element's direction.
@@ -460,12 +459,12 @@ namespace MemoDesc
                 else if (var == 1)
                 {
                     comboBox_Paralelismo_ANSI_67N_1_tdef_calculo_origem.SelectedIndex = 4; // estado manual de preencimento do ajuste rele 51
-                    // The manual index is selected before the text is copied. Its handler
-                    // therefore converts the previous text, and the copied current only takes
-                    // effect on the next recalculation.
+                    // The index passes through -1 before the text is copied, so that selecting
+                    // manual entry afterwards always makes its handler convert the copied current.
+                    comboBox_Paralelismo_ANSI_67N_1_tdef.SelectedIndex = -1;
+                    textBox_Paralelismo_ANSI_67N_1_tdef.Text = textBox_rele_51N_TempoDefinido_corrente.Text; //Pega os valores do combobox de definido dos dados de rele (Corrente)
                     comboBox_Paralelismo_ANSI_67N_1_tdef.SelectedIndex = 0; // preenchimento manual
-                    textBox_Paralelismo_ANSI_67N_1_tdef.Text = textBox_rele_51_TempoDefinido_corrente.Text; //Pega os valores do combobox de definido dos dados de rele (Corrente)
-                    textBox_Paralelismo_ANSI_67N_1_tdef_retardo.Text = textBox_rele_51_TempoDefinido_dt.Text; //Pega os valores do combobox de definido dos dados de rele (Tempo de atraso)
+                    textBox_Paralelismo_ANSI_67N_1_tdef_retardo.Text = textBox_rele_51N_TempoDefinido_dt.Text; //Pega os valores do combobox de definido dos dados de rele (Tempo de atraso)
                     comboBox_Paralelismo_ANSI_67N_1_direcao_tdef.SelectedIndex = 1; // diretiva forward em 67N
                 }
                 // The source checkboxes are locked while this stage is active, so the copied
