@@ -468,8 +468,8 @@ namespace MemoDesc
         /// </summary>
         private void tempo_inrush()
         { //Filtra o maior tempo de inrush
-            // All thirty time boxes are read whatever the transformer count, so unused boxes must
-            // still hold parseable numbers.
+            // Only the time boxes of the transformers in use, as set by comboBox_trafo_qtd, are
+            // read, so unused boxes may be empty or hold old values.
             try
             {
                 // Slot 01 seeds the maximum. Each later slot replaces it only when strictly
@@ -478,35 +478,35 @@ namespace MemoDesc
 
                 // Each box is parsed twice, once to compare and once to assign. Both parses read
                 // the same text, so they give the same value.
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_02.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_02.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_03.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_03.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_04.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_04.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_05.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_05.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_06.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_06.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_07.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_07.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_08.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_08.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_09.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_09.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_10.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_10.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_11.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_11.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_12.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_12.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_13.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_13.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_14.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_14.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_15.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_15.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_16.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_16.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_17.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_17.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_18.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_18.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_19.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_19.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_20.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_20.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_21.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_21.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_22.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_22.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_23.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_23.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_24.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_24.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_25.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_25.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_26.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_26.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_27.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_27.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_28.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_28.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_29.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_29.Text);
-                if (in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_30.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_30.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 0 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_02.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_02.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 1 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_03.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_03.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 2 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_04.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_04.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 3 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_05.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_05.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 4 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_06.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_06.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 5 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_07.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_07.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 6 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_08.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_08.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 7 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_09.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_09.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 8 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_10.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_10.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 9 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_11.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_11.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 10 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_12.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_12.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 11 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_13.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_13.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 12 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_14.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_14.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 13 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_15.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_15.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 14 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_16.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_16.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 15 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_17.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_17.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 16 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_18.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_18.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 17 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_19.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_19.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 18 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_20.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_20.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 19 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_21.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_21.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 20 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_22.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_22.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 21 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_23.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_23.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 22 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_24.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_24.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 23 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_25.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_25.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 24 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_26.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_26.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 25 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_27.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_27.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 26 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_28.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_28.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 27 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_29.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_29.Text);
+                if (comboBox_trafo_qtd.SelectedIndex > 28 && in_rush_tempo < Convert.ToDouble(textBox_trafo_tempo_inrush_30.Text)) in_rush_tempo = Convert.ToDouble(textBox_trafo_tempo_inrush_30.Text);
             }
             catch (FormatException)
             {
