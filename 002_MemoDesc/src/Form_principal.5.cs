@@ -585,6 +585,7 @@ namespace MemoDesc
                 else
                 if (x.Height > Unit.FromCentimeter(13)) // 13 cm é a altura disponível do papel A4
                 { imgLogo.Height = "16.25cm"; }
+                x.Dispose();
                
             }
 
