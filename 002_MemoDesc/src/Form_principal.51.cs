@@ -454,10 +454,10 @@ namespace MemoDesc
                     contador_treeview = 0;
                 }
             }
-            else
+            else if (treeView_subestacoes_secundarias.SelectedNode != null)
             {
                 // Remove on the root's child collection ignores nodes that are not direct
-                // children. With no selection it receives null.
+                // children. With no selection nothing is removed.
                 treeView_subestacoes_secundarias.Nodes[0].Nodes.Remove(treeView_subestacoes_secundarias.SelectedNode);
             }
         }
