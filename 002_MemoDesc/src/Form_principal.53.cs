@@ -517,7 +517,8 @@ namespace MemoDesc
         private void button_Observacoes_Negrito_Click(object sender, System.EventArgs e)
         {
             // Both fonts copy the family and size of the current selection. SelectionFont can be
-            // null when the selection mixes fonts, and this code does not handle that case.
+            // null when the selection mixes fonts, and in that case nothing is changed.
+            if (richTextBox_Observacoes_Observacoes.SelectionFont == null) return;
             Font fonte_bold = new Font(richTextBox_Observacoes_Observacoes.SelectionFont.FontFamily, richTextBox_Observacoes_Observacoes.SelectionFont.SizeInPoints, FontStyle.Bold);
 
             Font fonte_regular = new Font(richTextBox_Observacoes_Observacoes.SelectionFont.FontFamily, richTextBox_Observacoes_Observacoes.SelectionFont.SizeInPoints, FontStyle.Regular);
@@ -744,6 +745,8 @@ namespace MemoDesc
         {
             double corrente_nominal_demanda_mais_fator_saturacao;
 
+            try
+            {
             double fator_saturacao_dividido_rtc = Convert.ToDouble(textBox_rele_rtc_divisao.Text);
 
             // The value in textBox_rele_rtc_divisao is used as a plain multiplier of
@@ -793,6 +796,10 @@ namespace MemoDesc
                 // factor.
                 if (corrente_nominal_demanda_mais_fator_saturacao > Convert.ToDouble(textBox_icc_maximo.Text))
                     System.Windows.Forms.MessageBox.Show("O valor da \"Corrente Nominal de Demanda\" é maior que a \"Corrente de Curto Circuito Máximo na barra da concessionária\"\n\nPor esse motivo, foi considerado para cálculo de TC a \"Corrente Nominal de Demanda\"", "Definição do TC", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+            }
+            }
+            catch (FormatException)
+            {
             }
         }
         #endregion
