@@ -758,12 +758,12 @@ namespace MemoDesc
                     chart_paralelismo_representacao_direcional.Series[0].BorderWidth = 5;
                     chart_paralelismo_representacao_direcional.Series[0].Color = Color.Blue;
                     // The arc is sampled every 1°: 91 points from the AMT up to +90, then 90
-                    // points from −90 up to just below the AMT. The arc uses -(k + 90), which is
-                    // 180° away from the 90 − k used for the AMT and limit lines.
+                    // points from −90 up to just below the AMT. The arc uses the same 90 − k
+                    // as the AMT and limit lines.
                     for (double k = angulo_sentido_horario; k <= angulo_sentido_horario_int; k++)
-                        chart_paralelismo_representacao_direcional.Series[0].Points.AddXY(-(k - 90 + 180), raio_rosal);
+                        chart_paralelismo_representacao_direcional.Series[0].Points.AddXY(-(k - 90), raio_rosal);
                     for (double k = angulo_sentido_horario_abe; k < angulo_sentido_horario; k++)
-                        chart_paralelismo_representacao_direcional.Series[0].Points.AddXY(-(k - 90 + 180), raio_rosal);
+                        chart_paralelismo_representacao_direcional.Series[0].Points.AddXY(-(k - 90), raio_rosal);
                     // The label goes on the first point added, which is the AMT end of the arc.
                     chart_paralelismo_representacao_direcional.Series[0].Points[0].Label = "Área de Atuação";
 
