@@ -14,7 +14,7 @@ namespace MemoDesc
 
         /// <summary>
         /// Builds every curve of the coordination chart in a fixed order, updating the status bar
-        /// progress as it goes. Any exception inside the try is swallowed, so the remaining steps
+        /// progress as it goes. Any exception inside the try is shown to the user, and the remaining steps
         /// are skipped and the chart keeps whatever was drawn up to that point. The progress timer
         /// is still started at the end either way.
         /// </summary>
@@ -716,12 +716,12 @@ namespace MemoDesc
 
 
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
-            // Runs after the try and its empty catch, so the progress timer starts whether or not
+            // Runs after the try and its catch, so the progress timer starts whether or not
             // the calculation completed.
             timer_progressbar.Enabled = true;
         }
