@@ -1004,12 +1004,14 @@ namespace MemoDesc
                 tempo_corrente = 0.001;
                 in_aux = 0.001;
 
-                tab_paralelismo_in_geracao[0, 0] = in_aux;
-                tab_paralelismo_in_geracao[0, 1] = tempo_corrente;
-                tab_paralelismo_in_geracao[1, 0] = in_aux;
-                tab_paralelismo_in_geracao[1, 1] = tempo_corrente;
-                tab_paralelismo_in_geracao[2, 0] = in_aux;
-                tab_paralelismo_in_geracao[2, 1] = tempo_corrente;
+                tab_motor[0, 0] = in_aux;
+                tab_motor[0, 1] = tempo_corrente;
+                tab_motor[1, 0] = in_aux;
+                tab_motor[1, 1] = tempo_corrente;
+                tab_motor[2, 0] = in_aux;
+                tab_motor[2, 1] = tempo_corrente;
+                tab_motor[3, 0] = in_aux;
+                tab_motor[3, 1] = tempo_corrente;
             }
         }
         /// <summary>
