@@ -238,6 +238,8 @@ namespace MemoDesc.Tests
             {
                 Aba(j, 1);
                 Digitar(j, "textBox_trafo_tempo_inrush_02", "0,2");
+                // Slot 03 is not in use with two transformers, so its time is left out.
+                Digitar(j, "textBox_trafo_tempo_inrush_03", "0,5");
                 Aba(j, 4);
 
                 Series inrush = Grafico(j, "chart_coordenograma_correntes").Series[Janela.Campo<int>(j, "coord_inrush")];
@@ -288,6 +290,31 @@ namespace MemoDesc.Tests
                 Assert.Equal("10B400", Janela.Campo<TextBox>(j, "textBox_tc_exatidao").Text);
                 // Demo mode (no activation record) blanks the results tab's copy.
                 Assert.Equal("", Janela.Campo<TextBox>(j, "textBox_resultado_exatidao_tc").Text);
+            }
+            finally { Fechar(j); }
+        }
+
+        [Fact]
+        public void Each_hand_change_of_the_CT_accuracy_class_asks_once_and_No_keeps_the_class()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                Aba(j, 1);
+                Janela.Mensagens.Clear();
+                Janela.Campo<RadioButton>(j, "radioButton_tc_10b100").Checked = true;
+                Assert.Single(Janela.Mensagens);
+                Assert.Equal(2, Janela.Campo<int>(j, "tc_exatidao_posicao"));
+
+                Janela.Responder_sim = false;
+                Janela.Campo<RadioButton>(j, "radioButton_tc_10b200").Checked = true;
+                Assert.Equal(2, Janela.Mensagens.Count);
+                Assert.True(Janela.Campo<RadioButton>(j, "radioButton_tc_10b100").Checked);
+
+                Janela.Responder_sim = true;
+                Janela.Campo<RadioButton>(j, "radioButton_tc_10b400").Checked = true;
+                Assert.Equal(3, Janela.Mensagens.Count);
+                Assert.Equal(4, Janela.Campo<int>(j, "tc_exatidao_posicao"));
             }
             finally { Fechar(j); }
         }
@@ -433,6 +460,21 @@ namespace MemoDesc.Tests
         }
 
         [Fact]
+        public void An_empty_chart_limit_box_leaves_the_tabs_and_the_chart_working()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                Janela.Campo<TextBox>(j, "textBox_Coordenograma_Config_Correntes_X_minimo").Text = "";
+                Aba(j, 4);
+
+                Series fase = Grafico(j, "chart_coordenograma_correntes").Series[Janela.Campo<int>(j, "coord_fase")];
+                Assert.NotEmpty(fase.Points);
+            }
+            finally { Fechar(j); }
+        }
+
+        [Fact]
         public void Novo_after_visiting_another_tab_fills_the_chart_limits()
         {
             Janela.Copiar_bancos();
@@ -516,6 +558,33 @@ namespace MemoDesc.Tests
         }
 
         [Fact]
+        public void Definite_time_67N_takes_the_50N_setting_or_the_51N_definite_time_current()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                Paralelismo(j);
+                Marcar(j, "checkBox_Paralelismo_ANSI_67N_1_tdef");
+                // The relay's 50N is 0,20 (Estudo).
+                Assert.Equal("0,20", Janela.Campo<ComboBox>(j, "comboBox_Paralelismo_ANSI_67N_1_tdef").Text);
+                Assert.Equal(0.2, Janela.Campo<double>(j, "ajuste_67N_1_tdef"), 6);
+
+                Janela.Campo<CheckBox>(j, "checkBox_Paralelismo_ANSI_67N_1_tdef").Checked = false;
+                Janela.Campo<CheckBox>(j, "checkBox_rele_protecoes_50N_TempoDefinido").Checked = false;
+                Marcar(j, "checkBox_rele_protecoes_51N_TempoDefinido");
+                // The lowest current the relay's neutral range takes.
+                double corrente = Numero(j, "textBox_rele_primario_neutro_inicio");
+                Digitar(j, "textBox_rele_51N_TempoDefinido_corrente", corrente.ToString());
+                Digitar(j, "textBox_rele_51N_TempoDefinido_dt", "0,3");
+                Marcar(j, "checkBox_Paralelismo_ANSI_67N_1_tdef");
+
+                Assert.Equal(corrente, Numero(j, "textBox_Paralelismo_ANSI_67N_1_tdef"), 6);
+                Assert.Equal(0.3, Numero(j, "textBox_Paralelismo_ANSI_67N_1_tdef_retardo"), 6);
+            }
+            finally { Fechar(j); }
+        }
+
+        [Fact]
         public void Linear_voltage_restraint_curve_follows_the_voltage_clamped_to_25_and_100_percent()
         {
             Form_principal j = Estudo();
@@ -554,6 +623,8 @@ namespace MemoDesc.Tests
                 Assert.Equal(181, diagrama.Series[0].Points.Count);
                 Assert.Equal("AMT=45°", diagrama.Series[1].Points[1].Label);
                 Assert.Equal(45, diagrama.Series[1].Points[2].XValue, 6);
+                // The zone is centred on the AMT line: its first point, at the AMT, lies on it.
+                Assert.Equal(45, diagrama.Series[0].Points[0].XValue, 6);
             }
             finally { Fechar(j); }
         }

@@ -76,6 +76,39 @@ namespace MemoDesc.Tests
         }
 
         [Fact]
+        public void A_failed_first_save_keeps_the_existing_file_and_the_next_save_works()
+        {
+            Janela.Copiar_bancos();
+            string pasta = Janela.Nova_pasta_de_trabalho();
+            string tmdx = Path.Combine(pasta, "obra.tmdx");
+            File.WriteAllText(tmdx, "projeto anterior");
+            Form_principal janela = Janela.Abrir();
+            try
+            {
+                Clicar(janela, "StripButton_novo");
+                Preencher(janela);
+                // A temp folder already named after the chosen file stops the first save.
+                string temp = Janela.Campo<string>(janela, "pasta_memodesc_temp");
+                Directory.CreateDirectory(temp + "obra");
+
+                Janela.Escolher_arquivo(tmdx);
+                Clicar(janela, "StripButton_salvar");
+                Assert.Equal("projeto anterior", File.ReadAllText(tmdx));
+
+                string outro = Path.Combine(pasta, "obra2.tmdx");
+                Janela.Escolher_arquivo(outro);
+                Clicar(janela, "StripButton_salvar");
+                Assert.True(Directory.Exists(temp + "obra2"));
+                using (ZipArchive zip = ZipFile.OpenRead(outro))
+                    Assert.Contains("projeto_memodesc.tmd", zip.Entries.Select(e => e.FullName));
+            }
+            finally
+            {
+                Janela.Fechar(janela);
+            }
+        }
+
+        [Fact]
         public void Menu_items_take_the_code_paths_for_a_cancelled_dialog_and_an_empty_title()
         {
             Janela.Copiar_bancos();
