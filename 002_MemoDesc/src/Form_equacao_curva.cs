@@ -5,7 +5,9 @@ namespace MemoDesc
 {
     /// <summary>
     /// Mostra a equação da curva de tempo inverso usada nos cálculos e nos coordenogramas
-    /// (por exemplo Form_principal_coordenograma_primaria.cs e Form_principal.64.cs/66.cs):
+    /// (por exemplo Form_principal.Coordenograma_Primaria_Fase_Neutro_ANSI_01_04.cs,
+    /// Form_principal.Coordenograma_Calculo_Concessionaria.cs e
+    /// Form_principal.Coordenograma_ANSI_22_30_Elo_Icc_Motor.cs):
     /// t = k·DT / (M^alfa − beta) + delta·DT, com M = I / Ip.
     /// </summary>
     public partial class Form_equacao_curva : Form

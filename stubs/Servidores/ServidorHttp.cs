@@ -4,7 +4,7 @@
 //    address: "ip" is that address (127.0.0.1), "hostname" is "localhost", and the place fields are
 //    empty, as a loopback address has no place. /ipinfo/ answers ipinfo's JSON for such an address:
 //    {"ip":"127.0.0.1","bogon":true}.
-//  - /tools/versoes_busca.php: the update server's version list, read by busca_atualizacao (Form_principal.70.cs),
+//  - /tools/versoes_busca.php: the update server's version list, read by busca_atualizacao (Form_principal.Anexos_Atualizacao_Menus.cs),
 //    which keeps the third ';'-separated field. Answer: ";;<versao>;" (the first two fields, whose
 //    meaning the program does not use, are left empty), or the file versoes_busca.php of --pasta verbatim if there is one.
 //  - any other GET: the file of --pasta named by the URL's last segment (…/tools/reles.db -> reles.db,
