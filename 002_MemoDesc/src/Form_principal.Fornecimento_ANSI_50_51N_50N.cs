@@ -173,10 +173,9 @@ namespace MemoDesc
                 this.textBox_fornecimento_51N_curva_beta.Enabled = false;
                 this.textBox_fornecimento_51N_curva_delta.Enabled = false;
                 this.textBox_fornecimento_51N_curva_k.Enabled = false;
-                // The comparison is done as a double, but SelectedIndex is an int, so this is the
-                // same as "index <= curva_personalizada + 1". A SelectedIndex of -1 (nothing
-                // selected) also lands here, so the grid is hidden and the fields keep their text.
-                if (this.comboBox_fornecimento_51N_curva_tipo.SelectedIndex <= this.curva_personalizada + 1d)
+                // A SelectedIndex of -1 (nothing selected) also lands here, so the grid is hidden
+                // and the fields keep their text.
+                if (this.comboBox_fornecimento_51N_curva_tipo.SelectedIndex <= this.curva_personalizada + 1)
                 {
                     // Constant-based curves have no point table, so the grid is hidden to stop the
                     // points of an earlier table curve from staying on screen.

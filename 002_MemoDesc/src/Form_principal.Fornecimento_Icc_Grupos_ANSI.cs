@@ -212,9 +212,9 @@ namespace MemoDesc
 				label_fornecimento_51_curva_k.Visible = true;
 				textBox_fornecimento_51_curva_k.Visible = true;
 				// The phase curve table is shown only when the selected curve index is at or above
-				// curva_personalizada + 1. The comparison is done in double. Below that index the
+				// curva_personalizada + 1. Below that index the
 				// table keeps its current visibility here.
-				if (comboBox_fornecimento_51_curva_tipo.SelectedIndex >= Convert.ToDouble(curva_personalizada + 1)) dataGridView_entrada_tabela_curvas_fase.Visible = true;
+				if (comboBox_fornecimento_51_curva_tipo.SelectedIndex >= curva_personalizada + 1) dataGridView_entrada_tabela_curvas_fase.Visible = true;
 				panel_fornecimento_51_param_curva.Visible = true;
 				// Runs before the group box is shown. The definite-time fields are then already at
 				// their final positions when the box appears.
@@ -398,7 +398,7 @@ namespace MemoDesc
 				textBox_fornecimento_51N_curva_k.Visible = true;
 				// Neutral table shown only for a curve index at or above curva_personalizada + 1,
 				// as for phase.
-				if (comboBox_fornecimento_51N_curva_tipo.SelectedIndex >= Convert.ToDouble(curva_personalizada + 1)) dataGridView_entrada_tabela_curvas_neutro.Visible = true;
+				if (comboBox_fornecimento_51N_curva_tipo.SelectedIndex >= curva_personalizada + 1) dataGridView_entrada_tabela_curvas_neutro.Visible = true;
 				panel_fornecimento_51N_param_curva.Visible = true;
 				libera_grupo_ansi_51N_fornecimento();
 				groupBox_fornecimento_51N.Visible = true;
@@ -567,7 +567,7 @@ namespace MemoDesc
 				label_fornecimento_51gs_curva_k.Visible = true;
 				textBox_fornecimento_51gs_curva_k.Visible = true;
 				// Ground table shown only for a curve index at or above curva_personalizada + 1.
-				if (comboBox_fornecimento_51gs_curva_tipo.SelectedIndex >= Convert.ToDouble(curva_personalizada + 1)) dataGridView_entrada_tabela_curvas_terra.Visible = true;
+				if (comboBox_fornecimento_51gs_curva_tipo.SelectedIndex >= curva_personalizada + 1) dataGridView_entrada_tabela_curvas_terra.Visible = true;
 				panel_fornecimento_51gs_param_curva.Visible = true;
 				libera_grupo_ansi_51gs_fornecimento();
 				groupBox_fornecimento_51gs.Visible = true;

@@ -402,9 +402,9 @@ namespace MemoDesc
         /// </summary>
         private void checkBox_Paralelismo_ANSI_67N_1_tdef_CheckedChanged(object sender, EventArgs e)
         {
-            // var starts at 0. If neither 51N nor 50N is checked, the 50N copy branch below still
+            // origem starts at 0. If neither 51N nor 50N is checked, the 50N copy branch below still
             // runs.
-            int var = 0;
+            int origem = 0;
             #region Seta para copiar proteção curva exponencial para definido no ANSI 67N_1_tdef
             if (checkBox_Paralelismo_ANSI_67N_1_tdef.Checked) //Definido
             {
@@ -430,22 +430,22 @@ namespace MemoDesc
                     // With both sources checked, 50N takes priority and the user is told. The same
                     // copy path is used as for 50N alone.
                     MessageBox.Show("Tanto a proteção ANSI 51N (tempo definido) quanto a ANSI 50N (instantâneo) estão selecionadas!" + "\n\n" + "Será copiada a proteção ANSI 50N!!", "! ! ! A T E N Ç Ã O ! ! !", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    var = 2;
+                    origem = 2;
                 }
                 else if (checkBox_rele_protecoes_51N_TempoDefinido.Checked == true)
                 {
-                    var = 1; // proteção ativada com comparativo 51N tempo definido
+                    origem = 1; // proteção ativada com comparativo 51N tempo definido
                 }
                 else if (checkBox_rele_protecoes_50N_TempoDefinido.Checked == true)
                 {
-                    var = 0; // proteção ativada com com comparativo 50N tempo definido
+                    origem = 0; // proteção ativada com com comparativo 50N tempo definido
                 }
 
                 // 50N is instantaneous, so the delay is written as "0". The pickup is taken from
                 // the comboBox_rele_50N_ajuste index plus 1, because index 0 of this combo is
                 // manual entry. That means both lists must hold the same preset values in the same
                 // order. A -1 index on the 50N combo maps to 0, which is manual.
-                if (var == 2 || var == 0)
+                if (origem == 2 || origem == 0)
                 {
                     // Setting SelectedIndex fires its handler, which recalculates. The pickup and
                     // delay are written after this, so the later handlers see the copied values.
@@ -456,7 +456,7 @@ namespace MemoDesc
                     // also sets the curve element's direction.
                     comboBox_Paralelismo_ANSI_67N_1_direcao_tdef.SelectedIndex = 1; // diretiva forward em 67N
                 }
-                else if (var == 1)
+                else if (origem == 1)
                 {
                     comboBox_Paralelismo_ANSI_67N_1_tdef_calculo_origem.SelectedIndex = 4; // estado manual de preencimento do ajuste rele 51
                     // The index passes through -1 before the text is copied, so that selecting

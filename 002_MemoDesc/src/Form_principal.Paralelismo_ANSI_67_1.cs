@@ -671,9 +671,9 @@ namespace MemoDesc
                 // Setting the index to -1 and back forces comboBox_rele_50_ajuste to raise
                 // SelectedIndexChanged twice. This recomputes the values that depend on ANSI 50
                 // even though the final selection is unchanged.
-                int dummy = comboBox_rele_50_ajuste.SelectedIndex;
+                int indice_ajuste_50 = comboBox_rele_50_ajuste.SelectedIndex;
                 comboBox_rele_50_ajuste.SelectedIndex = -1;
-                comboBox_rele_50_ajuste.SelectedIndex = dummy;
+                comboBox_rele_50_ajuste.SelectedIndex = indice_ajuste_50;
             }
         }
 

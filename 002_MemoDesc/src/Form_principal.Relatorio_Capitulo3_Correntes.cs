@@ -129,7 +129,7 @@ namespace MemoDesc
             cell3_1_2 = row3_1_2.Cells[1];
             // The demand is printed exactly as typed, not re-formatted, so it matches the input
             // field even where the computed value rounds differently.
-            cell3_1_2.AddParagraph(Convert.ToString(textBox_fornecimento_demanda_contratada.Text));
+            cell3_1_2.AddParagraph(textBox_fornecimento_demanda_contratada.Text);
             row3_1_2.Format.Alignment = ParagraphAlignment.Center;
 
             row3_1_2 = table3_1_2.AddRow();
@@ -359,13 +359,13 @@ namespace MemoDesc
             cell3_2_3 = row3_2_3.Cells[3];
             // The inrush factor and time are printed as typed. in_rush_01 is precomputed and is
             // not derived here from the factor.
-            cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_01.Text));
+            cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_01.Text);
             cell3_2_3 = row3_2_3.Cells[4];
             cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_01))
                 + " A");
             cell3_2_3.Shading.Color = Colors.LightCoral;
             cell3_2_3 = row3_2_3.Cells[5];
-            cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_01.Text)
+            cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_01.Text
                 + " s");
             row3_2_3.Format.Alignment = ParagraphAlignment.Center;
 
@@ -383,13 +383,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_02.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_02.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_02))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_02.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_02.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -408,13 +408,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_03.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_03.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_03))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_03.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_03.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -433,13 +433,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_04.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_04.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_04))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_04.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_04.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -458,13 +458,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_05.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_05.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_05))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_05.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_05.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -483,13 +483,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_06.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_06.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_06))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_06.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_06.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -508,13 +508,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_07.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_07.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_07))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_07.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_07.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -533,13 +533,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_08.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_08.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_08))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_08.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_08.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -558,13 +558,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_09.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_09.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_09))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_09.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_09.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -583,13 +583,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_10.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_10.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_10))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_10.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_10.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -608,13 +608,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_11.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_11.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_11))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_11.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_11.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -633,13 +633,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_12.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_12.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_12))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_12.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_12.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -658,13 +658,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_13.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_13.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_13))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_13.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_13.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -683,13 +683,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_14.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_14.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_14))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_14.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_14.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -708,13 +708,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_15.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_15.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_15))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_15.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_15.Text
                     + " s");
 
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
@@ -735,13 +735,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_16.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_16.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_16))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_16.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_16.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -762,13 +762,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_17.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_17.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_17))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_17.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_17.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -787,13 +787,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_18.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_18.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_18))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_18.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_18.Text
                     + " s");
 
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
@@ -814,13 +814,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_19.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_19.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_19))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_19.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_19.Text
                     + " s");
 
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
@@ -840,13 +840,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_20.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_20.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_20))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_20.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_20.Text
                     + " s");
 
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
@@ -867,13 +867,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_21.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_21.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_21))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_21.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_21.Text
                     + " s");
 
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
@@ -893,13 +893,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_22.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_22.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_22))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_22.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_22.Text
                     + " s");
 
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
@@ -919,13 +919,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_23.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_23.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_23))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_23.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_23.Text
                     + " s");
 
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
@@ -945,13 +945,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_24.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_24.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_24))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_24.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_24.Text
                     + " s");
 
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
@@ -971,13 +971,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_25.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_25.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_25))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_25.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_25.Text
                     + " s");
 
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
@@ -997,13 +997,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_26.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_26.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_26))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_26.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_26.Text
                     + " s");
 
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
@@ -1024,13 +1024,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_27.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_27.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_27))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_27.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_27.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -1050,13 +1050,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_28.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_28.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_28))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_28.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_28.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -1076,13 +1076,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_29.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_29.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_29))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_29.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_29.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -1103,13 +1103,13 @@ namespace MemoDesc
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[3];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_fator_inrush_30.Text));
+                cell3_2_3.AddParagraph(textBox_trafo_fator_inrush_30.Text);
                 cell3_2_3 = row3_2_3.Cells[4];
                 cell3_2_3.AddParagraph(Convert.ToString(String.Format("{0:0.000}", in_rush_30))
                     + " A");
                 cell3_2_3.Shading.Color = Colors.LightCoral;
                 cell3_2_3 = row3_2_3.Cells[5];
-                cell3_2_3.AddParagraph(Convert.ToString(textBox_trafo_tempo_inrush_30.Text)
+                cell3_2_3.AddParagraph(textBox_trafo_tempo_inrush_30.Text
                     + " s");
                 row3_2_3.Format.Alignment = ParagraphAlignment.Center;
             }
@@ -1385,7 +1385,7 @@ namespace MemoDesc
                     cell3_3_2 = row3_3_2.Cells[0];
                     cell3_3_2.AddParagraph("");
                     cell3_3_2 = row3_3_2.Cells[1];
-                    cell3_3_2.AddParagraph(Convert.ToString(textBox_paralelismo_demanda_contratada.Text));
+                    cell3_3_2.AddParagraph(textBox_paralelismo_demanda_contratada.Text);
                     row3_3_2.Format.Alignment = ParagraphAlignment.Center;
 
                     row3_3_2 = table3_3_2.AddRow();

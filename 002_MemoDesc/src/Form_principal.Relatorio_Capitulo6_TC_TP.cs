@@ -1345,7 +1345,7 @@ namespace MemoDesc
                     {
                         txt = "Sugerida a utilização de ";
                         paragraph = document.LastSection.AddParagraph(txt, "Text2");
-                        txt = Convert.ToString(comboBox_TP_quantidade.Text);
+                        txt = comboBox_TP_quantidade.Text;
                         txt_1 = paragraph.AddFormattedText(txt);
                         txt_1.Color = Colors.Red;
                         txt = " TPs com fechamento (ligação) em ";

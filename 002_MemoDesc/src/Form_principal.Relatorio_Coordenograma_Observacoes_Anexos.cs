@@ -54,7 +54,7 @@ namespace MemoDesc
             if (!gerar_graficos_separados)
             {
                 String arquivo;
-                System.Drawing.Image tt;
+                System.Drawing.Image imagem;
 
                 // The combined-chart branch increments once here, ahead of the inner choice, so
                 // both inner paths start at sub-item 1.
@@ -69,12 +69,12 @@ namespace MemoDesc
                     // These chart files are read from the temporary report folder, so they must
                     // already have been written there before this runs.
                     arquivo = pasta_memodesc_temp_rel + "coord.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
                     // Loads the file from disk. A missing file or a file that is not a valid image
                     // throws here, which stops the report instead of leaving a blank image.
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
                     // Fixed width and height so every coordination chart fills the same area of
                     // the page. The legend images further down get no size and keep their native
                     // dimensions.
@@ -85,10 +85,10 @@ namespace MemoDesc
                     document.LastSection.AddPageBreak();
 
                     arquivo = pasta_memodesc_temp_rel + "coord_legenda.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
                 }
                 else
                 {
@@ -96,20 +96,20 @@ namespace MemoDesc
                     paragraph.AddBookmark("Item_11." + n_sub_items);
 
                     arquivo = pasta_memodesc_temp_rel + "coord.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
                     document.LastSection.AddPageBreak();
 
                     arquivo = pasta_memodesc_temp_rel + "coord_legenda.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
 
                     // The generation chart is a separate sub-item, so the counter advances between
                     // the consumption and generation headings.
@@ -120,20 +120,20 @@ namespace MemoDesc
                     paragraph.AddBookmark("Item_11." + n_sub_items);
 
                     arquivo = pasta_memodesc_temp_rel + "coord_paralelismo.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
                     document.LastSection.AddPageBreak();
 
                     arquivo = pasta_memodesc_temp_rel + "coord_paralelismo_legenda.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
                 }           
                 
 
@@ -142,7 +142,7 @@ namespace MemoDesc
             else
             {
                 String arquivo;
-                System.Drawing.Image tt;
+                System.Drawing.Image imagem;
 
                 
 
@@ -155,20 +155,20 @@ namespace MemoDesc
                     paragraph.AddBookmark("Item_11." + n_sub_items);                    
 
                     arquivo = pasta_memodesc_temp_rel + "coord_fase.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
                     document.LastSection.AddPageBreak();
 
                     arquivo = pasta_memodesc_temp_rel + "coord_fase_legenda.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
 
                     // Breaks before each new heading so every chart starts at the top of a page.
                     document.LastSection.AddPageBreak();
@@ -178,20 +178,20 @@ namespace MemoDesc
                     paragraph.AddBookmark("Item_11." + n_sub_items);
 
                     arquivo = pasta_memodesc_temp_rel + "coord_neutro.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
                     document.LastSection.AddPageBreak();
 
                     arquivo = pasta_memodesc_temp_rel + "coord_neutro_legenda.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
 
                     
                 }
@@ -202,20 +202,20 @@ namespace MemoDesc
                     paragraph.AddBookmark("Item_11." + n_sub_items);                    
 
                     arquivo = pasta_memodesc_temp_rel + "coord_fase.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
                     document.LastSection.AddPageBreak();
 
                     arquivo = pasta_memodesc_temp_rel + "coord_fase_legenda.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
 
                     document.LastSection.AddPageBreak();
 
@@ -224,20 +224,20 @@ namespace MemoDesc
                     paragraph.AddBookmark("Item_11." + n_sub_items);
 
                     arquivo = pasta_memodesc_temp_rel + "coord_neutro.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
                     document.LastSection.AddPageBreak();
 
                     arquivo = pasta_memodesc_temp_rel + "coord_neutro_legenda.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
 
 
                     document.LastSection.AddPageBreak();
@@ -247,10 +247,10 @@ namespace MemoDesc
                     paragraph.AddBookmark("Item_11." + n_sub_items);
 
                     arquivo = pasta_memodesc_temp_rel + "coord_paralelismo_fase.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
 
@@ -260,10 +260,10 @@ namespace MemoDesc
                     paragraph.AddBookmark("Item_11." + n_sub_items);
 
                     arquivo = pasta_memodesc_temp_rel + "coord_paralelismo_neutro.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
                 }
@@ -275,7 +275,7 @@ namespace MemoDesc
             if (checkBox_rele_protecoes_27_TempoDefinido.Checked || checkBox_rele_protecoes_59_TempoDefinido.Checked)
             {
                 String arquivo;
-                System.Drawing.Image tt;
+                System.Drawing.Image imagem;
 
                 n_sub_items += 1;
 
@@ -287,10 +287,10 @@ namespace MemoDesc
                 paragraph.AddBookmark("Item_11." + n_sub_items);
                 
                 arquivo = pasta_memodesc_temp_rel + "coord_tensoes.png";
-                image = document.LastSection.AddImage((String)arquivo);
+                image = document.LastSection.AddImage(arquivo);
                 image.Left = ShapePosition.Center;
-                tt = System.Drawing.Image.FromFile(arquivo);
-                tt.Dispose();
+                imagem = System.Drawing.Image.FromFile(arquivo);
+                imagem.Dispose();
                 image.Width = "16.25cm";
                 image.Height = "23.2cm";
             }
@@ -299,7 +299,7 @@ namespace MemoDesc
             if (checkBox_rele_protecoes_81_TempoDefinido.Checked)
             {
                 String arquivo;
-                System.Drawing.Image tt;
+                System.Drawing.Image imagem;
 
                 n_sub_items += 1;
 
@@ -309,10 +309,10 @@ namespace MemoDesc
                 paragraph.AddBookmark("Item_11." + n_sub_items);
                 
                 arquivo = pasta_memodesc_temp_rel + "coord_frequencia.png";
-                image = document.LastSection.AddImage((String)arquivo);
+                image = document.LastSection.AddImage(arquivo);
                 image.Left = ShapePosition.Center;
-                tt = System.Drawing.Image.FromFile(arquivo);
-                tt.Dispose();
+                imagem = System.Drawing.Image.FromFile(arquivo);
+                imagem.Dispose();
                 image.Width = "16.25cm";
                 image.Height = "23.2cm";
             }
@@ -327,7 +327,7 @@ namespace MemoDesc
                 if (checkBox_Paralelismo_ANSI_32_1.Checked || checkBox_Paralelismo_ANSI_32_2.Checked)
                 {
                     String arquivo;
-                    System.Drawing.Image tt;
+                    System.Drawing.Image imagem;
 
                     n_sub_items += 1;
                     document.LastSection.AddPageBreak();
@@ -335,10 +335,10 @@ namespace MemoDesc
                     paragraph.AddBookmark("Item_11." + n_sub_items);
 
                     arquivo = pasta_memodesc_temp_rel + "coord_potencia.png";
-                    image = document.LastSection.AddImage((String)arquivo);
+                    image = document.LastSection.AddImage(arquivo);
                     image.Left = ShapePosition.Center;
-                    tt = System.Drawing.Image.FromFile(arquivo);
-                    tt.Dispose();
+                    imagem = System.Drawing.Image.FromFile(arquivo);
+                    imagem.Dispose();
                     image.Width = "16.25cm";
                     image.Height = "23.2cm";
                 }
@@ -351,7 +351,7 @@ namespace MemoDesc
                     //ANSI 67 - SOBRECORRENTE DE FASE - SENTIDO DA CONCESSIONÁRIA
                     //ANSI 67 - SOBRECORRENTE DE FASE - SENTIDO DO CONSUMIDOR
                     String arquivo;
-                    System.Drawing.Image tt;
+                    System.Drawing.Image imagem;
 
                     n_sub_items += 1;
                     document.LastSection.AddPageBreak();
@@ -388,10 +388,10 @@ namespace MemoDesc
                     if (checkBox_Paralelismo_ANSI_67_2_curva.Checked || checkBox_Paralelismo_ANSI_67_2_tdef.Checked)
                     {
                         arquivo = pasta_memodesc_temp_rel + "dir_67_2.png";
-                        image = document.LastSection.AddImage((String)arquivo);
+                        image = document.LastSection.AddImage(arquivo);
                         image.Left = ShapePosition.Center;
-                        tt = System.Drawing.Image.FromFile(arquivo);
-                        tt.Dispose();
+                        imagem = System.Drawing.Image.FromFile(arquivo);
+                        imagem.Dispose();
                         // Trip-region pictures are smaller (15 x 7.48 cm), so two fit on one page
                         // under their captions.
                         image.Width = "15cm";
@@ -418,10 +418,10 @@ namespace MemoDesc
                     if (checkBox_Paralelismo_ANSI_67_1_curva.Checked || checkBox_Paralelismo_ANSI_67_1_tdef.Checked)
                     {
                         arquivo = pasta_memodesc_temp_rel + "dir_67_1.png";
-                        image = document.LastSection.AddImage((String)arquivo);
+                        image = document.LastSection.AddImage(arquivo);
                         image.Left = ShapePosition.Center;
-                        tt = System.Drawing.Image.FromFile(arquivo);
-                        tt.Dispose();
+                        imagem = System.Drawing.Image.FromFile(arquivo);
+                        imagem.Dispose();
                         image.Width = "15cm";
                         image.Height = "7.48cm";
                     }
@@ -434,7 +434,7 @@ namespace MemoDesc
                    )
                 {
                     String arquivo;
-                    System.Drawing.Image tt;
+                    System.Drawing.Image imagem;
 
                     // The neutral block opens its own numbered heading only when no phase
                     // directional stage exists. Otherwise it continues under the phase heading and
@@ -486,10 +486,10 @@ namespace MemoDesc
                     if (checkBox_Paralelismo_ANSI_67N_2_curva.Checked || checkBox_Paralelismo_ANSI_67N_2_tdef.Checked)
                     {
                         arquivo = pasta_memodesc_temp_rel + "dir_67N_2.png";
-                        image = document.LastSection.AddImage((String)arquivo);
+                        image = document.LastSection.AddImage(arquivo);
                         image.Left = ShapePosition.Center;
-                        tt = System.Drawing.Image.FromFile(arquivo);
-                        tt.Dispose();
+                        imagem = System.Drawing.Image.FromFile(arquivo);
+                        imagem.Dispose();
                         image.Width = "15cm";
                         image.Height = "7.48cm";
                     }
@@ -512,10 +512,10 @@ namespace MemoDesc
                     if (checkBox_Paralelismo_ANSI_67N_1_curva.Checked || checkBox_Paralelismo_ANSI_67N_1_tdef.Checked)
                     {
                         arquivo = pasta_memodesc_temp_rel + "dir_67N_1.png";
-                        image = document.LastSection.AddImage((String)arquivo);
+                        image = document.LastSection.AddImage(arquivo);
                         image.Left = ShapePosition.Center;
-                        tt = System.Drawing.Image.FromFile(arquivo);
-                        tt.Dispose();
+                        imagem = System.Drawing.Image.FromFile(arquivo);
+                        imagem.Dispose();
                         image.Width = "15cm";
                         image.Height = "7.48cm";
                     }
@@ -530,7 +530,7 @@ namespace MemoDesc
                     //ANSI 32 - DIRECIONAL DE POTÊNCIA - SENTIDO DO CONSUMIDOR
 
                     String arquivo;
-                    System.Drawing.Image tt;
+                    System.Drawing.Image imagem;
 
                     n_sub_items += 1;
                     document.LastSection.AddPageBreak();
@@ -560,10 +560,10 @@ namespace MemoDesc
                     if (checkBox_Paralelismo_ANSI_32_1.Checked)
                     {
                         arquivo = pasta_memodesc_temp_rel + "dir_32_1.png";
-                        image = document.LastSection.AddImage((String)arquivo);
+                        image = document.LastSection.AddImage(arquivo);
                         image.Left = ShapePosition.Center;
-                        tt = System.Drawing.Image.FromFile(arquivo);
-                        tt.Dispose();
+                        imagem = System.Drawing.Image.FromFile(arquivo);
+                        imagem.Dispose();
                         image.Width = "15cm";
                         image.Height = "7.48cm";
                     }
@@ -587,10 +587,10 @@ namespace MemoDesc
                     if (checkBox_Paralelismo_ANSI_32_2.Checked)
                     {
                         arquivo = pasta_memodesc_temp_rel + "dir_32_2.png";
-                        image = document.LastSection.AddImage((String)arquivo);
+                        image = document.LastSection.AddImage(arquivo);
                         image.Left = ShapePosition.Center;
-                        tt = System.Drawing.Image.FromFile(arquivo);
-                        tt.Dispose();
+                        imagem = System.Drawing.Image.FromFile(arquivo);
+                        imagem.Dispose();
                         image.Width = "15cm";
                         image.Height = "7.48cm";
                     }

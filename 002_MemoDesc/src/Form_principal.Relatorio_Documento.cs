@@ -560,14 +560,14 @@ namespace MemoDesc
                 MigraDoc.DocumentObjectModel.Shapes.Image imgLogo = section.AddImage(Logo.ImageLocation);
                 imgLogo.Left = ShapePosition.Center;
 
-                System.Drawing.Image x = System.Drawing.Image.FromFile(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_logo.Text);
+                System.Drawing.Image imagem_logo = System.Drawing.Image.FromFile(pasta_memodesc_temp + nome_projeto_tmdx + @"/" + textBox_logo.Text);
                 // Only one dimension of imgLogo is ever set, so the other scales with it and the
                 // logo keeps its aspect ratio. When both dimensions exceed the limit, the larger
                 // one is clamped. When only the width exceeds it, the width is clamped.
-                if (x.Width > Unit.FromCentimeter(16.25))// 16.25 é a largura disponível do papel A4
-                    if (x.Height > Unit.FromCentimeter(16.25))
+                if (imagem_logo.Width > Unit.FromCentimeter(16.25))// 16.25 é a largura disponível do papel A4
+                    if (imagem_logo.Height > Unit.FromCentimeter(16.25))
                     {
-                        if (x.Width > x.Height)
+                        if (imagem_logo.Width > imagem_logo.Height)
                         {
                             imgLogo.Width = "16.25cm";
                         }
@@ -583,9 +583,9 @@ namespace MemoDesc
                     }
 
                 else
-                if (x.Height > Unit.FromCentimeter(13)) // 13 cm é a altura disponível do papel A4
+                if (imagem_logo.Height > Unit.FromCentimeter(13)) // 13 cm é a altura disponível do papel A4
                 { imgLogo.Height = "16.25cm"; }
-                x.Dispose();
+                imagem_logo.Dispose();
                
             }
 
