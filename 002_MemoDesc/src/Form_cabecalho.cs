@@ -759,27 +759,27 @@ namespace MemoDesc
         /// </summary>
         private void button_imagem_esquerdo_Click(object sender, EventArgs e)
         {
-            string a;
-            int b;
+            string nome_arquivo;
+            int posicao;
             OpenFileDialog fd = new OpenFileDialog();
             fd.Title = "Open Image";
             fd.Filter = "all image files | *.bmp;*.png;*.jpg;*.jpeg;*.gif";
             if (fd.ShowDialog() == DialogResult.OK)
             {
-                a = fd.FileName;
+                nome_arquivo = fd.FileName;
                 // Strips the path one backslash at a time, for up to 99 segments, leaving only the
                 // file name. For example, C:\img\logo.png becomes logo.png.
                 for (int loop = 0; loop < 99; loop++)
                 {
-                    b = a.IndexOfAny(new char[] { '\\', '/' });
-                    if (b == -1) break;
-                    a = a.Remove(0, b + 1);
+                    posicao = nome_arquivo.IndexOfAny(new char[] { '\\', '/' });
+                    if (posicao == -1) break;
+                    nome_arquivo = nome_arquivo.Remove(0, posicao + 1);
                 }
 
                 // The copy step is skipped when another area already uses a file with the same
                 // name, so that file is not deleted from under it. This area then points at the
                 // shared copy.
-                if (textBox_centro_imagem_nome.Text != a && textBox_direito_imagem_nome.Text != a)
+                if (textBox_centro_imagem_nome.Text != nome_arquivo && textBox_direito_imagem_nome.Text != nome_arquivo)
                 {
                     // Removes this area's previous image. An empty name or a failed delete is
                     // ignored.
@@ -788,13 +788,13 @@ namespace MemoDesc
 
                     // File.Copy does not overwrite, so any existing file with the target name is
                     // removed first.
-                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a))
+                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + nome_arquivo))
                     {
-                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a);
+                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + nome_arquivo);
                     }
-                    File.Copy(fd.FileName, pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a);
+                    File.Copy(fd.FileName, pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + nome_arquivo);
                 }
-                textBox_esquerdo_imagem_nome.Text = a;
+                textBox_esquerdo_imagem_nome.Text = nome_arquivo;
             }
             fd.Dispose();
         }
@@ -854,35 +854,35 @@ namespace MemoDesc
         /// </summary>
         private void button_imagem_centro_Click(object sender, EventArgs e)
         {
-            string a;
-            int b;
+            string nome_arquivo;
+            int posicao;
             OpenFileDialog fd = new OpenFileDialog();
             fd.Title = "Open Image";
             fd.Filter = "all image files | *.bmp;*.png;*.jpg;*.jpeg;*.gif";
             if (fd.ShowDialog() == DialogResult.OK)
             {
-                a = fd.FileName;
+                nome_arquivo = fd.FileName;
                 for (int loop = 0; loop < 99; loop++)
                 {
-                    b = a.IndexOfAny(new char[] { '\\', '/' });
-                    if (b == -1) break;
-                    a = a.Remove(0, b + 1);
+                    posicao = nome_arquivo.IndexOfAny(new char[] { '\\', '/' });
+                    if (posicao == -1) break;
+                    nome_arquivo = nome_arquivo.Remove(0, posicao + 1);
                 }
 
                 // This prevents deleting a file that the left or right area uses under the same
                 // name.
-                if (textBox_esquerdo_imagem_nome.Text != a && textBox_direito_imagem_nome.Text != a)
+                if (textBox_esquerdo_imagem_nome.Text != nome_arquivo && textBox_direito_imagem_nome.Text != nome_arquivo)
                 {
                     try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_centro_imagem_nome.Text); }
                     catch { }
 
-                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a))
+                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + nome_arquivo))
                     {
-                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a);
+                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + nome_arquivo);
                     }
-                    File.Copy(fd.FileName, pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a);
+                    File.Copy(fd.FileName, pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + nome_arquivo);
                 }
-                textBox_centro_imagem_nome.Text = a;
+                textBox_centro_imagem_nome.Text = nome_arquivo;
             }
             fd.Dispose();
         }
@@ -934,35 +934,35 @@ namespace MemoDesc
         /// </summary>
         private void button_imagem_direito_Click(object sender, EventArgs e)
         {
-            string a;
-            int b;
+            string nome_arquivo;
+            int posicao;
             OpenFileDialog fd = new OpenFileDialog();
             fd.Title = "Open Image";
             fd.Filter = "all image files | *.bmp;*.png;*.jpg;*.jpeg;*.gif";
             if (fd.ShowDialog() == DialogResult.OK)
             {
-                a = fd.FileName;
+                nome_arquivo = fd.FileName;
                 for (int loop = 0; loop < 99; loop++)
                 {
-                    b = a.IndexOfAny(new char[] { '\\', '/' });
-                    if (b == -1) break;
-                    a = a.Remove(0, b + 1);
+                    posicao = nome_arquivo.IndexOfAny(new char[] { '\\', '/' });
+                    if (posicao == -1) break;
+                    nome_arquivo = nome_arquivo.Remove(0, posicao + 1);
                 }
 
                 // This prevents deleting a file that the left or centre area uses under the same
                 // name.
-                if (textBox_esquerdo_imagem_nome.Text != a && textBox_centro_imagem_nome.Text != a)
+                if (textBox_esquerdo_imagem_nome.Text != nome_arquivo && textBox_centro_imagem_nome.Text != nome_arquivo)
                 {
                     try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_direito_imagem_nome.Text); }
                     catch { }
 
-                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a))
+                    if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + nome_arquivo))
                     {
-                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a);
+                        File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + nome_arquivo);
                     }
-                    File.Copy(fd.FileName, pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + a);
+                    File.Copy(fd.FileName, pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + nome_arquivo);
                 }
-                textBox_direito_imagem_nome.Text = a;
+                textBox_direito_imagem_nome.Text = nome_arquivo;
             }
             fd.Dispose();
         }
