@@ -7,10 +7,10 @@ set -eu
 top=$(cd "$(dirname "$0")" && pwd)
 run=${MEMODESC_RUN:-/tmp/memodesc-run}
 mkdir -p "$run/work" "$run/programdata"
-rm -rf "$run/bin" && cp -r "$top/002_MemoDesc/bin/Release/net48" "$run/bin"
+rm -rf "$run/bin" && cp -r "$top/MemoDesc/bin/Release/net48" "$run/bin"
 servers="$top/stubs/Servidores/bin/Release/net48/Servidores.exe"
 mono "$servers" configurar "$run/bin/MemoDesc.exe.config" 8780 2525 >/dev/null
-mono "$servers" --http 8780 --smtp 2525 --pasta "$top/002_MemoDesc/data" >"$run/servidores.log" 2>&1 &
+mono "$servers" --http 8780 --smtp 2525 --pasta "$top/MemoDesc/data" >"$run/servidores.log" 2>&1 &
 trap 'kill $! 2>/dev/null' EXIT
 cd "$run/work"
 screen=""; [ -z "${DISPLAY:-}" ] && screen="xvfb-run -a"
