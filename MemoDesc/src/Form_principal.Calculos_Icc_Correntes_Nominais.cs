@@ -264,9 +264,9 @@ namespace MemoDesc
             {
                 this.textBox_icc_minimo.Enabled = false;
 
-                // The minimum search starts from whatever icc_aux holds: the maximum just found,
-                // or 0 when the maximum is typed by the user. Any value it takes must be smaller
-                // than that starting point.
+                // The minimum search starts above every current, whether the maximum was found or
+                // typed by the user, so it takes the smallest of the checked ones.
+                icc_aux = double.MaxValue;
                 if (this.checkBox_icc_assimetrico.Checked)
                 {
                     if ((this.checkBox_icc_trifasico.Checked) && (this.textBox_icc_trifasico_assimetrico.Text != ""))
@@ -314,8 +314,8 @@ namespace MemoDesc
                         if (icc_aux > Convert.ToDouble(this.textBox_icc_f_t_min_simetrico.Text)) icc_aux = Convert.ToDouble(this.textBox_icc_f_t_min_simetrico.Text);
                     }
                 }
-                // When nothing qualifies, this shows the starting value of icc_aux unchanged.
-                textBox_icc_minimo.Text = Convert.ToString(icc_aux);
+                // When nothing qualifies, the minimum is 0.
+                textBox_icc_minimo.Text = Convert.ToString(icc_aux == double.MaxValue ? 0 : icc_aux);
             } 
         }
 

@@ -519,8 +519,7 @@ namespace MemoDesc
             }
             try
             {
-                // k is shown with four decimals, one fewer than alfa, beta and delta.
-                textBox_fornecimento_51gs_curva_k.Text = Convert.ToDouble(textBox_fornecimento_51gs_curva_k.Text.Trim()).ToString("#,##0.0000");
+                textBox_fornecimento_51gs_curva_k.Text = Convert.ToDouble(textBox_fornecimento_51gs_curva_k.Text.Trim()).ToString("#,##0.00000");
                 textBox_fornecimento_51gs_curva_k.BackColor = System.Drawing.Color.White;
             }
             catch (FormatException )

@@ -387,8 +387,7 @@ namespace MemoDesc
             // Verifica se os valores foram os ajustados corretamente
             try
             {
-                // The 50N check is gated on the phase 50 definite-time checkbox, not on a 50N one.
-                if (checkBox_rele_protecoes_50_TempoDefinido.Checked && tabControl.SelectedIndex == 2)
+                if (checkBox_rele_protecoes_50N_TempoDefinido.Checked && tabControl.SelectedIndex == 2)
                 {
                     if (pickup_50N != 0)
                     {

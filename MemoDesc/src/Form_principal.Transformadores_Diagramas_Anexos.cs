@@ -470,9 +470,9 @@ namespace MemoDesc
                 radioButton_transformador_oleo_30.Checked = true;
             }
             // The reminder to put the largest transformer on tab 1 applies only when there is more
-            // than one transformer and the account combo is on its first item.
+            // than one transformer and the account combo is on an item that needs it (0 or 2).
             if (comboBox_trafo_qtd.SelectedIndex > 0 &&
-                comboBox_trafo_conta.SelectedIndex == 0)
+                (comboBox_trafo_conta.SelectedIndex == 0 || comboBox_trafo_conta.SelectedIndex == 2))
             {
                 // The message box is shown once. The flag is cleared only when the condition stops
                 // holding, so repeated rebuilds do not show it again, but the label stays visible.

@@ -228,6 +228,50 @@ namespace MemoDesc.Tests
             finally { Fechar(j); }
         }
 
+        // ---------------------------------------------------------------- supply, relay and transformer entries
+
+        [Fact]
+        public void Supply_relay_and_transformer_entries_keep_their_own_rules()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                // With 50 typed as 200 A, 50N (0,05 or 0,10 x 200 A) is below the relay's neutral
+                // range (25 .. 1000 A): warned when 50N is ticked, whatever 50 is, and not when
+                // 50N is unticked.
+                Janela.Campo<CheckBox>(j, "checkBox_rele_protecoes_50_TempoDefinido").Checked = false;
+                Marcar(j, "checkBox_rele_50_corrente_alterar");
+                Digitar(j, "textBox_rele_50_corrente", "200");
+                Janela.Mensagens.Clear();
+                Escolher(j, "comboBox_rele_50N_ajuste", "0,05");
+                Assert.Contains(Janela.Mensagens, m => m.StartsWith("Valor fora do limite"));
+                Marcar(j, "checkBox_rele_protecoes_50_TempoDefinido");
+                Janela.Campo<CheckBox>(j, "checkBox_rele_protecoes_50N_TempoDefinido").Checked = false;
+                Janela.Mensagens.Clear();
+                Escolher(j, "comboBox_rele_50N_ajuste", "0,10");
+                Assert.DoesNotContain(Janela.Mensagens, m => m.StartsWith("Valor fora do limite"));
+
+                // The utility's 51GS k keeps five decimals, like every curve constant.
+                Aba(j, 1);
+                Digitar(j, "textBox_fornecimento_51gs_curva_k", "0,02394");
+                Assert.Equal("0,02394", Janela.Campo<TextBox>(j, "textBox_fornecimento_51gs_curva_k").Text);
+
+                // With the maximum typed, the minimum is still the smallest checked current.
+                Marcar(j, "checkBox_icc_maximo");
+                Digitar(j, "textBox_icc_maximo", "5000");
+                Aba(j, 2);
+                Assert.Equal("400", Janela.Campo<TextBox>(j, "textBox_icc_minimo").Text);
+
+                // "InRush do maior transformador" keeps the largest-transformer reminder when the
+                // transformer tabs are rebuilt.
+                Aba(j, 1);
+                Escolher(j, "comboBox_trafo_conta", "InRush do maior transformador");
+                Escolher(j, "comboBox_trafo_qtd", "3");
+                Assert.True(Janela.Campo<Label>(j, "label_transformadores_maior_potencia").Visible);
+            }
+            finally { Fechar(j); }
+        }
+
         // ---------------------------------------------------------------- inrush point
 
         [Fact]
