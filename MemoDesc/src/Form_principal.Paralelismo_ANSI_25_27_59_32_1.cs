@@ -329,9 +329,8 @@ namespace MemoDesc
         #region Método Event:  checkBox_Paralelismo_ANSI_59_1_CheckedChanged
 
         /// <summary>
-        /// This mirrors the 27_1 handler for overvoltage, with one difference: only the pickup
-        /// index and the delay are copied. The voltage text is filled in by the 59_1 combo handler
-        /// that this index assignment raises.
+        /// This mirrors the 27_1 handler for overvoltage: the pickup index, voltage and delay are
+        /// copied from the relay's 59.
         /// </summary>
         private void checkBox_Paralelismo_ANSI_59_1_CheckedChanged(object sender, EventArgs e)
         {
@@ -342,6 +341,7 @@ namespace MemoDesc
                 if (checkBox_rele_protecoes_59_TempoDefinido.Checked)
                 {
                     comboBox_Paralelismo_ANSI_59_1.SelectedIndex = comboBox_rele_59_tensao.SelectedIndex;
+                    textBox_Paralelismo_ANSI_59_1_tensao.Text = textBox_rele_59_tensao.Text;
                     textBox_Paralelismo_ANSI_59_1_retardo.Text = textBox_rele_59_dt.Text;
                 }
                 else

@@ -72,6 +72,7 @@ namespace MemoDesc
                 groupBox_Paralelismo_ANSI_81_1.Enabled                        = false;
                 checkBox_Paralelismo_ANSI_81_2.Enabled                        = false;
                 groupBox_Paralelismo_ANSI_81_2.Enabled                        = false;
+                checkBox_Paralelismo_ANSI_81_3.Enabled                        = false;
                 groupBox_Paralelismo_ANSI_81_3.Enabled                        = false;
                 checkBox_Paralelismo_ANSI_81_ROCOF_1.Enabled                  = false;
                 groupBox_Paralelismo_ANSI_81_ROCOF_1.Enabled                  = false;

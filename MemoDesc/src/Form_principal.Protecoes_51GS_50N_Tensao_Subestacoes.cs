@@ -859,11 +859,12 @@ namespace MemoDesc
         private void calcula_paralelismo()
         {
             // The call order matters. Generator power and demand currents are computed first
-            // because the protections below use them. 27 and 59 run here between their -1 and -2
-            // stages, so the parallelism tab sees fresh pickup_27 and pickup_59 values.
+            // because the protections below use them, the demand power before the current made
+            // from it. 27 and 59 run here between their -1 and -2 stages, so the parallelism tab
+            // sees fresh pickup_27 and pickup_59 values.
             potencia_geradores();
-            corrente_demanda_e_geradores();
             demanda_contratada_geracao();
+            corrente_demanda_e_geradores();
             protecoes_32_1();
             protecoes_32_2();
             protecoes_67_2();

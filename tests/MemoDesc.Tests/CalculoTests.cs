@@ -602,6 +602,42 @@ namespace MemoDesc.Tests
         }
 
         [Fact]
+        public void Paralleling_tab_locks_81_3_copies_the_59_voltage_and_uses_the_typed_injection_demand()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                // 81-3 is locked with "Sem paralelismo" like 81-1 and 81-2.
+                Paralelismo(j);
+                Assert.True(Janela.Campo<CheckBox>(j, "checkBox_Paralelismo_ANSI_81_3").Enabled);
+                Janela.Campo<RadioButton>(j, "radioButton_Paralelismo_Geral_SemParalelismo").Checked = true;
+                Application.DoEvents();
+                Assert.False(Janela.Campo<CheckBox>(j, "checkBox_Paralelismo_ANSI_81_3").Enabled);
+                Janela.Campo<RadioButton>(j, "radioButton_Paralelismo_Geral_ParalelismoPermanente").Checked = true;
+                Application.DoEvents();
+
+                // Both 59 combos on manual entry: ticking 59-1 copies the relay's typed voltage.
+                Marcar(j, "checkBox_rele_protecoes_59_TempoDefinido");
+                Escolher(j, "comboBox_Paralelismo_ANSI_59_1", 11);
+                Janela.Campo<TextBox>(j, "textBox_rele_59_tensao").Text = "15.180,00";
+                Marcar(j, "checkBox_Paralelismo_ANSI_59_1");
+                Assert.Equal("15.180,00", Janela.Campo<TextBox>(j, "textBox_Paralelismo_ANSI_59_1_tensao").Text);
+
+                // A 67-2 pickup from "Demanda Contratada de Injeção" takes the demand typed just
+                // before the recalculation: 1000 kW / (13.8 kV x 1.73) x 1.10.
+                Marcar(j, "checkBox_Paralelismo_ANSI_67_2_curva");
+                Escolher(j, "comboBox_ANSI_67_2_curva_calculo_origem", "Demanda Contratada de Injeção");
+                Escolher(j, "comboBox_Paralelismo_ANSI_67_2_ip", "1,00");
+                Marcar(j, "checkBox_paralelismo_DemandaContratada");
+                Escolher(j, "comboBox_paralelismo_DemandaContratada", "kW");
+                Janela.Campo<TextBox>(j, "textBox_paralelismo_demanda_contratada").Text = "1000";
+                Escolher(j, "comboBox_Paralelismo_ANSI_67_2_ip", "1,10");
+                Assert.Equal((1000 / (13.8 * 1.73) * 1.1).ToString("#,##0.00"), Janela.Campo<TextBox>(j, "textBox_Paralelismo_ANSI_67_2_ip").Text);
+            }
+            finally { Fechar(j); }
+        }
+
+        [Fact]
         public void Definite_time_67N_takes_the_50N_setting_or_the_51N_definite_time_current()
         {
             Form_principal j = Estudo();
