@@ -790,9 +790,12 @@ namespace MemoDesc
                         }
                         else
                         {
-                            // Above 1000 A the step is 0.5 regardless of n. This differs from the
-                            // neutro method, which keeps 0.01 for n < 100.
-                            indice_logaritmico = indice_logaritmico + 0.5;
+                            // Above 1000 A the step stays at 0.01 for the first 100 points, then
+                            // 0.5, as in the neutro method.
+                            if (n < 100)
+                                indice_logaritmico = indice_logaritmico + 0.01;
+                            else
+                                indice_logaritmico = indice_logaritmico + 0.5;
                         }
                     }
                 }
@@ -938,7 +941,7 @@ namespace MemoDesc
                         else
                         {
                             // Here the step stays at 0.01 for the first 100 points even above 1000
-                            // A. The phase method jumps straight to 0.5.
+                            // A, as in the phase method.
                             if (n < 100)
                                 indice_logaritmico = indice_logaritmico + 0.01;
                             else

@@ -427,10 +427,8 @@ namespace MemoDesc
             }
             else
             {
-                // This runs after the block above, so with neutro false the GS relay entry ends
-                // hidden even when paralelismo_neutro switched it on earlier. Its final state
-                // therefore follows neutro alone. Moving these blocks changes that result.
-                chart_coordenograma_correntes.Series[coord_rele_gs].IsVisibleInLegend = false;
+                // Like the phase branch, this leaves the utility's relay entries (neutral and GS)
+                // as the block above set them, so paralelismo_neutro keeps them listed.
                 chart_coordenograma_correntes.Series[coord_neutro].IsVisibleInLegend = false;
                 chart_coordenograma_correntes.Series[coord_gs].IsVisibleInLegend = false;
 

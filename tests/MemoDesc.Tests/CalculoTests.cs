@@ -463,6 +463,56 @@ namespace MemoDesc.Tests
         }
 
         [Fact]
+        public void Paralleling_neutral_chart_of_the_report_lists_the_utility_GS_relay_it_draws()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                Aba(j, 1);
+                Marcar(j, "checkBox_fornecimento_protecoes_51GS_curva");
+                Digitar(j, "textBox_fornecimento_51gs_curva_corrente", "20");
+                Digitar(j, "textBox_fornecimento_51gs_curva_dt", "0,2");
+                Escolher(j, "comboBox_fornecimento_51gs_curva_tipo", 0);
+                Paralelismo(j);
+                Marcar(j, "checkBox_Paralelismo_ANSI_67N_2_curva");
+                Aba(j, 4);
+                System.IO.Directory.CreateDirectory(Janela.Campo<string>(j, "pasta_memodesc_temp_rel"));
+
+                Janela.Chamar(j, "salva_coordenograma", "coord_paralelismo_neutro", false, false, false, true);
+
+                Series gs = Grafico(j, "chart_coordenograma_correntes").Series[Janela.Campo<int>(j, "coord_rele_gs")];
+                Assert.Equal(20, gs.Points[0].XValue);
+                Assert.True(gs.IsVisibleInLegend);
+            }
+            finally { Fechar(j); }
+        }
+
+        [Fact]
+        public void Directional_67_curve_above_1000_A_starts_with_steps_of_one_hundredth_like_67N()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                Paralelismo(j);
+                Marcar(j, "checkBox_Paralelismo_ANSI_67_2_curva");
+                Escolher(j, "comboBox_Paralelismo_ANSI_67_2_curva", 0);
+                Digitar(j, "textBox_Paralelismo_ANSI_67_2_dt", "0,1");
+                // Summed inrush 733 A x 1,50: a pickup of 1099,5 A.
+                Escolher(j, "comboBox_ANSI_67_2_curva_calculo_origem", 4);
+                Escolher(j, "comboBox_Paralelismo_ANSI_67_2_ip", "1,50");
+                Aba(j, 4);
+
+                double ip = Numero(j, "textBox_Paralelismo_ANSI_67_2_ip");
+                Assert.True(ip > 1000);
+                double[,] curva = Janela.Campo<double[,]>(j, "tab_paralelismo_dir_fase");
+                Assert.Equal(ip, curva[0, 0], 2);
+                Assert.Equal(ip * 0.01, curva[2, 0] - curva[1, 0], 2);
+                Assert.Equal(ip * 0.01, curva[100, 0] - curva[99, 0], 2);
+            }
+            finally { Fechar(j); }
+        }
+
+        [Fact]
         public void Voltage_frequency_and_power_tabs_draw_their_nominal_lines()
         {
             Form_principal j = Estudo();
