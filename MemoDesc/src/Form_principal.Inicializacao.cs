@@ -470,12 +470,12 @@ namespace MemoDesc
         #region Geração de Relatório - Método geral
         private void gerarRelatório_Click(object sender, EventArgs e)
         {
-            botoes_gerar_relatório();
+            StripButton_relatorio_Click(sender, e);
         }
         private void StripButton_relatorio_Click(object sender, EventArgs e)
         {
-            // Only the toolbar button clears the CT ratio and saturation error flags before
-            // generating. The menu path keeps whatever values were left from earlier.
+            // The menu and the toolbar button both clear the CT ratio and saturation error flags
+            // before generating.
             erro_relacao_tc = false;
             erro_saturacao_tc = false;
 

@@ -359,9 +359,9 @@ namespace MemoDesc
                     "Sobrecorrente de fuga a terra / neutro sensível (tempo definido)",
                     textBox_resultados_protecoes_51GS_tdef.Text, textBox_resultados_protecoes_51GS_tdef_tempo.Text, null, null, true));
 
-            // Chapter 5 hides 50N under paralleling when a phase 67 stage-1 box is ticked; the
-            // same rule is kept so both chapters list the same functions.
-            if (checkBox_rele_protecoes_50N_TempoDefinido.Checked && !dir67_1)
+            // Chapter 5 hides 50N under paralleling when a 67N stage-1 box is ticked; the same
+            // rule is kept so both chapters list the same functions.
+            if (checkBox_rele_protecoes_50N_TempoDefinido.Checked && !dir67N_1)
                 lista.Add(rel79_Instantanea(rel79_grupo_neutro, "50N", "ANSI 50N - sobrecorrente instantânea de neutro",
                     "Sobrecorrente instantânea de neutro", rel79_Criterio50N(), textBox_resultados_protecoes_50N_ip.Text, false));
             #endregion

@@ -1126,9 +1126,9 @@ namespace MemoDesc
 
             // Chooses the caption describing how the total or partial inrush was combined. Indexes
             // 0-2 produce a "Total" formula and 3-5 a "Parcial" one, which then feeds the
-            // InRush_Real table. For indexes 1, 3, 4 and 5 with a single transformer, text is not
-            // reassigned and still holds the earlier transformer-test note, so that note is
-            // printed a second time.
+            // InRush_Real table. For indexes 1, 3, 4 and 5 with a single transformer no formula
+            // applies, and no paragraph is printed.
+            text = "";
             if (comboBox_trafo_conta.SelectedIndex == 0)
             {
                 text = @"InRush_Total = InRush(maior) + In Trafo(02) + ... + InTrafo(n)";
@@ -1167,7 +1167,8 @@ namespace MemoDesc
                 }
             }
 
-            paragraph = document.LastSection.AddParagraph(text, "Text2");
+            if (text != "")
+                paragraph = document.LastSection.AddParagraph(text, "Text2");
 
             paragraph = document.LastSection.AddParagraph();
 

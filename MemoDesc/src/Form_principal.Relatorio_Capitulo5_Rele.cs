@@ -114,11 +114,11 @@ namespace MemoDesc
                 cell.AddParagraph("Relé de Sobrecorrente Instantâneo de Fase");
             }
 
-            // Follows the same rule as 50. With paralleling, 50N is suppressed when either ANSI 67
-            // stage-1 box is checked.
+            // Follows the same rule as 51N. With paralleling, 50N is suppressed when either ANSI
+            // 67N stage-1 box is checked.
             if ((radioButton_Paralelismo_Geral_SemParalelismo.Checked == true && checkBox_rele_protecoes_50N_TempoDefinido.Checked == true) ||
                 (radioButton_Paralelismo_Geral_SemParalelismo.Checked == false && checkBox_rele_protecoes_50N_TempoDefinido.Checked == true
-                && checkBox_Paralelismo_ANSI_67_1_curva.Checked == false && checkBox_Paralelismo_ANSI_67_1_tdef.Checked == false))
+                && checkBox_Paralelismo_ANSI_67N_1_curva.Checked == false && checkBox_Paralelismo_ANSI_67N_1_tdef.Checked == false))
             {
                 row = table.AddRow();
                 cell = row.Cells[0];
@@ -390,9 +390,7 @@ namespace MemoDesc
                     cell.AddParagraph("Restrição de Tensão na proteção de Sobrecorrente Temporizada (ANSI 51)");
                 }
 
-                // The 67V row is driven by the 51V checkbox. Checking 51V therefore always adds
-                // both the 51V and 67V rows together.
-                if (checkBox_Paralelismo_ANSI_51V.Checked == true)
+                if (checkBox_Paralelismo_ANSI_67V.Checked == true)
                 {
                     row = table.AddRow();
                     cell = row.Cells[0];

@@ -179,6 +179,74 @@ namespace MemoDesc.Tests
             finally { Janela.Fechar(j); }
         }
 
+        /// <summary>
+        /// One chapter as the report builds it (its styles, then the chapter into the document's
+        /// section), read from its RTF.
+        /// </summary>
+        static string Capitulo(Form_principal j, string conteudo)
+        {
+            var documento = new MigraDoc.DocumentObjectModel.Document();
+            Janela.Chamar(j, "DefineStyles", documento);
+            documento.AddSection();
+            Janela.Chamar(j, conteudo, documento);
+            string arquivo = Path.Combine(Environment.CurrentDirectory, conteudo + ".rtf");
+            new MigraDoc.RtfRendering.RtfDocumentRenderer().Render(documento, arquivo, null);
+            return File.ReadAllText(arquivo);
+        }
+
+        static int Contar(string texto, string parte)
+        {
+            return (texto.Length - texto.Replace(parte, "").Length) / parte.Length;
+        }
+
+        [Fact]
+        public void Report_chapters_list_the_functions_in_use_once_each_and_the_menu_report_clears_the_CT_errors()
+        {
+            Form_principal j = Estudo();
+            try
+            {
+                // Chapter 3 of a one-transformer study prints the inrush note once.
+                Escolher(j, "comboBox_trafo_qtd", "1");
+                Assert.Equal(1, Contar(Capitulo(j, "Conteudo_Item_3"), "Obs.: Caso n"));
+
+                // A CT error fixed before a report from the menu: chapter 6 says the CT suits.
+                Marcar(j, "checkBox_rele_rtc_alterar");
+                Digitar(j, "textBox_rele_rtc", "10");
+                Aba(j, 5);
+                Assert.True(Janela.Campo<bool>(j, "erro_relacao_tc"));
+                Aba(j, 1);
+                Digitar(j, "textBox_rele_rtc", "50");
+                bool aberto = false;
+                using (Janela.Ao_abrir<Form_relatorio>(f => aberto = true))
+                {
+                    Aba(j, 0);
+                    Janela.Campo<ToolStripItem>(j, "gerarRelatório").PerformClick();
+                    Application.DoEvents();
+                }
+                Assert.True(aberto);
+                Assert.Contains("poderemos utiliza-lo", Capitulo(j, "Conteudo_Item_6"));
+
+                // 67V is listed by its own checkbox, not by 51V's.
+                CalculoTests.Paralelismo(j);
+                Marcar(j, "checkBox_Paralelismo_ANSI_51V");
+                string capitulo5 = Capitulo(j, "Conteudo_Item_5");
+                Assert.Contains("51V", capitulo5);
+                Assert.DoesNotContain("67V", capitulo5);
+                Janela.Campo<CheckBox>(j, "checkBox_Paralelismo_ANSI_51V").Checked = false;
+                Marcar(j, "checkBox_Paralelismo_ANSI_67V");
+                Assert.Contains("67V", Capitulo(j, "Conteudo_Item_5"));
+
+                // 50N is taken over by the 67N stage 1 in chapters 5 and 7, not by the phase 67 one.
+                Marcar(j, "checkBox_Paralelismo_ANSI_67_1_tdef");
+                Assert.Contains("50N", Capitulo(j, "Conteudo_Item_5"));
+                Assert.Contains("ANSI 50N - sobrecorrente", Capitulo(j, "Conteudo_Item_7"));
+                Marcar(j, "checkBox_Paralelismo_ANSI_67N_1_tdef");
+                Assert.DoesNotContain("50N", Capitulo(j, "Conteudo_Item_5"));
+                Assert.DoesNotContain("ANSI 50N - sobrecorrente", Capitulo(j, "Conteudo_Item_7"));
+            }
+            finally { Janela.Fechar(j); }
+        }
+
         /// <summary>A PDF of the given number of pages, each the given width in points.</summary>
         static string Pdf(string nome, int paginas, double largura)
         {
