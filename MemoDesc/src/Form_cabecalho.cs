@@ -724,8 +724,10 @@ namespace MemoDesc
             direito = 16.2 - esquerdo - centro;
 
             textBox_direito.Text = Convert.ToString(direito);
+            // With the centre and right merged, the centre takes the remainder; setting it runs
+            // this handler again, which then finds the right width 0.
             if (groupBox_centro.Visible == true && groupBox_direito.Visible == false)
-                if (direito == 0)
+                if (direito != 0)
                     textBox_centro.Text = Convert.ToString(centro + direito);
         }
 

@@ -32,6 +32,8 @@ namespace MemoDesc {
 		private void abrir_projeto(string arquivo) {
 			int posicao;
 			string projeto_anterior = "", extensao = "";
+			// The open project's names, put back when the user refuses to open the new one.
+			string nome_projeto_aberto = nome_projeto_tmdx, file_name_aberto = file_name;
 				#region // guardar projeto aberto // 
 				// The previous name is saved before nome_projeto_tmdx is replaced by the new
 				// project's name.
@@ -77,6 +79,7 @@ namespace MemoDesc {
 							"\n\nCaso não esteja aberto nenhum outro projeto com esse nome, possivelmente em algum momento o MemoDesc " +
 							"foi fechado inesperadamente com algum projeto do mesmo nome deste aberto e não conseguiu \"fechar o projeto\"." +
 							"\n\nDeseja abrir esse projeto?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No) {
+							nome_projeto_tmdx = nome_projeto_aberto; file_name = file_name_aberto;
 							return;
 						} else {
 							//exclui pasta
@@ -141,6 +144,7 @@ namespace MemoDesc {
 								"\n\nCaso não esteja aberto nenhum outro projeto com esse nome, possivelmente em algum momento o MemoDesc " +
 								"foi fechado inesperadamente com algum projeto do mesmo nome deste aberto e não conseguiu \"fechar o projeto\"." +
 								"\n\nDeseja abrir esse projeto?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No) {
+								nome_projeto_tmdx = nome_projeto_aberto; file_name = file_name_aberto;
 								return;
 							} else {
 								//exclui pasta

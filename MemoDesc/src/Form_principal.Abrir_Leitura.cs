@@ -37,8 +37,8 @@ namespace MemoDesc
             // control.
             using (StreamReader file = System.IO.File.OpenText(abrir))
             {
-            // Only FormatException is caught here. An out-of-range SelectedIndex throws
-            // ArgumentOutOfRangeException, which this try does not handle.
+            // A bad number (FormatException) and an out-of-range SelectedIndex
+            // (ArgumentOutOfRangeException) are both reported as a corrupt file.
             try
             {
 
@@ -202,7 +202,7 @@ namespace MemoDesc
                     checkBox_elo_fusivel_possui.Checked = Convert.ToBoolean(file.ReadLine());
                     toolStripProgressBar1.Increment(1);
                     // Convert.ToInt16 returns 0 for a null line. A number outside the combo's item
-                    // range throws ArgumentOutOfRangeException on SelectedIndex.
+                    // range throws ArgumentOutOfRangeException on SelectedIndex, a corrupt file.
                     comboBox_elo_fusivel_tipo.SelectedIndex = Convert.ToInt16(file.ReadLine());
                     
 
@@ -3053,7 +3053,7 @@ namespace MemoDesc
             /// Ativa botões de prolongar
             ativa_botoes_alterar_trafos();
             }
-            catch (FormatException) // Pega a exceção caso o arquivo esteja corrompido
+            catch (Exception erro) when (erro is FormatException || erro is ArgumentOutOfRangeException) // Pega a exceção caso o arquivo esteja corrompido
             {
                 // Fields read before the bad line have already been applied to the form. Only the
                 // remaining ones keep their old values.

@@ -563,6 +563,8 @@ namespace MemoDesc
                 {
                     MessageBox.Show("A imagem possui a resolução de: " + Convert.ToString(diagrama_tmp2.Width) + " x " + Convert.ToString(diagrama_tmp2.Height) + " pixels.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
+                // Released once its size is shown, so the user's file is not held.
+                diagrama_tmp2.Dispose();
             }
             catch
             {

@@ -179,8 +179,9 @@ namespace MemoDesc
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
                 
-                // Returning here leaves the form untouched, so the previous state stays visible
-                // and the flag set by the caller stays true.
+                // Returning here leaves the form untouched, so the previous state stays visible;
+                // the flag set by the caller is cleared, so the kept project recalculates again.
+                this.criar_novo_projeto = false;
                 return;
             }
 

@@ -685,14 +685,14 @@ namespace MemoDesc {
         // programa de download de releS
         private void FileDownloadComplete_rele(object sender, AsyncCompletedEventArgs e) {
             // Loading the newly downloaded relay database is itself the check that the file works.
-            // If loading throws, the copy with the "_bkp" suffix replaces it, which assumes the
-            // backup was made before the download. A failure while restoring is not caught here.
+            // If loading throws, the copy with the "_bkp" suffix replaces it when that backup
+            // exists; without one the user is asked to download again.
             try {
                 carrega_bd_reles();
                 MessageBox.Show("Download completo! Lista de relés atualizado!");
             }
             catch {
-                if (File.Exists(program_files_folder + path_db)) {
+                if (File.Exists(program_files_folder + path_db + "_bkp")) {
                     File.Delete(program_files_folder + path_db);
                     File.Copy(program_files_folder + path_db + "_bkp", program_files_folder + path_db);
                     carrega_bd_reles();
@@ -713,7 +713,7 @@ namespace MemoDesc {
                 MessageBox.Show("Download completo! Lista de fusíveis atualizado!");
             }
             catch {
-                if (File.Exists(program_files_folder + path_elos)) {
+                if (File.Exists(program_files_folder + path_elos + "_bkp")) {
                     File.Delete(program_files_folder + path_elos);
                     File.Copy(program_files_folder + path_elos + "_bkp", program_files_folder + path_elos);
                     carrega_bd_elos();

@@ -641,6 +641,8 @@ namespace MemoDesc
                     MessageBox.Show("A imagem possui a resolução de: " + imagem.Width.ToString() + " x " + imagem.Height.ToString() + " pixels.\n\nSerá redimensionada para ajustar ao relatório.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 else
                     MessageBox.Show("A imagem possui a resolução de: " + imagem.Width.ToString() + " x " + imagem.Height.ToString() + " pixels.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                // Released once its size is shown, so the user's file is not held.
+                imagem.Dispose();
             }
             catch
             {

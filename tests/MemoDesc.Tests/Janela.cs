@@ -50,10 +50,20 @@ namespace MemoDesc.Tests
                     texto += c.Text + " ";
                 Mensagens.Add(f.Text + ": " + texto);
                 f.DialogResult = Responder_sim ? DialogResult.Yes : DialogResult.No;
+                Button nao = null;
                 foreach (Control c in f.Controls)
+                {
                     if (c is Button b && (b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK) == Responder_sim)
                         f.DialogResult = b.DialogResult;
-                f.Close();
+                    if (c is Button n && n.Text == "No")
+                        nao = n;
+                }
+                // Mono's message box returns Cancel for a No set on the form and closed: its No
+                // button is pressed instead.
+                if (!Responder_sim && nao != null)
+                    nao.PerformClick();
+                else
+                    f.Close();
             }
         }
 

@@ -109,6 +109,100 @@ namespace MemoDesc.Tests
         }
 
         [Fact]
+        public void Refused_open_corrupt_file_and_failed_New_leave_the_open_project_working()
+        {
+            string pasta = Janela.Nova_pasta_de_trabalho();
+            string a = Path.Combine(pasta, "A.tmdx");
+            string b = Path.Combine(pasta, "B.tmdx");
+            Form_principal janela = CalculoTests.Estudo();
+            try
+            {
+                string temp = Janela.Campo<string>(janela, "pasta_memodesc_temp");
+                Janela.Escolher_arquivo(a);
+                Clicar(janela, "StripButton_salvar");
+
+                // "Não" to opening B over B's leftover folder keeps project A, and A's save
+                // zips A's own folder.
+                File.Copy(a, b);
+                Directory.CreateDirectory(temp + "B/header");
+                File.WriteAllText(temp + "B/header/b.png", "b");
+                Janela.Responder_sim = false;
+                Janela.Escolher_arquivo(b);
+                Clicar(janela, "StripButton_abrir");
+                Assert.Equal("A", Janela.Campo<string>(janela, "nome_projeto_tmdx"));
+                Janela.Responder_sim = true;
+                Janela.Escolher_arquivo(a);
+                Clicar(janela, "StripButton_salvar");
+                using (ZipArchive zip = ZipFile.OpenRead(a))
+                    Assert.DoesNotContain("header/b.png", zip.Entries.Select(e => e.FullName));
+
+                // A fuse-link index outside the catalogue (the line before the utility's name)
+                // is a corrupt file: the code's message, and the tabs stay shown.
+                string tmd = Path.Combine(pasta, "corrompido.tmd");
+                using (ZipArchive zip = ZipFile.OpenRead(a))
+                    zip.GetEntry("projeto_memodesc.tmd").ExtractToFile(tmd);
+                var linhas = File.ReadAllLines(tmd).ToList();
+                linhas[linhas.IndexOf("Concessionária Exemplo") - 1] = "999";
+                File.WriteAllLines(tmd, linhas);
+                Janela.Mensagens.Clear();
+                Janela.Escolher_arquivo(tmd);
+                Clicar(janela, "StripButton_abrir");
+                Assert.Contains(Janela.Mensagens, m => m.StartsWith("Atenção"));
+                Assert.True(Janela.Campo<TabControl>(janela, "tabControl").Visible);
+
+                // A New that cannot make its folder shows Erro 00073, and the kept project still
+                // recalculates on a tab change.
+                File.WriteAllText(temp + "novo projeto", "");
+                Janela.Mensagens.Clear();
+                Clicar(janela, "StripButton_novo");
+                Assert.Contains(Janela.Mensagens, m => m.StartsWith("Ops..."));
+                Janela.Campo<TabControl>(janela, "tabControl").SelectedIndex = 1;
+                Janela.Campo<TextBox>(janela, "textBox_trafo_potencia_nonimal_02").Text = "1500";
+                Janela.Campo<TabControl>(janela, "tabControl").SelectedIndex = 2;
+                Application.DoEvents();
+                Assert.Equal(((1000 + 1500) / (13.8 * 1.73) * 10 * 1.1).ToString("#,##0.00"), Janela.Campo<TextBox>(janela, "textBox_rele_50_corrente").Text);
+            }
+            finally
+            {
+                Janela.Fechar(janela);
+            }
+        }
+
+        [Fact]
+        public void Failed_database_download_without_backup_and_merged_header_widths_take_the_codes_paths()
+        {
+            Janela.Copiar_bancos();
+            Janela.Nova_pasta_de_trabalho();
+            Form_principal janela = Janela.Abrir();
+            try
+            {
+                // No database and no backup: the download-again message, no restore.
+                string banco = Janela.Campo<string>(janela, "program_files_folder") + Janela.Campo<string>(janela, "path_db");
+                File.Delete(banco);
+                File.Delete(banco + "_bkp");
+                Janela.Mensagens.Clear();
+                Janela.Chamar(janela, "FileDownloadComplete_rele", null, null);
+                Assert.Single(Janela.Mensagens);
+
+                // Centre and right merged: the centre takes what the left leaves of 16,2 cm.
+                Clicar(janela, "StripButton_novo");
+                Clicar(janela, "StripButton_cabecalho");
+                Form_cabecalho cabecalho = (Form_cabecalho)Application.OpenForms["Form_cabecalho"];
+                Janela.Campo<CheckBox>(cabecalho, "checkBox_mesclar_2").Checked = true;
+                Janela.Campo<TextBox>(cabecalho, "textBox_esquerdo").Text = "5,4";
+                Janela.Campo<TextBox>(cabecalho, "textBox_esquerdo").Text = "7";
+                Assert.Equal("9,2", Janela.Campo<TextBox>(cabecalho, "textBox_centro").Text);
+                Assert.Equal("0", Janela.Campo<TextBox>(cabecalho, "textBox_direito").Text);
+                cabecalho.Close();
+            }
+            finally
+            {
+                Janela.Fechar(janela);
+                Janela.Copiar_bancos();
+            }
+        }
+
+        [Fact]
         public void Menu_items_take_the_code_paths_for_a_cancelled_dialog_and_an_empty_title()
         {
             Janela.Copiar_bancos();
