@@ -194,11 +194,6 @@ namespace MemoDesc.Tests
             return File.ReadAllText(arquivo);
         }
 
-        static int Contar(string texto, string parte)
-        {
-            return (texto.Length - texto.Replace(parte, "").Length) / parte.Length;
-        }
-
         [Fact]
         public void Report_chapters_list_the_functions_in_use_once_each_and_the_menu_report_clears_the_CT_errors()
         {
@@ -207,7 +202,7 @@ namespace MemoDesc.Tests
             {
                 // Chapter 3 of a one-transformer study prints the inrush note once.
                 Escolher(j, "comboBox_trafo_qtd", "1");
-                Assert.Equal(1, Contar(Capitulo(j, "Conteudo_Item_3"), "Obs.: Caso n"));
+                Assert.Equal(1, Capitulo(j, "Conteudo_Item_3").Split(new[] { "Obs.: Caso n" }, StringSplitOptions.None).Length - 1);
 
                 // A CT error fixed before a report from the menu: chapter 6 says the CT suits.
                 Marcar(j, "checkBox_rele_rtc_alterar");
