@@ -783,10 +783,11 @@ namespace MemoDesc
                 // shared copy.
                 if (textBox_centro_imagem_nome.Text != nome_arquivo && textBox_direito_imagem_nome.Text != nome_arquivo)
                 {
-                    // Removes this area's previous image. An empty name or a failed delete is
-                    // ignored.
-                    try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_esquerdo_imagem_nome.Text); }
-                    catch { }
+                    // Removes this area's previous image unless another area still uses it. An
+                    // empty name or a failed delete is ignored.
+                    if (textBox_centro_imagem_nome.Text != textBox_esquerdo_imagem_nome.Text && textBox_direito_imagem_nome.Text != textBox_esquerdo_imagem_nome.Text)
+                        try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_esquerdo_imagem_nome.Text); }
+                        catch { }
 
                     // File.Copy does not overwrite, so any existing file with the target name is
                     // removed first.
@@ -802,12 +803,12 @@ namespace MemoDesc
         }
 
         /// <summary>
-        /// Deletes the image file that the preview points to, then clears the name, which also
-        /// clears the preview through TextChanged.
+        /// Deletes the image file that the preview points to, unless another area uses the same
+        /// file, then clears the name, which also clears the preview through TextChanged.
         /// </summary>
         private void button_imagem_esquerdo_apagar_Click(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(pictureBox_esquerdo.ImageLocation))
+            if (!string.IsNullOrEmpty(pictureBox_esquerdo.ImageLocation) && textBox_centro_imagem_nome.Text != textBox_esquerdo_imagem_nome.Text && textBox_direito_imagem_nome.Text != textBox_esquerdo_imagem_nome.Text)
             {
                 FileInfo txt = new FileInfo(pictureBox_esquerdo.ImageLocation);
                 if (txt.Exists)
@@ -875,8 +876,9 @@ namespace MemoDesc
                 // name.
                 if (textBox_esquerdo_imagem_nome.Text != nome_arquivo && textBox_direito_imagem_nome.Text != nome_arquivo)
                 {
-                    try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_centro_imagem_nome.Text); }
-                    catch { }
+                    if (textBox_esquerdo_imagem_nome.Text != textBox_centro_imagem_nome.Text && textBox_direito_imagem_nome.Text != textBox_centro_imagem_nome.Text)
+                        try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_centro_imagem_nome.Text); }
+                        catch { }
 
                     if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + nome_arquivo))
                     {
@@ -891,7 +893,7 @@ namespace MemoDesc
 
         private void button_imagem_centro_apagar_Click(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(pictureBox_centro.ImageLocation))
+            if (!string.IsNullOrEmpty(pictureBox_centro.ImageLocation) && textBox_esquerdo_imagem_nome.Text != textBox_centro_imagem_nome.Text && textBox_direito_imagem_nome.Text != textBox_centro_imagem_nome.Text)
             {
                 FileInfo txt = new FileInfo(pictureBox_centro.ImageLocation);
                 if (txt.Exists)
@@ -955,8 +957,9 @@ namespace MemoDesc
                 // name.
                 if (textBox_esquerdo_imagem_nome.Text != nome_arquivo && textBox_centro_imagem_nome.Text != nome_arquivo)
                 {
-                    try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_direito_imagem_nome.Text); }
-                    catch { }
+                    if (textBox_esquerdo_imagem_nome.Text != textBox_direito_imagem_nome.Text && textBox_centro_imagem_nome.Text != textBox_direito_imagem_nome.Text)
+                        try { File.Delete(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + textBox_direito_imagem_nome.Text); }
+                        catch { }
 
                     if (File.Exists(pasta_memodesc_temp + nome_projeto_tmdx + "/header/" + nome_arquivo))
                     {
@@ -971,7 +974,7 @@ namespace MemoDesc
 
         private void button_imagem_direito_apagar_Click(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(pictureBox_direito.ImageLocation))
+            if (!string.IsNullOrEmpty(pictureBox_direito.ImageLocation) && textBox_esquerdo_imagem_nome.Text != textBox_direito_imagem_nome.Text && textBox_centro_imagem_nome.Text != textBox_direito_imagem_nome.Text)
             {
                 FileInfo txt = new FileInfo(pictureBox_direito.ImageLocation);
                 if (txt.Exists)

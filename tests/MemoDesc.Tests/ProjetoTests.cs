@@ -169,10 +169,10 @@ namespace MemoDesc.Tests
         }
 
         [Fact]
-        public void Failed_database_download_without_backup_and_merged_header_widths_take_the_codes_paths()
+        public void Failed_database_download_without_backup_merged_header_widths_and_a_shared_header_image_take_the_codes_paths()
         {
             Janela.Copiar_bancos();
-            Janela.Nova_pasta_de_trabalho();
+            string pasta = Janela.Nova_pasta_de_trabalho();
             Form_principal janela = Janela.Abrir();
             try
             {
@@ -193,6 +193,29 @@ namespace MemoDesc.Tests
                 Janela.Campo<TextBox>(cabecalho, "textBox_esquerdo").Text = "7";
                 Assert.Equal("9,2", Janela.Campo<TextBox>(cabecalho, "textBox_centro").Text);
                 Assert.Equal("0", Janela.Campo<TextBox>(cabecalho, "textBox_direito").Text);
+
+                // One image in the left and centre areas: the left taking another image, and the
+                // left's Apagar, leave the file the centre shows.
+                void Importar(string imagem, string area)
+                {
+                    Janela.Escolher_arquivo(Path.Combine(pasta, imagem));
+                    Janela.Disparar(Janela.Campo<Button>(cabecalho, "button_imagem_" + area), "Click");
+                }
+                using (var imagem = new System.Drawing.Bitmap(20, 10))
+                {
+                    imagem.Save(Path.Combine(pasta, "logo.png"));
+                    imagem.Save(Path.Combine(pasta, "outro.png"));
+                }
+                Janela.Campo<CheckBox>(cabecalho, "checkBox_imagem_esquerdo").Checked = true;
+                Janela.Campo<CheckBox>(cabecalho, "checkBox_imagem_centro").Checked = true;
+                Importar("logo.png", "esquerdo");
+                Importar("logo.png", "centro");
+                Importar("outro.png", "esquerdo");
+                Assert.True(File.Exists(Janela.Campo<PictureBox>(cabecalho, "pictureBox_centro").ImageLocation));
+                Importar("logo.png", "esquerdo");
+                Janela.Disparar(Janela.Campo<Button>(cabecalho, "button_imagem_esquerdo_apagar"), "Click");
+                Assert.Equal("logo.png", Janela.Campo<TextBox>(cabecalho, "textBox_centro_imagem_nome").Text);
+                Assert.True(File.Exists(Janela.Campo<PictureBox>(cabecalho, "pictureBox_centro").ImageLocation));
                 cabecalho.Close();
             }
             finally
