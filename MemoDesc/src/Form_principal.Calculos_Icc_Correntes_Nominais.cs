@@ -25,9 +25,10 @@ namespace MemoDesc
                     this.textBox_icc_sb.Text = "100,00";
                 }
 
-                if ((this.textBox_icc_vb.Text == "") && (this.textBox_fornecimento_tensao_nominal.Text != ""))
+                double tensao_nominal;
+                if ((this.textBox_icc_vb.Text == "") && double.TryParse(this.textBox_fornecimento_tensao_nominal.Text, out tensao_nominal))
                 {
-                    this.textBox_icc_vb.Text = Convert.ToString(Convert.ToDouble(this.textBox_fornecimento_tensao_nominal.Text) * 1000.0);
+                    this.textBox_icc_vb.Text = Convert.ToString(tensao_nominal * 1000.0);
                 }
 
                 this.checkBox_icc_trifasico.Checked = true;

@@ -537,7 +537,7 @@ namespace MemoDesc.Tests
         // ---------------------------------------------------------------- entries and start
 
         [Fact]
-        public void A_non_numeric_short_circuit_current_shows_somente_numeros_and_the_study_goes_on()
+        public void A_non_numeric_short_circuit_current_or_voltage_shows_somente_numeros_and_the_study_goes_on()
         {
             Form_principal j = Estudo();
             try
@@ -549,6 +549,12 @@ namespace MemoDesc.Tests
                 Digitar(j, "textBox_trafo_potencia_nonimal_02", "1500");
                 Aba(j, 2);
                 Assert.Equal(((1000 + 1500) / (13.8 * 1.73) * 10 * 1.1).ToString("#,##0.00"), Janela.Campo<TextBox>(j, "textBox_rele_50_corrente").Text);
+
+                // Short circuit by impedances with a non-numeric nominal voltage: no base voltage.
+                Aba(j, 1);
+                Digitar(j, "textBox_fornecimento_tensao_nominal", "treze");
+                Janela.Campo<RadioButton>(j, "radioButton_icc_impedancia").Checked = true;
+                Assert.Equal("", Janela.Campo<TextBox>(j, "textBox_icc_vb").Text);
             }
             finally { Fechar(j); }
         }
