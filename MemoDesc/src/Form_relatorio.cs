@@ -18,8 +18,8 @@ namespace MemoDesc
         private string path_rodape = "/Evreren/Treine Tools/footer.dll";
 
         //Config padrão.
-        private string cabecalho;
-        private string rodape;
+        private string cabecalho = "";
+        private string rodape = "";
         private string margem_superior="0.78740";
         private string margem_inferior="0.78740";
         private string margem_direita="0.78740";
@@ -142,10 +142,9 @@ namespace MemoDesc
         }
 
         /// <summary>
-        /// Writes this form's default page-setup values into the IE PageSetup key. cabecalho and
-        /// rodape are never assigned here, so they stay null. The key is opened writable (canSet =
-        /// true) and reopened for every value. There is no try/catch, so a missing key or a denied
-        /// write throws to the caller.
+        /// Writes this form's default page-setup values into the IE PageSetup key, with an empty
+        /// header and footer. The key is opened writable (canSet = true) and reopened for every
+        /// value. There is no try/catch, so a missing key or a denied write throws to the caller.
         /// </summary>
         public void IESetupFooter()
         {
@@ -510,8 +509,12 @@ namespace MemoDesc
             if (MessageBox.Show("Ao copiar o relatório para seu editor de texto, o relatório perderá a formatação dos textos e/ou das páginas, ficando a seu critério a organização do relatório.\n\nLembramos também que nesse processo não será copiado nem o cabeçalho e nem o rodapé.\n\nDeseja continuar?", "* * * Atenção * * *", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
             {
                 webBrowser1.CreateControl();
-                // This needs webBrowser1.Document to be non-null. While a PDF is shown it may have
-                // no HTML document to select.
+                // While a PDF is shown the browser may have no HTML document to select.
+                if (webBrowser1.Document == null)
+                {
+                    MessageBox.Show("Não foi possível copiar o relatório.", "Copiar...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 webBrowser1.Document.ExecCommand("SelectAll", false, "Nothing");
                 webBrowser1.Document.ExecCommand("Copy", false, "Nothing");
                 MessageBox.Show("Relatório copiado para a 'área de transferência'! Vá no seu editor de texto e 'cole'", "Copiar...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

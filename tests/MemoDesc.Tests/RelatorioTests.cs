@@ -87,7 +87,7 @@ namespace MemoDesc.Tests
         }
 
         [Fact]
-        public void Report_holds_the_typed_values_settings_header_and_chart_and_its_window_saves_the_pdf_and_the_rtf()
+        public void Report_holds_the_typed_values_settings_header_and_chart_and_its_window_saves_the_pdf_the_rtf_and_the_page_setup()
         {
             Form_principal j = Estudo();
             string pasta = Environment.CurrentDirectory;
@@ -103,6 +103,8 @@ namespace MemoDesc.Tests
 
                 string pdf = Path.Combine(pasta, "salvo.pdf");
                 string rtf = Path.Combine(pasta, "salvo.rtf");
+                string page_setup = @"Software\Microsoft\Internet Explorer\PageSetup";
+                using (Janela.Guardar_registro(page_setup))
                 using (Janela.Ao_abrir<Form_relatorio>(f =>
                 {
                     Janela.Escolher_arquivo(pdf);
@@ -110,10 +112,17 @@ namespace MemoDesc.Tests
                     Janela.Campo<ToolStripComboBox>(f, "toolStripComboBox_export_RTF").SelectedItem = "Memorial Descritivo";
                     Janela.Escolher_arquivo(rtf);
                     Janela.Campo<ToolStripItem>(f, "Button_export_DOC").PerformClick();
+                    // The PDF view has no HTML document to copy: the copy reports it.
+                    Janela.Campo<ToolStripItem>(f, "Button_export_Copiar").PerformClick();
+                    Microsoft.Win32.Registry.CurrentUser.CreateSubKey(page_setup).Close();
+                    Janela.Chamar(f, "IESetupFooter");
+                    using (Microsoft.Win32.RegistryKey chave = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(page_setup))
+                        Assert.Equal(new object[] { "", "", "0.78740" }, new[] { chave.GetValue("header"), chave.GetValue("footer"), chave.GetValue("margin_top") });
                 }))
                     Gerar_relatorio(j);
 
                 Assert.DoesNotContain(Janela.Mensagens, m => m.StartsWith("Falha") || m.StartsWith("Ao_abrir"));
+                Assert.Contains(Janela.Mensagens, m => m.StartsWith("Copiar..."));
                 // The chart of the single-chart annex and its legend.
                 Assert.Equal(2, Imagens(pdf));
                 string texto = File.ReadAllText(rtf);
